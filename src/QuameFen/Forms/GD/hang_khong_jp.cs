@@ -1,0 +1,574 @@
+namespace QuameFen.Forms.GD
+{
+    using Cthuvien;
+    using Infragistics.Win.UltraWinEditors;
+    using Infragistics.Win.UltraWinGrid;
+    using System;
+    using System.Data;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public partial class hang_khong_jp : fnhap
+    {
+        //-----------------------
+        private void Get_Data()
+        {
+            int ngay = 0;
+            if (ngay_adung.Text.Contains("/"))
+            {
+                ngay = chuyen.CNG_SO(ngay_adung.Text.ToString().Substring(0, 10));
+            }
+            else
+            {
+                ngay = int.Parse(ngay_adung.Text.Substring(4, 4) + ngay_adung.Text.Substring(2, 2) + ngay_adung.Text.Substring(0, 2));
+            }
+            se.se_nsd objse = new se.se_nsd();
+
+            DataTable lke_tam;
+            int hk = 1;
+            if (chon.Text == "N") hk = 0;
+            Object[] pas = {ngay.ToString(),"",0,hk};
+            try
+            {
+                lke_tam = dbsql.Fdt_LKE(pas, "CPN_BP_HK_XEM_375");
+                bang.bang_ultra(ref ultraDataSource1, lke_tam);
+                gr_lke.DataSource = ultraDataSource1;
+                for (int i = 0; i < gr_lke.Rows.Count; i++)
+                {
+                    if ((gr_lke.Rows[i].Cells["ma_tke"].Value).ToString() == "3")
+                    {
+                        gr_lke.DisplayLayout.Rows[i].CellAppearance.BackColor = Color.Cyan;
+                    }
+                }
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        //------------------------------
+        private void TINH_KLUONG_QD()
+        {
+            try
+            {
+                double kluong_so = Math.Round(chuyen.OBJ_N(dai.Value) * chuyen.OBJ_N(rong.Value) * chuyen.OBJ_N(cao.Value) / 6000, 1) * chuyen.OBJ_N(sokien.Value);
+                if (chuyen.OBJ_N(kluong.Value) > kluong_so)
+                {
+                    kluong_qd.Value = kluong.Value;
+                }
+                else
+                {
+                    kluong_qd.Value = kluong_so;
+                }
+            }
+            catch
+            {
+            }
+        }
+        private void ngay_adung_KeyDown(object sender, KeyEventArgs e)
+        {
+        }
+
+        private void ngay_adung_Leave(object sender, EventArgs e)
+        {
+        }
+
+        private void gr_lke_ClickCell(object sender, ClickCellEventArgs e)
+        {
+            CHUYEN_HANG();
+        }
+        private void CHUYEN_HANG()
+        {
+            int r = grid2.Fi_TIM_ROW(gr_lke);
+            if (r < 0)
+            {
+                return;
+            }
+            else
+            {
+                ma_kh.Text = gr_lke.Rows[r].Cells["ma_kh"].Value.ToString();
+                so_hieu.Text = gr_lke.Rows[r].Cells["so_hieu"].Value.ToString();
+                kh_gui.Text = gr_lke.Rows[r].Cells["kh_gui"].Value.ToString();
+                dthoai_gui.Text = gr_lke.Rows[r].Cells["dt_gui"].Value.ToString();
+                
+                string tinh = gr_lke.Rows[r].Cells["tinh"].Value.ToString();
+                if (tinh.Length < 4)
+                {
+                    tn_qt.Text = "QT";
+                    
+                    Get_Nuoc();
+                }
+                else
+                {
+                    tn_qt.Text = "TN";
+                    Get_Tinh();
+                }
+                try
+                {
+                    ddl_noiphat.Value = gr_lke.Rows[r].Cells["tinh"].Value.ToString();
+                }
+                catch { }
+                kh_nhan.Text = gr_lke.Rows[r].Cells["nnhan_nhan"].Value.ToString();
+                dt_nhan.Text = gr_lke.Rows[r].Cells["dthoai_nhan"].Value.ToString();
+                dr_hang.SelectedValue = gr_lke.Rows[r].Cells["loai_bp"].Value.ToString();
+                sokien.Value = gr_lke.Rows[r].Cells["so_kien"].Value.ToString();
+                kluong.Value = gr_lke.Rows[r].Cells["kluong"].Value.ToString();
+                dc_gui.Text = gr_lke.Rows[r].Cells["dchi_gui"].Value.ToString();
+                dc_nhan.Text = gr_lke.Rows[r].Cells["dchi_nhan"].Value.ToString();
+                dr_dichvu.SelectedValue = gr_lke.Rows[r].Cells["dvu"].Value.ToString();
+                soid.Text = gr_lke.Rows[r].Cells["so_id"].Value.ToString();
+                dr_giaonhan.SelectedValue = gr_lke.Rows[r].Cells["giao_nhan"].Value.ToString();
+                tien_tt.Value = chuyen.OBJ_I(gr_lke.Rows[r].Cells["tien_tt"].Value);
+                giamgia.Value = chuyen.CH_CSO(gr_lke.Rows[r].Cells["giamgia"].Value.ToString(), 1);
+                dai.Value = chuyen.CH_CSO(gr_lke.Rows[r].Cells["dai"].Value.ToString(), 1);
+                rong.Value = chuyen.CH_CSO(gr_lke.Rows[r].Cells["rong"].Value.ToString(), 1);
+                cao.Value = chuyen.CH_CSO(gr_lke.Rows[r].Cells["cao"].Value.ToString(), 1);
+                kluong_qd.Value = chuyen.CH_CSO(gr_lke.Rows[r].Cells["kluong_qd"].Value.ToString(), 1);
+                nd.Text = gr_lke.Rows[r].Cells["nd"].Value.ToString();
+                gio.Value = gr_lke.Rows[r].Cells["gio"].Value.ToString();
+                nv_gn.Text = gr_lke.Rows[r].Cells["nv_gn"].Value.ToString();
+                dvu_db.Value = dvu_db.Value = chuyen.OBJ_I(gr_lke.Rows[r].Cells["dvu_db"].Value);
+                dthu.Value = chuyen.CH_CSO(gr_lke.Rows[r].Cells["dthu"].Value.ToString(), 1);
+                cuoc_chinh.Value = chuyen.CH_CSO(gr_lke.Rows[r].Cells["cuoc_chinh"].Value.ToString(), 1);
+                ngay_adung.Text = gr_lke.Rows[r].Cells["ngay_adung"].Value.ToString();
+                if (gr_lke.Rows[r].Cells["ma_tke"].Value.ToString() == "3")
+                    trang_thai.Text = "Cắt lại";
+                else
+                    trang_thai.Text = "Gốc";
+
+
+                if (gr_lke.Rows[r].Cells["p_t"].Value.ToString() == "T") pthuc.SelectedIndex = 2;
+                else if (gr_lke.Rows[r].Cells["p_t"].Value.ToString() == "P") pthuc.SelectedIndex = 1;
+                else if (gr_lke.Rows[r].Cells["p_t"].Value.ToString() == "G") pthuc.SelectedIndex = 0;
+                try
+                {
+                    vat.Value = chuyen.CH_CSO(gr_lke.Rows[r].Cells["vat"].Value.ToString(), 1);
+                }
+                catch { }
+                m3.Value = gr_lke.Rows[r].Cells["m3"].Value.ToString();
+                don_gia.Value = gr_lke.Rows[r].Cells["don_gia"].Value.ToString();
+                if (gr_lke.Rows[r].Cells["dvi_tinh"].Value.ToString() == "1")
+                {
+                    dvi_tinh.SelectedIndex = 1;
+                }
+                else if (gr_lke.Rows[r].Cells["dvi_tinh"].Value.ToString() == "2")
+                {
+                    dvi_tinh.SelectedIndex = 2;
+                }
+                else
+                {
+                    dvi_tinh.SelectedIndex = 0;
+                }
+            }
+
+        }
+
+        private void gr_lke_Click(object sender, EventArgs e)
+        {
+            CHUYEN_HANG();
+        }
+
+        private void kluong_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+            }
+
+        }
+
+        private void ma_kh_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F1)
+            {
+                BP_MA_CN_KH frm = (BP_MA_CN_KH)form2.Ff_MO("BP_MA_CN_KH");
+                if (frm == null) frm = new BP_MA_CN_KH();
+                frm.Owner = this;
+                frm.Show();
+                frm.Activate();
+            }
+            if (e.KeyCode == Keys.Return)
+            {
+                if (ma_kh.Text != "")
+                {
+                    ma_kh_lhe();
+                }
+            }
+        }
+        private void ma_kh_lhe()
+        {
+            int k = bang.Fi_TIM_ROW(se.b_dt_ma_kh, "ma", ma_kh.Text);
+            if (k > -1)
+            {
+                if (ddl_noiphat.Value.ToString() == ("700000"))
+                {
+                    dc_gui.Text = se.b_dt_ma_kh.Rows[k]["dchi"].ToString();
+                    dthoai_gui.Text = se.b_dt_ma_kh.Rows[k]["so_dt"].ToString();
+                    kh_nhan.Text = se.b_dt_ma_kh.Rows[k]["nnhan_hcm"].ToString();
+                    dc_nhan.Text = se.b_dt_ma_kh.Rows[k]["dchi_hcm"].ToString();
+                    dt_nhan.Text = se.b_dt_ma_kh.Rows[k]["dthoai_hcm"].ToString();
+                    kh_gui.Text = se.b_dt_ma_kh.Rows[k]["ten_tat"].ToString();
+                }
+                else if (ddl_noiphat.Value.ToString() == ("550000"))
+                {
+                    dc_gui.Text = se.b_dt_ma_kh.Rows[k]["dchi"].ToString();
+                    dthoai_gui.Text = se.b_dt_ma_kh.Rows[k]["so_dt"].ToString();
+                    kh_nhan.Text = se.b_dt_ma_kh.Rows[k]["nnhan_dng"].ToString();
+                    dc_nhan.Text = se.b_dt_ma_kh.Rows[k]["dchi_dng"].ToString();
+                    dt_nhan.Text = se.b_dt_ma_kh.Rows[k]["dthoai_dng"].ToString();
+                    kh_gui.Text = se.b_dt_ma_kh.Rows[k]["ten_tat"].ToString();
+                }
+                else
+                {
+                    kh_gui.Text = se.b_dt_ma_kh.Rows[k]["ten"].ToString();
+                    dc_gui.Text = se.b_dt_ma_kh.Rows[k]["dchi"].ToString();
+                    dthoai_gui.Text = se.b_dt_ma_kh.Rows[k]["dien_thoai"].ToString();
+                }
+            }
+        }
+
+        private void pt_tt_Click(object sender, EventArgs e)
+        {
+            string pt_tt1 = pt_tt.Text;
+            if (pt_tt1 == "T") { pt_tt.Text = "P"; }
+            else if (pt_tt1 == "P") { pt_tt.Text = "T"; }
+        }
+
+        private void dr_dichvu_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            TINH_CUOC();
+
+        }
+        private void TINH_CUOC()
+        {
+            se.se_nsd obj = se.Fse_KTRA();
+            if (obj.ma_dvi == "370")
+            {
+                if (kluong_qd.Value.ToString() != "" & kluong_qd.Value.ToString() != "0")
+                {
+                    string noi_den = ddl_noiphat.Value.ToString();
+                    double kluong_qd1 = chuyen.OBJ_N(kluong_qd.Value);
+                    int kluong = chuyen.OBJ_I(kluong_qd1 * 1000);
+                    int giac = 0;
+                    string ma = dr_hang.SelectedValue.ToString();
+                    int dvu = 0;
+                    int ntt_du = chuyen.CNG_SO(ngay_adung.Text);
+                    if (lenh.FQL_KTRA("hang_khong") == "C") dvu = chuyen.OBJ_I(dr_dichvu.SelectedValue);
+                    Object[] pas_cuoc2 = { ma_kh.Text, ma, kluong, dvu, noi_den, giac, ntt_du };
+                    DataTable nghe = new DataTable();
+                    nghe = dbsql.Fdt_LKE(pas_cuoc2, "CPN_GTRI_CUOC_CHINH_HK_1");
+                    string cuoc_chinh1 = nghe.Rows[0][0].ToString();
+                    string[] nghe_cuoc = cuoc_chinh1.Split(',');
+                    int nghe_cuoc1 = 0;
+                    try
+                    {
+                        if (nghe_cuoc.Length > 1)
+                        {
+                            nghe_cuoc1 = int.Parse(nghe_cuoc[0]);
+                            nghe_cuoc1 = nghe_cuoc1 + 1;
+                        }
+                        else
+                            nghe_cuoc1 = int.Parse(cuoc_chinh1);
+                    }
+                    catch
+                    {
+                    }
+                    int b_tno = nghe_cuoc1 + chuyen.OBJ_I(dvu_db.Value);
+                    b_tong_cuoc = b_tno;
+                    double b_phai_thu = (Math.Round(b_tno / 1000.0, MidpointRounding.AwayFromZero)) * 1000;
+                    if (nghe_cuoc1 > 0)
+                    {
+                        cuoc_chinh.Value = nghe_cuoc1;   
+                    }
+                    if (pthuc.SelectedValue.ToString() != "T")
+                    {
+                        dthu.Value = b_phai_thu;
+                        tien_tt.Value = dthu.Value;
+                    }
+                    else
+                    {
+                        dthu.Value = b_tong_cuoc;
+                        tien_tt.Value = 0;
+
+                    }
+                }
+                else
+                {
+                    if (trang_thai.Text == "Cắt lại")
+                    {
+                        cuoc_chinh.Value = 0;
+                        dthu.Value = 0;
+                        giamgia.Value = 0;
+                        tien_tt.Value = 0;
+                        dvu_db.Value = 0;
+                    }
+                }
+            }
+            if (obj.ma_dvi == "375")
+            {
+                double so_tien_1época=0;
+
+                if ((dvi_tinh.SelectedIndex == 0))
+                {
+                    so_tien_1época = chuyen.OBJ_N(kluong.Value) * chuyen.OBJ_N(don_gia.Value);
+                }
+                if ((dvi_tinh.SelectedIndex == 1))
+                {
+                    so_tien_1época = chuyen.OBJ_N(m3.Value) * chuyen.OBJ_N(don_gia.Value);
+                }
+                if ((dvi_tinh.SelectedIndex == 2))
+                {
+                    so_tien_1época = chuyen.OBJ_N(sokien.Value) * chuyen.OBJ_N(don_gia.Value);
+                }
+                if (so_tien_1época > 0)
+                {
+                    cuoc_chinh.Value = so_tien_1época;
+                }
+                vat.Value = (chuyen.OBJ_I(cuoc_chinh.Value) + chuyen.OBJ_I(dvu_db.Value)) * chuyen.OBJ_I(thue_suat.Value) / 100;
+                dthu.Value = chuyen.OBJ_I(cuoc_chinh.Value) + chuyen.OBJ_I(dvu_db.Value) + chuyen.OBJ_I(vat.Value);
+                tien_tt.Value = chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value);
+            }
+
+
+        }
+
+        private void dr_dichvu_Leave(object sender, EventArgs e)
+        {
+            if (kluong.Value.ToString() != "")
+            {
+                TINH_CUOC();
+            }
+        }
+
+        private void dr_hang_SelectedIndexChanged(object sender, EventArgs e)
+        {
+
+            if (kluong.Value.ToString() != "" & kluong.Value.ToString() != "0")
+            {
+                TINH_CUOC();
+            }
+
+        }
+        
+        private void ma_kh_Leave(object sender, EventArgs e)
+        {
+            if (ma_kh.Text != "")
+            {
+                ma_kh_lhe();
+            }
+        }
+
+        private void kluong_Leave(object sender, EventArgs e)
+        {
+            if (kluong.Value.ToString() != "0")
+            {
+                TINH_KLUONG_QD();
+                TINH_CUOC();
+            }
+            else
+            {
+                cuoc_chinh.Value = 0;
+                dthu.Value = 0;
+                giamgia.Value = 0;
+                tien_tt.Value = 0;
+            }
+        }
+
+        private void tien_tt_Leave(object sender, EventArgs e)
+        {
+            if (trang_thai.Text == "Gốc")
+            {
+                if (chuyen.OBJ_I(tien_tt.Value) > (chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value)))
+                {
+                    MessageBox.Show("loi:Tổng cước thanh toán không hợp lệ:loi");
+                    tien_tt.Focus();
+                }
+                else if (chuyen.OBJ_I(tien_tt.Value) == 0)
+                {
+                    dthu.Value = b_tong_cuoc;
+                }
+            }
+        }
+
+
+        private void gr_lke_KeyDown(object sender, KeyEventArgs e)
+        {
+            CHUYEN_HANG();
+        }
+
+        private void gr_lke_KeyUp(object sender, KeyEventArgs e)
+        {
+            CHUYEN_HANG();
+        }
+
+        private void giamgia_Leave(object sender, EventArgs e)
+        {
+            try
+            {
+                if (pthuc.SelectedValue.ToString() == ("T"))
+                {
+                    tien_tt.ReadOnly = true;
+                    tien_tt.Value = 0;
+                }
+                else
+                    tien_tt.Value = (chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value));
+
+            }
+            catch
+            {
+            }
+        }
+        private void btnbosung_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void hang_khong_TextChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void ret_ma_kh_TextChanged(object sender, EventArgs e)
+        {
+            ma_kh.Text = ret_ma_kh.Text;
+        }
+
+        private void ddl_noiphat_ValueChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void ddl_noiphat_Leave(object sender, EventArgs e)
+        {
+
+        }
+        private void ma1_ValueChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void dai_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                TINH_KLUONG_QD();
+            }
+        }
+
+        private void rong_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                TINH_KLUONG_QD();
+            }
+        }
+
+        private void cao_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                TINH_KLUONG_QD();
+            }
+        }
+
+        private void kluong_qd_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                TINH_CUOC();
+            }
+        }
+
+        private void pthuc_ValueChanged(object sender, EventArgs e)
+        {
+            if (pthuc.SelectedValue.ToString() == ("P"))
+            {
+                tien_tt.Value = chuyen.OBJ_I(cuoc_chinh.Value) - chuyen.OBJ_I(giamgia.Value);
+                tien_tt.ReadOnly = true;
+            }
+        }
+
+        private void pthuc_SelectedIndexChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void tien_tt_ValueChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void dr_kh1_ValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void dr_kh1_Leave(object sender, EventArgs e)
+        {
+            try
+            {
+                ma_kh.Text = ma_kh.SelectedRow.Cells["ma"].Text;
+            }
+            catch
+            {
+            }
+            if (ma_kh.Text != "")
+            {
+                ma_kh_lhe();
+            }
+
+        }
+
+        private void ma_kh_KeyDown_1(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                if (ma_kh.Text != "")
+                { 
+                }
+            }
+            
+        }
+
+        private void sokien_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                TINH_KLUONG_QD();
+                TINH_CUOC();
+            }
+        }
+
+        private void label28_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void nv_gn_Leave(object sender, EventArgs e)
+        {
+            if (nv_gn.Text.Trim() != "")
+            {
+                try
+                {
+                    DataTable nghe = dbsql.Fdt_LKE(nv_gn.Text, "CPN_NSD_KTRA");
+                    if (nghe.Rows[0][0].ToString() == "0")
+                    {
+                        MessageBox.Show("Lỗi: cán bộ chưa khai báo");
+                        nv_gn.Focus();
+                        return;
+                    }
+                }
+                catch
+                {
+                }
+
+            }
+            nd.Focus();
+        }
+
+        private void dvu_db_Leave(object sender, EventArgs e)
+        {
+            TINH_CUOC();
+            se.se_nsd obj = se.Fse_KTRA();
+        }
+    }
+}

@@ -1,0 +1,1822 @@
+using Cthuvien;
+namespace QuameFen.Forms
+{
+    public partial class xem_bao_cao_chung
+    {
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance7 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance8 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance9 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance10 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance11 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance12 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance13 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance14 = new Infragistics.Win.Appearance();
+            Infragistics.Win.ValueListItem valueListItem56 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem57 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem58 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem59 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem66 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem67 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem68 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem69 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem70 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem71 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.Appearance appearance15 = new Infragistics.Win.Appearance();
+            Infragistics.Win.ValueListItem valueListItem98 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem99 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem100 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem101 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.Appearance appearance16 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance17 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo5 = new Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("K-Khách hàng;C-Cán bộ;D-Đơn vị", Infragistics.Win.ToolTipImage.Default, null, Infragistics.Win.DefaultableBoolean.Default);
+            Infragistics.Win.ValueListItem valueListItem128 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem129 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem130 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.Appearance appearance18 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance19 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance20 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance21 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance22 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance23 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance24 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance25 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance26 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance27 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance28 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance29 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance30 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance31 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance32 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance33 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance34 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance35 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance36 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance37 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance38 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance39 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance40 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance41 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance42 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance43 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance44 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance45 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance46 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance47 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance48 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance49 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance50 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance51 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance52 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance53 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance54 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance55 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance56 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance57 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance58 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance59 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance60 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance61 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance62 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance63 = new Infragistics.Win.Appearance();
+            Infragistics.Win.ValueListItem valueListItem131 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem132 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem133 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem134 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem135 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem136 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.Appearance appearance64 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance65 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance66 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance67 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance68 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance69 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance70 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance71 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance72 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance73 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance74 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance75 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance76 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance77 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance78 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance79 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance80 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance81 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance82 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance83 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance84 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance85 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance86 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance87 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance88 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance89 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance90 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance91 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance92 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance93 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance94 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance95 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance96 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance97 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance98 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance99 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance100 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance101 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance102 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance103 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance104 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance105 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn1 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("stt");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn2 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("ngay_ht");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn3 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("so_hieu");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn4 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("ma_kh");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn5 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("phong");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn6 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("loai_bp");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn7 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("kluong");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn8 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("dv");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn9 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("cod");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn10 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("ten_nhan");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn11 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("dien_thoai");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn12 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("tinh");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn13 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("huyen");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn14 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("dchi_ct");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn15 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("cuoc_chinh");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn16 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("cuoc_bs");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn17 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("ppnl");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn18 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("vat");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn19 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("dthu");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn20 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("pttt");
+            Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn21 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn("ghi_chu");
+            Infragistics.Win.Appearance appearance118 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinGrid.UltraGridBand ultraGridBand1 = new Infragistics.Win.UltraWinGrid.UltraGridBand("Band 0", -1);
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn5 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("stt");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn6 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("ngay_ht");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn7 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("so_hieu");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn8 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("ma_kh");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn9 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("phong");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn10 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("loai_bp");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn11 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("kluong");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn12 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("dv");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn13 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("cod");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn14 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("ten_nhan");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn15 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("dien_thoai");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn16 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("tinh");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn17 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("huyen");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn18 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("dchi_ct");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn19 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("cuoc_chinh");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn20 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("cuoc_bs");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn21 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("ppnl");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn22 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("vat");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn23 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("dthu");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn24 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("pttt");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn25 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("ghi_chu");
+            Infragistics.Win.Appearance appearance119 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance120 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance121 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance122 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance123 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance124 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance125 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance126 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance127 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance128 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance129 = new Infragistics.Win.Appearance();
+            this.lbl7 = new Infragistics.Win.Misc.UltraLabel();
+            this.chk_tg = new System.Windows.Forms.CheckBox();
+            this.chk_tt = new System.Windows.Forms.CheckBox();
+            this.lbl_mau = new Infragistics.Win.Misc.UltraLabel();
+            this.btn_excel = new Infragistics.Win.Misc.UltraButton();
+            this.ret_tinh = new System.Windows.Forms.TextBox();
+            this.ret_ma_kh = new System.Windows.Forms.TextBox();
+            this.ultraButton2 = new Infragistics.Win.Misc.UltraButton();
+            this.tt_ct = new Infragistics.Win.Misc.UltraButton();
+            this.gr_bc37 = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.lbl5 = new Infragistics.Win.Misc.UltraLabel();
+            this.lbl4 = new Infragistics.Win.Misc.UltraLabel();
+            this.ngay_c = new System.Windows.Forms.MaskedTextBox();
+            this.ngay_d = new System.Windows.Forms.MaskedTextBox();
+            this.lbl3 = new Infragistics.Win.Misc.UltraLabel();
+            this.lbl2 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraButton1 = new Infragistics.Win.Misc.UltraButton();
+            this.lbl1 = new Infragistics.Win.Misc.UltraLabel();
+            this.gio = new DR_nhapE();
+            this.kvuc = new DR_nhapE();
+            this.dr_mau = new DR_nhapE();
+            this.tui_so = new ma();
+            this.lbl8 = new Infragistics.Win.Misc.UltraLabel();
+            this.dich_vu = new DR_nhapE();
+            this.lbl9 = new Infragistics.Win.Misc.UltraLabel();
+            this.loai_bp = new DR_nhapE();
+            this.lbl10 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraPanel1 = new Infragistics.Win.Misc.UltraPanel();
+            this.tinh = new ma();
+            this.ultraToolTipManager1 = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager(this.components);
+            this.loai_dt = new kieu();
+            this.giao_hang = new DR_nhapE();
+            this.ma_kh = new DR_nhapW();
+            this.ma_dtac = new DR_nhapW();
+            this.lbl11 = new Infragistics.Win.Misc.UltraLabel();
+            this.ma_dt = new DR_nhapW();
+            this.lbl13 = new System.Windows.Forms.Label();
+            this.lbl15 = new Infragistics.Win.Misc.UltraLabel();
+            this.ma_cbo = new DR_nhapW();
+            this.lbl16 = new Infragistics.Win.Misc.UltraLabel();
+            this.noi_den = new ma();
+            this.lbl17 = new Infragistics.Win.Misc.UltraLabel();
+            this.so_bke = new ma();
+            this.ma_nv = new ma();
+            this.lbl18 = new Infragistics.Win.Misc.UltraLabel();
+            this.lbl19 = new Infragistics.Win.Misc.UltraLabel();
+            this.lbl20 = new Infragistics.Win.Misc.UltraLabel();
+            this.dvu = new ma();
+            this.chk_khtong = new System.Windows.Forms.CheckBox();
+            this.lbl21 = new Infragistics.Win.Misc.UltraLabel();
+            this.trang_thai = new DR_nhapE();
+            this.lbl22 = new Infragistics.Win.Misc.UltraLabel();
+            this.l_bc = new DR_nhapE();
+            this.chk_kh_moi = new System.Windows.Forms.CheckBox();
+            this.chk_tct = new System.Windows.Forms.CheckBox();
+            this.tinh_den = new DR_nhapW();
+            this.ma_kh_moi = new DR_nhapW();
+            this.lbl23 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
+            this.ds_cn = new DR_nhapW();
+            this.ultraDataSource1 = new Infragistics.Win.UltraWinDataSource.UltraDataSource(this.components);
+            this.gr_xem = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            ((System.ComponentModel.ISupportInitialize)(this.gr_bc37)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gio)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.kvuc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dr_mau)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tui_so)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dich_vu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.loai_bp)).BeginInit();
+            this.ultraPanel1.ClientArea.SuspendLayout();
+            this.ultraPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tinh)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.loai_dt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.giao_hang)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ma_kh)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ma_dtac)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ma_dt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ma_cbo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.noi_den)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.so_bke)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ma_nv)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dvu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trang_thai)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.l_bc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tinh_den)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ma_kh_moi)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ds_cn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraDataSource1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gr_xem)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lbl7
+            // 
+            this.lbl7.Location = new System.Drawing.Point(8, 32);
+            this.lbl7.Name = "lbl7";
+            this.lbl7.Size = new System.Drawing.Size(83, 23);
+            this.lbl7.TabIndex = 152;
+            this.lbl7.Text = "Giờ bay";
+            this.lbl7.Visible = false;
+            // 
+            // chk_tg
+            // 
+            this.chk_tg.AutoSize = true;
+            this.chk_tg.Location = new System.Drawing.Point(273, 309);
+            this.chk_tg.Name = "chk_tg";
+            this.chk_tg.Size = new System.Drawing.Size(92, 17);
+            this.chk_tg.TabIndex = 11;
+            this.chk_tg.Text = "Tỷ giá hiện tại";
+            this.chk_tg.UseVisualStyleBackColor = true;
+            this.chk_tg.Visible = false;
+            // 
+            // chk_tt
+            // 
+            this.chk_tt.AutoSize = true;
+            this.chk_tt.Location = new System.Drawing.Point(207, 75);
+            this.chk_tt.Name = "chk_tt";
+            this.chk_tt.Size = new System.Drawing.Size(120, 17);
+            this.chk_tt.TabIndex = 10;
+            this.chk_tt.Text = "Bill chưa thanh toán";
+            this.chk_tt.UseVisualStyleBackColor = true;
+            this.chk_tt.Visible = false;
+            this.chk_tt.CheckedChanged += new System.EventHandler(this.chk_tt_CheckedChanged);
+            // 
+            // lbl_mau
+            // 
+            this.lbl_mau.Location = new System.Drawing.Point(374, 45);
+            this.lbl_mau.Name = "lbl_mau";
+            this.lbl_mau.Size = new System.Drawing.Size(60, 23);
+            this.lbl_mau.TabIndex = 150;
+            this.lbl_mau.Text = "Mẫu";
+            this.lbl_mau.Visible = false;
+            // 
+            // btn_excel
+            // 
+            this.btn_excel.Location = new System.Drawing.Point(608, 108);
+            this.btn_excel.Name = "btn_excel";
+            this.btn_excel.Size = new System.Drawing.Size(70, 23);
+            this.btn_excel.TabIndex = 13;
+            this.btn_excel.Text = "Excel";
+            this.btn_excel.TextRenderingMode = Infragistics.Win.TextRenderingMode.GDIPlus;
+            this.btn_excel.Visible = false;
+            this.btn_excel.Click += new System.EventHandler(this.btn_excel_Click);
+            // 
+            // ret_tinh
+            // 
+            this.ret_tinh.Location = new System.Drawing.Point(246, 172);
+            this.ret_tinh.Name = "ret_tinh";
+            this.ret_tinh.Size = new System.Drawing.Size(100, 20);
+            this.ret_tinh.TabIndex = 147;
+            this.ret_tinh.Visible = false;
+            // 
+            // ret_ma_kh
+            // 
+            this.ret_ma_kh.Location = new System.Drawing.Point(429, 294);
+            this.ret_ma_kh.Name = "ret_ma_kh";
+            this.ret_ma_kh.Size = new System.Drawing.Size(100, 20);
+            this.ret_ma_kh.TabIndex = 146;
+            this.ret_ma_kh.Visible = false;
+            this.ret_ma_kh.TextChanged += new System.EventHandler(this.ret_ma_kh_TextChanged);
+            // 
+            // ultraButton2
+            // 
+            this.ultraButton2.Location = new System.Drawing.Point(12, 350);
+            this.ultraButton2.Name = "ultraButton2";
+            this.ultraButton2.Size = new System.Drawing.Size(64, 23);
+            this.ultraButton2.TabIndex = 78;
+            this.ultraButton2.Text = "Lưu";
+            this.ultraButton2.Visible = false;
+            this.ultraButton2.Click += new System.EventHandler(this.ultraButton2_Click);
+            // 
+            // tt_ct
+            // 
+            this.tt_ct.Location = new System.Drawing.Point(81, 350);
+            this.tt_ct.Name = "tt_ct";
+            this.tt_ct.Size = new System.Drawing.Size(48, 23);
+            this.tt_ct.TabIndex = 77;
+            this.tt_ct.Text = "Thông tin";
+            this.tt_ct.Visible = false;
+            this.tt_ct.Click += new System.EventHandler(this.tt_ct_Click);
+            // 
+            // gr_bc37
+            // 
+            appearance1.BackColor = System.Drawing.SystemColors.Window;
+            appearance1.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.gr_bc37.DisplayLayout.Appearance = appearance1;
+            this.gr_bc37.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.gr_bc37.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            appearance2.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance2.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance2.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance2.BorderColor = System.Drawing.SystemColors.Window;
+            this.gr_bc37.DisplayLayout.GroupByBox.Appearance = appearance2;
+            appearance3.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.gr_bc37.DisplayLayout.GroupByBox.BandLabelAppearance = appearance3;
+            this.gr_bc37.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            appearance5.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            appearance5.BackColor2 = System.Drawing.SystemColors.Control;
+            appearance5.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance5.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.gr_bc37.DisplayLayout.GroupByBox.PromptAppearance = appearance5;
+            appearance6.BackColor = System.Drawing.SystemColors.Window;
+            appearance6.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.gr_bc37.DisplayLayout.Override.ActiveCellAppearance = appearance6;
+            appearance7.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance7.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.gr_bc37.DisplayLayout.Override.ActiveRowAppearance = appearance7;
+            this.gr_bc37.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.gr_bc37.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance8.BackColor = System.Drawing.SystemColors.Window;
+            this.gr_bc37.DisplayLayout.Override.CardAreaAppearance = appearance8;
+            appearance9.BorderColor = System.Drawing.Color.Silver;
+            appearance9.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.gr_bc37.DisplayLayout.Override.CellAppearance = appearance9;
+            this.gr_bc37.DisplayLayout.Override.CellPadding = 0;
+            appearance10.BackColor = System.Drawing.SystemColors.Control;
+            appearance10.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance10.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance10.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance10.BorderColor = System.Drawing.SystemColors.Window;
+            this.gr_bc37.DisplayLayout.Override.GroupByRowAppearance = appearance10;
+            appearance11.TextHAlignAsString = "Left";
+            this.gr_bc37.DisplayLayout.Override.HeaderAppearance = appearance11;
+            this.gr_bc37.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance12.BackColor = System.Drawing.SystemColors.Window;
+            appearance12.BorderColor = System.Drawing.Color.Silver;
+            this.gr_bc37.DisplayLayout.Override.RowAppearance = appearance12;
+            appearance13.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.gr_bc37.DisplayLayout.Override.TemplateAddRowAppearance = appearance13;
+            this.gr_bc37.Location = new System.Drawing.Point(12, 353);
+            this.gr_bc37.Name = "gr_bc37";
+            this.gr_bc37.Size = new System.Drawing.Size(207, 83);
+            this.gr_bc37.TabIndex = 76;
+            this.gr_bc37.Visible = false;
+            // 
+            // lbl5
+            // 
+            this.lbl5.Location = new System.Drawing.Point(4, 238);
+            this.lbl5.Name = "lbl5";
+            this.lbl5.Size = new System.Drawing.Size(83, 23);
+            this.lbl5.TabIndex = 74;
+            this.lbl5.Text = "Chuyến thư";
+            // 
+            // lbl4
+            // 
+            this.lbl4.Location = new System.Drawing.Point(9, 78);
+            this.lbl4.Name = "lbl4";
+            this.lbl4.Size = new System.Drawing.Size(83, 23);
+            this.lbl4.TabIndex = 72;
+            this.lbl4.Text = "Mã KH";
+            // 
+            // ngay_c
+            // 
+            this.ngay_c.Location = new System.Drawing.Point(266, 46);
+            this.ngay_c.Mask = "00/00/0000";
+            this.ngay_c.Name = "ngay_c";
+            this.ngay_c.Size = new System.Drawing.Size(98, 20);
+            this.ngay_c.TabIndex = 2;
+            this.ngay_c.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.ngay_c.ValidatingType = typeof(System.DateTime);
+            // 
+            // ngay_d
+            // 
+            this.ngay_d.Location = new System.Drawing.Point(56, 46);
+            this.ngay_d.Mask = "00/00/0000";
+            this.ngay_d.Name = "ngay_d";
+            this.ngay_d.Size = new System.Drawing.Size(107, 20);
+            this.ngay_d.TabIndex = 1;
+            this.ngay_d.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.ngay_d.ValidatingType = typeof(System.DateTime);
+            // 
+            // lbl3
+            // 
+            this.lbl3.Location = new System.Drawing.Point(207, 46);
+            this.lbl3.Name = "lbl3";
+            this.lbl3.Size = new System.Drawing.Size(72, 23);
+            this.lbl3.TabIndex = 67;
+            this.lbl3.Text = "Đến ngày";
+            // 
+            // lbl2
+            // 
+            this.lbl2.Location = new System.Drawing.Point(9, 46);
+            this.lbl2.Name = "lbl2";
+            this.lbl2.Size = new System.Drawing.Size(89, 23);
+            this.lbl2.TabIndex = 65;
+            this.lbl2.Text = "Từ ngày";
+            // 
+            // ultraButton1
+            // 
+            this.ultraButton1.Location = new System.Drawing.Point(531, 108);
+            this.ultraButton1.Name = "ultraButton1";
+            this.ultraButton1.Size = new System.Drawing.Size(70, 23);
+            this.ultraButton1.TabIndex = 12;
+            this.ultraButton1.Text = "Xem ";
+            this.ultraButton1.Click += new System.EventHandler(this.ultraButton1_Click);
+            // 
+            // lbl1
+            // 
+            appearance14.TextHAlignAsString = "Center";
+            this.lbl1.Appearance = appearance14;
+            this.lbl1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbl1.Location = new System.Drawing.Point(429, 12);
+            this.lbl1.Name = "lbl1";
+            this.lbl1.Size = new System.Drawing.Size(354, 23);
+            this.lbl1.TabIndex = 53;
+            this.lbl1.Text = "Xem báo cáo";
+            this.lbl1.Click += new System.EventHandler(this.lbl1_Click);
+            // 
+            // gio
+            // 
+            this.gio.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+            this.gio.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            valueListItem56.CheckState = System.Windows.Forms.CheckState.Checked;
+            valueListItem56.DataValue = "";
+            valueListItem56.DisplayText = "Toàn bộ";
+            valueListItem57.CheckState = System.Windows.Forms.CheckState.Checked;
+            valueListItem57.DataValue = "1";
+            valueListItem57.DisplayText = "16h";
+            valueListItem58.DataValue = "2";
+            valueListItem58.DisplayText = "18h";
+            valueListItem59.DataValue = "3";
+            valueListItem59.DisplayText = "21h";
+            this.gio.Items.AddRange(new Infragistics.Win.ValueListItem[] {
+            valueListItem56,
+            valueListItem57,
+            valueListItem58,
+            valueListItem59});
+            this.gio.kieu = null;
+            this.gio.Location = new System.Drawing.Point(58, 31);
+            this.gio.Name = "gio";
+            this.gio.Size = new System.Drawing.Size(107, 25);
+            this.gio.TabIndex = 3;
+            this.gio.ten = "";
+            this.gio.Visible = false;
+            // 
+            // kvuc
+            // 
+            this.kvuc.DisplayMember = "";
+            this.kvuc.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+            this.kvuc.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            valueListItem66.CheckState = System.Windows.Forms.CheckState.Checked;
+            valueListItem66.DataValue = "1";
+            valueListItem66.DisplayText = "Toàn bộ";
+            valueListItem67.DataValue = "2";
+            valueListItem67.DisplayText = "Trong nước";
+            valueListItem68.DataValue = "3";
+            valueListItem68.DisplayText = "Quốc tế";
+            this.kvuc.Items.AddRange(new Infragistics.Win.ValueListItem[] {
+            valueListItem66,
+            valueListItem67,
+            valueListItem68});
+            this.kvuc.kieu = null;
+            this.kvuc.Location = new System.Drawing.Point(62, 260);
+            this.kvuc.Name = "kvuc";
+            this.kvuc.Size = new System.Drawing.Size(100, 25);
+            this.kvuc.TabIndex = 4;
+            this.kvuc.ten = "";
+            // 
+            // dr_mau
+            // 
+            this.dr_mau.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+            this.dr_mau.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            valueListItem69.CheckState = System.Windows.Forms.CheckState.Checked;
+            valueListItem69.DataValue = "";
+            valueListItem69.DisplayText = "Bản kê";
+            valueListItem70.DataValue = "1";
+            valueListItem70.DisplayText = "Bản kê người nhận, COD";
+            valueListItem71.DataValue = "2";
+            valueListItem71.DisplayText = "Bản kê quận/huyện";
+            this.dr_mau.Items.AddRange(new Infragistics.Win.ValueListItem[] {
+            valueListItem69,
+            valueListItem70,
+            valueListItem71});
+            this.dr_mau.kieu = null;
+            this.dr_mau.Location = new System.Drawing.Point(459, 41);
+            this.dr_mau.Name = "dr_mau";
+            this.dr_mau.Size = new System.Drawing.Size(272, 25);
+            this.dr_mau.TabIndex = 9;
+            this.dr_mau.ten = "";
+            this.dr_mau.Visible = false;
+            // 
+            // tui_so
+            // 
+            appearance15.ForeColor = System.Drawing.Color.MediumBlue;
+            appearance15.TextHAlignAsString = "Center";
+            this.tui_so.Appearance = appearance15;
+            this.tui_so.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.tui_so.f_sht_tkhao = "";
+            this.tui_so.f_tkhao = "";
+            this.tui_so.gchu = "";
+            this.tui_so.kt_loc = "/:";
+            this.tui_so.ktra = "";
+            this.tui_so.lke = "";
+            this.tui_so.Location = new System.Drawing.Point(65, 237);
+            this.tui_so.Name = "tui_so";
+            this.tui_so.Size = new System.Drawing.Size(98, 21);
+            this.tui_so.TabIndex = 4;
+            this.tui_so.ten = "";
+            // 
+            // lbl8
+            // 
+            this.lbl8.Location = new System.Drawing.Point(9, 7);
+            this.lbl8.Name = "lbl8";
+            this.lbl8.Size = new System.Drawing.Size(83, 23);
+            this.lbl8.TabIndex = 154;
+            this.lbl8.Text = "Nơi đến";
+            this.lbl8.Visible = false;
+            // 
+            // dich_vu
+            // 
+            this.dich_vu.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+            this.dich_vu.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            valueListItem98.CheckState = System.Windows.Forms.CheckState.Checked;
+            valueListItem98.DataValue = "";
+            valueListItem98.DisplayText = "Toàn bộ";
+            valueListItem99.CheckState = System.Windows.Forms.CheckState.Checked;
+            valueListItem99.DataValue = "1";
+            valueListItem99.DisplayText = "Bay nhanh";
+            valueListItem100.DataValue = "2";
+            valueListItem100.DisplayText = "Bay đảm bảo";
+            valueListItem101.DataValue = "3";
+            valueListItem101.DisplayText = "Bay thường";
+            this.dich_vu.Items.AddRange(new Infragistics.Win.ValueListItem[] {
+            valueListItem98,
+            valueListItem99,
+            valueListItem100,
+            valueListItem101});
+            this.dich_vu.kieu = null;
+            this.dich_vu.Location = new System.Drawing.Point(267, 2);
+            this.dich_vu.Name = "dich_vu";
+            this.dich_vu.Size = new System.Drawing.Size(100, 25);
+            this.dich_vu.TabIndex = 2;
+            this.dich_vu.ten = "";
+            this.dich_vu.Visible = false;
+            // 
+            // lbl9
+            // 
+            this.lbl9.Location = new System.Drawing.Point(207, 9);
+            this.lbl9.Name = "lbl9";
+            this.lbl9.Size = new System.Drawing.Size(83, 23);
+            this.lbl9.TabIndex = 156;
+            this.lbl9.Text = "Dịch vụ";
+            this.lbl9.Visible = false;
+            // 
+            // loai_bp
+            // 
+            this.loai_bp.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+            this.loai_bp.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.loai_bp.kieu = null;
+            this.loai_bp.Location = new System.Drawing.Point(267, 32);
+            this.loai_bp.Name = "loai_bp";
+            this.loai_bp.Size = new System.Drawing.Size(98, 25);
+            this.loai_bp.TabIndex = 4;
+            this.loai_bp.ten = "";
+            this.loai_bp.Visible = false;
+            // 
+            // lbl10
+            // 
+            this.lbl10.Location = new System.Drawing.Point(207, 32);
+            this.lbl10.Name = "lbl10";
+            this.lbl10.Size = new System.Drawing.Size(83, 23);
+            this.lbl10.TabIndex = 158;
+            this.lbl10.Text = "Sản phẩm";
+            this.lbl10.Visible = false;
+            // 
+            // ultraPanel1
+            // 
+            // 
+            // ultraPanel1.ClientArea
+            // 
+            this.ultraPanel1.ClientArea.Controls.Add(this.tinh);
+            this.ultraPanel1.ClientArea.Controls.Add(this.lbl8);
+            this.ultraPanel1.ClientArea.Controls.Add(this.gio);
+            this.ultraPanel1.ClientArea.Controls.Add(this.dich_vu);
+            this.ultraPanel1.ClientArea.Controls.Add(this.lbl9);
+            this.ultraPanel1.ClientArea.Controls.Add(this.loai_bp);
+            this.ultraPanel1.ClientArea.Controls.Add(this.lbl10);
+            this.ultraPanel1.ClientArea.Controls.Add(this.lbl7);
+            this.ultraPanel1.Location = new System.Drawing.Point(977, 282);
+            this.ultraPanel1.Name = "ultraPanel1";
+            this.ultraPanel1.Size = new System.Drawing.Size(367, 59);
+            this.ultraPanel1.TabIndex = 8;
+            // 
+            // tinh
+            // 
+            appearance16.ForeColor = System.Drawing.Color.MediumBlue;
+            appearance16.TextHAlignAsString = "Center";
+            this.tinh.Appearance = appearance16;
+            this.tinh.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.tinh.f_sht_tkhao = "";
+            this.tinh.f_tkhao = "";
+            this.tinh.gchu = "";
+            this.tinh.kt_loc = "/:";
+            this.tinh.ktra = "";
+            this.tinh.lke = "";
+            this.tinh.Location = new System.Drawing.Point(58, 5);
+            this.tinh.Name = "tinh";
+            this.tinh.Size = new System.Drawing.Size(106, 21);
+            this.tinh.TabIndex = 1;
+            this.tinh.ten = "";
+            this.tinh.Visible = false;
+            // 
+            // ultraToolTipManager1
+            // 
+            this.ultraToolTipManager1.ContainingControl = this;
+            // 
+            // loai_dt
+            // 
+            appearance17.TextHAlignAsString = "Center";
+            this.loai_dt.Appearance = appearance17;
+            this.loai_dt.lke = "K;C;D";
+            this.loai_dt.Location = new System.Drawing.Point(639, 195);
+            this.loai_dt.Name = "loai_dt";
+            this.loai_dt.Size = new System.Drawing.Size(22, 21);
+            this.loai_dt.TabIndex = 5;
+            this.loai_dt.Tag = 0;
+            this.loai_dt.ten = "";
+            this.loai_dt.Text = "K";
+            ultraToolTipInfo5.ToolTipText = "K-Khách hàng;C-Cán bộ;D-Đơn vị";
+            this.ultraToolTipManager1.SetUltraToolTip(this.loai_dt, ultraToolTipInfo5);
+            this.loai_dt.ValueChanged += new System.EventHandler(this.loai_dt_ValueChanged);
+            // 
+            // giao_hang
+            // 
+            this.giao_hang.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+            this.giao_hang.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            valueListItem128.CheckState = System.Windows.Forms.CheckState.Checked;
+            valueListItem128.DataValue = "1";
+            valueListItem128.DisplayText = "Văn phòng";
+            valueListItem129.DataValue = "2";
+            valueListItem129.DisplayText = "Sân bay";
+            valueListItem130.DataValue = "3";
+            valueListItem130.DisplayText = "Địa chỉ kh";
+            this.giao_hang.Items.AddRange(new Infragistics.Win.ValueListItem[] {
+            valueListItem128,
+            valueListItem129,
+            valueListItem130});
+            this.giao_hang.kieu = null;
+            this.giao_hang.Location = new System.Drawing.Point(429, 275);
+            this.giao_hang.Name = "giao_hang";
+            this.giao_hang.Size = new System.Drawing.Size(100, 25);
+            this.giao_hang.TabIndex = 7;
+            this.giao_hang.ten = "";
+            this.giao_hang.Visible = false;
+            // 
+            // ma_kh
+            // 
+            this.ma_kh.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
+            this.ma_kh.AutoSuggestFilterMode = Infragistics.Win.AutoSuggestFilterMode.Contains;
+            appearance18.BackColor = System.Drawing.SystemColors.Window;
+            appearance18.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.ma_kh.DisplayLayout.Appearance = appearance18;
+            this.ma_kh.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.ma_kh.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            appearance19.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance19.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance19.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance19.BorderColor = System.Drawing.SystemColors.Window;
+            this.ma_kh.DisplayLayout.GroupByBox.Appearance = appearance19;
+            appearance20.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.ma_kh.DisplayLayout.GroupByBox.BandLabelAppearance = appearance20;
+            this.ma_kh.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            appearance21.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            appearance21.BackColor2 = System.Drawing.SystemColors.Control;
+            appearance21.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance21.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.ma_kh.DisplayLayout.GroupByBox.PromptAppearance = appearance21;
+            this.ma_kh.DisplayLayout.MaxColScrollRegions = 1;
+            this.ma_kh.DisplayLayout.MaxRowScrollRegions = 1;
+            appearance22.BackColor = System.Drawing.SystemColors.Window;
+            appearance22.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.ma_kh.DisplayLayout.Override.ActiveCellAppearance = appearance22;
+            appearance23.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance23.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.ma_kh.DisplayLayout.Override.ActiveRowAppearance = appearance23;
+            this.ma_kh.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.ma_kh.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance24.BackColor = System.Drawing.SystemColors.Window;
+            this.ma_kh.DisplayLayout.Override.CardAreaAppearance = appearance24;
+            appearance25.BorderColor = System.Drawing.Color.Silver;
+            appearance25.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.ma_kh.DisplayLayout.Override.CellAppearance = appearance25;
+            this.ma_kh.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
+            this.ma_kh.DisplayLayout.Override.CellPadding = 0;
+            appearance26.BackColor = System.Drawing.SystemColors.Control;
+            appearance26.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance26.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance26.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance26.BorderColor = System.Drawing.SystemColors.Window;
+            this.ma_kh.DisplayLayout.Override.GroupByRowAppearance = appearance26;
+            appearance27.TextHAlignAsString = "Left";
+            this.ma_kh.DisplayLayout.Override.HeaderAppearance = appearance27;
+            this.ma_kh.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
+            this.ma_kh.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance28.BackColor = System.Drawing.SystemColors.Window;
+            appearance28.BorderColor = System.Drawing.Color.Silver;
+            this.ma_kh.DisplayLayout.Override.RowAppearance = appearance28;
+            this.ma_kh.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            appearance29.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.ma_kh.DisplayLayout.Override.TemplateAddRowAppearance = appearance29;
+            this.ma_kh.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+            this.ma_kh.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+            this.ma_kh.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
+            this.ma_kh.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.ma_kh.kieu = null;
+            this.ma_kh.Location = new System.Drawing.Point(57, 68);
+            this.ma_kh.Name = "ma_kh";
+            this.ma_kh.Size = new System.Drawing.Size(106, 22);
+            this.ma_kh.TabIndex = 3;
+            this.ma_kh.ten = "";
+            this.ma_kh.Leave += new System.EventHandler(this.ma_kh_Leave);
+            // 
+            // ma_dtac
+            // 
+            this.ma_dtac.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
+            this.ma_dtac.AutoSuggestFilterMode = Infragistics.Win.AutoSuggestFilterMode.Contains;
+            appearance30.BackColor = System.Drawing.SystemColors.Window;
+            appearance30.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.ma_dtac.DisplayLayout.Appearance = appearance30;
+            this.ma_dtac.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.ma_dtac.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            appearance31.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance31.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance31.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance31.BorderColor = System.Drawing.SystemColors.Window;
+            this.ma_dtac.DisplayLayout.GroupByBox.Appearance = appearance31;
+            appearance32.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.ma_dtac.DisplayLayout.GroupByBox.BandLabelAppearance = appearance32;
+            this.ma_dtac.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            appearance33.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            appearance33.BackColor2 = System.Drawing.SystemColors.Control;
+            appearance33.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance33.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.ma_dtac.DisplayLayout.GroupByBox.PromptAppearance = appearance33;
+            this.ma_dtac.DisplayLayout.MaxColScrollRegions = 1;
+            this.ma_dtac.DisplayLayout.MaxRowScrollRegions = 1;
+            appearance34.BackColor = System.Drawing.SystemColors.Window;
+            appearance34.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.ma_dtac.DisplayLayout.Override.ActiveCellAppearance = appearance34;
+            appearance35.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance35.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.ma_dtac.DisplayLayout.Override.ActiveRowAppearance = appearance35;
+            this.ma_dtac.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.ma_dtac.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance36.BackColor = System.Drawing.SystemColors.Window;
+            this.ma_dtac.DisplayLayout.Override.CardAreaAppearance = appearance36;
+            appearance37.BorderColor = System.Drawing.Color.Silver;
+            appearance37.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.ma_dtac.DisplayLayout.Override.CellAppearance = appearance37;
+            this.ma_dtac.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
+            this.ma_dtac.DisplayLayout.Override.CellPadding = 0;
+            appearance38.BackColor = System.Drawing.SystemColors.Control;
+            appearance38.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance38.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance38.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance38.BorderColor = System.Drawing.SystemColors.Window;
+            this.ma_dtac.DisplayLayout.Override.GroupByRowAppearance = appearance38;
+            appearance39.TextHAlignAsString = "Left";
+            this.ma_dtac.DisplayLayout.Override.HeaderAppearance = appearance39;
+            this.ma_dtac.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
+            this.ma_dtac.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance40.BackColor = System.Drawing.SystemColors.Window;
+            appearance40.BorderColor = System.Drawing.Color.Silver;
+            this.ma_dtac.DisplayLayout.Override.RowAppearance = appearance40;
+            this.ma_dtac.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            appearance41.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.ma_dtac.DisplayLayout.Override.TemplateAddRowAppearance = appearance41;
+            this.ma_dtac.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+            this.ma_dtac.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+            this.ma_dtac.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
+            this.ma_dtac.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.ma_dtac.kieu = null;
+            this.ma_dtac.Location = new System.Drawing.Point(804, 40);
+            this.ma_dtac.Name = "ma_dtac";
+            this.ma_dtac.Size = new System.Drawing.Size(160, 22);
+            this.ma_dtac.TabIndex = 5;
+            this.ma_dtac.ten = "";
+            this.ma_dtac.Visible = false;
+            this.ma_dtac.Leave += new System.EventHandler(this.ma_dtac_Leave);
+            // 
+            // lbl11
+            // 
+            this.lbl11.Location = new System.Drawing.Point(755, 45);
+            this.lbl11.Name = "lbl11";
+            this.lbl11.Size = new System.Drawing.Size(43, 19);
+            this.lbl11.TabIndex = 152;
+            this.lbl11.Text = "Mã đt";
+            this.lbl11.Visible = false;
+            // 
+            // ma_dt
+            // 
+            this.ma_dt.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
+            this.ma_dt.AutoSuggestFilterMode = Infragistics.Win.AutoSuggestFilterMode.Contains;
+            appearance42.BackColor = System.Drawing.SystemColors.Window;
+            appearance42.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.ma_dt.DisplayLayout.Appearance = appearance42;
+            this.ma_dt.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.ma_dt.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            appearance43.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance43.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance43.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance43.BorderColor = System.Drawing.SystemColors.Window;
+            this.ma_dt.DisplayLayout.GroupByBox.Appearance = appearance43;
+            appearance44.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.ma_dt.DisplayLayout.GroupByBox.BandLabelAppearance = appearance44;
+            this.ma_dt.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            appearance45.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            appearance45.BackColor2 = System.Drawing.SystemColors.Control;
+            appearance45.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance45.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.ma_dt.DisplayLayout.GroupByBox.PromptAppearance = appearance45;
+            this.ma_dt.DisplayLayout.MaxColScrollRegions = 1;
+            this.ma_dt.DisplayLayout.MaxRowScrollRegions = 1;
+            appearance46.BackColor = System.Drawing.SystemColors.Window;
+            appearance46.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.ma_dt.DisplayLayout.Override.ActiveCellAppearance = appearance46;
+            appearance47.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance47.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.ma_dt.DisplayLayout.Override.ActiveRowAppearance = appearance47;
+            this.ma_dt.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.ma_dt.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance48.BackColor = System.Drawing.SystemColors.Window;
+            this.ma_dt.DisplayLayout.Override.CardAreaAppearance = appearance48;
+            appearance49.BorderColor = System.Drawing.Color.Silver;
+            appearance49.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.ma_dt.DisplayLayout.Override.CellAppearance = appearance49;
+            this.ma_dt.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
+            this.ma_dt.DisplayLayout.Override.CellPadding = 0;
+            appearance50.BackColor = System.Drawing.SystemColors.Control;
+            appearance50.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance50.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance50.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance50.BorderColor = System.Drawing.SystemColors.Window;
+            this.ma_dt.DisplayLayout.Override.GroupByRowAppearance = appearance50;
+            appearance51.TextHAlignAsString = "Left";
+            this.ma_dt.DisplayLayout.Override.HeaderAppearance = appearance51;
+            this.ma_dt.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
+            this.ma_dt.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance52.BackColor = System.Drawing.SystemColors.Window;
+            appearance52.BorderColor = System.Drawing.Color.Silver;
+            this.ma_dt.DisplayLayout.Override.RowAppearance = appearance52;
+            this.ma_dt.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            appearance53.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.ma_dt.DisplayLayout.Override.TemplateAddRowAppearance = appearance53;
+            this.ma_dt.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+            this.ma_dt.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+            this.ma_dt.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
+            this.ma_dt.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.ma_dt.kieu = null;
+            this.ma_dt.Location = new System.Drawing.Point(662, 195);
+            this.ma_dt.Name = "ma_dt";
+            this.ma_dt.Size = new System.Drawing.Size(84, 22);
+            this.ma_dt.TabIndex = 6;
+            this.ma_dt.ten = "";
+            this.ma_dt.Visible = false;
+            this.ma_dt.Leave += new System.EventHandler(this.ma_dt_Leave);
+            // 
+            // lbl13
+            // 
+            this.lbl13.AutoSize = true;
+            this.lbl13.Location = new System.Drawing.Point(57, 91);
+            this.lbl13.Name = "lbl13";
+            this.lbl13.Size = new System.Drawing.Size(0, 13);
+            this.lbl13.TabIndex = 156;
+            // 
+            // lbl15
+            // 
+            this.lbl15.Location = new System.Drawing.Point(565, 282);
+            this.lbl15.Name = "lbl15";
+            this.lbl15.Size = new System.Drawing.Size(43, 19);
+            this.lbl15.TabIndex = 158;
+            this.lbl15.Text = "Mã CN";
+            this.lbl15.Visible = false;
+            // 
+            // ma_cbo
+            // 
+            this.ma_cbo.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
+            this.ma_cbo.AutoSuggestFilterMode = Infragistics.Win.AutoSuggestFilterMode.Contains;
+            appearance54.BackColor = System.Drawing.SystemColors.Window;
+            appearance54.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.ma_cbo.DisplayLayout.Appearance = appearance54;
+            this.ma_cbo.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.ma_cbo.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            appearance55.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance55.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance55.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance55.BorderColor = System.Drawing.SystemColors.Window;
+            this.ma_cbo.DisplayLayout.GroupByBox.Appearance = appearance55;
+            appearance56.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.ma_cbo.DisplayLayout.GroupByBox.BandLabelAppearance = appearance56;
+            this.ma_cbo.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            appearance57.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            appearance57.BackColor2 = System.Drawing.SystemColors.Control;
+            appearance57.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance57.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.ma_cbo.DisplayLayout.GroupByBox.PromptAppearance = appearance57;
+            this.ma_cbo.DisplayLayout.MaxColScrollRegions = 1;
+            this.ma_cbo.DisplayLayout.MaxRowScrollRegions = 1;
+            appearance58.BackColor = System.Drawing.SystemColors.Window;
+            appearance58.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.ma_cbo.DisplayLayout.Override.ActiveCellAppearance = appearance58;
+            appearance59.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance59.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.ma_cbo.DisplayLayout.Override.ActiveRowAppearance = appearance59;
+            this.ma_cbo.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.ma_cbo.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance60.BackColor = System.Drawing.SystemColors.Window;
+            this.ma_cbo.DisplayLayout.Override.CardAreaAppearance = appearance60;
+            appearance61.BorderColor = System.Drawing.Color.Silver;
+            appearance61.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.ma_cbo.DisplayLayout.Override.CellAppearance = appearance61;
+            this.ma_cbo.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
+            this.ma_cbo.DisplayLayout.Override.CellPadding = 0;
+            appearance62.BackColor = System.Drawing.SystemColors.Control;
+            appearance62.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance62.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance62.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance62.BorderColor = System.Drawing.SystemColors.Window;
+            this.ma_cbo.DisplayLayout.Override.GroupByRowAppearance = appearance62;
+            appearance63.TextHAlignAsString = "Left";
+            this.ma_cbo.DisplayLayout.Override.HeaderAppearance = appearance63;
+            this.ma_cbo.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
+            this.ma_cbo.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance64.BackColor = System.Drawing.SystemColors.Window;
+            appearance64.BorderColor = System.Drawing.Color.Silver;
+            this.ma_cbo.DisplayLayout.Override.RowAppearance = appearance64;
+            this.ma_cbo.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            appearance65.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.ma_cbo.DisplayLayout.Override.TemplateAddRowAppearance = appearance65;
+            this.ma_cbo.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+            this.ma_cbo.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+            this.ma_cbo.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
+            this.ma_cbo.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.ma_cbo.kieu = null;
+            this.ma_cbo.Location = new System.Drawing.Point(257, 224);
+            this.ma_cbo.Name = "ma_cbo";
+            this.ma_cbo.Size = new System.Drawing.Size(106, 22);
+            this.ma_cbo.TabIndex = 159;
+            this.ma_cbo.ten = "";
+            this.ma_cbo.Visible = false;
+            this.ma_cbo.Leave += new System.EventHandler(this.ma_cbo_Leave);
+            // 
+            // lbl16
+            // 
+            this.lbl16.Location = new System.Drawing.Point(423, 213);
+            this.lbl16.Name = "lbl16";
+            this.lbl16.Size = new System.Drawing.Size(47, 20);
+            this.lbl16.TabIndex = 160;
+            this.lbl16.Text = "Mã CBO";
+            this.lbl16.Visible = false;
+            this.lbl16.Click += new System.EventHandler(this.lbl16_Click);
+            // 
+            // noi_den
+            // 
+            appearance66.ForeColor = System.Drawing.Color.MediumBlue;
+            appearance66.TextHAlignAsString = "Center";
+            this.noi_den.Appearance = appearance66;
+            this.noi_den.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.noi_den.f_sht_tkhao = "";
+            this.noi_den.f_tkhao = "";
+            this.noi_den.gchu = "";
+            this.noi_den.kt_loc = "/:";
+            this.noi_den.ktra = "";
+            this.noi_den.lke = "";
+            this.noi_den.Location = new System.Drawing.Point(608, 279);
+            this.noi_den.Name = "noi_den";
+            this.noi_den.Size = new System.Drawing.Size(106, 21);
+            this.noi_den.TabIndex = 161;
+            this.noi_den.ten = "";
+            this.noi_den.Visible = false;
+            // 
+            // lbl17
+            // 
+            this.lbl17.Location = new System.Drawing.Point(771, 315);
+            this.lbl17.Name = "lbl17";
+            this.lbl17.Size = new System.Drawing.Size(47, 20);
+            this.lbl17.TabIndex = 162;
+            this.lbl17.Text = "Số BKE";
+            this.lbl17.Visible = false;
+            // 
+            // so_bke
+            // 
+            appearance67.ForeColor = System.Drawing.Color.MediumBlue;
+            appearance67.TextHAlignAsString = "Center";
+            this.so_bke.Appearance = appearance67;
+            this.so_bke.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.so_bke.f_sht_tkhao = "";
+            this.so_bke.f_tkhao = "";
+            this.so_bke.gchu = "";
+            this.so_bke.kt_loc = "/:";
+            this.so_bke.ktra = "";
+            this.so_bke.lke = "";
+            this.so_bke.Location = new System.Drawing.Point(824, 311);
+            this.so_bke.Name = "so_bke";
+            this.so_bke.Size = new System.Drawing.Size(158, 21);
+            this.so_bke.TabIndex = 163;
+            this.so_bke.ten = "";
+            this.so_bke.Visible = false;
+            // 
+            // ma_nv
+            // 
+            appearance68.ForeColor = System.Drawing.Color.MediumBlue;
+            appearance68.TextHAlignAsString = "Center";
+            this.ma_nv.Appearance = appearance68;
+            this.ma_nv.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.ma_nv.f_sht_tkhao = "";
+            this.ma_nv.f_tkhao = "";
+            this.ma_nv.gchu = "";
+            this.ma_nv.kt_loc = "/:";
+            this.ma_nv.ktra = "";
+            this.ma_nv.lke = "";
+            this.ma_nv.Location = new System.Drawing.Point(999, 240);
+            this.ma_nv.Name = "ma_nv";
+            this.ma_nv.Size = new System.Drawing.Size(106, 21);
+            this.ma_nv.TabIndex = 164;
+            this.ma_nv.ten = "";
+            this.ma_nv.Visible = false;
+            // 
+            // lbl18
+            // 
+            this.lbl18.AccessibleDescription = "";
+            this.lbl18.Location = new System.Drawing.Point(951, 244);
+            this.lbl18.Name = "lbl18";
+            this.lbl18.Size = new System.Drawing.Size(47, 20);
+            this.lbl18.TabIndex = 165;
+            this.lbl18.Text = "N.viên";
+            this.lbl18.Visible = false;
+            // 
+            // lbl19
+            // 
+            this.lbl19.AccessibleDescription = "";
+            this.lbl19.Location = new System.Drawing.Point(7, 262);
+            this.lbl19.Name = "lbl19";
+            this.lbl19.Size = new System.Drawing.Size(47, 20);
+            this.lbl19.TabIndex = 166;
+            this.lbl19.Text = "Khu vực";
+            // 
+            // lbl20
+            // 
+            this.lbl20.AccessibleDescription = "";
+            this.lbl20.Location = new System.Drawing.Point(-9, 274);
+            this.lbl20.Name = "lbl20";
+            this.lbl20.Size = new System.Drawing.Size(47, 20);
+            this.lbl20.TabIndex = 168;
+            this.lbl20.Text = "D.Vụ";
+            this.lbl20.Visible = false;
+            // 
+            // dvu
+            // 
+            appearance69.ForeColor = System.Drawing.Color.MediumBlue;
+            appearance69.TextHAlignAsString = "Center";
+            this.dvu.Appearance = appearance69;
+            this.dvu.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.dvu.f_sht_tkhao = "";
+            this.dvu.f_tkhao = "";
+            this.dvu.gchu = "";
+            this.dvu.kt_loc = "/:";
+            this.dvu.ktra = "";
+            this.dvu.lke = "";
+            this.dvu.Location = new System.Drawing.Point(39, 270);
+            this.dvu.Name = "dvu";
+            this.dvu.Size = new System.Drawing.Size(41, 21);
+            this.dvu.TabIndex = 167;
+            this.dvu.ten = "";
+            this.dvu.Visible = false;
+            // 
+            // chk_khtong
+            // 
+            this.chk_khtong.AutoSize = true;
+            this.chk_khtong.Location = new System.Drawing.Point(1147, 67);
+            this.chk_khtong.Name = "chk_khtong";
+            this.chk_khtong.Size = new System.Drawing.Size(134, 17);
+            this.chk_khtong.TabIndex = 169;
+            this.chk_khtong.Text = "Tổng hợp KH cấp dưới";
+            this.chk_khtong.UseVisualStyleBackColor = true;
+            this.chk_khtong.Visible = false;
+            // 
+            // lbl21
+            // 
+            this.lbl21.AccessibleDescription = "";
+            this.lbl21.Location = new System.Drawing.Point(193, 270);
+            this.lbl21.Name = "lbl21";
+            this.lbl21.Size = new System.Drawing.Size(61, 20);
+            this.lbl21.TabIndex = 171;
+            this.lbl21.Text = "Trạng thái";
+            // 
+            // trang_thai
+            // 
+            this.trang_thai.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+            this.trang_thai.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            valueListItem131.CheckState = System.Windows.Forms.CheckState.Checked;
+            valueListItem131.DataValue = "0";
+            valueListItem131.DisplayText = "Toàn bộ";
+            valueListItem132.DataValue = "2";
+            valueListItem132.DisplayText = "Đang đi phát";
+            valueListItem133.DataValue = "3";
+            valueListItem133.DisplayText = "Phát thành công";
+            valueListItem134.DataValue = "4";
+            valueListItem134.DisplayText = "Chuyển hoàn";
+            this.trang_thai.Items.AddRange(new Infragistics.Win.ValueListItem[] {
+            valueListItem131,
+            valueListItem132,
+            valueListItem133,
+            valueListItem134});
+            this.trang_thai.kieu = null;
+            this.trang_thai.Location = new System.Drawing.Point(845, 233);
+            this.trang_thai.Name = "trang_thai";
+            this.trang_thai.Size = new System.Drawing.Size(100, 25);
+            this.trang_thai.TabIndex = 170;
+            this.trang_thai.ten = "";
+            // 
+            // lbl22
+            // 
+            this.lbl22.AccessibleDescription = "";
+            this.lbl22.Location = new System.Drawing.Point(641, 237);
+            this.lbl22.Name = "lbl22";
+            this.lbl22.Size = new System.Drawing.Size(47, 20);
+            this.lbl22.TabIndex = 172;
+            this.lbl22.Text = "Nhóm";
+            this.lbl22.Visible = false;
+            // 
+            // l_bc
+            // 
+            this.l_bc.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+            this.l_bc.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            valueListItem135.CheckState = System.Windows.Forms.CheckState.Checked;
+            valueListItem135.DataValue = "0";
+            valueListItem135.DisplayText = "Theo ngày";
+            valueListItem136.DataValue = "1";
+            valueListItem136.DisplayText = "Theo tháng";
+            this.l_bc.Items.AddRange(new Infragistics.Win.ValueListItem[] {
+            valueListItem135,
+            valueListItem136});
+            this.l_bc.kieu = null;
+            this.l_bc.Location = new System.Drawing.Point(689, 236);
+            this.l_bc.Name = "l_bc";
+            this.l_bc.Size = new System.Drawing.Size(105, 25);
+            this.l_bc.TabIndex = 173;
+            this.l_bc.ten = "";
+            // 
+            // chk_kh_moi
+            // 
+            this.chk_kh_moi.AutoSize = true;
+            this.chk_kh_moi.Location = new System.Drawing.Point(809, 198);
+            this.chk_kh_moi.Name = "chk_kh_moi";
+            this.chk_kh_moi.Size = new System.Drawing.Size(155, 17);
+            this.chk_kh_moi.TabIndex = 174;
+            this.chk_kh_moi.Text = "Doanh thu khách hàng mới";
+            this.chk_kh_moi.UseVisualStyleBackColor = true;
+            this.chk_kh_moi.Visible = false;
+            // 
+            // chk_tct
+            // 
+            this.chk_tct.AutoSize = true;
+            this.chk_tct.Location = new System.Drawing.Point(1147, 45);
+            this.chk_tct.Name = "chk_tct";
+            this.chk_tct.Size = new System.Drawing.Size(116, 17);
+            this.chk_tct.TabIndex = 175;
+            this.chk_tct.Text = "Xem toàn hệ thống";
+            this.chk_tct.UseVisualStyleBackColor = true;
+            this.chk_tct.Visible = false;
+            // 
+            // tinh_den
+            // 
+            this.tinh_den.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
+            this.tinh_den.AutoSuggestFilterMode = Infragistics.Win.AutoSuggestFilterMode.Contains;
+            appearance70.BackColor = System.Drawing.SystemColors.Window;
+            appearance70.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.tinh_den.DisplayLayout.Appearance = appearance70;
+            this.tinh_den.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.tinh_den.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            appearance71.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance71.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance71.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance71.BorderColor = System.Drawing.SystemColors.Window;
+            this.tinh_den.DisplayLayout.GroupByBox.Appearance = appearance71;
+            appearance72.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.tinh_den.DisplayLayout.GroupByBox.BandLabelAppearance = appearance72;
+            this.tinh_den.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            appearance73.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            appearance73.BackColor2 = System.Drawing.SystemColors.Control;
+            appearance73.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance73.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.tinh_den.DisplayLayout.GroupByBox.PromptAppearance = appearance73;
+            this.tinh_den.DisplayLayout.MaxColScrollRegions = 1;
+            this.tinh_den.DisplayLayout.MaxRowScrollRegions = 1;
+            appearance74.BackColor = System.Drawing.SystemColors.Window;
+            appearance74.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.tinh_den.DisplayLayout.Override.ActiveCellAppearance = appearance74;
+            appearance75.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance75.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.tinh_den.DisplayLayout.Override.ActiveRowAppearance = appearance75;
+            this.tinh_den.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.tinh_den.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance76.BackColor = System.Drawing.SystemColors.Window;
+            this.tinh_den.DisplayLayout.Override.CardAreaAppearance = appearance76;
+            appearance77.BorderColor = System.Drawing.Color.Silver;
+            appearance77.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.tinh_den.DisplayLayout.Override.CellAppearance = appearance77;
+            this.tinh_den.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
+            this.tinh_den.DisplayLayout.Override.CellPadding = 0;
+            appearance78.BackColor = System.Drawing.SystemColors.Control;
+            appearance78.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance78.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance78.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance78.BorderColor = System.Drawing.SystemColors.Window;
+            this.tinh_den.DisplayLayout.Override.GroupByRowAppearance = appearance78;
+            appearance79.TextHAlignAsString = "Left";
+            this.tinh_den.DisplayLayout.Override.HeaderAppearance = appearance79;
+            this.tinh_den.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
+            this.tinh_den.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance80.BackColor = System.Drawing.SystemColors.Window;
+            appearance80.BorderColor = System.Drawing.Color.Silver;
+            this.tinh_den.DisplayLayout.Override.RowAppearance = appearance80;
+            this.tinh_den.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            appearance81.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.tinh_den.DisplayLayout.Override.TemplateAddRowAppearance = appearance81;
+            this.tinh_den.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+            this.tinh_den.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+            this.tinh_den.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
+            this.tinh_den.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.tinh_den.kieu = null;
+            this.tinh_den.Location = new System.Drawing.Point(473, 212);
+            this.tinh_den.Name = "tinh_den";
+            this.tinh_den.Size = new System.Drawing.Size(107, 22);
+            this.tinh_den.TabIndex = 176;
+            this.tinh_den.ten = "";
+            this.tinh_den.Visible = false;
+            // 
+            // ma_kh_moi
+            // 
+            this.ma_kh_moi.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
+            this.ma_kh_moi.AutoSuggestFilterMode = Infragistics.Win.AutoSuggestFilterMode.Contains;
+            appearance82.BackColor = System.Drawing.SystemColors.Window;
+            appearance82.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.ma_kh_moi.DisplayLayout.Appearance = appearance82;
+            this.ma_kh_moi.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.ma_kh_moi.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            appearance83.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance83.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance83.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance83.BorderColor = System.Drawing.SystemColors.Window;
+            this.ma_kh_moi.DisplayLayout.GroupByBox.Appearance = appearance83;
+            appearance84.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.ma_kh_moi.DisplayLayout.GroupByBox.BandLabelAppearance = appearance84;
+            this.ma_kh_moi.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            appearance85.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            appearance85.BackColor2 = System.Drawing.SystemColors.Control;
+            appearance85.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance85.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.ma_kh_moi.DisplayLayout.GroupByBox.PromptAppearance = appearance85;
+            this.ma_kh_moi.DisplayLayout.MaxColScrollRegions = 1;
+            this.ma_kh_moi.DisplayLayout.MaxRowScrollRegions = 1;
+            appearance86.BackColor = System.Drawing.SystemColors.Window;
+            appearance86.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.ma_kh_moi.DisplayLayout.Override.ActiveCellAppearance = appearance86;
+            appearance87.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance87.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.ma_kh_moi.DisplayLayout.Override.ActiveRowAppearance = appearance87;
+            this.ma_kh_moi.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.ma_kh_moi.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance88.BackColor = System.Drawing.SystemColors.Window;
+            this.ma_kh_moi.DisplayLayout.Override.CardAreaAppearance = appearance88;
+            appearance89.BorderColor = System.Drawing.Color.Silver;
+            appearance89.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.ma_kh_moi.DisplayLayout.Override.CellAppearance = appearance89;
+            this.ma_kh_moi.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
+            this.ma_kh_moi.DisplayLayout.Override.CellPadding = 0;
+            appearance90.BackColor = System.Drawing.SystemColors.Control;
+            appearance90.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance90.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance90.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance90.BorderColor = System.Drawing.SystemColors.Window;
+            this.ma_kh_moi.DisplayLayout.Override.GroupByRowAppearance = appearance90;
+            appearance91.TextHAlignAsString = "Left";
+            this.ma_kh_moi.DisplayLayout.Override.HeaderAppearance = appearance91;
+            this.ma_kh_moi.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
+            this.ma_kh_moi.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance92.BackColor = System.Drawing.SystemColors.Window;
+            appearance92.BorderColor = System.Drawing.Color.Silver;
+            this.ma_kh_moi.DisplayLayout.Override.RowAppearance = appearance92;
+            this.ma_kh_moi.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            appearance93.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.ma_kh_moi.DisplayLayout.Override.TemplateAddRowAppearance = appearance93;
+            this.ma_kh_moi.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+            this.ma_kh_moi.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+            this.ma_kh_moi.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
+            this.ma_kh_moi.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.ma_kh_moi.kieu = null;
+            this.ma_kh_moi.Location = new System.Drawing.Point(743, 267);
+            this.ma_kh_moi.Name = "ma_kh_moi";
+            this.ma_kh_moi.Size = new System.Drawing.Size(101, 22);
+            this.ma_kh_moi.TabIndex = 177;
+            this.ma_kh_moi.ten = "";
+            this.ma_kh_moi.Leave += new System.EventHandler(this.ma_kh_moi_Leave);
+            // 
+            // lbl23
+            // 
+            this.lbl23.AccessibleDescription = "";
+            this.lbl23.Location = new System.Drawing.Point(1171, 198);
+            this.lbl23.Name = "lbl23";
+            this.lbl23.Size = new System.Drawing.Size(61, 20);
+            this.lbl23.TabIndex = 178;
+            this.lbl23.Text = "Ma KH";
+            this.lbl23.Visible = false;
+            // 
+            // ultraLabel1
+            // 
+            this.ultraLabel1.AccessibleDescription = "";
+            this.ultraLabel1.Location = new System.Drawing.Point(374, 76);
+            this.ultraLabel1.Name = "ultraLabel1";
+            this.ultraLabel1.Size = new System.Drawing.Size(66, 20);
+            this.ultraLabel1.TabIndex = 180;
+            this.ultraLabel1.Text = "Chi nhánh";
+            // 
+            // ds_cn
+            // 
+            this.ds_cn.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
+            this.ds_cn.AutoSuggestFilterMode = Infragistics.Win.AutoSuggestFilterMode.Contains;
+            appearance94.BackColor = System.Drawing.SystemColors.Window;
+            appearance94.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.ds_cn.DisplayLayout.Appearance = appearance94;
+            this.ds_cn.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.ds_cn.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            appearance95.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance95.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance95.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance95.BorderColor = System.Drawing.SystemColors.Window;
+            this.ds_cn.DisplayLayout.GroupByBox.Appearance = appearance95;
+            appearance96.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.ds_cn.DisplayLayout.GroupByBox.BandLabelAppearance = appearance96;
+            this.ds_cn.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            appearance97.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            appearance97.BackColor2 = System.Drawing.SystemColors.Control;
+            appearance97.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance97.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.ds_cn.DisplayLayout.GroupByBox.PromptAppearance = appearance97;
+            this.ds_cn.DisplayLayout.MaxColScrollRegions = 1;
+            this.ds_cn.DisplayLayout.MaxRowScrollRegions = 1;
+            appearance98.BackColor = System.Drawing.SystemColors.Window;
+            appearance98.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.ds_cn.DisplayLayout.Override.ActiveCellAppearance = appearance98;
+            appearance99.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance99.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.ds_cn.DisplayLayout.Override.ActiveRowAppearance = appearance99;
+            this.ds_cn.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.ds_cn.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance100.BackColor = System.Drawing.SystemColors.Window;
+            this.ds_cn.DisplayLayout.Override.CardAreaAppearance = appearance100;
+            appearance101.BorderColor = System.Drawing.Color.Silver;
+            appearance101.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.ds_cn.DisplayLayout.Override.CellAppearance = appearance101;
+            this.ds_cn.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
+            this.ds_cn.DisplayLayout.Override.CellPadding = 0;
+            appearance102.BackColor = System.Drawing.SystemColors.Control;
+            appearance102.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance102.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance102.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance102.BorderColor = System.Drawing.SystemColors.Window;
+            this.ds_cn.DisplayLayout.Override.GroupByRowAppearance = appearance102;
+            appearance103.TextHAlignAsString = "Left";
+            this.ds_cn.DisplayLayout.Override.HeaderAppearance = appearance103;
+            this.ds_cn.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
+            this.ds_cn.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance104.BackColor = System.Drawing.SystemColors.Window;
+            appearance104.BorderColor = System.Drawing.Color.Silver;
+            this.ds_cn.DisplayLayout.Override.RowAppearance = appearance104;
+            this.ds_cn.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            appearance105.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.ds_cn.DisplayLayout.Override.TemplateAddRowAppearance = appearance105;
+            this.ds_cn.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+            this.ds_cn.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+            this.ds_cn.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
+            this.ds_cn.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.ds_cn.kieu = null;
+            this.ds_cn.Location = new System.Drawing.Point(459, 68);
+            this.ds_cn.Name = "ds_cn";
+            this.ds_cn.Size = new System.Drawing.Size(134, 22);
+            this.ds_cn.TabIndex = 181;
+            this.ds_cn.ten = "";
+            // 
+            // ultraDataSource1
+            // 
+            this.ultraDataSource1.Band.Columns.AddRange(new object[] {
+            ultraDataColumn1,
+            ultraDataColumn2,
+            ultraDataColumn3,
+            ultraDataColumn4,
+            ultraDataColumn5,
+            ultraDataColumn6,
+            ultraDataColumn7,
+            ultraDataColumn8,
+            ultraDataColumn9,
+            ultraDataColumn10,
+            ultraDataColumn11,
+            ultraDataColumn12,
+            ultraDataColumn13,
+            ultraDataColumn14,
+            ultraDataColumn15,
+            ultraDataColumn16,
+            ultraDataColumn17,
+            ultraDataColumn18,
+            ultraDataColumn19,
+            ultraDataColumn20,
+            ultraDataColumn21});
+            this.ultraDataSource1.Rows.AddRange(new object[] {
+            new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[0])});
+            // 
+            // gr_xem
+            // 
+            this.gr_xem.DataSource = this.ultraDataSource1;
+            appearance118.BackColor = System.Drawing.SystemColors.Window;
+            appearance118.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.gr_xem.DisplayLayout.Appearance = appearance118;
+            ultraGridColumn5.Header.VisiblePosition = 0;
+            ultraGridColumn5.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn5.Width = 41;
+            ultraGridColumn6.Header.Caption = "Ngày";
+            ultraGridColumn6.Header.VisiblePosition = 1;
+            ultraGridColumn6.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn6.Width = 72;
+            ultraGridColumn7.Header.Caption = "Số bill";
+            ultraGridColumn7.Header.VisiblePosition = 2;
+            ultraGridColumn7.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn7.Width = 93;
+            ultraGridColumn8.Header.Caption = "Mã KH";
+            ultraGridColumn8.Header.VisiblePosition = 3;
+            ultraGridColumn8.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn8.Width = 63;
+            ultraGridColumn9.Header.Caption = "Phòng";
+            ultraGridColumn9.Header.VisiblePosition = 4;
+            ultraGridColumn9.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn9.Width = 50;
+            ultraGridColumn10.Header.Caption = "Loại";
+            ultraGridColumn10.Header.VisiblePosition = 11;
+            ultraGridColumn10.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn10.Width = 46;
+            ultraGridColumn11.Header.Caption = "K.L";
+            ultraGridColumn11.Header.VisiblePosition = 10;
+            ultraGridColumn11.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn11.Width = 41;
+            ultraGridColumn12.Header.Caption = "DV";
+            ultraGridColumn12.Header.VisiblePosition = 12;
+            ultraGridColumn12.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn12.Width = 32;
+            ultraGridColumn13.Header.VisiblePosition = 13;
+            ultraGridColumn13.Width = 53;
+            ultraGridColumn14.Header.Caption = "Tên nhận";
+            ultraGridColumn14.Header.VisiblePosition = 5;
+            ultraGridColumn14.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn14.Width = 61;
+            ultraGridColumn15.Header.Caption = "Điện thoại";
+            ultraGridColumn15.Header.VisiblePosition = 6;
+            ultraGridColumn15.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn15.Width = 73;
+            ultraGridColumn16.Header.Caption = "Tỉnh";
+            ultraGridColumn16.Header.VisiblePosition = 7;
+            ultraGridColumn16.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn16.Width = 72;
+            ultraGridColumn17.Header.Caption = "H/X";
+            ultraGridColumn17.Header.VisiblePosition = 8;
+            ultraGridColumn17.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn17.Width = 34;
+            ultraGridColumn18.Header.Caption = "Địa chỉ";
+            ultraGridColumn18.Header.VisiblePosition = 9;
+            ultraGridColumn18.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn18.Width = 103;
+            ultraGridColumn19.Header.Caption = "Cước chính";
+            ultraGridColumn19.Header.VisiblePosition = 14;
+            ultraGridColumn19.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn19.Width = 77;
+            ultraGridColumn20.Header.Caption = "Cước bổ sung";
+            ultraGridColumn20.Header.VisiblePosition = 15;
+            ultraGridColumn20.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn20.Width = 84;
+            ultraGridColumn21.Header.Caption = "PPNL";
+            ultraGridColumn21.Header.VisiblePosition = 16;
+            ultraGridColumn21.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn21.Width = 59;
+            ultraGridColumn22.Header.VisiblePosition = 17;
+            ultraGridColumn22.Width = 57;
+            ultraGridColumn23.Header.Caption = "Tổng thu";
+            ultraGridColumn23.Header.VisiblePosition = 18;
+            ultraGridColumn23.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn23.Width = 72;
+            ultraGridColumn24.Header.Caption = "PTTT";
+            ultraGridColumn24.Header.VisiblePosition = 19;
+            ultraGridColumn24.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn24.Width = 41;
+            ultraGridColumn25.Header.Caption = "Ghi chú";
+            ultraGridColumn25.Header.VisiblePosition = 20;
+            ultraGridColumn25.SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Disabled;
+            ultraGridColumn25.Width = 73;
+            ultraGridBand1.Columns.AddRange(new object[] {
+            ultraGridColumn5,
+            ultraGridColumn6,
+            ultraGridColumn7,
+            ultraGridColumn8,
+            ultraGridColumn9,
+            ultraGridColumn10,
+            ultraGridColumn11,
+            ultraGridColumn12,
+            ultraGridColumn13,
+            ultraGridColumn14,
+            ultraGridColumn15,
+            ultraGridColumn16,
+            ultraGridColumn17,
+            ultraGridColumn18,
+            ultraGridColumn19,
+            ultraGridColumn20,
+            ultraGridColumn21,
+            ultraGridColumn22,
+            ultraGridColumn23,
+            ultraGridColumn24,
+            ultraGridColumn25});
+            this.gr_xem.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
+            this.gr_xem.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.gr_xem.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            this.gr_xem.DisplayLayout.EmptyRowSettings.ShowEmptyRows = true;
+            appearance119.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance119.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance119.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance119.BorderColor = System.Drawing.SystemColors.Window;
+            this.gr_xem.DisplayLayout.GroupByBox.Appearance = appearance119;
+            appearance120.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.gr_xem.DisplayLayout.GroupByBox.BandLabelAppearance = appearance120;
+            this.gr_xem.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            appearance121.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            appearance121.BackColor2 = System.Drawing.SystemColors.Control;
+            appearance121.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance121.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.gr_xem.DisplayLayout.GroupByBox.PromptAppearance = appearance121;
+            appearance122.BackColor = System.Drawing.SystemColors.Window;
+            appearance122.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.gr_xem.DisplayLayout.Override.ActiveCellAppearance = appearance122;
+            appearance123.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance123.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.gr_xem.DisplayLayout.Override.ActiveRowAppearance = appearance123;
+            this.gr_xem.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.gr_xem.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance124.BackColor = System.Drawing.SystemColors.Window;
+            this.gr_xem.DisplayLayout.Override.CardAreaAppearance = appearance124;
+            appearance125.BorderColor = System.Drawing.Color.Silver;
+            appearance125.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.gr_xem.DisplayLayout.Override.CellAppearance = appearance125;
+            this.gr_xem.DisplayLayout.Override.CellPadding = 0;
+            appearance126.BackColor = System.Drawing.SystemColors.Control;
+            appearance126.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance126.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance126.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance126.BorderColor = System.Drawing.SystemColors.Window;
+            this.gr_xem.DisplayLayout.Override.GroupByRowAppearance = appearance126;
+            appearance127.TextHAlignAsString = "Left";
+            this.gr_xem.DisplayLayout.Override.HeaderAppearance = appearance127;
+            this.gr_xem.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance128.BackColor = System.Drawing.SystemColors.Window;
+            appearance128.BorderColor = System.Drawing.Color.Silver;
+            this.gr_xem.DisplayLayout.Override.RowAppearance = appearance128;
+            appearance129.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.gr_xem.DisplayLayout.Override.TemplateAddRowAppearance = appearance129;
+            this.gr_xem.Location = new System.Drawing.Point(4, 137);
+            this.gr_xem.Name = "gr_xem";
+            this.gr_xem.Size = new System.Drawing.Size(1334, 565);
+            this.gr_xem.TabIndex = 182;
+            this.gr_xem.UseFlatMode = Infragistics.Win.DefaultableBoolean.True;
+            this.gr_xem.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
+            // 
+            // xem_bao_cao_chung
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1338, 714);
+            this.Controls.Add(this.gr_xem);
+            this.Controls.Add(this.ds_cn);
+            this.Controls.Add(this.ultraLabel1);
+            this.Controls.Add(this.lbl23);
+            this.Controls.Add(this.ma_kh_moi);
+            this.Controls.Add(this.tinh_den);
+            this.Controls.Add(this.chk_tct);
+            this.Controls.Add(this.chk_kh_moi);
+            this.Controls.Add(this.l_bc);
+            this.Controls.Add(this.lbl22);
+            this.Controls.Add(this.trang_thai);
+            this.Controls.Add(this.lbl21);
+            this.Controls.Add(this.chk_khtong);
+            this.Controls.Add(this.lbl20);
+            this.Controls.Add(this.dvu);
+            this.Controls.Add(this.lbl19);
+            this.Controls.Add(this.tui_so);
+            this.Controls.Add(this.lbl18);
+            this.Controls.Add(this.ma_nv);
+            this.Controls.Add(this.so_bke);
+            this.Controls.Add(this.lbl17);
+            this.Controls.Add(this.noi_den);
+            this.Controls.Add(this.lbl16);
+            this.Controls.Add(this.loai_dt);
+            this.Controls.Add(this.ma_dt);
+            this.Controls.Add(this.ma_cbo);
+            this.Controls.Add(this.lbl15);
+            this.Controls.Add(this.lbl13);
+            this.Controls.Add(this.lbl11);
+            this.Controls.Add(this.ma_dtac);
+            this.Controls.Add(this.ma_kh);
+            this.Controls.Add(this.giao_hang);
+            this.Controls.Add(this.dr_mau);
+            this.Controls.Add(this.ultraPanel1);
+            this.Controls.Add(this.ngay_d);
+            this.Controls.Add(this.kvuc);
+            this.Controls.Add(this.chk_tg);
+            this.Controls.Add(this.chk_tt);
+            this.Controls.Add(this.lbl_mau);
+            this.Controls.Add(this.btn_excel);
+            this.Controls.Add(this.ret_tinh);
+            this.Controls.Add(this.ret_ma_kh);
+            this.Controls.Add(this.ultraButton2);
+            this.Controls.Add(this.tt_ct);
+            this.Controls.Add(this.gr_bc37);
+            this.Controls.Add(this.lbl5);
+            this.Controls.Add(this.lbl4);
+            this.Controls.Add(this.ngay_c);
+            this.Controls.Add(this.lbl3);
+            this.Controls.Add(this.lbl2);
+            this.Controls.Add(this.ultraButton1);
+            this.Controls.Add(this.lbl1);
+            this.DoubleBuffered = true;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.Name = "xem_bao_cao";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "xem_bao_cao";
+            this.Load += new System.EventHandler(this.xem_bao_cao_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.gr_bc37)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gio)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.kvuc)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dr_mau)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tui_so)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dich_vu)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.loai_bp)).EndInit();
+            this.ultraPanel1.ClientArea.ResumeLayout(false);
+            this.ultraPanel1.ClientArea.PerformLayout();
+            this.ultraPanel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.tinh)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.loai_dt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.giao_hang)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ma_kh)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ma_dtac)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ma_dt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ma_cbo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.noi_den)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.so_bke)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ma_nv)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dvu)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trang_thai)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.l_bc)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tinh_den)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ma_kh_moi)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ds_cn)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraDataSource1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gr_xem)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+        private Infragistics.Win.Misc.UltraLabel lbl7;
+        private System.Windows.Forms.CheckBox chk_tg;
+        private System.Windows.Forms.CheckBox chk_tt;
+        private Infragistics.Win.Misc.UltraLabel lbl_mau;
+        private Infragistics.Win.Misc.UltraButton btn_excel;
+        private System.Windows.Forms.TextBox ret_tinh;
+        private System.Windows.Forms.TextBox ret_ma_kh;
+        private Infragistics.Win.Misc.UltraButton ultraButton2;
+        private Infragistics.Win.Misc.UltraButton tt_ct;
+        private Infragistics.Win.UltraWinGrid.UltraGrid gr_bc37;
+        private Infragistics.Win.Misc.UltraLabel lbl5;
+        private Infragistics.Win.Misc.UltraLabel lbl4;
+        private System.Windows.Forms.MaskedTextBox ngay_c;
+        private System.Windows.Forms.MaskedTextBox ngay_d;
+        private Infragistics.Win.Misc.UltraLabel lbl3;
+        private Infragistics.Win.Misc.UltraLabel lbl2;
+        private Infragistics.Win.Misc.UltraButton ultraButton1;
+        private Infragistics.Win.Misc.UltraLabel lbl1;
+        private DR_nhapE gio;
+        private DR_nhapE kvuc;
+        private DR_nhapE dr_mau;
+        private ma tui_so;
+        private Infragistics.Win.Misc.UltraLabel lbl8;
+        private DR_nhapE dich_vu;
+        private Infragistics.Win.Misc.UltraLabel lbl9;
+        private DR_nhapE loai_bp;
+        private Infragistics.Win.Misc.UltraLabel lbl10;
+        private Infragistics.Win.Misc.UltraPanel ultraPanel1;
+        private ma tinh;
+        private Infragistics.Win.UltraWinToolTip.UltraToolTipManager ultraToolTipManager1;
+        private kieu loai_dt;
+        private DR_nhapE giao_hang;
+        private DR_nhapW ma_kh;
+        private DR_nhapW ma_dtac;
+        private Infragistics.Win.Misc.UltraLabel lbl11;
+        private DR_nhapW ma_dt;
+        private System.Windows.Forms.Label lbl13;
+        private Infragistics.Win.Misc.UltraLabel lbl15;
+
+        private DR_nhapW ma_cbo;
+        private Infragistics.Win.Misc.UltraLabel lbl16;
+        private ma noi_den;
+        private Infragistics.Win.Misc.UltraLabel lbl17;
+        private ma so_bke;
+        private ma ma_nv;
+        private Infragistics.Win.Misc.UltraLabel lbl18;
+        private Infragistics.Win.Misc.UltraLabel lbl19;
+        private Infragistics.Win.Misc.UltraLabel lbl20;
+        private ma dvu;
+        private System.Windows.Forms.CheckBox chk_khtong;
+        private Infragistics.Win.Misc.UltraLabel lbl21;
+        private DR_nhapE trang_thai;
+        private Infragistics.Win.Misc.UltraLabel lbl22;
+        private DR_nhapE l_bc;
+        private System.Windows.Forms.CheckBox chk_kh_moi;
+        private System.Windows.Forms.CheckBox chk_tct;
+        private DR_nhapW tinh_den;
+        private DR_nhapW ma_kh_moi;
+        private Infragistics.Win.Misc.UltraLabel lbl23;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel1;
+        private DR_nhapW ds_cn;
+        private Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataSource1;
+        private Infragistics.Win.UltraWinGrid.UltraGrid gr_xem;
+    }
+}
