@@ -27,24 +27,8 @@ using transporter.Classes;
 
 namespace QuameFen.Forms
 {
-	public class xem_bao_cao_chung : Cthuvien.fnhap
+	public partial class xem_bao_cao_chung : Cthuvien.fnhap
 	{
-		/// <summary>
-		/// Start and end of the report period, typed as text; every report converts them with
-		/// chuyen.CNG_SO before passing them to a procedure and also copies the raw text into its
-		/// header table.
-		/// </summary>
-		private System.Windows.Forms.MaskedTextBox ngay_d;
-		private System.Windows.Forms.MaskedTextBox ngay_c;
-		private Cthuvien.ma tui_so;
-		private Infragistics.Win.UltraWinGrid.UltraGrid gr_bc37;
-		private Cthuvien.DR_nhapE kvuc;
-		private Cthuvien.ma tinh;
-		private Cthuvien.DR_nhapW ma_kh;
-		private Cthuvien.DR_nhapW ma_dtac;
-		private Cthuvien.ma noi_den;
-		private Cthuvien.DR_nhapE trang_thai;
-
 		/// <summary>
 		/// Lists waybills with notes for the period, then shows the list in BC_KT or exports it to
 		/// Excel when b_kieu is "E". For printing, the rows are laid out in two side-by-side

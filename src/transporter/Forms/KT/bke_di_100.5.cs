@@ -17,37 +17,6 @@ namespace transporter.Forms.KT
     {
         #region "khai bao"
 
-        public bool b_enter;
-        UltraGrid gr_lke;
-        public string b_so_id_ctu;
-        public string b_so_hieu_enter;
-        public int b_so_cot;
-        public string b_bstt;
-        Cthuvien.ngay ngay_ht;
-        TextBox so_hieu;
-        Cthuvien.ma so_id_ctu;
-        Cthuvien.ngay ngay_dk_den;
-        CheckBox chk_tn;
-        UltraDropDown dr_den;
-        ComboBox knoi;
-        Cthuvien.DR_nhapW ma_dtac;
-        Cthuvien.so kluong_bke;
-        UltraCheckEditor kluong_phat;
-        UltraCheckEditor tinh;
-        UltraCheckEditor huyen;
-
-        UltraCheckEditor cod;
-        UltraCheckEditor ghi_chu;
-        UltraCheckEditor cuoc_phat;
-        UltraCheckEditor dv_bs;
-        UltraCheckEditor cuoc_bs;
-        UltraCheckEditor loai_bp_phat;
-        UltraCheckEditor bill_dtac;
-        UltraCheckEditor dchi;
-
-
-        UltraCheckEditor ma_kh;
-        UltraCheckEditor tong;
 
         private void bd3_doitac_2(string b_kieu_in, int b_so_cot, string b_so_bke)
         {
