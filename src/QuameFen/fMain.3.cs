@@ -7,11 +7,8 @@ using System.Management;
 
 using Cthuvien;
 using QuameFen.Forms;
-using Generic;
 using static Cthuvien.se;
-using QuameFen.Forms_PM;
 using QuameFen.Forms.GD;
-using QuameFen.Forms.KT;
 using transporter.Forms.GD;
 
 namespace QuameFen {

@@ -17,12 +17,9 @@ using CrystalDecisions.Shared;
 using Cthuvien;
 using QuameFen.Forms;
 using QuameFen;
-using QuameFen.Forms.KT;
 using QuameFen.Forms.KH;
 using QuameFen.Forms.GD;
-using QuameFen.Forms.SYS;
 using System.Diagnostics;
-using Cthuvien.bng;
 using transporter.Forms.KT;
 using transporter.Forms.KH;
 

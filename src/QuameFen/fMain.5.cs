@@ -7,7 +7,6 @@ using Cthuvien;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.OracleClient;
 using System.Diagnostics;
-using QuameFen.Fungtions;
 using System.Reflection;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Cthuvien;
 using QuameFen.Forms;
-using QuameFen.Forms.TraCuu;
 using QuameFen.Forms.Ma;
 namespace QuameFen
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Cthuvien;
 using QuameFen.Forms.GD;
-using QuameFen.Forms.BaoCao;
 using System.IO;
 using System.Xml;
 

@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using Cthuvien;
 using QuameFen;
-using GardenixCom;
-using QuameFen.Forms.CN_QT;
 using QuameFen.Forms;
-using QuameFen.Db;
 
 namespace QuameFen
 {

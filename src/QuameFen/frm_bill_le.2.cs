@@ -13,7 +13,6 @@ using System.Drawing;
 using System.Data.OracleClient;
 using System.Windows.Forms;
 using Cthuvien;
-using Cthuvien.main;
 using Excel = Microsoft.Office.Interop.Excel;
 
 

@@ -19,7 +19,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinTabbedMdi;
-using Performance;
 using System.Data.OracleClient;
 using System.Data.Common;
 using transporter.Classes;

@@ -16,7 +16,6 @@ using Cthuvien;
 using QuameFen.Classes;
 using transporter.Classes;
 using Infragistics.Win.UltraWinGrid;
-using QuameFen.com.bc;
 
 namespace QuameFen.Forms
 {

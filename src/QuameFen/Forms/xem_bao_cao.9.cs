@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Infragistics.Documents.Excel;
 using Microsoft.Win32;
 using System.Net.Mail;
 using System.Net.Mime;

@@ -11,14 +11,12 @@ using office = Microsoft.Office.Interop.Excel ;
 using Excel = Microsoft.Office.Interop.Excel ;
 
 
-using Infragistics.Documents.Excel;
 
 using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinTabs;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinMaskedEdit;
 using transporter.Classes;

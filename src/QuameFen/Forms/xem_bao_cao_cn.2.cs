@@ -8,7 +8,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using Infragistics.Documents.Excel;
 
 using Infragistics.Shared;
 using Infragistics.Win;

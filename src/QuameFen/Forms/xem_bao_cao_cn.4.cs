@@ -16,7 +16,6 @@ using Cthuvien;
 using transporter.Classes;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using Infragistics.Excel;
 using office = Microsoft.Office.Core;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Runtime.InteropServices;

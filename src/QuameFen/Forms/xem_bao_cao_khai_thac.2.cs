@@ -8,7 +8,6 @@ using ExcelAutoFormat = Microsoft.Office.Interop.Excel.XlRangeAutoFormat;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using TextOrientation = Infragistics.Win.TextOrientation;
-using Infragistics.Documents.Excel;
 using DChart = Cthuvien.DChart;
 using Cthuvien;
 

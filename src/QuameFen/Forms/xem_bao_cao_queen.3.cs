@@ -15,8 +15,6 @@ using System.Windows.Forms;
 using System.Web.Security;
 using System.Data;
 using System.Data.OleDb;
-using DevComponents.DotNetBar;
-using DevComponents.AdvTree;
 using System.Data.SqlClient;
 using Cthuvien;
 using QuameFen;
@@ -28,9 +26,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using System.Runtime.InteropServices; 
 using System.IO.Ports;
 
-using Nam;
 using QuameFen.Classes;
-using biz_logistics;
 using Infragistics.Win.UltraWinEditors;
 using transporter.Classes;
 

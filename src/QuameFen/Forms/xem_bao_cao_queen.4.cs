@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Documents.Excel;
 using Cthuvien;
 using QuameFen;
 using QuameFen.Forms;
-using QuameFen.Class;
 namespace QuameFen.Forms
 {
     public partial class xem_bao_cao_queen : fnhap

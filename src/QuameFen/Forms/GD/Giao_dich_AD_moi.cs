@@ -6,13 +6,10 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinTabControl;
 using System.Collections.Generic;
 using Excel = Microsoft.Office.Interop.Excel;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using Infragistics.Excel;
 using Infragistics.Win.UltraWinGrid;
-using DevComponents.DotNetBar;
 using System.Management;
 namespace QuameFen.Forms.GD
 {

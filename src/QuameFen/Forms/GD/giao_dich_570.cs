@@ -7,7 +7,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using StringProcessing;
 using Cthuvien;
 
 namespace QuameFen.Forms.GD

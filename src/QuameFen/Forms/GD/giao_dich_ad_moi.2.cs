@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using Cthuvien;
-using QuameFen.Forms.PQT;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using Cthuvien;
-using DevComponents.DotNetBar;
 using CrystalDecisions.CrystalReports.Engine;
 using Excel = Microsoft.Office.Interop.Excel;
 using Office = Microsoft.Office.Core;

@@ -8,9 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinEditors;
-using QuameFen.Formsknghiep.DB;
-using QuameFen.Forms.CPN;
-using QuameFen.Forms.TC;
 namespace QuameFen.Forms.GD
 {
     public partial class hang_khong_jp : Cthuvien.fnhap

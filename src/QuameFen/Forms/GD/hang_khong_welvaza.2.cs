@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using Cthuvien;
 using Infragistics.Win.UltraWinGrid;
-using QuameFen.Forms.DM_DCHINH;
 using System.Data;
-using device;
 
 namespace QuameFen.Forms.GD
 {

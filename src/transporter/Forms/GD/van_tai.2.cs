@@ -17,7 +17,6 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using CrystalDecisions.CrystalReports.Engine;
-using Infragistics.Documents.Excel;
 
 namespace transporter.Forms.GD 
 {

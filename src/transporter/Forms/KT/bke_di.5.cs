@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
-using Excel2 = Infragistics3.Documents.Excel;
 namespace transporter.Forms.KT
 {
     public partial class bke_di : Cthuvien.fnhap

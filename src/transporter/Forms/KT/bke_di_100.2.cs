@@ -3,13 +3,11 @@ using System.Windows.Forms;
 using System.Data;
 
 using Cthuvien;
-using ct_excel;
 
 using System.Data.SqlClient;
 
 using Infragistics.Win.UltraWinGrid;
 
-using transporter.Properties;
 namespace transporter.Forms.KT
 {
     public partial class bke_di_100 : Cthuvien.fnhap 

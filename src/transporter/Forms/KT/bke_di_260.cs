@@ -11,15 +11,10 @@ using Infragistics.Win.UltraWinGrid;
 using Excel = Microsoft.Office.Interop.Excel;
 using Infragistics.Win;
 using System.Data.OleDb;
-using Infragistics.Excel;
-using DevComponents.DotNetBar.Controls;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 
-using dvu;
 using Cthuvien;
-using bc;
-using bd;
 
 namespace transporter.Forms.KT
 {

@@ -2,13 +2,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Windows.Forms.PropertyGridInternal;
-using Infragistics.Excel;
 using Infragistics.Win.UltraWinGrid;
-using CDTDatabase;
 using Cthuvien;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Shared.Serialization;
 
 namespace transporter.Forms.KT
 {

@@ -8,9 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
 using System.Data.OleDb;
 using System.Data.OracleClient;
-using transporter.Classe;
-using transporter.PopUp;
-using transporter.Properties;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Cthuvien;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Infragistics.Excel;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
