@@ -68,11 +68,11 @@ namespace QuameFen
                 }
                 catch
                 {
-                    System.IO.Stream stream = dbxly.GetStreamFromUrl("http://maubaocao.example/" + b_ten);
+                    System.IO.Stream stream = dbxly.GetStreamFromUrl(new Uri(new Uri(System.Windows.Forms.Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao"]) + b_ten);
 
                     if (stream == null)
                     {
-                        stream = dbxly.GetStreamFromUrl("http://maubaocao2.example/" + b_ten);
+                        stream = dbxly.GetStreamFromUrl(new Uri(new Uri(System.Windows.Forms.Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao2"]) + b_ten);
                     }
                     url = System.Windows.Forms.Application.StartupPath + "\\BC\\" + DateTime.Now.ToString("yyyyMMddmmss").ToString() + b_ten;
                     dbxly.SaveStreamToFile(url, stream);

@@ -28,10 +28,10 @@ namespace transporter
             string b_tenhet = b_tenout;
             XmlDocument templateDoc = new XmlDocument();
             templateDoc.XmlResolver = null;
-            Stream excel_stream = dbxly.GetStreamFromUrl("http://maubaocao.reports.example/" + b_ten);
+            Stream excel_stream = dbxly.GetStreamFromUrl(new Uri(new Uri(Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao.reports"]) + b_ten);
             if (excel_stream == null)
             {
-                excel_stream = dbxly.GetStreamFromUrl("http://maubaocao2.reports.example/" + b_ten);
+                excel_stream = dbxly.GetStreamFromUrl(new Uri(new Uri(Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao2.reports"]) + b_ten);
             }
             templateDoc.Load(excel_stream);
             CExcelMLFiller filler = new CExcelMLFiller(ds, templateDoc.OuterXml);
@@ -72,10 +72,10 @@ namespace transporter
             string b_tenhet = b_tenout;
             XmlDocument templateDoc = new XmlDocument();
             templateDoc.XmlResolver = null;
-            Stream excel_stream = dbxly.GetStreamFromUrl("http://maubaocao.reports.example/" + b_ten);
+            Stream excel_stream = dbxly.GetStreamFromUrl(new Uri(new Uri(Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao.reports"]) + b_ten);
             if (excel_stream == null)
             {
-                excel_stream = dbxly.GetStreamFromUrl("http://maubaocao2.reports.example/" + b_ten);
+                excel_stream = dbxly.GetStreamFromUrl(new Uri(new Uri(Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao2.reports"]) + b_ten);
             }
             templateDoc.Load(excel_stream);
             CExcelMLFiller filler = new CExcelMLFiller(ds, templateDoc.OuterXml);
@@ -157,10 +157,10 @@ namespace transporter
             string b_tenhet = b_tenout;
             XmlDocument templateDoc = new XmlDocument();
             templateDoc.XmlResolver = null;
-            Stream excel_stream = dbxly.GetStreamFromUrl("http://maubaocao.reports.example/" + b_ten);
+            Stream excel_stream = dbxly.GetStreamFromUrl(new Uri(new Uri(Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao.reports"]) + b_ten);
             if(excel_stream==null)
             {
-                excel_stream = dbxly.GetStreamFromUrl("http://maubaocao2.reports.example/" + b_ten);
+                excel_stream = dbxly.GetStreamFromUrl(new Uri(new Uri(Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao2.reports"]) + b_ten);
             }
             templateDoc.Load(excel_stream);
             CExcelMLFiller filler = new CExcelMLFiller(ds, templateDoc.OuterXml);
@@ -198,10 +198,10 @@ namespace transporter
             string b_tenhet = b_tenout;
             XmlDocument templateDoc = new XmlDocument();
             templateDoc.XmlResolver = null;
-            Stream excel_stream = dbxly.GetStreamFromUrl("http://maubaocao.reports.example/" + b_ten);
+            Stream excel_stream = dbxly.GetStreamFromUrl(new Uri(new Uri(Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao.reports"]) + b_ten);
             if (excel_stream == null)
             {
-                excel_stream = dbxly.GetStreamFromUrl("http://maubaocao2.reports.example/" + b_ten);
+                excel_stream = dbxly.GetStreamFromUrl(new Uri(new Uri(Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao2.reports"]) + b_ten);
             }
             templateDoc.Load(excel_stream);
             CExcelMLFiller filler = new CExcelMLFiller(ds, templateDoc.OuterXml);
@@ -286,10 +286,10 @@ namespace transporter
             string b_tenhet = b_tenout;
             XmlDocument templateDoc = new XmlDocument();
             templateDoc.XmlResolver = null;
-            Stream excel_stream = dbxly.GetStreamFromUrl("http://maubaocao.reports.example/" + b_ten);
+            Stream excel_stream = dbxly.GetStreamFromUrl(new Uri(new Uri(Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao.reports"]) + b_ten);
             if (excel_stream == null)
             {
-                excel_stream = dbxly.GetStreamFromUrl("http://maubaocao2.reports.example/" + b_ten);
+                excel_stream = dbxly.GetStreamFromUrl(new Uri(new Uri(Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao2.reports"]) + b_ten);
             }
             templateDoc.Load(excel_stream);
             CExcelMLFiller filler = new CExcelMLFiller(ds, templateDoc.OuterXml);

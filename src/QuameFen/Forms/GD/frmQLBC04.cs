@@ -1,0 +1,11 @@
+// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
+namespace QuameFen.Forms.GD
+{
+    public partial class frmQLBC04 : Cthuvien.fnhap
+    {
+        public frmQLBC04()
+        {
+            Text = "frmQLBC04";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
+namespace QuameFen.Forms.KH
+{
+    public partial class kh_bangcuoc : Cthuvien.fnhap
+    {
+        public kh_bangcuoc()
+        {
+            Text = "kh_bangcuoc";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
+namespace QuameFen
+{
+    public partial class ht_ma_nsd : Cthuvien.fnhap
+    {
+        public ht_ma_nsd()
+        {
+            Text = "ht_ma_nsd";
+        }
+    }
+}

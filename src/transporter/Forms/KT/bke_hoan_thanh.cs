@@ -1,0 +1,11 @@
+// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
+namespace transporter.Forms.KT
+{
+    public partial class bke_hoan_thanh : Cthuvien.fnhap
+    {
+        public bke_hoan_thanh()
+        {
+            Text = "bke_hoan_thanh";
+        }
+    }
+}
