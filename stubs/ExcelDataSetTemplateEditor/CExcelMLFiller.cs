@@ -26,7 +26,7 @@ namespace ExcelDataSetTemplateEditor
         public CExcelMLFiller(DataSet ds, string templateXml)
         {
             data = ds;
-            ExcelMLDocument = new XmlDocument();
+            ExcelMLDocument = new XmlDocument { PreserveWhitespace = true };
             try
             {
                 ExcelMLDocument.LoadXml(templateXml);

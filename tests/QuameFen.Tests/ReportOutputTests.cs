@@ -1,0 +1,89 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
+using Xunit;
+
+namespace QuameFen.Tests
+{
+    public class ReportOutputTests
+    {
+        private static DataSet Report(params string[] codes)
+        {
+            DataTable bk = new DataTable("BK");
+            bk.Columns.Add("so_hieu", typeof(string));
+            bk.Columns.Add("tien", typeof(decimal));
+            foreach (string code in codes) bk.Rows.Add(code, 1250m);
+            DataTable ch = new DataTable("CH");
+            ch.Columns.Add("ngay_d", typeof(string));
+            ch.Columns.Add("ten_dvi", typeof(string));
+            ch.Rows.Add("01/12/2026", "Chi nhanh 100");
+            DataSet ds = new DataSet();
+            ds.Tables.Add(bk);
+            ds.Tables.Add(ch);
+            return ds;
+        }
+
+        [Fact]
+        public void ExcelReportFillsTheTemplateIntoTheOutputFolder()
+        {
+            string file = "";
+            transporter.c_excelmau.InputExcel(Report("EB1001VN", "EB1002VN"), "bd3.xml", "output/", ref file, "az.png", 0, 0, 0, 0);
+
+            Assert.Equal(Path.Combine(Application.StartupPath, "output"), Path.GetDirectoryName(file.Replace('\\', '/')));
+            string saved = File.ReadAllText(file.Replace('\\', '/'));
+            Assert.Contains(">EB1001VN<", saved);
+            Assert.Contains(">EB1002VN<", saved);
+            Assert.Contains(">so_hieu<", saved);
+        }
+
+        [Fact]
+        public void ExcelReportWritesNothingWhenTheDataSetLacksTheTemplatesTable()
+        {
+            DataSet ds = Report("EB1003VN");
+            ds.Tables["BK"].TableName = "bp";
+            foreach (string old in Directory.GetFiles(Path.Combine(Application.StartupPath, "output"))) File.Delete(old);
+            string file = "";
+            transporter.c_excelmau.InputExcel_goc(ds, "cong_no.xml", "output/", ref file, "az.png", 0, 0, 0, 0);
+
+            Assert.False(File.Exists(file.Replace('\\', '/')));
+        }
+
+        [Fact]
+        public void ReportViewerShowsTheTablesAndKeepsTheParametersOfTheSecondTable()
+        {
+            DataSet ds = Report("EB2001VN", "EB2002VN");
+            using (BC_KT form = new BC_KT(ds, "r_test_bke.rpt", ""))
+            {
+                CrystalReportViewer viewer = form.Controls.OfType<CrystalReportViewer>().Single();
+                ReportDocument report = (ReportDocument)viewer.ReportSource;
+
+                Assert.EndsWith("r_test_bke.rpt", report.FileName);
+                Assert.Same(ds.Tables["BK"], report.DataSourceTables.Single());
+                Assert.Equal(new object[] { "01/12/2026", "Chi nhanh 100" }, report.ParameterFields.Select(p => p.CurrentValue));
+                DataGridView grid = AllControls(viewer).OfType<DataGridView>().Single();
+                Assert.Same(ds.Tables["BK"], grid.DataSource);
+            }
+        }
+
+        [Fact]
+        public void ReportAskedToPrintIsNotPreviewed()
+        {
+            using (BC_KT form = new BC_KT(Report("EB2003VN"), "r_test_in.rpt", "1"))
+            {
+                Assert.Null(form.Controls.OfType<CrystalReportViewer>().Single().ReportSource);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control inner in AllControls(c)) yield return inner;
+            }
+        }
+    }
+}
