@@ -86,3 +86,12 @@ create table if not exists cpn_ctu_ct (
     so_id_ctu bigint not null references cpn_ctu on delete cascade, so_id bigint not null, cuoc_phat numeric default 0,
     cuoc_bs numeric default 0, vat numeric default 0, tong numeric default 0, kluong_phat numeric default 0,
     xac_nhan text default '', ghi_chu text default '', primary key (so_id_ctu, so_id));
+
+-- Reports (issue 6): payments received from customers (against one bill, so_id_bp, or on account), cost vouchers,
+-- and bill-number ranges issued to customers; the debt, cost and bill-usage reports read them.
+create table if not exists cpn_tt (so_id bigserial primary key, ma_dvi text not null, ngay_ht int not null, ma_kh text default '',
+    so_id_bp bigint default 0, tien numeric default 0, pt_tt text default 'T', nsd text default '', ghi_chu text default '');
+create table if not exists cpn_cp (so_id bigserial primary key, ma_dvi text not null, ngay_ht int not null, so_ct text default '',
+    nhom text default '', ma_dtac text default '', noi_dung text default '', tien numeric default 0, vat numeric default 0, nsd text default '');
+create table if not exists ac_cp (so_id bigserial primary key, ma_dvi text not null, ngay_ht int not null, ma_kh text default '',
+    tu_so bigint not null, den_so bigint not null, tien_to text default '', nsd text default '');
