@@ -1,0 +1,33 @@
+using System.Linq;
+using System.Windows.Forms;
+using Cthuvien;
+using Xunit;
+
+namespace QuameFen.Tests
+{
+    public class LoginTests
+    {
+        [Fact]
+        public void Dang_nhap_dung_mo_man_hinh_chinh_voi_menu()
+        {
+            Form main = Phien.Dang_nhap();
+            Assert.IsType<fMain>(main);
+            MenuStrip menu = main.Controls.OfType<MenuStrip>().First();
+            Assert.Equal(12, menu.Items.OfType<ToolStripMenuItem>().Count(i => i.Available));
+            se.se_nsd nsd = se.Fse_KTRA();
+            Assert.Equal("100", nsd.ma_dvi);
+            Assert.Equal("admin", nsd.nsd);
+        }
+
+        [Fact]
+        public void Sai_mat_khau_khong_vao()
+        {
+            int truoc = Application.OpenForms.Cast<Form>().Count(f => f is fMain);
+            Phien.Thong_bao.Clear();
+            Assert.Null(Phien.Dang_nhap("admin", "sai"));
+            Assert.Equal(truoc, Application.OpenForms.Cast<Form>().Count(f => f is fMain));
+            Assert.Contains(Phien.Thong_bao, t => t.Contains("mật khẩu"));
+            Application.OpenForms.Cast<Form>().OfType<Login>().ToList().ForEach(l => l.Dispose());
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace QuameFen.Tests
+{
+    /// <summary>
+    /// The tests' session: logs in through the Login form as the program does, opens menu items of the main window,
+    /// and closes the message boxes the forms show, keeping their texts in Thong_bao.
+    /// </summary>
+    public static class Phien
+    {
+        public static readonly List<string> Thong_bao = new List<string>();
+        private static Timer dong;
+
+        public static Form Dang_nhap(string nsd = "admin", string pas = "admin", string dns = "local")
+        {
+            Bat_thong_bao();
+            Login l = new Login();
+            l.Show();
+            ComboBox may_chu = (ComboBox)l.Controls["may_chu"];
+            may_chu.SelectedValue = dns;
+            l.Controls["nsd"].Text = nsd;
+            l.Controls["pas"].Text = pas;
+            ((Button)l.Controls["btn_dnhap"]).PerformClick();
+            Application.DoEvents();
+            return l.IsDisposed ? Application.OpenForms.Cast<Form>().Last(f => f is fMain || f is fMain_370) : null;
+        }
+
+        /// <summary>Clicks the main window's menu item of that name and returns the form it opened, if any.</summary>
+        public static Form Mo(Form main, string item)
+        {
+            List<Form> truoc = Application.OpenForms.Cast<Form>().ToList();
+            MenuStrip menu = main.Controls.OfType<MenuStrip>().First();
+            ToolStripItem it = Tim(menu.Items, item);
+            if (it == null) throw new ArgumentException("no menu item " + item);
+            it.PerformClick();
+            Application.DoEvents();
+            return Application.OpenForms.Cast<Form>().LastOrDefault(f => !truoc.Contains(f) && f.GetType().Name != "MessageBoxForm")
+                ?? main.ActiveMdiChild;
+        }
+
+        public static ToolStripItem Tim(ToolStripItemCollection items, string ten)
+        {
+            foreach (ToolStripItem i in items)
+            {
+                if (i.Name == ten) return i;
+                ToolStripDropDownItem d = i as ToolStripDropDownItem;
+                ToolStripItem c = d == null ? null : Tim(d.DropDownItems, ten);
+                if (c != null) return c;
+            }
+            return null;
+        }
+
+        /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao.</summary>
+        public static void Bat_thong_bao()
+        {
+            if (dong != null) return;
+            dong = new Timer { Interval = 50 };
+            dong.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    FieldInfo t = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Thong_bao.Add(t == null ? f.Text : (string)t.GetValue(f));
+                    f.Close();
+                }
+            };
+            dong.Start();
+        }
+    }
+}
