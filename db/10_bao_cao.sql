@@ -36,9 +36,9 @@ create or replace function pbp_kieu_bc(b_ma text) returns table (ten_bc text) la
     select ten_bc from ht_kieu_bc where ma_dvi = qf_dvi() and ma = b_ma $$;
 
 -- Names: a customer, partner or object (K customer, C staff, D unit) by code; a province's postal code.
-create or replace function cpn_ma_kh_ct(b_ma text) returns table (ten text, ten_tat text, dchi text, dchi_lh text, lien_he text, mst text, so_dt text)
+create or replace function cpn_ma_kh_ct(b_ma text) returns table (ten text, ten_tat text, dchi text, dchi_lh text, lien_he text, mst text, so_dt text, email text)
 language sql stable as $$
-    select ten, ten_tat, dchi, dchi, lien_he, mst, coalesce(nullif(so_dt, ''), dien_thoai) from bp_ma_kh where ma_dvi = qf_dvi() and ma = b_ma $$;
+    select ten, ten_tat, dchi, dchi, lien_he, mst, coalesce(nullif(so_dt, ''), dien_thoai), email from bp_ma_kh where ma_dvi = qf_dvi() and ma = b_ma $$;
 create or replace function cpn_ma_kh_ctiet(b_ma text) returns table (ten text, dchi text) language sql stable as $$
     select ten, dchi from bp_ma_dtac where ma_dvi = qf_dvi() and ma = b_ma
     union all select ten, dchi from bp_ma_kh where ma_dvi = qf_dvi() and ma = b_ma limit 1 $$;
@@ -67,6 +67,10 @@ do $$ begin
         ghi_chu text);
 exception when duplicate_object then null; end $$;
 
+-- A bill's province matches a filter given as the province's code or its postal code.
+create or replace function bc_tinh(b_tinh text, b_loc text) returns boolean language sql stable as $$
+    select b_tinh = b_loc or exists (select 1 from bp_ma_tinh where ma_tinh = b_tinh and ma_bchinh = b_loc) $$;
+
 -- 1. Revenue by day, bill by bill (DT_NGAY_CT): customer, destination, hour, service, kind, delivery, user, whole company ('C'), zone.
 create or replace function cpn_bc_dt_ngay_ct_1(b_ngay_d int, b_ngay_c int, b_ma_kh text, b_tinh text, b_gio text, b_dvu text,
     b_loai_bp text, b_giao_hang text, b_nsd text, b_tct text, b_kvuc text, b_dvi text default '') returns setof bc_dt_ngay_ct
@@ -78,7 +82,7 @@ language sql stable as $$
         b.tong - b.vat, b.vat
     from bc_bp(b_ngay_d, b_ngay_c, case when b_tct = 'C' then (select string_agg(ma_dvi, '/') from ht_ma_dvi) else b_dvi end) b
     left join bp_ma_kh k on k.ma_dvi = b.ma_dvi and k.ma = b.ma_kh
-    where (coalesce(b_ma_kh, '') = '' or b.ma_kh = b_ma_kh) and (coalesce(b_tinh, '') = '' or b.tinh = b_tinh)
+    where (coalesce(b_ma_kh, '') = '' or b.ma_kh = b_ma_kh) and (coalesce(b_tinh, '') = '' or bc_tinh(b.tinh, b_tinh))
       and (coalesce(b_gio, '') = '' or b.gio = b_gio) and (coalesce(b_dvu, '') in ('', '-1') or b.dvu = b_dvu)
       and (coalesce(b_loai_bp, '') = '' or b.loai_bp = b_loai_bp) and (coalesce(b_nsd, '') = '' or b.nsd = b_nsd)
       and (coalesce(b_kvuc, '') in ('', '1') or k.kvuc = b_kvuc) $$;
@@ -97,7 +101,7 @@ language sql stable as $$
         sum(b.cuoc_chinh), sum(b.phu_phi), sum(b.vat), sum(b.tong)
     from bc_bp(b_ngay_d, b_ngay_c, case when b_tct = 'C' then (select string_agg(ma_dvi, '/') from ht_ma_dvi) else '' end) b
     left join bp_ma_kh k on k.ma_dvi = b.ma_dvi and k.ma = b.ma_kh
-    where (coalesce(b_tinh, '') = '' or b.tinh = b_tinh) and (coalesce(b_cbo, '') = '' or b.nv_gn = b_cbo or k.nv_kd = b_cbo)
+    where (coalesce(b_tinh, '') = '' or bc_tinh(b.tinh, b_tinh)) and (coalesce(b_cbo, '') = '' or b.nv_gn = b_cbo or k.nv_kd = b_cbo)
       and (coalesce(b_kh_moi, '0') <> '1' or k.ngay_tao >= b_ngay_d)
     group by 2 order by 2 $$;
 
@@ -187,7 +191,7 @@ returns table (stt int, ngay_ht text, so_hieu text, ma_kh text, ten_kh text, tin
 language sql stable as $$
     select 0, b.ngay_ht::text, b.so_hieu, b.ma_kh, b.ten_kh, b.tinh, b.kluong, b.tong, bc_cp_bp(b.so_id), b.tong - bc_cp_bp(b.so_id)
     from bc_bp(b_ngay_d, b_ngay_c) b
-    where (coalesce(b_ma_kh, '') = '' or b.ma_kh = b_ma_kh) and (coalesce(b_tinh, '') = '' or b.tinh = b_tinh)
+    where (coalesce(b_ma_kh, '') = '' or b.ma_kh = b_ma_kh) and (coalesce(b_tinh, '') = '' or bc_tinh(b.tinh, b_tinh))
       and (coalesce(b_dvu, '') in ('', '-1') or b.dvu = b_dvu) and (coalesce(b_loai_bp, '') = '' or b.loai_bp = b_loai_bp)
       and (coalesce(b_nsd, '') = '' or b.nsd = b_nsd)
     order by b.ngay_ht, b.so_hieu $$;
@@ -306,7 +310,7 @@ language sql stable as $$
         lateral (select case when b.ma_kh = '' and b.nv_gn <> '' then b.tong else 0 end gn,
                         case when b.ma_kh = '' and b.nv_gn = '' then b.tong else 0 end cn,
                         case when b.ma_kh <> '' then b.tong else 0 end kh) g
-    where (coalesce(b_ma_kh, '') = '' or b.ma_kh = b_ma_kh) and (coalesce(b_tinh, '') = '' or b.tinh = b_tinh)
+    where (coalesce(b_ma_kh, '') = '' or b.ma_kh = b_ma_kh) and (coalesce(b_tinh, '') = '' or bc_tinh(b.tinh, b_tinh))
       and (coalesce(b_dvu, '') in ('', '-1') or b.dvu = b_dvu) and (coalesce(b_loai_bp, '') = '' or b.loai_bp = b_loai_bp)
     order by b.ngay_ht, b.so_hieu $$;
 create or replace function cpn_bc_dt_tt_ngay_th(b_ngay_d int, b_ngay_c int, b_ma_kh text, b_tinh text, b_gio text, b_dvu text,
@@ -338,7 +342,7 @@ create or replace function bc_tdo_phat(b_ngay_d int, b_ngay_c int, b_ttrang text
         case when b.ngay_phat > 0 then to_date(b.ngay_phat::text, 'YYYYMMDD') - to_date(b.ngay_ht::text, 'YYYYMMDD') end
     from bc_bp(b_ngay_d, b_ngay_c) b where coalesce(b_ttrang, '0') in ('', '0') or b.ttrang = b_ttrang $$;
 create or replace function cpn_bc_tinh_tdo_phat(b_ngay_d int, b_ngay_c int, b_tinh text, b_ttrang text) returns setof bc_tdo_phat
-language sql stable as $$ select * from bc_tdo_phat(b_ngay_d, b_ngay_c, b_ttrang) where coalesce(b_tinh, '') = '' or tinh = b_tinh $$;
+language sql stable as $$ select * from bc_tdo_phat(b_ngay_d, b_ngay_c, b_ttrang) where coalesce(b_tinh, '') = '' or bc_tinh(tinh, b_tinh) $$;
 create or replace function cpn_bc_kh_tdo_phat_1(b_ngay_d int, b_ngay_c int, b_ma_kh text, b_ttrang text, b_kvuc text) returns setof bc_tdo_phat
 language sql stable as $$ select * from bc_tdo_phat(b_ngay_d, b_ngay_c, b_ttrang) where coalesce(b_ma_kh, '') = '' or ma_kh = b_ma_kh $$;
 create or replace function cpn_bc_dtac_tdo_phat(b_ngay_d int, b_ngay_c int, b_ma_dtac text, b_ttrang text) returns setof bc_tdo_phat
