@@ -51,11 +51,18 @@ namespace QuameFen.Tests
             Assert.False(File.Exists(file.Replace('\\', '/')));
         }
 
+        // The layout on the template server; the stand-in reads only its name.
+        private static string Layout(string name)
+        {
+            File.WriteAllBytes(Path.Combine(Application.StartupPath, "templates", name), new byte[0]);
+            return name;
+        }
+
         [Fact]
         public void ReportViewerShowsTheTablesAndKeepsTheParametersOfTheSecondTable()
         {
             DataSet ds = Report("EB2001VN", "EB2002VN");
-            using (BC_KT form = new BC_KT(ds, "r_test_bke.rpt", ""))
+            using (BC_KT form = new BC_KT(ds, Layout("r_test_bke.rpt"), ""))
             {
                 CrystalReportViewer viewer = form.Controls.OfType<CrystalReportViewer>().Single();
                 ReportDocument report = (ReportDocument)viewer.ReportSource;
@@ -71,7 +78,7 @@ namespace QuameFen.Tests
         [Fact]
         public void ReportAskedToPrintIsNotPreviewed()
         {
-            using (BC_KT form = new BC_KT(Report("EB2003VN"), "r_test_in.rpt", "1"))
+            using (BC_KT form = new BC_KT(Report("EB2003VN"), Layout("r_test_in.rpt"), "1"))
             {
                 Assert.Null(form.Controls.OfType<CrystalReportViewer>().Single().ReportSource);
             }
