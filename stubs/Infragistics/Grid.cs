@@ -18,6 +18,7 @@ namespace Infragistics.Win.UltraWinGrid
         private object source;
         private int initializing;
         private bool bindPending;
+        private bool binding;
 
         public UltraGridBase()
         {
@@ -68,9 +69,14 @@ namespace Infragistics.Win.UltraWinGrid
         private void Bind()
         {
             object data = ListRows.Table(source);
-            base.DataSource = null;
-            base.DataSource = data;
-            ApplyLayout();
+            binding = true;
+            try
+            {
+                base.DataSource = null;
+                base.DataSource = data;
+                ApplyLayout();
+            }
+            finally { binding = false; }
             InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
         }
 
@@ -124,19 +130,37 @@ namespace Infragistics.Win.UltraWinGrid
             if (column.ActivationSet) c.ReadOnly = column.CellActivation != Activation.AllowEdit;
             if (!string.IsNullOrEmpty(column.Format)) c.DefaultCellStyle.Format = column.Format;
             if (column.SortIndicator == SortIndicator.Disabled) c.SortMode = DataGridViewColumnSortMode.NotSortable;
-            if (column.Header.PositionSet.HasValue) c.DisplayIndex = Math.Max(0, Math.Min(column.Header.PositionSet.Value, Columns.Count - 1));
+            if (column.Header.PositionSet.HasValue && !applying) Reorder();
+        }
+
+        private bool applying;
+
+        /// <summary>Puts the columns in the order of their VisiblePosition by moving each, in
+        /// that order, to the end (the way both .NET's and Mono's DisplayIndex accept).</summary>
+        private void Reorder()
+        {
+            var cols = DisplayLayout.Bands[0].Columns.Cast<UltraGridColumn>().Where(c => c.GridColumn != null && c.GridColumn.DataGridView == this)
+                .OrderBy(c => c.Header.PositionSet ?? int.MaxValue).ThenBy(c => c.GridColumn.DisplayIndex).ToList();
+            int last = Columns.Count - 1;
+            foreach (var c in cols)
+            {
+                c.GridColumn.DisplayIndex = last;
+                if (c.GridColumn.DisplayIndex != last) c.GridColumn.DisplayIndex = last + 1;
+            }
         }
 
 
         private void ApplyLayout()
         {
             var band = DisplayLayout.Bands[0];
-            var cols = band.Columns.Cast<UltraGridColumn>().ToList();
-            foreach (var c in band.Columns.Templates.Where(t => t.Unbound).ToList()) ((IBandHost)this).Apply(c);
-            foreach (var c in cols) ((IBandHost)this).Apply(c);
-            int pos = 0;
-            foreach (var c in cols.Where(c => c.GridColumn != null).OrderBy(c => c.Header.PositionSet ?? int.MaxValue).ThenBy(c => c.GridColumn.Index).ToList())
-                c.GridColumn.DisplayIndex = pos++;
+            applying = true;
+            try
+            {
+                foreach (var c in band.Columns.Templates.Where(t => t.Unbound).ToList()) ((IBandHost)this).Apply(c);
+                foreach (var c in band.Columns.Cast<UltraGridColumn>().ToList()) ((IBandHost)this).Apply(c);
+            }
+            finally { applying = false; }
+            Reorder();
             var o = DisplayLayout.Override;
             if (o.RowSelectors != DefaultableBoolean.Default) RowHeadersVisible = o.RowSelectors == DefaultableBoolean.True;
             if (o.AllowDelete != DefaultableBoolean.Default) AllowUserToDeleteRows = o.AllowDelete == DefaultableBoolean.True;
@@ -161,7 +185,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override void OnCellEnter(DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !base.Rows[e.RowIndex].IsNewRow)
+            if (!binding && e.RowIndex >= 0 && e.ColumnIndex >= 0 && !base.Rows[e.RowIndex].IsNewRow)
                 BeforeCellActivate?.Invoke(this, new CancelableCellEventArgs(new UltraGridCell(new UltraGridRow(this, base.Rows[e.RowIndex]), KeyOf(Columns[e.ColumnIndex]))));
             base.OnCellEnter(e);
         }
@@ -169,7 +193,7 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnCurrentCellChanged(EventArgs e)
         {
             base.OnCurrentCellChanged(e);
-            if (CurrentCell != null) AfterCellActivate?.Invoke(this, EventArgs.Empty);
+            if (!binding && CurrentCell != null) AfterCellActivate?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
@@ -281,10 +305,35 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 list.Source = ListRows.Table(value);
-                base.DataSource = list.Source;
-                if (list.Source != null) SelectedIndex = -1;
+                Quietly(() => base.DataSource = list.Source);
                 InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
             }
+        }
+
+        public new string DisplayMember
+        {
+            get { return base.DisplayMember; }
+            set { Quietly(() => base.DisplayMember = value); }
+        }
+
+        public new string ValueMember
+        {
+            get { return base.ValueMember; }
+            set { Quietly(() => base.ValueMember = value); }
+        }
+
+        /// <summary>Binds without choosing a row: like the control it stands in for, the combo
+        /// starts empty, where a bound ComboBox would select its first item.</summary>
+        private void Quietly(Action bind)
+        {
+            int before = SelectedIndex;
+            settingValue = true;
+            try
+            {
+                bind();
+                if (before < 0 && SelectedIndex >= 0) SelectedIndex = -1;
+            }
+            finally { settingValue = false; }
         }
 
         public UltraGridRow SelectedRow
