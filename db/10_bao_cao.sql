@@ -1,6 +1,7 @@
 -- Reports (5.Báo cáo, 4.Khai thác > BC 28-37): the functions the report viewer xem_bao_cao calls.
 -- Dates arrive as int yyyymmdd; every report reads the session's unit (qf_dvi()) unless a unit list is given.
 -- Money: tong = the bill's total (tong_tien, or its parts when that is not filled), pp_vat = VAT, cc_ppnl_vat = tong less VAT.
+-- Paid (ttoan): what was paid at entry (tien_tt) and the payments against the bill (cpn_tt).
 
 -- The unit's bills of a period with the money each report reads; b_dvi '' = the session's unit, else a list 'A/B/'.
 create or replace function bc_bp(b_ngay_d int, b_ngay_c int, b_dvi text default '') returns table (
@@ -15,7 +16,7 @@ language sql stable as $$
         greatest(b.cod, b.tien_cod), b.nv_gn, b.phong, b.ma_dtac, b.bill_dtac, b.ghi_chu,
         case when b.trang_thai = '4' then '4' when b.ngay_phat > 0 then '3' else '2' end, b.ngay_phat,
         b.nguoi_nhan, b.dchi_nhan, b.dthoai_nhan, b.nguoi_ky, b.ma_nt, b.gio,
-        coalesce((select sum(t.tien) from cpn_tt t where t.so_id_bp = b.so_id), 0)
+        b.tien_tt + coalesce((select sum(t.tien) from cpn_tt t where t.so_id_bp = b.so_id), 0)
     from bp b left join bp_ma_kh k on k.ma_dvi = b.ma_dvi and k.ma = b.ma_kh
     where b.ngay_ht between b_ngay_d and b_ngay_c
       and (case when coalesce(b_dvi, '') = '' then b.ma_dvi = qf_dvi() else b.ma_dvi = any(string_to_array(rtrim(b_dvi, '/'), '/')) end) $$;
@@ -246,16 +247,17 @@ language sql stable as $$
       and (coalesce(b_ma_dtac, '') = '' or u.ma_dtac = b_ma_dtac) and (coalesce(b_dvu, '') = '' or b.dvu = b_dvu)
     order by u.ngay_ht, b.so_hieu $$;
 
--- 7. Debt by object (K customer, C delivery staff; the code after the letter, none = all): opening, charges, payments, closing.
+-- 7. Debt by object (K customer, C delivery staff; the code after the letter, none = all): opening, charges, payments, closing;
+-- a bill's payments count on its own date, payments on account (so_id_bp 0) on theirs.
 -- b_cno 'C' = only those still owing.
 create or replace function bcn_thop_dk_ps_ton_1(b_ngay_d int, b_ngay_c int, b_ma text, b_ma_nt text, b_so int, b_cno text, b_dvi text default '')
 returns table (stt int, ma text, ten text, no_dk numeric, ps_no numeric, ps_co numeric, no_ck numeric)
 language sql stable as $$
     with p as (select left(coalesce(nullif(b_ma, ''), 'K'), 1) l, substr(b_ma, 2) m),
-    g as (select case when p.l = 'C' then b.nv_gn else b.ma_kh end ma, b.ngay_ht, b.tong no, 0::numeric co
+    g as (select case when p.l = 'C' then b.nv_gn else b.ma_kh end ma, b.ngay_ht, b.tong no, b.ttoan co
           from p, bc_bp(0, b_ngay_c, b_dvi) b
           union all select t.ma_kh, t.ngay_ht, 0, t.tien from p, cpn_tt t
-          where p.l = 'K' and t.ngay_ht <= b_ngay_c and (case when coalesce(b_dvi, '') = '' then t.ma_dvi = qf_dvi()
+          where p.l = 'K' and t.so_id_bp = 0 and t.ngay_ht <= b_ngay_c and (case when coalesce(b_dvi, '') = '' then t.ma_dvi = qf_dvi()
                 else t.ma_dvi = any(string_to_array(rtrim(b_dvi, '/'), '/')) end)),
     s as (select g.ma, sum(case when ngay_ht < b_ngay_d then no - co else 0 end) dk, sum(case when ngay_ht >= b_ngay_d then no else 0 end) ps_no,
               sum(case when ngay_ht >= b_ngay_d then co else 0 end) ps_co

@@ -63,7 +63,7 @@ namespace QuameFen
                 // The viewer is built and its labels and visibility flags are set before the unit
                 // check below, so a refused user still causes this object to be created, though it
                 // is never shown.
-                xem_bao_cao_cod f1= new xem_bao_cao_cod();
+                xem_bao_cao f1= new xem_bao_cao();
                 f1.lable1 = "Báo Cáo COD";
                 f1.lable2 = "Từ ngày";
                 f1.lable3 = "Đến ngày";
@@ -334,13 +334,13 @@ namespace QuameFen
         private void HD_QT_CN_Click(object sender, EventArgs e)
         {
             // Checked with the same codes as the revenue reports, although it opens the
-            // xem_bao_cao_hd viewer.
+            // xem_bao_cao viewer.
             DataTable p_result = P_KTRA_QU("BC", "BDT", "X");
             if (p_result.Rows[0][0].ToString().Equals(""))
             {
                 // visible6 on and visible7 off; NGAY_TON_Click uses the same viewer with visible7
                 // on, which is the only flag difference between the two before the unit check.
-                xem_bao_cao_hd f = new xem_bao_cao_hd();
+                xem_bao_cao f = new xem_bao_cao();
                 f.lable1 = "Tình hình sử dụng hóa đơn toàn hệ thống";
                 f.lable2 = "Từ ngày";
                 f.lable3 = "Đến ngày";
@@ -390,7 +390,7 @@ namespace QuameFen
             DataTable p_result = P_KTRA_QU("BC", "BDT", "X");
             if (p_result.Rows[0][0].ToString().Equals(""))
             {
-                xem_bao_cao_hd f = new xem_bao_cao_hd();
+                xem_bao_cao f = new xem_bao_cao();
                 f.lable1 = "Tổng hợp tồn bill theo số ngày tồn";
                 f.lable2 = "Từ ngày";
                 f.lable3 = "Đến ngày";
@@ -605,7 +605,7 @@ namespace QuameFen
             DataTable p_result = P_KTRA_QU("BC", "BDT", "X");
             if (p_result.Rows[0][0].ToString().Equals(""))
             {
-                xem_bao_cao_hd f = new xem_bao_cao_hd();
+                xem_bao_cao f = new xem_bao_cao();
                 f.lable1 = "Chi tiết tồn bill theo số ngày tồn";
                 f.lable2 = "Từ ngày";
                 f.lable3 = "Đến ngày";
@@ -740,7 +740,7 @@ namespace QuameFen
             DataTable p_result = P_KTRA_QU("BC", "BDT", "X");
             if (p_result.Rows[0][0].ToString().Equals(""))
             {
-                xem_bao_cao_hd f = new xem_bao_cao_hd();
+                xem_bao_cao f = new xem_bao_cao();
                 f.lable1 = "Tình hình sử dụng bill theo khách hàng";
                 f.lable2 = "Từ ngày";
                 f.lable3 = "Đến ngày";
@@ -787,7 +787,7 @@ namespace QuameFen
             DataTable p_result = P_KTRA_QU("BC", "BDT", "X");
             if (p_result.Rows[0][0].ToString().Equals(""))
             {
-                xem_bao_cao_cp f = new xem_bao_cao_cp();
+                xem_bao_cao f = new xem_bao_cao();
                 f.lable1 = "Bảng kê chi phí chi tiết";
                 f.lable2 = "Từ ngày";
                 f.lable3 = "Đến ngày";
@@ -822,7 +822,7 @@ namespace QuameFen
             DataTable p_result = P_KTRA_QU("BC", "BDT", "X");
             if (p_result.Rows[0][0].ToString().Equals(""))
             {
-                xem_bao_cao_cp f = new xem_bao_cao_cp();
+                xem_bao_cao f = new xem_bao_cao();
                 f.lable1 = "Bảng kê chi phí chi tiết";
                 f.lable2 = "Từ ngày";
                 f.lable3 = "Đến ngày";
@@ -856,7 +856,7 @@ namespace QuameFen
             DataTable p_result = P_KTRA_QU("BC", "BDT", "X");
             if (p_result.Rows[0][0].ToString().Equals(""))
             {
-                xem_bao_cao_cp f = new xem_bao_cao_cp();
+                xem_bao_cao f = new xem_bao_cao();
                 f.lable1 = "Bảng kê chi phí tổng hợp";
                 f.lable2 = "Từ ngày";
                 f.lable3 = "Đến ngày";
@@ -989,7 +989,7 @@ namespace QuameFen
                         return;
                     }
                 }
-                xem_bao_cao_kh f = new xem_bao_cao_kh();
+                xem_bao_cao f = new xem_bao_cao();
                 f.lable1 = "Doanh thu tăng trưởng tổng hợp";
 
                 // visible1 and visible2 are turned off and visible4 on for every unit; no unit

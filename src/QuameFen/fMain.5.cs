@@ -129,7 +129,7 @@ namespace QuameFen
                         return;
                     }
                 }
-                QuameFen.Forms.xem_bao_cao_kh c = new Forms.xem_bao_cao_kh();
+                QuameFen.Forms.xem_bao_cao c = new Forms.xem_bao_cao();
 
                 c.lable1 = "Doanh thu tổng hợp theo tỉnh";
                 c.lable2 = "Từ ngày";
@@ -319,7 +319,7 @@ namespace QuameFen
 
             if (a.Rows[0][0].ToString() == "")
             {
-                QuameFen.Forms.xem_bao_cao_kqkd c = new Forms.xem_bao_cao_kqkd();
+                QuameFen.Forms.xem_bao_cao c = new Forms.xem_bao_cao();
 
                 c.lable1 = "Báo Cáo KQKD chi tiết";
 
@@ -351,7 +351,7 @@ namespace QuameFen
 
             if (a.Rows[0][0].ToString() == "")
             {
-                QuameFen.Forms.xem_bao_cao_kqkd c = new Forms.xem_bao_cao_kqkd();
+                QuameFen.Forms.xem_bao_cao c = new Forms.xem_bao_cao();
 
                 c.lable1 = "Báo Cáo KQKD tổng hợp";
 
@@ -688,7 +688,7 @@ namespace QuameFen
                 }
                 else
                 {
-                    QuameFen.Forms.xem_bao_cao_dthu c = new Forms.xem_bao_cao_dthu();
+                    QuameFen.Forms.xem_bao_cao c = new Forms.xem_bao_cao();
                     c.lable1 = "Doanh thu chi tiết theo ngày ";
                     c.lable2 = "Từ ngày";
                     c.lable3 = "Đến ngày";
@@ -901,7 +901,7 @@ namespace QuameFen
 
         private void toolStripMenuItem6_Click(object sender, EventArgs e)
         {
-            QuameFen.Forms.xem_bao_cao_kh c = new Forms.xem_bao_cao_kh();
+            QuameFen.Forms.xem_bao_cao c = new Forms.xem_bao_cao();
 
             c.lable1 = "Doanh thu chi tiết theo NVGN";
             c.lable2 = "Từ ngày";

@@ -480,7 +480,7 @@ namespace QuameFen
                 }
                 else
                 {
-                    xem_bao_cao_dthu f = new xem_bao_cao_dthu();
+                    xem_bao_cao f = new xem_bao_cao();
                     f.lable1 = "Doanh thu chi tiết theo ngày ";
                     f.lable2 = "Từ ngày";
                     f.lable3 = "Đến ngày";
@@ -666,7 +666,7 @@ namespace QuameFen
                     }
                 }
 
-                xem_bao_cao_kh f = new xem_bao_cao_kh();
+                xem_bao_cao f = new xem_bao_cao();
                 f.lable1 = "Doanh thu tổng hợp theo khách hàng";
                 f.lable2 = "Từ ngày";
                 f.lable3 = "Đến ngày";
@@ -689,7 +689,7 @@ namespace QuameFen
             System.Data.DataTable dt = P_KTRA_QU("BC", "BDT", "X");
             if (dt.Rows[0][0].ToString() == "")
             {
-                xem_bao_cao_cp f = new xem_bao_cao_cp();
+                xem_bao_cao f = new xem_bao_cao();
                 f.lable1 = "Bảng kê chi phí tổng hợp";
                 f.lable2 = "Từ ngày";
                 f.lable3 = "Đến ngày";

@@ -84,7 +84,7 @@ namespace QuameFen
                 if (obuc1.ma_dvi == "370")
                     if (obuc1.nsd == "HCM")
                     { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
-                xem_bao_cao_kh c = new xem_bao_cao_kh();
+                xem_bao_cao c = new xem_bao_cao();
                 c.lable1 = "Doanh thu tổng hợp theo tỉnh";
                 c.lable2 = "Từ ngày";
                 c.lable3 = "Đến ngày";
@@ -213,7 +213,7 @@ namespace QuameFen
             DataTable dtQu = P_KTRA_QU("BC", "BDT", "X");
             if (dtQu.Rows[0][0].ToString() == "")
             {
-                xem_bao_cao_kqkd c = new xem_bao_cao_kqkd();
+                xem_bao_cao c = new xem_bao_cao();
                 c.lable1 = "Báo Cáo KQKD chi tiết";
                 Cthuvien.se.se_nsd obuc1 = Cthuvien.se.Fse_KTRA();
                 if (obuc1.ma_dvi == "370")
@@ -230,7 +230,7 @@ namespace QuameFen
             DataTable dtQu = P_KTRA_QU("BC", "BDT", "X");
             if (dtQu.Rows[0][0].ToString() == "")
             {
-                xem_bao_cao_kqkd c = new xem_bao_cao_kqkd();
+                xem_bao_cao c = new xem_bao_cao();
                 c.lable1 = "Báo Cáo KQKD tổng hợp";
                 Cthuvien.se.se_nsd obuc1 = Cthuvien.se.Fse_KTRA();
                 if (obuc1.ma_dvi == "370")
@@ -480,7 +480,7 @@ namespace QuameFen
                 }
                 else
                 {
-                    xem_bao_cao_dthu c = new xem_bao_cao_dthu();
+                    xem_bao_cao c = new xem_bao_cao();
                     c.lable1 = "Doanh thu chi tiết theo ngày ";
                     c.lable2 = "Từ ngày";
                     c.lable3 = "Đến ngày";
@@ -641,7 +641,7 @@ namespace QuameFen
 
         private void toolStripMenuItem6_Click(object sender, EventArgs e)
         {
-            xem_bao_cao_kh c = new xem_bao_cao_kh();
+            xem_bao_cao c = new xem_bao_cao();
             c.lable1 = "Doanh thu chi tiết theo NVGN";
             c.lable2 = "Từ ngày";
             c.lable3 = "Đến ngày";

@@ -16,7 +16,7 @@ namespace QuameFen
             DataTable ktra = P_KTRA_QU("BC", "BDT", "X");
             if (ktra.Rows[0][0].ToString() == "")
             {
-                QuameFen.Forms.xem_bao_cao_cod nb = new Forms.xem_bao_cao_cod();
+                QuameFen.Forms.xem_bao_cao nb = new Forms.xem_bao_cao();
                 nb.lable1 = "Báo Cáo COD";
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";
@@ -90,7 +90,7 @@ namespace QuameFen
             DataTable ktra = P_KTRA_QU("BC", "BDT", "X");
             if (ktra.Rows[0][0].ToString() == "")
             {
-                QuameFen.Forms.xem_bao_cao_cp nb = new Forms.xem_bao_cao_cp();
+                QuameFen.Forms.xem_bao_cao nb = new Forms.xem_bao_cao();
                 nb.lable1 = "Bảng kê chi phí chi tiết";
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";
@@ -267,7 +267,7 @@ namespace QuameFen
             DataTable ktra = P_KTRA_QU("BC", "BDT", "X");
             if (ktra.Rows[0][0].ToString() == "")
             {
-                QuameFen.Forms.xem_bao_cao_hd nb = new Forms.xem_bao_cao_hd();
+                QuameFen.Forms.xem_bao_cao nb = new Forms.xem_bao_cao();
                 nb.lable1 = "Tình hình sử dụng hóa đơn toàn hệ thống";
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";
@@ -308,7 +308,7 @@ namespace QuameFen
                 {
                     if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                 }
-                QuameFen.Forms.xem_bao_cao_kh nb = new Forms.xem_bao_cao_kh();
+                QuameFen.Forms.xem_bao_cao nb = new Forms.xem_bao_cao();
                 
                 nb.lable1 = "Doanh thu tăng trưởng tổng hợp";
                 nb.visible1 = false;
@@ -359,7 +359,7 @@ namespace QuameFen
             DataTable ktra = P_KTRA_QU("BC", "BDT", "X");
             if (ktra.Rows[0][0].ToString() == "")
             {
-                QuameFen.Forms.xem_bao_cao_hd nb = new Forms.xem_bao_cao_hd();
+                QuameFen.Forms.xem_bao_cao nb = new Forms.xem_bao_cao();
                 nb.lable1 = "Tổng hợp tồn bill theo số ngày tồn";
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";
@@ -512,7 +512,7 @@ namespace QuameFen
             DataTable ktra = P_KTRA_QU("BC", "BDT", "X");
             if (ktra.Rows[0][0].ToString() == "")
             {
-                QuameFen.Forms.xem_bao_cao_hd nb = new Forms.xem_bao_cao_hd();
+                QuameFen.Forms.xem_bao_cao nb = new Forms.xem_bao_cao();
                 nb.lable1 = "Chi tiết tồn bill theo số ngày tồn";
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";
@@ -618,7 +618,7 @@ namespace QuameFen
             DataTable ktra = P_KTRA_QU("BC", "BDT", "X");
             if (ktra.Rows[0][0].ToString() == "")
             {
-                QuameFen.Forms.xem_bao_cao_hd nb = new Forms.xem_bao_cao_hd();
+                QuameFen.Forms.xem_bao_cao nb = new Forms.xem_bao_cao();
                 nb.lable1 = "Tình hình sử dụng bill theo khách hàng";
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";
@@ -649,7 +649,7 @@ namespace QuameFen
             DataTable ktra = P_KTRA_QU("BC", "BDT", "X");
             if (ktra.Rows[0][0].ToString() == "")
             {
-                QuameFen.Forms.xem_bao_cao_cp nb = new Forms.xem_bao_cao_cp();
+                QuameFen.Forms.xem_bao_cao nb = new Forms.xem_bao_cao();
                 nb.lable1 = "Bảng kê chi phí chi tiết";
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";
@@ -675,7 +675,7 @@ namespace QuameFen
             DataTable ktra = P_KTRA_QU("BC", "BDT", "X");
             if (ktra.Rows[0][0].ToString() == "")
             {
-                QuameFen.Forms.xem_bao_cao_cp nb = new Forms.xem_bao_cao_cp();
+                QuameFen.Forms.xem_bao_cao nb = new Forms.xem_bao_cao();
                 nb.lable1 = "Bảng kê chi phí tổng hợp";
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";

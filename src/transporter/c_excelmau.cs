@@ -191,7 +191,7 @@ namespace transporter
         }
 
         //bao cao co hinh
-        public static void InputExcel(DataSet ds, string b_ten, string b_tmout, ref string b_tenout, string b_logo, float b_width, float b_height, float b_left, float b_top)
+        public static void InputExcel(DataSet ds, string b_ten, string b_tmout, ref string b_tenout, string b_logo, float b_width = 0, float b_height = 0, float b_left = 0, float b_top = 0)
         {
             string TemplateFilename = System.Windows.Forms.Application.StartupPath + "\\BC\\" + b_ten;
             b_tenout = Application.StartupPath + "\\output\\baocao" + System.DateTime.Now.ToString("yyyy_MM_dd_hh_mm_ss") + ".xls";

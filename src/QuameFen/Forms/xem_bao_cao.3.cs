@@ -16,7 +16,6 @@ using CrystalDecisions.Shared;
 using Infragistics.Win;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
@@ -24,6 +23,7 @@ using System.Management;
 using Excel = Microsoft.Office.Interop.Excel;
 using Cthuvien;
 using System.Data.SqlClient;
+using transporter;
 
 namespace QuameFen.Forms
 {
@@ -209,6 +209,36 @@ namespace QuameFen.Forms
                     break;
                 case "chi_phi_th":
                     cod_ct("E");
+                    break;
+                case "cong_no_th_tinh":
+                    cong_no_th_ttinh();
+                    break;
+                case "cong_no_nvgn_ct":
+                    bao_cao_chung("CPN_BC_DT_NVGN_CT", "cong_no_nvgn_ct", ma_kh.Text);
+                    break;
+                case "tang_truong_dt_kh_th":
+                    bao_cao_chung("CPN_BC_TANG_TRUONG_DT_KH_TH", "tang_truong_dt_kh_th", ma_kh.Text);
+                    break;
+                case "BKE_CP_CT":
+                    bao_cao_chung("CPN_BC_CHI_PHI_CT", "BKE_CP_CT");
+                    break;
+                case "BKE_CP_TH":
+                    bao_cao_chung("CPN_BC_CHI_PHI_TH", "BKE_CP_TH");
+                    break;
+                case "kqkd_th":
+                    bao_cao_chung("CPN_KQKD_NGAY_TH", "kqkd_th");
+                    break;
+                case "BC_HD_QTOAN":
+                    bao_cao_chung("CPN_BC_HD_QTOAN", "BC_HD_QTOAN", "K");
+                    break;
+                case "BC_HD_QTOAN_KH":
+                    bao_cao_chung("CPN_BC_HD_QTOAN", "BC_HD_QTOAN_KH", "C");
+                    break;
+                case "BC_HD_TON":
+                    bao_cao_chung("CPN_BC_HD_TON", "BC_HD_TON", "K");
+                    break;
+                case "BC_HD_TON_CT":
+                    bao_cao_chung("CPN_BC_HD_TON", "BC_HD_TON_CT", "C");
                     break;
             }
         }

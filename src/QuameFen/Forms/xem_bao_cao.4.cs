@@ -9,6 +9,7 @@ using Infragistics.Shared;
 using Infragistics.Win.UltraWinEditors;
 using System.Deployment;
 using System.Deployment.Application;
+using transporter;
 
 
 
@@ -351,17 +352,44 @@ using System.Deployment.Application;
 
             private void BC_29()
             {
-
+                BC_thang("DEN", "BC29.rpt");
             }
 
             private void BC_29_gui()
             {
-
+                BC_thang("DI", "BC29_gui.rpt");
             }
 
             private void BC_30()
             {
+                BC_thang("", "BC30.rpt");
+            }
 
+            /// <summary>
+            /// The month's statements received (DEN), sent (DI), or sent by destination (BC 30), for the month typed
+            /// as MM/yyyy in tui_so or else the month of ngay_d.
+            /// </summary>
+            private void BC_thang(string b_loai, string b_rpt)
+            {
+                DataSet ds = new DataSet();
+                string thang = tui_so.Text.Trim() != "" ? tui_so.Text.Trim() : ngay_d.Text.Substring(3);
+                int so_ngay_d = chuyen.CNG_SO("01/" + thang);
+                int so_ngay_c = so_ngay_d + 30;
+                DataTable dt;
+                if (b_loai == "")
+                    dt = dbsql.Fdt_LKE(new object[] { so_ngay_d, so_ngay_c }, "CPN_BC30");
+                else
+                    dt = dbsql.Fdt_LKE(new object[] { so_ngay_d, so_ngay_c, b_loai }, "CPN_BC28");
+                ds.Tables.Add(dt.Copy());
+
+                DataTable dt2 = new DataTable();
+                dt2.Columns.Add("thang", typeof(System.String));
+                dt2.Rows.Add();
+                dt2.Rows[0][0] = thang;
+                dt2.AcceptChanges();
+                ds.Tables.Add(dt2);
+                BC_KT f_the = new BC_KT(ds, b_rpt, "");
+                f_the.Show();
             }
 
             private void doanh_thu(String b_kieu)

@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using transporter.Classes;
+using transporter;
 
 namespace QuameFen.Forms
 {

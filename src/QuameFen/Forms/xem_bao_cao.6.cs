@@ -1,12 +1,13 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using transporter;
 
 namespace QuameFen.Forms
 {
     public partial class xem_bao_cao : Cthuvien.fnhap
     {
-        private void cong_no_2020(string b_kieu)
+        private void cong_no(string b_kieu)
         {
             try
             {

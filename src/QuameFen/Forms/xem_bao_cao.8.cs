@@ -9,6 +9,7 @@ using System.Security.Cryptography;
 using System.Windows.Forms.VisualStyles;
 using se_nsd = Cthuvien.se.se_nsd;
 using Cthuvien;
+using transporter;
 
 namespace QuameFen.Forms
 {

@@ -1,0 +1,222 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+
+namespace QuameFen.Tests
+{
+    /// <summary>
+    /// The reports of 5.Báo cáo and 4.Khai thác > BC 28-37, from the menu item to what reaches BC_KT or the Excel file,
+    /// over bills of November 2019 entered here for the customers RPK1 and RPK2 of unit 100.
+    /// </summary>
+    public class ReportTests
+    {
+        static ReportTests()
+        {
+            Lenh(@"delete from cpn_ctu where so_hieu like 'RPBK%'; delete from bp where so_hieu like 'RP0%';
+                delete from cpn_tt where ma_kh like 'RPK%'; delete from cpn_cp where so_ct like 'RPCP%';
+                delete from bp_ma_kh where ma like 'RPK%'; delete from ht_ma_nsd where nsd = 'rpkq';
+                insert into bp_ma_kh (ma_dvi, ma, ten, loai, nv_kd) values ('100', 'RPK1', 'Khách RP 1', '1', 'RPKD'), ('100', 'RPK2', 'Khách RP 2', '1', '');
+                insert into ht_ma_nsd (ma_dvi, nsd, ten, pas) values ('100', 'rpkq', 'Không quyền', md5('rpkq'));
+                insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh, kluong, cuoc_chinh, vat, tong_tien, nv_gn, ngay_phat, trang_thai, cod) values
+                    ('100', 'RP0001', 20191102, 'RPK1', 'RPT', 1, 100, 10, 110, 'RPNV', 20191104, '', 0),
+                    ('100', 'RP0002', 20191102, 'RPK2', 'RPH', 2, 200, 20, 220, '', 0, '', 0),
+                    ('100', 'RP0003', 20191103, 'RPK1', 'RPT', 3, 300, 30, 330, 'RPNV', 0, '', 0),
+                    ('100', 'RP0004', 20191103, 'RPK2', 'RPH', 4, 400, 40, 440, '', 0, '4', 500);
+                insert into cpn_tt (ma_dvi, ngay_ht, ma_kh, tien) values ('100', 20191103, 'RPK1', 100);
+                insert into cpn_cp (ma_dvi, ngay_ht, so_ct, nhom, noi_dung, tien, vat) values ('100', 20191103, 'RPCP1', 'VP', 'Thuê kho', 1000, 100);
+                insert into cpn_ctu (ma_dvi, loai, so_hieu, ngay_ht, ma_dtac, noi_den, tui_so) values ('100', 'DI', 'RPBK1', 20191102, 'RPDT', 'RPH', 'T1');
+                insert into cpn_ctu_ct (so_id_ctu, so_id, tong) select u.so_id_ctu, b.so_id, 50 from cpn_ctu u, bp b
+                    where u.so_hieu = 'RPBK1' and b.so_hieu in ('RP0001', 'RP0002');");
+        }
+
+        static void Lenh(string sql)
+        {
+            using (NpgsqlConnection cn = new NpgsqlConnection("Host=127.0.0.1;Username=quamefen;Password=quamefen;Database=quamefen"))
+            {
+                cn.Open();
+                using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn)) cmd.ExecuteNonQuery();
+            }
+        }
+
+        static Control O(Form f, string ten)
+        {
+            return f.Controls.Find(ten, true).First();
+        }
+
+        /// <summary>Opens the menu item as admin, types the period and the other fields, and presses the button.</summary>
+        static Form Xem(string item, string nut = "ultraButton1", string ma_kh = "", string ngay_c = "03/11/2019", params string[] o_gt)
+        {
+            Form main = Phien.Dang_nhap();
+            MethodInfo h = main.GetType().GetMethod(item + "_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+            Form f;
+            if (Phien.Tim(main.Controls.OfType<MenuStrip>().First().Items, item).Available)
+                f = Phien.Mo(main, item);
+            else
+            {
+                h.Invoke(main, new object[] { null, EventArgs.Empty });
+                Application.DoEvents();
+                f = Application.OpenForms.Cast<Form>().Last(x => x.GetType().Name == "xem_bao_cao");
+            }
+            Assert.Equal("xem_bao_cao", f.GetType().Name);
+            O(f, "ngay_d").Text = "02/11/2019";
+            O(f, "ngay_c").Text = ngay_c;
+            if (ma_kh != "") O(f, "ma_kh").Text = ma_kh;
+            for (int i = 0; i < o_gt.Length; i += 2) O(f, o_gt[i]).Text = o_gt[i + 1];
+            ((Button)O(f, nut)).PerformClick();
+            Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>The tables handed to the newest BC_KT.</summary>
+        static DataSet Bc()
+        {
+            BC_KT bc = Application.OpenForms.OfType<BC_KT>().Last();
+            DataSet ds = (DataSet)typeof(BC_KT).GetField("b_dt", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bc);
+            bc.Close();
+            return ds;
+        }
+
+        /// <summary>The newest file written into the output folder.</summary>
+        static string Excel()
+        {
+            return File.ReadAllText(new DirectoryInfo(Path.Combine(Application.StartupPath, "output")).GetFiles()
+                .OrderBy(f => f.LastWriteTimeUtc).Last().FullName);
+        }
+
+        static decimal Tong(DataTable dt, string cot, string loc = "")
+        {
+            return dt.Select(loc).Sum(r => Convert.ToDecimal(r[cot]));
+        }
+
+        [Fact]
+        public void Doanh_thu_chi_tiet_theo_ngay_va_tong_hop()
+        {
+            Form f = Xem("DT_CT_NGAY");
+            DataTable dt = (DataTable)((DataGridView)O(f, "gr_dthu")).DataSource;
+            Assert.Equal(new[] { "RP0001", "RP0002", "RP0003", "RP0004" }, dt.Select("so_hieu like 'RP0%'").Select(r => (string)r["so_hieu"]));
+            Assert.Equal(1100m, Tong(dt, "tong", "so_hieu like 'RP0%'"));
+
+            Xem("DT_CT_NGAY", "btn_excel");
+            Assert.Contains(">RP0004<", Excel());
+
+            Xem("DT_NGAY_TH");
+            DataTable th = Bc().Tables["BK"];
+            Assert.Equal(330m, Tong(th, "tong", "ngay_ht = '20191102'"));
+            Assert.Equal(770m, Tong(th, "tong", "ngay_ht = '20191103'"));
+        }
+
+        [Fact]
+        public void Doanh_thu_theo_khach_hang()
+        {
+            Xem("DT_CT_KH", ma_kh: "RPK1");
+            DataSet ds = Bc();
+            Assert.Equal(new[] { "RP0001", "RP0003" }, ds.Tables["BK"].Rows.Cast<DataRow>().Select(r => (string)r["so_hieu"]));
+            Assert.Equal(440m, Tong(ds.Tables["BK"], "dthu"));
+            Assert.Equal("Khách RP 1", ds.Tables["CH"].Rows[0]["ten_kh"]);
+
+            Xem("DT_KH_TH");
+            DataTable th = Bc().Tables["BK"];
+            Assert.Equal(440m, Tong(th, "tong", "ma_kh = 'RPK1'"));
+            Assert.Equal(660m, Tong(th, "tong", "ma_kh = 'RPK2'"));
+        }
+
+        [Fact]
+        public void Doanh_thu_theo_nhan_vien()
+        {
+            Xem("toolStripMenuItem6", ma_kh: "RPNV");
+            DataTable dt = Bc().Tables["BK"];
+            Assert.Equal(new[] { "RP0001", "RP0003" }, dt.Rows.Cast<DataRow>().Select(r => (string)r["so_hieu"]));
+
+            Xem("DT_NVKD_CT", "btn_excel");
+            string x = Excel();
+            Assert.Contains(">RP0003<", x);
+            Assert.DoesNotContain(">RP0002<", x);
+        }
+
+        [Fact]
+        public void Cong_no_tong_hop_va_chi_tiet()
+        {
+            Xem("CN_KH_TH", "ultraButton1", "", "30/11/2019", "loai_dt", "K", "ma_dt", "RPK1");
+            DataRow r = Bc().Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(440m, r["ps_no"]);
+            Assert.Equal(100m, r["ps_co"]);
+            Assert.Equal(340m, r["no_ck"]);
+
+            Xem("CN_TH_BILL", "btn_excel", ma_kh: "RPK1");
+            string x = Excel();
+            Assert.Contains(">20191103<", x);
+            Assert.Contains(">330<", x);
+        }
+
+        [Fact]
+        public void Tien_do_bao_phat_theo_tinh_va_khach_hang()
+        {
+            Xem("BPHAT_TINH_TH");
+            DataRow t = Bc().Tables[0].Select("ma = 'RPT'").Single();
+            Assert.Equal(2L, t["tong"]);
+            Assert.Equal(1L, t["da_phat"]);
+
+            Xem("BPHAT_KH_TH", ma_kh: "RPK2");
+            DataRow k = Bc().Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(1L, k["hoan"]);
+            Assert.Equal(1L, k["dang_phat"]);
+        }
+
+        [Fact]
+        public void Bang_ke_BC28_va_BC37()
+        {
+            Xem("bC28ToolStripMenuItem");
+            DataTable bc28 = Bc().Tables[0];
+            DataRow r = bc28.Select("so_hieu = 'RPBK1'").Single();
+            Assert.Equal(2L, r["so_bill"]);
+
+            Xem("toolStripMenuItem2", ma_kh: "RPDT");
+            DataSet bc37 = Bc();
+            Assert.Equal("RPBK1", bc37.Tables[0].Rows[0]["chuyen_thu"]);
+            Assert.Equal("1 túi", bc37.Tables["TSO"].Rows[0]["so_tui"]);
+        }
+
+        [Fact]
+        public void Chi_phi_doi_tac_va_bang_ke_chi_phi()
+        {
+            Xem("CP_DTAC_CT", "btn_excel", "", "03/11/2019", "ma_dtac", "RPDT");
+            string x = Excel();
+            Assert.Contains(">RP0002<", x);
+
+            Xem("BKE_CP_CT");
+            DataTable dt = Bc().Tables["BK"];
+            Assert.Equal(1100m, Tong(dt, "tong", "so_ct = 'RPCP1'"));
+            Assert.Equal(100m, Tong(dt, "tong", "so_ct = 'RPBK1'"));
+        }
+
+        [Fact]
+        public void Ket_qua_kinh_doanh()
+        {
+            Xem("DT_CP_TH");
+            DataTable dt = Bc().Tables["BK"];
+            DataRow n2 = dt.Select("ngay_ht = '20191102'").Single();
+            Assert.Equal(330m, n2["tong_thu"]);
+            Assert.Equal(100m, n2["chi_phi"]);
+            Assert.Equal(230m, n2["lai"]);
+
+            Xem("KQKD", "btn_excel");
+            Assert.Contains(">RP0001<", Excel());
+        }
+
+        [Fact]
+        public void Khong_co_quyen_thi_khong_mo_bao_cao()
+        {
+            Form main = Phien.Dang_nhap("rpkq", "rpkq");
+            Phien.Thong_bao.Clear();
+            int truoc = Application.OpenForms.Cast<Form>().Count(x => x.GetType().Name == "xem_bao_cao");
+            Phien.Mo(main, "DT_CT_NGAY");
+            Assert.Equal(truoc, Application.OpenForms.Cast<Form>().Count(x => x.GetType().Name == "xem_bao_cao"));
+            Assert.Contains(Phien.Thong_bao, t => t.Contains("BC.BDT"));
+        }
+    }
+}
