@@ -33,8 +33,8 @@ namespace QuameFen.Forms
         /// Start and end of the report period, kept as raw strings; nothing here parses or checks
         /// them, so an empty or malformed date is stored unchanged.
         /// </summary>
-        private string m_ngay_d;
-        private string m_ngay_c;
+        private string m_ngay_d = "";
+        private string m_ngay_c = "";
         /// <summary>
         /// Held as a string rather than a bool, so whatever text a caller passes through check1 is
         /// kept exactly as given.
