@@ -2,6 +2,10 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using System.Reflection;
 using System.Windows.Forms;
 using Npgsql;
@@ -20,7 +24,7 @@ namespace QuameFen.Tests
             Lenh(@"delete from cpn_ctu where so_hieu like 'RPBK%'; delete from bp where so_hieu like 'RP0%';
                 delete from cpn_tt where ma_kh like 'RPK%'; delete from cpn_cp where so_ct like 'RPCP%';
                 delete from bp_ma_kh where ma like 'RPK%'; delete from ht_ma_nsd where nsd = 'rpkq';
-                insert into bp_ma_kh (ma_dvi, ma, ten, loai, nv_kd) values ('100', 'RPK1', 'Khách RP 1', '1', 'RPKD'), ('100', 'RPK2', 'Khách RP 2', '1', '');
+                insert into bp_ma_kh (ma_dvi, ma, ten, loai, nv_kd, email) values ('100', 'RPK1', 'Khách RP 1', '1', 'RPKD', 'rpk1@localhost'), ('100', 'RPK2', 'Khách RP 2', '1', '', '');
                 insert into ht_ma_nsd (ma_dvi, nsd, ten, pas) values ('100', 'rpkq', 'Không quyền', md5('rpkq'));
                 insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh, kluong, cuoc_chinh, vat, tong_tien, nv_gn, ngay_phat, trang_thai, cod) values
                     ('100', 'RP0001', 20191102, 'RPK1', 'RPT', 1, 100, 10, 110, 'RPNV', 20191104, '', 0),
@@ -206,6 +210,43 @@ namespace QuameFen.Tests
 
             Xem("KQKD", "btn_excel");
             Assert.Contains(">RP0001<", Excel());
+        }
+
+        [Fact]
+        public void Gui_mail_bang_ke_cong_no_qua_may_chu_thu_cua_cau_hinh()
+        {
+            TcpListener may = new TcpListener(IPAddress.Loopback, 2525);
+            may.Start();
+            StringBuilder thu = new StringBuilder();
+            Task nhan = Task.Run(() =>
+            {
+                using (TcpClient c = may.AcceptTcpClient())
+                {
+                    StreamReader r = new StreamReader(c.GetStream());
+                    StreamWriter w = new StreamWriter(c.GetStream()) { AutoFlush = true, NewLine = "\r\n" };
+                    w.WriteLine("220 rp");
+                    bool du_lieu = false;
+                    for (string d = r.ReadLine(); d != null && !d.StartsWith("QUIT"); d = r.ReadLine())
+                    {
+                        if (du_lieu && d != ".") { thu.AppendLine(d); continue; }
+                        w.WriteLine(d.StartsWith("DATA") ? "354 go" : "250 ok");
+                        du_lieu = d.StartsWith("DATA");
+                    }
+                    w.WriteLine("221 bye");
+                }
+            });
+            Xem("DT_CT_KH", "ultraButton3", "RPK1", "30/11/2019");
+            Form g = Application.OpenForms.Cast<Form>().Last(x => x.Name == "gui_mail");
+            Assert.Equal("rpk1@localhost", O(g, "den").Text);
+            ((Button)O(g, "gui")).PerformClick();
+            Assert.True(nhan.Wait(20000));
+            may.Stop();
+            g.Close();
+            string[] dong = thu.ToString().Split('\n');
+            Assert.Contains("To: rpk1@localhost", dong);
+            int i = Array.FindIndex(dong, d => d.StartsWith("content-disposition: attachment; filename=cong_no_RPK1.xls"));
+            string tep = Encoding.UTF8.GetString(Convert.FromBase64String(string.Concat(dong.Skip(i + 2).TakeWhile(d => !d.StartsWith("--")))));
+            Assert.Contains(">RP0003<", tep);
         }
 
         [Fact]
