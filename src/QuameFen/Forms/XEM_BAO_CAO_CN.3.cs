@@ -14,6 +14,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinEditors;
 using Cthuvien;
+using transporter;
 namespace QuameFen.Forms
 {
     public partial class xem_bao_cao_cn : fnhap

@@ -17,11 +17,11 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinTabbedMdi;
 using System.Data.OracleClient;
 using System.Data.Common;
 using transporter.Classes;
+using transporter;
 
 
 namespace QuameFen.Forms

@@ -13,6 +13,7 @@ using System.Data;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
+using transporter;
 namespace QuameFen.Forms
 {
 	/// <summary>

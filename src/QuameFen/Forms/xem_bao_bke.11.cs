@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Cthuvien;
 using QuameFen;
 

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using System.Data.OracleClient;
 using Cthuvien;
 using Excel = Microsoft.Office.Interop.Excel;
+using transporter;
 namespace QuameFen.Forms
 {
     public partial class xem_bao_bke : Cthuvien.fnhap

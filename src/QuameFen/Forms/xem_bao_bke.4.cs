@@ -16,6 +16,7 @@ using Cthuvien;
 using QuameFen.Classes;
 using transporter.Classes;
 using Infragistics.Win.UltraWinGrid;
+using transporter;
 
 namespace QuameFen.Forms
 {

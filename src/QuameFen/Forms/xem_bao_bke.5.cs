@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using Cthuvien;
+using transporter;
 
 namespace QuameFen.Forms {
 	public partial class xem_bao_bke : fnhap {

@@ -6,6 +6,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 using Cthuvien;
+using transporter;
 namespace QuameFen.Forms
 {
     public partial class xem_bao_bke : Cthuvien.fnhap

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Cthuvien;
 using transporter.Classes;
+using transporter;
 
 namespace QuameFen.Forms
 {

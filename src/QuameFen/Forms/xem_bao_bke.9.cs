@@ -20,10 +20,10 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Cthuvien;
 using Infragistics.Win.UltraWinMaskedEdit;
 using transporter.Classes;
+using transporter;
 
 
 namespace QuameFen.Forms

@@ -12,6 +12,7 @@ using Cthuvien;
 using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using transporter;
 
 namespace QuameFen.Forms
 {

@@ -11,8 +11,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Cthuvien;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinGrid;
+using transporter;
 
 namespace QuameFen.Forms
 {

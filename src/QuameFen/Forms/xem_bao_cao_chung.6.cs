@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using Cthuvien;
 using Infragistics.Win.UltraWinGrid;
+using transporter;
 
 namespace QuameFen.Forms
 {

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using Cthuvien;
 using Excel = Microsoft.Office.Interop.Excel;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinGrid;
+using transporter;
 
 
 namespace QuameFen.Forms

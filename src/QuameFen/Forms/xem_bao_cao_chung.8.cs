@@ -15,12 +15,12 @@ using Excel = Microsoft.Office.Interop.Excel ;
 using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinMaskedEdit;
 using transporter.Classes;
 using Cthuvien;
+using transporter;
 
 namespace QuameFen.Forms
 {

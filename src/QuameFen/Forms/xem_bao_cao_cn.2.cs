@@ -7,7 +7,6 @@ using Cthuvien;
 using Excel = Microsoft.Office.Interop.Excel;
 
 
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 
 using Infragistics.Shared;
 using Infragistics.Win;

@@ -15,10 +15,10 @@ using CrystalDecisions.CrystalReports.Engine;
 using Cthuvien;
 using transporter.Classes;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using office = Microsoft.Office.Core;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Runtime.InteropServices;
+using transporter;
 #pragma warning disable 1591
 
 namespace QuameFen.Forms

@@ -7,6 +7,7 @@ using Cthuvien;
 //===THU VIEN CRYSTAL REPORT=== 
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
+using transporter;
 
 namespace QuameFen.Forms
 {

@@ -7,6 +7,7 @@ using Cthuvien;
 using Microsoft.Office;
 using Microsoft.Office.Interop;
 using Microsoft.Win32;
+using transporter;
 
 namespace QuameFen.Forms
 {

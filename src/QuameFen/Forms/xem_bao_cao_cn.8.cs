@@ -4,6 +4,7 @@ namespace QuameFen.Forms
     using System.Data;
     using System.Windows.Forms;
     using Cthuvien;
+    using transporter;
 
     public partial class xem_bao_cao_cn : fnhap
     {

@@ -19,6 +19,7 @@ using Cthuvien;
 using se_nsd = Cthuvien.se.se_nsd;
 using QuameFen.Classes;
 using transporter.Classes;
+using transporter;
 
 namespace QuameFen.Forms
 {

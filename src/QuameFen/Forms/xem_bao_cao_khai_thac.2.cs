@@ -7,9 +7,9 @@ using Excel = Microsoft.Office.Interop.Excel;
 using ExcelAutoFormat = Microsoft.Office.Interop.Excel.XlRangeAutoFormat;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using TextOrientation = Infragistics.Win.TextOrientation;
 using DChart = Cthuvien.DChart;
 using Cthuvien;
+using transporter;
 
 namespace QuameFen.Forms
 {

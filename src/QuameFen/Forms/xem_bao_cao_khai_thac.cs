@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Cthuvien;
+using transporter;
 
 namespace QuameFen.Forms
 {

@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using System.Data.OracleClient;
 using Cthuvien;
 using Infragistics.Win.UltraWinGrid;
+using transporter;
 namespace QuameFen.Forms
 {
 	public partial class xem_bao_cao_queen : Cthuvien.fnhap

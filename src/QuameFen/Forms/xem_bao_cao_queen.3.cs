@@ -29,6 +29,7 @@ using System.IO.Ports;
 using QuameFen.Classes;
 using Infragistics.Win.UltraWinEditors;
 using transporter.Classes;
+using transporter;
 
 namespace QuameFen.Forms
 {

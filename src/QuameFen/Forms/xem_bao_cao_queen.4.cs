@@ -6,6 +6,7 @@ using Infragistics.Win.UltraWinGrid;
 using Cthuvien;
 using QuameFen;
 using QuameFen.Forms;
+using transporter;
 namespace QuameFen.Forms
 {
     public partial class xem_bao_cao_queen : fnhap

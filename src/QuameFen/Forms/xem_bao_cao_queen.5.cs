@@ -6,6 +6,7 @@ using Infragistics.Win.UltraWinGrid;
 using Cthuvien;
 using excel = Microsoft.Office.Interop.Excel;
 using System.Data.OracleClient;
+using transporter;
 
 namespace QuameFen.Forms
 {

@@ -6,6 +6,7 @@ using System;
 using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using transporter;
 namespace QuameFen.Forms
 {
     public partial class xem_bao_cao_queen : Cthuvien.fnhap

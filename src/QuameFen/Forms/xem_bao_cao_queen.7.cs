@@ -15,6 +15,7 @@ using System.Windows.Forms;
 using Cthuvien;
 using QuameFen.Forms;
 using transporter.Classes;
+using transporter;
 
 namespace QuameFen.Forms {
     public partial class xem_bao_cao_queen : fnhap {

@@ -8,8 +8,8 @@ using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Microsoft.Office.Interop.Excel;
+using transporter;
 
 namespace QuameFen.Forms
 {
