@@ -100,3 +100,8 @@ create table if not exists cpn_cp (so_id bigserial primary key, ma_dvi text not 
     nhom text default '', ma_dtac text default '', noi_dung text default '', tien numeric default 0, vat numeric default 0, nsd text default '');
 create table if not exists ac_cp (so_id bigserial primary key, ma_dvi text not null, ngay_ht int not null, ma_kh text default '',
     tu_so bigint not null, den_so bigint not null, tien_to text default '', nsd text default '');
+
+-- The other report viewers (issue 7): complaints about a bill (tt 1 open, 2 settled), which 5.Báo cáo > 15 lists.
+create table if not exists cpn_knai (so_id bigserial primary key, ma_dvi text not null, ngay_ht int not null, so_hieu text default '',
+    ma_kh text default '', nguoi_kn text default '', noi_dung text default '', tt int default 1, ket_qua text default '',
+    ngay_xl int default 0, nsd text default '');
