@@ -22,6 +22,119 @@ namespace QuameFen
 {
     public partial class frm_bill_le : Cthuvien.fnhap
     {
+        private Cthuvien.ma bill_dtac;
+        private Cthuvien.nut btn_huy;
+        private Cthuvien.nut btn_in_a5;
+        private Cthuvien.nut btn_luu;
+        private Cthuvien.nut btn_moi;
+        private Cthuvien.nut btnbosung;
+        private Cthuvien.nut btnchonanh;
+        private Cthuvien.so cao;
+        private Infragistics.Win.UltraWinEditors.UltraCheckEditor chk_vat;
+        private Cthuvien.nhom chon;
+        private Cthuvien.so cod;
+        private System.ComponentModel.IContainer components = null;
+        private Cthuvien.so cuoc_chinh;
+        private Cthuvien.so cuoc_dvu;
+        private Cthuvien.so cuoc_hx;
+        private Cthuvien.so cuoc_phat;
+        private Cthuvien.so dai;
+        private System.Windows.Forms.TextBox dc_gui;
+        private System.Windows.Forms.TextBox dc_nhan;
+        private Cthuvien.DR_nhapE ddl_noiphat;
+        private Cthuvien.DR_nhapW dr_dichvu;
+        private Cthuvien.DR_nhap dr_hang;
+        private Cthuvien.DR_nhapE dr_phongban;
+        private Cthuvien.DR_nhapW dr_trangthai;
+        private Cthuvien.DR_nhapE drhuyenxa;
+        private Cthuvien.ma dt_nhan;
+        private Cthuvien.ma dthoai_gui;
+        private Cthuvien.so dthu;
+        private System.Windows.Forms.TextBox dvu;
+        private System.Windows.Forms.MaskedTextBox gio_nhan;
+        private Infragistics.Win.UltraWinGrid.UltraGrid gr_lke;
+        private System.Windows.Forms.TextBox kh_gui;
+        private System.Windows.Forms.TextBox kh_nhan;
+        private Cthuvien.so kluong;
+        private Cthuvien.so kluong_qd;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.Label label37;
+        private System.Windows.Forms.Label label38;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label40;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label9;
+        private Infragistics.Win.Misc.UltraLabel lbl_den;
+        private Infragistics.Win.Misc.UltraLabel lbl_nte;
+        private System.Windows.Forms.Label lbltong;
+        private Cthuvien.DR_nhapW ma_dtac;
+        private Cthuvien.DR_nhapW ma_kh;
+        private Cthuvien.kieu ma_nt;
+        private System.Windows.Forms.TextBox nd;
+        private Cthuvien.ngay ngay_adung;
+        private Cthuvien.nut nut1;
+        private Cthuvien.nut nut2;
+        private Cthuvien.ma nv_gn;
+        private System.Windows.Forms.Panel panel1;
+        private Cthuvien.so ppnl;
+        private System.Windows.Forms.Label pt_tt;
+        private System.Windows.Forms.PictureBox ptbimage;
+        private Cthuvien.DR_nhap pthuc;
+        private System.Windows.Forms.TextBox ret_ma_kh;
+        private Cthuvien.so rong;
+        private Cthuvien.ma so_hieu;
+        private Cthuvien.ma soid;
+        private Cthuvien.so sokien;
+        private System.Windows.Forms.ToolTip tip_tt;
+        private Cthuvien.kieu tn_qt;
+        private Cthuvien.so tong_cuoc;
+        private Cthuvien.kieu trang_thai;
+        private System.Windows.Forms.TextBox txtfileupload;
+        private Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataSource1;
+        private Cthuvien.so vat;
+        private Cthuvien.nut xem_a5;
+
+        // The photo drag of panel1, and the surcharge % and VAT kinds that cuoc_chinh1 and tong_cuoc1 work with.
+        private bool Dragging;
+        private int xPos, yPos;
+        private double b_phu_phi = 0, b_vat = 0, b_vat_dv = 0;
+        public frm_bill_le()
+        {
+            InitializeComponent();
+        }
         /// <summary>
         /// Puts the form back into a blank new-bill state. It is called by the New button, after a
         /// successful save and after a cancel, so every default set here is what the next bill
@@ -1016,6 +1129,123 @@ namespace QuameFen
             return dt;
         }
          
+
+        private void frm_bill_le_Load(object sender, EventArgs e)
+        {
+            ngay_adung.Text = string.Format("{0:dd/MM/yyyy}", DateTime.Now);
+            ma_kh.DataSource = Cthuvien.se.b_dt_ma_kh;
+            ma_kh.DisplayMember = "ma";
+            ma_kh.ValueMember = "ma";
+            // Payment codes as Get_Data_by_sohieu selects them: T, P and C at indexes 0, 1 and 2.
+            DataTable b_pt = new DataTable();
+            b_pt.Columns.Add("ma", typeof(string));
+            b_pt.Columns.Add("ten", typeof(string));
+            b_pt.Rows.Add("T", "Công nợ");
+            b_pt.Rows.Add("P", "NN thanh toán");
+            b_pt.Rows.Add("C", "Tiền mặt");
+            pthuc.DataSource = b_pt;
+            pthuc.DisplayMember = "ten";
+            pthuc.ValueMember = "ma";
+            // The district kind that cuoc_chinh1 and tong_cuoc1 read as a number: 1 is a district outside the centre.
+            DataTable b_hx = new DataTable();
+            b_hx.Columns.Add("ma", typeof(string));
+            b_hx.Columns.Add("ten", typeof(string));
+            b_hx.Rows.Add("0", "Nội thành");
+            b_hx.Rows.Add("1", "Huyện, xã");
+            drhuyenxa.DataSource = b_hx;
+            drhuyenxa.DisplayMember = "ten";
+            drhuyenxa.ValueMember = "ma";
+            drhuyenxa.Value = "0";
+            DataTable b_tt = new DataTable();
+            b_tt.Columns.Add("ma", typeof(string));
+            b_tt.Columns.Add("ten", typeof(string));
+            b_tt.Rows.Add("1", "Tất cả");
+            dr_trangthai.DataSource = b_tt;
+            dr_trangthai.DisplayMember = "ten";
+            dr_trangthai.ValueMember = "ma";
+            Get_LoaiHang();
+            Get_Dichvu();
+            get_dtac();
+            P_MOI();
+            Get_Data();
+        }
+
+        /// <summary>
+        /// Destinations follow the currency: provinces for VND, countries otherwise, as Get_Data_by_sohieu binds them.
+        /// </summary>
+        private void Get_Tinh()
+        {
+            if (ma_nt.Text == "VND")
+            {
+                ddl_noiphat.DataSource = Cthuvien.dbsql.Fdt_LKE("PBP_MA_TINH_XEM");
+                ddl_noiphat.DisplayMember = "ten";
+                ddl_noiphat.ValueMember = "ma_tinh";
+            }
+            else
+            {
+                ddl_noiphat.DataSource = Cthuvien.dbsql.Fdt_LKE("PBP_MA_NUOC_XEM");
+                ddl_noiphat.DisplayMember = "ten";
+                ddl_noiphat.ValueMember = "ma";
+            }
+        }
+
+        private void Get_LoaiHang()
+        {
+            dr_hang.DataSource = Cthuvien.dbsql.Fdt_LKE("CPN_MA_LOAI_SP_XEM");
+            dr_hang.DisplayMember = "ten";
+            dr_hang.ValueMember = "ma";
+        }
+
+        private void Get_Dichvu()
+        {
+            dr_dichvu.DataSource = Cthuvien.se.b_dt_dv;
+            dr_dichvu.DisplayMember = "ten";
+            dr_dichvu.ValueMember = "ma";
+        }
+
+        private void get_dtac()
+        {
+            ma_dtac.DataSource = Cthuvien.dbsql.Fdt_LKE("BP_MA_BCUOC_DT_MOI");
+            ma_dtac.DisplayMember = "ten";
+            ma_dtac.ValueMember = "ma";
+        }
+
+        /// <summary>
+        /// The departments of the customer, from the session's table of customer departments.
+        /// </summary>
+        private void Get_Phongban(string b_ma_kh)
+        {
+            dr_phongban.DataSource = Cthuvien.bang.Fdt_LOC(Cthuvien.se.b_dt_phong_kh, "ma_kh", b_ma_kh);
+            dr_phongban.DisplayMember = "ten";
+            dr_phongban.ValueMember = "ma";
+        }
+
+        /// <summary>
+        /// The receiver the customer last sent to at the typed phone number, as the air screens look it up.
+        /// </summary>
+        private void Get_thongtin_kh()
+        {
+            object[] b_tso = { ma_kh.Text, dt_nhan.Text };
+            DataTable b_dt = Cthuvien.dbsql.Fdt_LKE(b_tso, "CPN_DT_XEM");
+            if (b_dt.Rows.Count > 0)
+            {
+                kh_nhan.Text = b_dt.Rows[0]["ten"].ToString();
+                dc_nhan.Text = b_dt.Rows[0]["dchi"].ToString();
+                ddl_noiphat.Value = b_dt.Rows[0]["tinh"].ToString();
+            }
+        }
+
+        /// <summary>
+        /// Opens the listed bill chosen in the grid: its number goes into so_hieu and the bill is found as so_hieu_Leave finds it.
+        /// </summary>
+        private void CHUYEN_HANG(string b_so_id)
+        {
+            DataTable b_dt = Cthuvien.grid2.Fdt_GRID_BANG(gr_lke);
+            int b_row = Cthuvien.bang.Fi_TIM_ROW(b_dt, "so_id", b_so_id);
+            if (b_row < 0) return;
+            so_hieu.Text = b_dt.Rows[b_row]["so_hieu"].ToString();
+            Get_Data_by_sohieu();
+        }
 
         //===========TINH CUOC=====================
 

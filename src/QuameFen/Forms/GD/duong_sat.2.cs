@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using Cthuvien;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Microsoft.Office.Interop.Excel;
 using System.Deployment.Application;
 namespace QuameFen.Forms.GD

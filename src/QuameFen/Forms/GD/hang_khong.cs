@@ -1,11 +1,14 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.GD
 {
-    public partial class hang_khong : Cthuvien.fnhap
+    /// <summary>
+    /// The parcel screen that 3.Giao dịch > 3.Hàng không opens for the units without a screen of their own:
+    /// the retail bill entry (frm_bill_le), which prices, saves, finds, deletes and lists bills and prints their receipt.
+    /// </summary>
+    public partial class hang_khong : QuameFen.frm_bill_le
     {
         public hang_khong()
         {
-            Text = "hang_khong";
+            Name = "hang_khong";
         }
     }
 }

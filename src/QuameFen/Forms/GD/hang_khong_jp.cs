@@ -10,6 +10,102 @@ namespace QuameFen.Forms.GD
 
     public partial class hang_khong_jp : fnhap
     {
+        private Cthuvien.nut btn_huy;
+        private Cthuvien.nut btn_in;
+        private Cthuvien.nut btn_in_a5;
+        private Cthuvien.nut btn_luu;
+        private Cthuvien.nut btn_moi;
+        private Cthuvien.nut btnbosung;
+        private Cthuvien.so cao;
+        private System.Windows.Forms.CheckBox chk_vat;
+        private Cthuvien.nhom chon;
+        private System.ComponentModel.IContainer components = null;
+        private Cthuvien.so cuoc_chinh;
+        private Cthuvien.so dai;
+        private System.Windows.Forms.TextBox dc_gui;
+        private System.Windows.Forms.TextBox dc_nhan;
+        private Cthuvien.DR_nhapE ddl_noiphat;
+        private Cthuvien.so don_gia;
+        private Cthuvien.DR_nhap dr_dichvu;
+        private Cthuvien.DR_nhap dr_giaonhan;
+        private Cthuvien.DR_nhap dr_hang;
+        private Cthuvien.ma dt_nhan;
+        private Cthuvien.ma dthoai_gui;
+        private Cthuvien.so dthu;
+        private Cthuvien.DR_nhapE dvi_tinh;
+        private Cthuvien.so dvu_db;
+        private Cthuvien.so giamgia;
+        private Cthuvien.DR_nhapE gio;
+        private Infragistics.Win.UltraWinGrid.UltraGrid gr_lke;
+        private System.Windows.Forms.TextBox kh_gui;
+        private System.Windows.Forms.TextBox kh_nhan;
+        private Cthuvien.so kluong;
+        private Cthuvien.so kluong_qd;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.Label label37;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label9;
+        private Infragistics.Win.Misc.UltraLabel lbl_den;
+        private Cthuvien.so m3;
+        private System.Windows.Forms.Label m3_t;
+        private Cthuvien.DR_nhapW ma_kh;
+        private System.Windows.Forms.TextBox nd;
+        private Cthuvien.ngay ngay_adung;
+        private Cthuvien.ma nv_gn;
+        private System.Windows.Forms.Label pt_tt;
+        private Cthuvien.DR_nhap pthuc;
+        private System.Windows.Forms.TextBox ret_ma_kh;
+        private Cthuvien.so rong;
+        private Cthuvien.ma so_hieu;
+        private Cthuvien.ma soid;
+        private Cthuvien.so sokien;
+        private Cthuvien.so thue_suat;
+        private Cthuvien.so tien_tt;
+        private System.Windows.Forms.ToolTip tip_tt;
+        private Cthuvien.kieu tn_qt;
+        private Cthuvien.kieu trang_thai;
+        private Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataSource1;
+        private Cthuvien.so vat;
+        private Cthuvien.nut xem_a5;
+
+        public double b_tong_cuoc = 0;
+        public hang_khong_jp()
+        {
+            InitializeComponent();
+        }
         //-----------------------
         private void Get_Data()
         {
@@ -569,6 +665,181 @@ namespace QuameFen.Forms.GD
         {
             TINH_CUOC();
             se.se_nsd obj = se.Fse_KTRA();
+        }
+            /// <summary>
+        /// Fills the lists as van_tai_Load does: destinations, goods types, services, hand-over points, payment methods
+        /// and customers; then starts a new bill and lists the day.
+        /// </summary>
+        private void hang_khong_Load(object sender, EventArgs e)
+        {
+            ngay_adung.Text = string.Format("{0:dd/MM/yyyy}", DateTime.Now);
+            Get_Tinh();
+            dr_hang.DataSource = dbsql.Fdt_LKE("CPN_MA_LOAI_SP_XEM");
+            dr_hang.DisplayMember = "ten";
+            dr_hang.ValueMember = "ma";
+            dr_dichvu.DataSource = se.b_dt_dv;
+            dr_dichvu.DisplayMember = "ten";
+            dr_dichvu.ValueMember = "ma";
+            DataTable b_gn = new DataTable();
+            b_gn.Columns.Add("ma", typeof(string));
+            b_gn.Columns.Add("ten", typeof(string));
+            b_gn.Rows.Add("1", "Văn phòng");
+            b_gn.Rows.Add("2", "Sân bay");
+            b_gn.Rows.Add("3", "Địa chỉ khách hàng");
+            dr_giaonhan.DataSource = b_gn;
+            dr_giaonhan.DisplayMember = "ten";
+            dr_giaonhan.ValueMember = "ma";
+            // Payment methods in the order CHUYEN_HANG selects them: G, P and T at indexes 0, 1 and 2.
+            DataTable b_pt = new DataTable();
+            b_pt.Columns.Add("ma", typeof(string));
+            b_pt.Columns.Add("ten", typeof(string));
+            b_pt.Rows.Add("G", "Tiền mặt");
+            b_pt.Rows.Add("P", "NN thanh toán");
+            b_pt.Rows.Add("T", "Công nợ");
+            pthuc.DataSource = b_pt;
+            pthuc.DisplayMember = "ten";
+            pthuc.ValueMember = "ma";
+            pthuc.SelectedIndex = 0;
+            ma_kh.DataSource = se.b_dt_ma_kh;
+            ma_kh.DisplayMember = "ma";
+            ma_kh.ValueMember = "ma";
+            P_MOI();
+            Get_Data();
+        }
+
+        private void Get_Tinh()
+        {
+            ddl_noiphat.DataSource = dbsql.Fdt_LKE("PBP_MA_TINH_XEM");
+            ddl_noiphat.DisplayMember = "ten";
+            ddl_noiphat.ValueMember = "ma_tinh";
+        }
+
+        private void Get_Nuoc()
+        {
+            ddl_noiphat.DataSource = dbsql.Fdt_LKE("PBP_MA_NUOC_XEM");
+            ddl_noiphat.DisplayMember = "ten";
+            ddl_noiphat.ValueMember = "ma";
+        }
+
+        /// <summary>
+        /// Saves the bill with CPN_BP_HK_NH_1 and action "N", in the order btn_huy cancels it, after the checks van_tai's
+        /// btn_luu makes; then lists the day and starts a new bill.
+        /// </summary>
+        private void btn_luu_Click(object sender, EventArgs e)
+        {
+            if (ma_kh.Text == "")
+            {
+                MessageBox.Show("loi:Nhập mã khách hàng:loi");
+                ma_kh.Focus();
+                return;
+            }
+            if (pthuc.SelectedValue.ToString() == "G" & nv_gn.Text.Trim() == "")
+            {
+                MessageBox.Show("loi:Chọn giao nhận:loi");
+                nv_gn.Focus();
+                return;
+            }
+            if (chuyen.OBJ_N(tien_tt.Value) > (chuyen.OBJ_N(dthu.Value) - chuyen.OBJ_N(giamgia.Value)))
+            {
+                MessageBox.Show("loi:Thanh toan qua so tien:loi");
+                tien_tt.Focus();
+                return;
+            }
+            int ma_tke = 0;
+            if (trang_thai.Text == "Cắt lại") ma_tke = 3;
+            try
+            {
+                object[] a = {"N", soid.Text, so_hieu.Text, chuyen.OBJ_S(dr_hang.SelectedValue), chuyen.CNG_SO(ngay_adung.Text),
+                    ma_kh.Text, kh_gui.Text, dc_gui.Text, dthoai_gui.Text, kh_nhan.Text, dc_nhan.Text, dt_nhan.Text, sokien.Value,
+                    kluong.Value, chuyen.OBJ_S(ddl_noiphat.Value), ddl_noiphat.Text, chuyen.OBJ_S(dr_dichvu.SelectedValue),
+                    chuyen.OBJ_S(dr_giaonhan.SelectedValue), pthuc.SelectedValue.ToString(), "VND", tien_tt.Value, dthu.Value,
+                    giamgia.Value, cuoc_chinh.Value, dvu_db.Value, dai.Value, rong.Value, cao.Value, kluong_qd.Value, nd.Text,
+                    gio.Text, nv_gn.Text, vat.Value, 0, ma_tke};
+                dbsql.P_GOIHAM(a, "CPN_BP_HK_NH_1");
+                MessageBox.Show("Lưu số liệu thành công!");
+                Get_Data();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
+            P_MOI();
+            ma_kh.Focus();
+        }
+
+        private void btn_in_Click(object sender, EventArgs e)
+        {
+            bill_a5("");
+        }
+
+        private void btn_moi_Click(object sender, EventArgs e)
+        {
+            P_MOI();
+            ma_kh.Focus();
+        }
+
+        private void btn_huy_Click(object sender, EventArgs e)
+        {
+            if (soid.Text == "0")
+            {
+                MessageBox.Show("loi:Chưa chọn bill:loi");
+                return;
+            }
+            int k = 0;
+            if (trang_thai.Text == "Cắt lại") k = 3;
+            DialogResult dr = MessageBox.Show("Bạn có muốn xóa bưu phẩm này không?", "Hủy bưu phẩm", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (dr == DialogResult.No)
+            {
+                this.Close();
+            }
+            else
+            {
+                try
+                {
+                    object[] p = {"X", soid.Text, so_hieu.Text, "", chuyen.CNG_SO(ngay_adung.Text), ma_kh.Text,
+                        kh_gui.Text, dc_gui.Text, dthoai_gui.Text, kh_nhan.Text, dc_nhan.Text, dt_nhan.Text, sokien.Value,
+                        kluong.Value.ToString(), ddl_noiphat.Value.ToString(), ddl_noiphat.Text.ToString(), "0", "0",
+                        pt_tt.Text, "VND", "0", "0", "0", cuoc_chinh.Value.ToString().Replace(",", ""), "0",
+                        dai.Value, rong.Value, cao.Value, kluong_qd.Value, nd.Text, "1", "", 0, 0, k};
+                    dbsql.P_GOIHAM(p, "CPN_BP_HK_NH_1");
+                    MessageBox.Show("Hủy số liệu thành công!");
+                    Get_Data();
+                    P_MOI();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+            }
+        }
+
+        private void P_MOI()
+        {
+            so_hieu.Text = "";
+            soid.Text = "0";
+            ma_kh.Text = "";
+            kh_gui.Text = "";
+            dthoai_gui.Text = "";
+            kh_nhan.Text = "";
+            dt_nhan.Text = "";
+            sokien.Value = "1";
+            kluong.Value = "0";
+            tien_tt.Value = 0;
+            dc_gui.Text = "";
+            dc_nhan.Text = "";
+            cuoc_chinh.Value = "0";
+            giamgia.Value = "0";
+            dai.Value = "0";
+            rong.Value = "0";
+            cao.Value = "0";
+            kluong_qd.Value = "0";
+            nd.Text = "";
+            tien_tt.ReadOnly = false;
+            trang_thai.Text = "Gốc";
+            se.se_nsd nsd = se.Fse_KTRA();
+            nv_gn.Text = nsd.nsd;
+            dthu.Value = "0";
         }
     }
 }

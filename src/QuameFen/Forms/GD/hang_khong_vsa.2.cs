@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Excel = Microsoft.Office.Interop.Excel;
 using CrystalDecisions.CrystalReports.Engine;
