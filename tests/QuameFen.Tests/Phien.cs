@@ -13,6 +13,8 @@ namespace QuameFen.Tests
     public static class Phien
     {
         public static readonly List<string> Thong_bao = new List<string>();
+        /// <summary>The button a question box is answered with (Yes, No); None closes it.</summary>
+        public static DialogResult Tra_loi = DialogResult.None;
         private static Timer dong;
 
         public static Form Dang_nhap(string nsd = "admin", string pas = "admin", string dns = "local")
@@ -65,7 +67,7 @@ namespace QuameFen.Tests
                 {
                     FieldInfo t = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Thong_bao.Add(t == null ? f.Text : (string)t.GetValue(f));
-                    f.Close();
+                    if (Tra_loi != DialogResult.None) f.DialogResult = Tra_loi; else f.Close();
                 }
             };
             dong.Start();

@@ -1,0 +1,169 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
+using Npgsql;
+using Xunit;
+
+namespace QuameFen.Tests
+{
+    /// <summary>3.Giao dịch > 3.Hàng không for unit 100: the retail bill entry prices, saves, lists, deletes and prints a parcel.</summary>
+    public class ParcelTests
+    {
+        private static readonly string so = DateTime.Now.ToString("HHmmssfff");
+        private static Form main;
+
+        static ParcelTests()
+        {
+            Sql(@"delete from bp where so_hieu like 'PC%';
+                insert into bp_ma_kh (ma_dvi, ma, ten, ten_tat, bang_cuoc) values ('100', 'PCKH', 'Khách PC', 'PC', 'PCB') on conflict do nothing;
+                insert into bp_ma_tinh (ma_tinh, ten) values ('PCT1', 'Tỉnh PC') on conflict do nothing;
+                insert into bp_ma_sp (ma, ten) values ('PCSP', 'Hàng PC') on conflict do nothing;
+                insert into bp_ma_dtac (ma_dvi, ma, ten) values ('100', 'PCDT', 'Đối tác PC') on conflict do nothing;
+                insert into bp_vung_tinh (ma_dvi, tinh, vung) values ('100', 'PCT1', 'PCV') on conflict do nothing;
+                insert into bp_cuoc_dv (ma_dvi, ma, ten, cuoc, ty_le) values ('100', 'PCDV', 'Phát nhanh', 10000, 0) on conflict do nothing;
+                delete from bp_cuoc_ct where bang_cuoc = 'PCB';
+                insert into bp_cuoc_ct (ma_dvi, bang_cuoc, dvu, vung, kl_tu, kl_den, cuoc, buoc, cuoc_buoc)
+                    values ('100', 'PCB', 'PCSP', 'PCV', 0, 2, 20000, 0, 0), ('100', 'PCB', 'PCSP', 'PCV', 2, 5, 35000, 1, 5000);
+                delete from bp_ma_cod where ma_dtac = 'PCDT';
+                insert into bp_ma_cod (ma_dvi, ma_dtac, tu, den, thu_ho) values ('100', 'PCDT', 1, 1000000, 15000);");
+            main = Phien.Dang_nhap();
+        }
+
+        private static DataTable Sql(string sql)
+        {
+            using (NpgsqlConnection cn = new NpgsqlConnection("Host=127.0.0.1;Database=quamefen;Username=quamefen;Password=quamefen"))
+            {
+                cn.Open();
+                DataTable dt = new DataTable();
+                using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn))
+                using (NpgsqlDataReader dr = cmd.ExecuteReader()) dt.Load(dr);
+                return dt;
+            }
+        }
+
+        private static T F<T>(Form f, string name) { return (T)f.GetType().BaseType.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
+        private static dynamic C(Form f, string name) { return F<object>(f, name); }
+        private static void Goi(Form f, string handler)
+        {
+            Type t = f.GetType();
+            MethodInfo m = null;
+            for (; m == null && t != null; t = t.BaseType) m = t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
+            m.Invoke(f, new object[] { f, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a parcel as a user would: number, customer, destination, goods, weight, service, COD.</summary>
+        private static Form Nhap(string so_hieu, string ma_dtac, double cod)
+        {
+            Form f = Phien.Mo(main, "HANG_KHONG");
+            Assert.Equal("hang_khong", f.Name);
+            C(f, "so_hieu").Text = so_hieu;
+            C(f, "ma_kh").Value = "PCKH";
+            if (ma_dtac != "") C(f, "ma_dtac").Value = ma_dtac;
+            C(f, "ddl_noiphat").Value = "PCT1";
+            C(f, "dr_hang").SelectedValue = "PCSP";
+            C(f, "kh_nhan").Text = "Người nhận PC";
+            C(f, "cod").Value = cod;
+            C(f, "kluong").Value = 1.5;
+            Goi(f, "kluong_Leave");
+            C(f, "dvu").Text = "PCDV";
+            Goi(f, "dvu_Leave");
+            return f;
+        }
+
+        private static DataTable Bill(string so_hieu)
+        {
+            return Sql("select so_id, cuoc_chinh, cuoc_dv, tong_tien, cod, tien_cod from bp where so_hieu = '" + so_hieu + "'");
+        }
+
+        [Fact]
+        public void ParcelGetsTheTariffChargeIsSavedAndListed()
+        {
+            Form f = Nhap("PC1" + so, "", 0);
+            Assert.Equal(20000.0, Convert.ToDouble(C(f, "cuoc_chinh").Value));
+            Assert.Equal(10000.0, Convert.ToDouble(C(f, "cuoc_dvu").Value));
+            Assert.Equal(30000.0, Convert.ToDouble(C(f, "dthu").Value));
+
+            ((Button)C(f, "btn_luu")).PerformClick();
+            Application.DoEvents();
+
+            DataTable bill = Bill("PC1" + so);
+            Assert.Equal(30000m, bill.Rows[0]["tong_tien"]);
+            DataTable list = Cthuvien.grid2.Fdt_GRID_BANG(C(f, "gr_lke"));
+            Assert.Contains(list.Rows.Cast<DataRow>(), r => r["so_hieu"].ToString() == "PC1" + so);
+        }
+
+        [Fact]
+        public void ParcelWithCodAddsTheCodFeeOfThePartner()
+        {
+            Form f = Nhap("PC2" + so, "PCDT", 500000);
+            ((Button)C(f, "btn_luu")).PerformClick();
+            Application.DoEvents();
+
+            DataTable bill = Bill("PC2" + so);
+            Assert.Equal(15000m, bill.Rows[0]["tien_cod"]);
+            Assert.Equal(30000m + 15000m, bill.Rows[0]["tong_tien"]);
+        }
+
+        [Fact]
+        public void FoundParcelIsDeletedAfterYes()
+        {
+            Form f = Nhap("PC3" + so, "", 0);
+            ((Button)C(f, "btn_luu")).PerformClick();
+            C(f, "so_hieu").Text = "PC3" + so;
+            Goi(f, "so_hieu_Leave");
+            Assert.Equal(Bill("PC3" + so).Rows[0]["so_id"].ToString(), C(f, "soid").Text);
+
+            Phien.Tra_loi = DialogResult.Yes;
+            try
+            {
+                ((Button)C(f, "btn_huy")).PerformClick();
+                Application.DoEvents();
+            }
+            finally { Phien.Tra_loi = DialogResult.None; }
+
+            Assert.Equal(0, Bill("PC3" + so).Rows.Count);
+        }
+
+        [Fact]
+        public void ReceiptHandsTheBillsRowToTheReportViewer()
+        {
+            Form f = Nhap("PC4" + so, "", 0);
+            ((Button)C(f, "btn_luu")).PerformClick();
+            C(f, "so_hieu").Text = "PC4" + so;
+            Goi(f, "so_hieu_Leave");
+
+            ((Button)C(f, "xem_a5")).PerformClick();
+            Application.DoEvents();
+
+            BC_KT bc = Application.OpenForms.OfType<BC_KT>().Last();
+            ReportDocument report = (ReportDocument)bc.Controls.OfType<CrystalReportViewer>().Single().ReportSource;
+            bc.Close();
+            Assert.EndsWith("phieu_thu.rpt", report.FileName);
+            DataTable tso = report.DataSourceTables.Single();
+            Assert.Equal("PC4" + so, tso.Rows.Cast<DataRow>().Single()["so_hieu"]);
+            Assert.Equal("30000", tso.Rows[0]["tien_chu"].ToString());
+        }
+
+        [Fact]
+        public void StaffCodeThatDoesNotExistIsRefused()
+        {
+            Form f = new QuameFen.Forms.GD.hang_khong_welvaza();
+            f.MdiParent = main;
+            f.Show();
+            Phien.Thong_bao.Clear();
+            dynamic nv_gn = f.GetType().GetField("nv_gn", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            nv_gn.Text = "admin";
+            Goi(f, "nv_gn_Leave");
+            Assert.Empty(Phien.Thong_bao);
+            nv_gn.Text = "PCKHONGCO";
+            Goi(f, "nv_gn_Leave");
+            Assert.Equal(new[] { "Lỗi: cán bộ chưa khai báo" }, Phien.Thong_bao);
+            f.Dispose();
+        }
+    }
+}
