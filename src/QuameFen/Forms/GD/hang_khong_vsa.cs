@@ -12,6 +12,8 @@ namespace QuameFen.Forms.GD
 {
     public partial class hang_khong_vsa : fnhap
     {
+        public double b_tong_cuoc = 0;
+        public string b_makh = "";
 
         private void P_MOI()
         {
@@ -423,5 +425,112 @@ namespace QuameFen.Forms.GD
            
         }
 
+    
+        /// <summary>
+        /// Fills the lists as van_tai_Load does: destinations, goods types, services, hand-over points, payment methods
+        /// and customers; then starts a new bill and lists the day.
+        /// </summary>
+        private void hang_khong_Load(object sender, EventArgs e)
+        {
+            ngay_adung.Text = string.Format("{0:dd/MM/yyyy}", DateTime.Now);
+            Get_Tinh();
+            dr_hang.DataSource = dbsql.Fdt_LKE("CPN_MA_LOAI_SP_XEM");
+            dr_hang.DisplayMember = "ten";
+            dr_hang.ValueMember = "ma";
+            dr_dichvu.DataSource = se.b_dt_dv;
+            dr_dichvu.DisplayMember = "ten";
+            dr_dichvu.ValueMember = "ma";
+            DataTable b_gn = new DataTable();
+            b_gn.Columns.Add("ma", typeof(string));
+            b_gn.Columns.Add("ten", typeof(string));
+            b_gn.Rows.Add("1", "Văn phòng");
+            b_gn.Rows.Add("2", "Sân bay");
+            b_gn.Rows.Add("3", "Địa chỉ khách hàng");
+            dr_giaonhan.DataSource = b_gn;
+            dr_giaonhan.DisplayMember = "ten";
+            dr_giaonhan.ValueMember = "ma";
+            // Payment methods in the order CHUYEN_HANG selects them: G, P and T at indexes 0, 1 and 2.
+            DataTable b_pt = new DataTable();
+            b_pt.Columns.Add("ma", typeof(string));
+            b_pt.Columns.Add("ten", typeof(string));
+            b_pt.Rows.Add("G", "Tiền mặt");
+            b_pt.Rows.Add("P", "NN thanh toán");
+            b_pt.Rows.Add("T", "Công nợ");
+            pthuc.DataSource = b_pt;
+            pthuc.DisplayMember = "ten";
+            pthuc.ValueMember = "ma";
+            pthuc.SelectedIndex = 0;
+            ma_kh.DataSource = se.b_dt_ma_kh;
+            ma_kh.DisplayMember = "ma";
+            ma_kh.ValueMember = "ma";
+            P_MOI();
+            Get_Data();
+        }
+
+        private void Get_Tinh()
+        {
+            ddl_noiphat.DataSource = dbsql.Fdt_LKE("PBP_MA_TINH_XEM");
+            ddl_noiphat.DisplayMember = "ten";
+            ddl_noiphat.ValueMember = "ma_tinh";
+        }
+
+        private void Get_Nuoc()
+        {
+            ddl_noiphat.DataSource = dbsql.Fdt_LKE("PBP_MA_NUOC_XEM");
+            ddl_noiphat.DisplayMember = "ten";
+            ddl_noiphat.ValueMember = "ma";
+        }
+
+        /// <summary>
+        /// Saves the bill with CPN_BP_HK_NH_1 and action "N", in the order btn_huy cancels it, after the checks van_tai's
+        /// btn_luu makes; then lists the day and starts a new bill.
+        /// </summary>
+        private void btn_luu_Click(object sender, EventArgs e)
+        {
+            if (ma_kh.Text == "")
+            {
+                MessageBox.Show("loi:Nhập mã khách hàng:loi");
+                ma_kh.Focus();
+                return;
+            }
+            if (pthuc.SelectedValue.ToString() == "G" & nv_gn.Text.Trim() == "")
+            {
+                MessageBox.Show("loi:Chọn giao nhận:loi");
+                nv_gn.Focus();
+                return;
+            }
+            if (chuyen.OBJ_N(tien_tt.Value) > (chuyen.OBJ_N(dthu.Value) - chuyen.OBJ_N(giamgia.Value)))
+            {
+                MessageBox.Show("loi:Thanh toan qua so tien:loi");
+                tien_tt.Focus();
+                return;
+            }
+            int ma_tke = 0;
+            if (trang_thai.Text == "Cắt lại") ma_tke = 3;
+            try
+            {
+                object[] a = {"N", soid.Text, so_hieu.Text, chuyen.OBJ_S(dr_hang.SelectedValue), chuyen.CNG_SO(ngay_adung.Text),
+                    ma_kh.Text, kh_gui.Text, dc_gui.Text, dthoai_gui.Text, kh_nhan.Text, dc_nhan.Text, dt_nhan.Text, sokien.Value,
+                    kluong.Value, chuyen.OBJ_S(ddl_noiphat.Value), ddl_noiphat.Text, chuyen.OBJ_S(dr_dichvu.SelectedValue),
+                    chuyen.OBJ_S(dr_giaonhan.SelectedValue), pthuc.SelectedValue.ToString(), "VND", tien_tt.Value, dthu.Value,
+                    giamgia.Value, cuoc_chinh.Value, dvu_db.Value, dai.Value, rong.Value, cao.Value, kluong_qd.Value, nd.Text,
+                    gio.Text, nv_gn.Text, vat.Value, 0, ma_tke};
+                dbsql.P_GOIHAM(a, "CPN_BP_HK_NH_1");
+                MessageBox.Show("Lưu số liệu thành công!");
+                Get_Data();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
+            P_MOI();
+            ma_kh.Focus();
+        }
+
+        private void btn_in_Click(object sender, EventArgs e)
+        {
+            bill_a5("");
+        }
     }
 }
