@@ -62,7 +62,7 @@ create or replace function cpn_ma_cod_sp_ct(b_ma text, b_tien_cod numeric, b_tin
 returns table (thu_ho numeric, chuyen_tien numeric) language sql stable as $$
     select * from cpn_ma_cod_ct(b_ma, b_tien_cod, b_tinh, b_huyen, b_bp_dv) $$;
 
--- Zones, and the partners (with their price lists).
+-- Zones.
 create or replace function cpn_ma_vung_cuoc_hk(b_loai_bp text, b_tuyen text, b_ma_kh text) returns table (vung text)
 language sql stable as $$
     select coalesce((select v.vung from bp_vung_tinh v where v.ma_dvi = qf_dvi() and v.tinh = b_tuyen), b_tuyen) $$;
@@ -72,10 +72,6 @@ create or replace function cpn_ma_kvuc_tinh(b_tinh text) returns table (kvuc tex
     select coalesce((select t.kvuc from bp_ma_tinh t where t.ma_tinh = b_tinh), '') $$;
 create or replace function cpn_ma_kvuc_nuoc(b_nuoc text) returns table (kvuc text) language sql stable as $$
     select coalesce((select n.kvuc from bp_ma_nuoc n where n.ma = b_nuoc), '') $$;
-create or replace function bp_ma_bcuoc_dt() returns table (ma text, ten text, bang_cuoc text) language sql stable as $$
-    select ma, ten, bang_cuoc from bp_ma_dtac where ma_dvi = qf_dvi() order by ma $$;
-create or replace function bp_ma_bcuoc_dt_moi() returns table (ma text, ten text, bang_cuoc text) language sql stable as $$
-    select * from bp_ma_bcuoc_dt() $$;
 
 -- Saving. The retail bill keeps the COD fee of its collected amount (cpn_ma_cod_ct) and adds it to the total.
 create or replace function cpn_bp_kl_nh_2(b_kieu text, b_so_id bigint, b_so_hieu text, b_loai_bp text, b_ngay int, b_ma_kh text,
