@@ -64,6 +64,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event InitializeLayoutEventHandler InitializeLayout;
         public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
         public event BeforeUltraGridPerformActionEventHandler BeforePerformAction;
+        public event CancelEventHandler BeforeCellDeactivate;
 
         private void Bind()
         {
@@ -164,6 +165,13 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !base.Rows[e.RowIndex].IsNewRow)
                 BeforeCellActivate?.Invoke(this, new CancelableCellEventArgs(new UltraGridCell(new UltraGridRow(this, base.Rows[e.RowIndex]), KeyOf(Columns[e.ColumnIndex]))));
             base.OnCellEnter(e);
+        }
+
+        /// <summary>Leaving a cell whose value is taken raises BeforeCellDeactivate while it is still the active cell.</summary>
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValidated(e);
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !base.Rows[e.RowIndex].IsNewRow) BeforeCellDeactivate?.Invoke(this, new CancelEventArgs());
         }
 
         protected override void OnCurrentCellChanged(EventArgs e)

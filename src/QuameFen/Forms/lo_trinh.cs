@@ -1,11 +1,7 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms
 {
-    public partial class lo_trinh : Cthuvien.fnhap
+    /// <summary>The route screen (4.Lộ trình) of the units other than 375: the same screen as lo_trinh_375.</summary>
+    public partial class lo_trinh : lo_trinh_375
     {
-        public lo_trinh()
-        {
-            Text = "lo_trinh";
-        }
     }
 }

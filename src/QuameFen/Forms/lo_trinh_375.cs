@@ -229,7 +229,7 @@ namespace QuameFen.Forms
         {
             try
             {
-                string so_hang = gr_ctu.ActiveRow.Cells["so_bil"].Text;
+                string so_hang = gr_ctu.ActiveRow.Cells["so_bill"].Text;
                 CHUYEN_HANG(so_hang);
             }
             catch (Exception)

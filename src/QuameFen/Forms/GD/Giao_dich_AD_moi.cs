@@ -8,12 +8,11 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using System.Collections.Generic;
 using Excel = Microsoft.Office.Interop.Excel;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinGrid;
 using System.Management;
 namespace QuameFen.Forms.GD
 {
-    public partial class giao_dich_ad_moi : Cthuvien.fnhap
+    public partial class giao_dich_ad : giao_dich
     {
         #region  -----       IN BILL         -------
 

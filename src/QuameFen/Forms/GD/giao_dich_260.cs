@@ -18,7 +18,7 @@ using CrystalDecisions.CrystalReports.Engine;
 
 namespace QuameFen.Forms.GD
 {
-    public partial class giao_dich_260 : fnhap
+    public partial class giao_dich_260 : giao_dich
     {
         #region<<in bill>>
 

@@ -1,11 +1,7 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.GD
 {
-    public partial class giao_dich_360 : Cthuvien.fnhap
+    /// <summary>The batch screen of unit 360: the screen of its sibling unit 361, whose Excel list is BKE_CT_360.</summary>
+    public partial class giao_dich_360 : giao_dich_361
     {
-        public giao_dich_360()
-        {
-            Text = "giao_dich_360";
-        }
     }
 }

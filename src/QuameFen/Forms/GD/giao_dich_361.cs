@@ -2,10 +2,11 @@ using System; using System.Collections.Generic; using System.ComponentModel; usi
 using Infragistics.Win.UltraWinGrid; using Infragistics.Win; using Infragistics.Win.UltraWinEditors; using Cthuvien; using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.OleDb;
 using Infragistics.Win.Misc;
+using transporter;
 
 namespace QuameFen.Forms.GD
 {
-    public partial class giao_dich_361 : Cthuvien.fnhap
+    public partial class giao_dich_361 : giao_dich
     {
         /// <summary> 
         /// Clean up any resources being used.

@@ -1,11 +1,7 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.GD
 {
-    public partial class giao_dich_542 : Cthuvien.fnhap
+    /// <summary>The batch screen of unit 542: the batch screen of the other units.</summary>
+    public partial class giao_dich_542 : giao_dich
     {
-        public giao_dich_542()
-        {
-            Text = "giao_dich_542";
-        }
     }
 }

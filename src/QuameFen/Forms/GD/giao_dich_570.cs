@@ -6,12 +6,11 @@ using Microsoft.Win32;
 using Excel = Microsoft.Office.Interop.Excel;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Cthuvien;
 
 namespace QuameFen.Forms.GD
 {
-    public partial class giao_dich_570 : fnhap
+    public partial class giao_dich_570 : giao_dich
     {
         //nhập file nhiều dv xử lý khác nhau
         private void nhap_file()

@@ -3,13 +3,14 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Cthuvien;
+using transporter;
 using Infragistics.Win.UltraWinGrid;
 
 
 
 namespace QuameFen.Forms.GD
 {
-	public partial class giao_dich_570 : fnhap
+	public partial class giao_dich_570 : giao_dich
 	{
 		private void btn_excel_Click(object sender, System.EventArgs e)
 		{

@@ -9,7 +9,7 @@ namespace QuameFen.Forms.GD
     /// <summary>
     /// De goi form nay phai nhan thua ke form nhap
     /// </summary>
-    public partial class giao_dich_ad_dc_moi : fnhap
+    public partial class giao_dich_ad_dc_moi : giao_dich
     {
 
 

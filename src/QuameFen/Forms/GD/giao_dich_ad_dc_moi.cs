@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace QuameFen.Forms.GD
 {
-	public partial class giao_dich_ad_dc_moi : Cthuvien.fnhap
+	public partial class giao_dich_ad_dc_moi : giao_dich
 	{
 		private void ktra_kh(UltraGrid gr, string b_cot)
 		{

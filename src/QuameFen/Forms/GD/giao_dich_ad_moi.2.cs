@@ -15,7 +15,7 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;
 namespace QuameFen.Forms.GD
 {
-    public partial class giao_dich_ad_moi : fnhap
+    public partial class giao_dich_ad : giao_dich
     {
         public String GetCode128B(String inputData)
         {

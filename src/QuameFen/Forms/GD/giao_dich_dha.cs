@@ -16,7 +16,7 @@ using System.Runtime.InteropServices;
 
 namespace QuameFen.Forms.GD
 {
-    public partial class giao_dich_dha : fnhap
+    public partial class giao_dich_dha : giao_dich
     {
         #region BILL
         private void bill_ghep(string b_kieu)

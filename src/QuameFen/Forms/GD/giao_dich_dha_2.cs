@@ -15,7 +15,7 @@ using CrystalDecisions.CrystalReports.Engine;
 
 namespace QuameFen.Forms.GD
 {
-    public partial class giao_dich_dha : fnhap
+    public partial class giao_dich_dha : giao_dich
     {
         private void so_hieu_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {

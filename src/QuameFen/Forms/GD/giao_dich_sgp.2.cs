@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace QuameFen.Forms.GD
 {
-    public partial class giao_dich_sgp : Cthuvien.fnhap
+    public partial class giao_dich_sgp : giao_dich
     {
         private void btn_xoa_bill_Click(object sender, EventArgs e)
         {

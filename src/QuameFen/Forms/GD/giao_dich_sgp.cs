@@ -6,7 +6,7 @@ using Infragistics.Win.UltraWinGrid;
 
 namespace QuameFen.Forms.GD
 {
-	public partial class giao_dich_sgp : Cthuvien.fnhap
+	public partial class giao_dich_sgp : giao_dich
     {
         private void nhap_file()
         {

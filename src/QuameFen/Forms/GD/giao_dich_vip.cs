@@ -10,9 +10,9 @@ namespace QuameFen.Forms.GD
     using System.Reflection;
     using System.Windows.Forms;
 
-    public partial class giao_dich_vip : fnhap
+    public partial class giao_dich : fnhap
     {
-        private void btn_xoa_bill_Click(object sender, EventArgs e)
+        protected void btn_xoa_bill_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("Lưu ý: Xóa bưu phẩm được chọn", "Xóa bưu phẩm", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
