@@ -60,7 +60,7 @@ create or replace function cpn_bp_excel_pt(b_xml text) returns table (so_bill te
     select d.so_bill, case when exists (select 1 from bp where upper(bp.so_hieu) = upper(trim(d.so_bill))) then 1 else 0 end
     from qf_gd_dong(b_xml) d where trim(coalesce(d.so_bill, '')) <> '' order by d.stt $$;
 
--- The bills of the batches in the batch screen's grid columns; the bills of a batch (b_so_id 0) or one of its bills.
+-- The bills of the batches in the batch screen's grid columns; the bills of a batch, or (b_so_id not 0) of the batch of that bill.
 create or replace view bp_gd_lke as
     select row_number() over (partition by b.so_id_ctu order by b.so_id) stt, b.so_hieu, b.bill_dtac, b.loai_bp, b.ma_kh,
         b.nguoi_nhan ten_kh, b.dthoai_nhan dien_thoai, b.phong, b.tinh, b.dchi_nhan dchi, b.huyen, b.kluong, b.dvu vung_sau,
@@ -69,7 +69,8 @@ create or replace view bp_gd_lke as
         b.tong_tien dthu_qd, b.tien_cod cuoc_cod
     from bp b join cpn_ctu c on c.so_id_ctu = b.so_id_ctu;
 create or replace function cpn_ctu_chi_tiet_2_1(b_so_id_ctu bigint, b_so_id bigint) returns setof bp_gd_lke language sql stable as $$
-    select * from bp_gd_lke where so_id_ctu = b_so_id_ctu and ma_dvi = qf_dvi() and b_so_id in (0, so_id) order by so_id $$;
+    select * from bp_gd_lke where ma_dvi = qf_dvi()
+        and so_id_ctu = case when b_so_id = 0 then b_so_id_ctu else (select b.so_id_ctu from bp b where b.so_id = b_so_id) end order by so_id $$;
 create or replace function cpn_ctu_chi_tiet_2_1_560(b_so_id_ctu bigint, b_so_id bigint) returns setof bp_gd_lke language sql stable as $$
     select * from cpn_ctu_chi_tiet_2_1(b_so_id_ctu, b_so_id) $$;
 create or replace function cpn_ctu_chi_tiet_2_1_sk(b_so_id_ctu bigint, b_so_id bigint) returns setof bp_gd_lke language sql stable as $$

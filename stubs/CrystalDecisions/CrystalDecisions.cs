@@ -1,8 +1,8 @@
 // Stand-in for the Crystal Reports runtime and viewer (CrystalDecisions.*), a report renderer that
 // cannot be had here. The report document keeps the layout file name it was loaded from (the
 // layout itself is not read), the data source tables and the parameter values it was given; the
-// viewer shows those tables in a grid. Printing only counts the copies asked for; export to a disk
-// file writes the layout name, the parameters and the rows as plain text lines in a PDF.
+// viewer shows those tables in a grid. Printing counts the copies asked for and writes the job into the
+// output folder beside the program; export to a disk file writes the layout name, the parameters and the rows as plain text lines in a PDF.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -89,13 +89,25 @@ namespace CrystalDecisions.CrystalReports.Engine
             field.CurrentValue = val;
         }
 
-        public void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN) { PrintedCopies += nCopies; }
+        /// <summary>The printer is the output folder beside the program: each print job goes there as a PDF, in_[layout]_[time].pdf.</summary>
+        public void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
+        {
+            PrintedCopies += nCopies;
+            string folder = Path.Combine(Application.StartupPath, "output");
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "in_" + Path.GetFileNameWithoutExtension(FileName.Replace('\\', '/')) + "_" + DateTime.Now.Ticks + ".pdf"), Pdf(Lines()));
+        }
 
         public void Export()
         {
             DiskFileDestinationOptions disk = ExportOptions.DestinationOptions as DiskFileDestinationOptions;
             if (ExportOptions.ExportDestinationType != ExportDestinationType.DiskFile || disk == null)
                 throw new InvalidOperationException("Only export to a disk file is supported.");
+            File.WriteAllBytes(disk.DiskFileName, Pdf(Lines()));
+        }
+
+        private List<string> Lines()
+        {
             List<string> lines = new List<string> { Path.GetFileName(FileName) };
             lines.AddRange(ParameterFields.Select((p, i) => (p.Name == "" ? "#" + i : p.Name) + ": " + p.CurrentValue));
             foreach (DataTable t in tables)
@@ -103,7 +115,7 @@ namespace CrystalDecisions.CrystalReports.Engine
                 lines.Add(string.Join(" | ", t.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
                 lines.AddRange(t.Rows.Cast<DataRow>().Select(r => string.Join(" | ", r.ItemArray)));
             }
-            File.WriteAllBytes(disk.DiskFileName, Pdf(lines));
+            return lines;
         }
 
         // A PDF of plain text pages, 60 lines each, in the standard Helvetica font.

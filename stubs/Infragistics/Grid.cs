@@ -191,10 +191,11 @@ namespace Infragistics.Win.UltraWinGrid
             base.OnCellEnter(e);
         }
 
-        /// <summary>Leaving a cell whose value is taken raises BeforeCellDeactivate while it is still the active cell.</summary>
-        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        /// <summary>Leaving a cell ends its edit, then raises BeforeCellDeactivate while it is still the active cell.</summary>
+        protected override void OnCellLeave(DataGridViewCellEventArgs e)
         {
-            base.OnCellValidated(e);
+            if (IsCurrentCellInEditMode) EndEdit();
+            base.OnCellLeave(e);
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !base.Rows[e.RowIndex].IsNewRow) BeforeCellDeactivate?.Invoke(this, new CancelEventArgs());
         }
 

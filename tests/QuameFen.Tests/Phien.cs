@@ -54,18 +54,24 @@ namespace QuameFen.Tests
             return null;
         }
 
-        /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao.</summary>
+        /// <summary>The button (its text, such as "Yes") that answers the message boxes; null closes them.</summary>
+        public static string Tra_loi;
+
+        /// <summary>From now on every message box is closed (or answered with Tra_loi) as soon as it shows, and its text goes
+        /// into Thong_bao; a print or file dialog is closed too.</summary>
         public static void Bat_thong_bao()
         {
             if (dong != null) return;
             dong = new Timer { Interval = 50 };
             dong.Tick += delegate
             {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToArray()) f.Close();
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
                 {
                     FieldInfo t = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Thong_bao.Add(t == null ? f.Text : (string)t.GetValue(f));
-                    f.Close();
+                    Button b = f.Controls.OfType<Button>().FirstOrDefault(c => c.Text == Tra_loi);
+                    if (b != null) b.PerformClick(); else f.Close();
                 }
             };
             dong.Start();

@@ -15,6 +15,7 @@ namespace QuameFen.Forms
         {
             InitializeComponent();
             Cthuvien.grid2.P_ENTER_TAB(gr_dinhvi);
+            gr_ctu.ClickCell += gr_ctu_ClickCell;
             P_LKE();
         }
 

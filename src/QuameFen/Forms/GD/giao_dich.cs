@@ -150,12 +150,12 @@ namespace QuameFen.Forms.GD
         /// <summary>Opens the batch of a bill found by its number (BILL_CT) in the grid, for changes.</summary>
         protected void KTRA_BILL_SDBS(string b_so_id_ban_chinh, string b_so_id)
         {
-            DataTable dt = P_CTU_CT(b_so_id_ban_chinh, "0").Tables[0];
+            DataTable dt = P_CTU_CT(b_so_id_ban_chinh, b_so_id).Tables[0];
             bang.bang_ultra(ref ultraDataSource1, dt);
             gr_lke.DataSource = ultraDataSource1;
-            b_so_id_ctu = b_so_id_ban_chinh;
             if (dt.Rows.Count > 0)
             {
+                b_so_id_ctu = dt.Rows[0]["so_id_ctu"].ToString();
                 ten_ctu.Text = dt.Rows[0]["ten_ctu"].ToString();
                 ngay_nh.Text = chuyen.CSO_CNG(dt.Rows[0]["ngay_ht"].ToString());
             }
@@ -229,7 +229,7 @@ namespace QuameFen.Forms.GD
                 DataTable dt = P_CUOC_DV(2, r.Cells["ma_kh"].Text, ma_bcuoc.SelectedValue == null ? "" : ma_bcuoc.SelectedValue.ToString(), b_dv,
                     r.Cells["kluong"].Text, r.Cells["tinh"].Text, chuyen.OBJ_I(r.Cells["huyen"].Value), 0, "0", r.Cells["cuoc_chinh"].Text, tinh_gui.Text, chuyen.CNG_SO(ngay_nh.Text));
                 if (dt.Columns.Count == 1) { MessageBox.Show(dt.Rows[0]["loi"].ToString()); return; }
-                if (dt.Rows.Count > 0) { b_bs = chuyen.OBJ_N(dt.Rows[0][0]); r.Cells["cuoc_phat_bs"].Value = dt.Rows[0][1]; }
+                foreach (DataRow d in dt.Rows) b_bs += chuyen.OBJ_N(d["cuoc"]);
             }
             double b_cc = chuyen.OBJ_N(r.Cells["cuoc_chinh"].Value);
             double b_pp = Math.Round(b_cc * b_phu_phi / 100, 0, MidpointRounding.AwayFromZero);
@@ -251,21 +251,21 @@ namespace QuameFen.Forms.GD
                 cuoc_chinh1();
         }
 
-        /// <summary>Saves the batch's bills with CPN_BSTT, then lists the batch again.</summary>
+        /// <summary>Saves the batch's bills with CPN_BSTT, then lists the batch again from the database.</summary>
         protected void btn_luu_Click(object sender, EventArgs e)
         {
             DataTable dt = Fdt_LUU();
             dt.TableName = "bp";
             try
             {
-                dbsql.P_GOIHAM(new object[] { bang.bang_xml(dt) }, "CPN_BSTT");
+                dt = dbsql.Fdt_LKE(new object[] { bang.bang_xml(dt) }, "CPN_BSTT");
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
                 return;
             }
-            P_LKE(dt);
+            KTRA_BILL_SDBS(dt.Rows[0]["so_id_ctu"].ToString(), "0");
         }
 
         /// <summary>The rows as CPN_BSTT stores them: new rows of this batch take its name, date and user.</summary>
@@ -286,14 +286,6 @@ namespace QuameFen.Forms.GD
                 if (r["kluong_qd"].ToString() == "") r["kluong_qd"] = r["kluong"];
             }
             return dt;
-        }
-
-        /// <summary>After a save, the batch is listed again from the database by its first bill.</summary>
-        protected void P_LKE(DataTable dt)
-        {
-            if (dt.Rows.Count == 0) return;
-            DataTable dt_ctu = dbsql.Fdt_LK_DR(new object[] { dt.Rows[0]["so_hieu"].ToString() }, "CPN_SO_HIEU_CTU");
-            if (dt_ctu.Rows.Count > 0) KTRA_BILL_SDBS(dt_ctu.Rows[0]["so_id_ctu"].ToString(), dt_ctu.Rows[0]["so_id"].ToString());
         }
 
         /// <summary>Imports a batch from an Excel sheet (OleDb), priced by CPN_BSTT_EXCEL_NH.</summary>

@@ -1,0 +1,148 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Npgsql;
+using QuameFen.Forms.GD;
+using Xunit;
+
+namespace QuameFen.Tests
+{
+    /// <summary>The bill batches (3.Giao dịch > 2.Nhận gửi) and the route steps (4.Lộ trình) of unit 100.</summary>
+    public class BatchTests
+    {
+        private const string Ket_noi = "Host=127.0.0.1;Database=quamefen;Username=quamefen;Password=quamefen";
+
+        // A customer with its own price list: parcel type BTSP to the zone of province BTT, 20 000 up to 5 kg, 5 000 each kg more.
+        static BatchTests()
+        {
+            Chay(@"delete from cpn_dinh_vi where so_id in (select so_id from bp where so_hieu like 'BT%');
+                delete from cpn_ctu where so_id_ctu in (select so_id_ctu from bp where so_hieu like 'BT%');
+                delete from bp where so_hieu like 'BT%';
+                delete from bp_cuoc_ct where ma_dvi = '100' and bang_cuoc = 'BTBC';
+                insert into bp_cuoc_ct (ma_dvi, bang_cuoc, dvu, vung, kl_tu, kl_den, cuoc, buoc, cuoc_buoc) values ('100', 'BTBC', 'BTSP', 'BTV', 0, 5, 20000, 1, 5000);
+                insert into bp_vung_tinh (ma_dvi, tinh, vung) values ('100', 'BTT', 'BTV') on conflict do nothing;
+                insert into bp_ma_kh (ma_dvi, ma, ten, bang_cuoc) values ('100', 'BTKH', 'Khách lô BT', 'BTBC') on conflict do nothing;");
+        }
+
+        private static object Chay(string sql, params object[] ts)
+        {
+            using (NpgsqlConnection cn = new NpgsqlConnection(Ket_noi))
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn))
+            {
+                cn.Open();
+                for (int i = 0; i < ts.Length; i++) cmd.Parameters.AddWithValue("p" + i, ts[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private static T Tim<T>(Form f, string ten) where T : Control { return (T)f.Controls.Find(ten, true).Single(); }
+
+        /// <summary>Types a value into a cell of the row and leaves the cell, as the user does with Enter.</summary>
+        private static void Go(UltraGrid gr, int dong, string cot, object gt)
+        {
+            gr.Rows[dong].Cells[cot].Activate();
+            gr.Rows[dong].Cells[cot].Value = gt;
+            gr.PerformAction(UltraGridAction.NextCell);
+        }
+
+        /// <summary>Opens the batch screen from the menu and saves a batch of three bills typed into its grid.</summary>
+        private static Form Lo_ba_bill(string dau)
+        {
+            Form f = Phien.Mo(Phien.Dang_nhap(), "GD_N");
+            UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
+            Tim<Control>(f, "ten_ctu").Text = "Lô " + dau;
+            for (int i = 0; i < 3; i++)
+            {
+                if (i > 0) gr.PerformAction(UltraGridAction.AddNew);
+                Go(gr, i, "so_hieu", dau + i);
+                Go(gr, i, "ma_kh", "BTKH");
+                Go(gr, i, "loai_bp", "BTSP");
+                Go(gr, i, "tinh", "BTT");
+                Go(gr, i, "kluong", (3 + 2 * i).ToString());
+            }
+            Tim<Button>(f, "btn_bstt").PerformClick();
+            return f;
+        }
+
+        [Fact]
+        public void Lo_ba_bill_duoc_tinh_cuoc_luu_va_liet_ke()
+        {
+            Form f = Lo_ba_bill("BTA");
+            Assert.IsType<giao_dich_dha>(f);
+
+            UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
+            Assert.Equal(3, gr.Rows.Count);
+            Assert.Equal(new[] { "BTA0", "BTA1", "BTA2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
+            Assert.Equal(new[] { 20000m, 20000m, 30000m }, gr.Rows.Select(r => Convert.ToDecimal(r.Cells["cuoc_chinh"].Value)));
+            Assert.Equal(new[] { 21600m, 21600m, 32400m }, gr.Rows.Select(r => Convert.ToDecimal(r.Cells["dthu"].Value)));
+            Assert.Equal(3L, Chay("select count(*) from bp where so_id_ctu = (select so_id_ctu from bp where so_hieu = 'BTA0') and ten_kh = 'Khách lô BT'"));
+            Assert.Equal("Lô BTA", Chay("select ten_ctu from cpn_ctu where so_id_ctu = (select so_id_ctu from bp where so_hieu = 'BTA0')"));
+        }
+    
+        [Fact]
+        public void Xoa_mot_bill_cua_lo()
+        {
+            Form f = Lo_ba_bill("BTX");
+            UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
+            gr.Rows[1].Cells["so_hieu"].Activate();
+            Phien.Tra_loi = "Yes";
+            try { Tim<Button>(f, "btn_xoa_bill").PerformClick(); }
+            finally { Phien.Tra_loi = null; }
+
+            Assert.Equal(new[] { "BTX0", "BTX2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
+            Assert.Equal("BTX0,BTX2", Chay("select string_agg(so_hieu, ',' order by so_hieu) from bp where so_hieu like 'BTX%'"));
+        }
+
+        [Fact]
+        public void Phieu_thu_in_cho_hai_dong_da_chon()
+        {
+            Form f = Lo_ba_bill("BTP");
+            UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
+            gr.Rows[0].Cells["chon"].Value = true;
+            gr.Rows[2].Cells["chon"].Value = true;
+            string output = System.IO.Path.Combine(Application.StartupPath, "output");
+            foreach (string cu in System.IO.Directory.GetFiles(output, "in_phieu_thu_*")) System.IO.File.Delete(cu);
+
+            Tim<Button>(f, "btn_in_nhieu").PerformClick();
+
+            string[] in_ra = System.IO.Directory.GetFiles(output, "in_phieu_thu_*").Select(System.IO.File.ReadAllText).ToArray();
+            Assert.Equal(2, in_ra.Length);
+            Assert.Single(in_ra, t => t.Contains("BTP0") && t.Contains("BTKH"));
+            Assert.Single(in_ra, t => t.Contains("BTP2"));
+            Assert.DoesNotContain(in_ra, t => t.Contains("BTP1"));
+        }
+
+        [Fact]
+        public void Lo_trinh_ghi_mot_buoc_va_hien_trong_theo_doi()
+        {
+            Chay("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh) values ('100', 'BTL0', 20261218, 'BTKH', 'BTT')");
+            Form f = Phien.Mo(Phien.Dang_nhap(), "LO_TRINH");
+            Assert.IsType<QuameFen.Forms.lo_trinh>(f);
+            Tim<Control>(f, "ngay_ht").Text = "18/12/2026";
+            Nhap_so_hieu(f, "BTL0");
+            UltraGrid gr = Tim<UltraGrid>(f, "gr_dinhvi");
+            foreach (var o in new[] { new[] { "gio", "08:30" }, new[] { "ngay_ht", "18/12/2026" }, new[] { "den_di", "Đến" },
+                new[] { "ten_dvi", "Kho Hà Nội" }, new[] { "chi_tiet", "Đang vận chuyển" } })
+                gr.Rows[0].Cells[o[0]].Value = o[1];
+            Tim<Control>(f, "nguoi_nhan").Text = "Lan";
+            Tim<Button>(f, "nut1").PerformClick();
+
+            Assert.Contains(Tim<UltraGrid>(f, "gr_ctu").Rows, r => r.Cells["so_bill"].Text == "BTL0");
+            gr.Rows[0].Cells["chi_tiet"].Value = "";
+            Nhap_so_hieu(f, "BTL0");
+            Assert.Equal("Đang vận chuyển", gr.Rows[0].Cells["chi_tiet"].Text);
+            Assert.Equal("Kho Hà Nội", gr.Rows[0].Cells["ten_dvi"].Text);
+            Assert.Equal("Lan", Tim<Control>(f, "nguoi_nhan").Text);
+        }
+
+        private static void Nhap_so_hieu(Form f, string so_hieu)
+        {
+            Control c = Tim<Control>(f, "so_hieu");
+            c.Text = so_hieu;
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(c, new object[] { new KeyEventArgs(Keys.Return) });
+        }
+    }
+}
