@@ -100,6 +100,12 @@ create or replace function cpn_invoice(b_so_id bigint) returns table (so_hieu te
 -- The customer lookups of the batch screens.
 create or replace function cpn_ma_kh_ten(b_ma_kh text) returns table (ma text, ten text) language sql stable as $$
     select ma, ten from bp_ma_kh where ma_dvi = qf_dvi() and ma = b_ma_kh $$;
+-- A customer's name, address and telephone for the bills printed in bulk (12.Cấp phát bill > In bill).
+create or replace function phd_ma_kh_tt(b_ma text) returns table (ma text, ten text, dchi text, dien_thoai text, mst text)
+language sql stable as $$
+    select ma, ten, dchi, coalesce(nullif(dien_thoai, ''), so_dt), mst from bp_ma_kh where ma_dvi = qf_dvi() and ma = b_ma $$;
+create or replace function phd_ma_kh_tt_120(b_ma text) returns table (ma text, ten text, dchi text, dien_thoai text, mst text)
+language sql stable as $$ select * from phd_ma_kh_tt(b_ma) $$;
 -- '0' when the customer already has a bill of that number, else '1'.
 create or replace function cpn_ktra_bp_kh(b_so_hieu text, b_ma_kh text) returns table (kq text) language sql stable as $$
     select case when exists (select 1 from bp where ma_dvi = qf_dvi() and ma_kh = b_ma_kh and upper(so_hieu) = upper(b_so_hieu))

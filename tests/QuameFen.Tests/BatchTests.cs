@@ -79,6 +79,12 @@ namespace QuameFen.Tests
             Assert.Equal(new[] { 21600m, 21600m, 32400m }, gr.Rows.Select(r => Convert.ToDecimal(r.Cells["dthu"].Value)));
             Assert.Equal(3L, Chay("select count(*) from bp where so_id_ctu = (select so_id_ctu from bp where so_hieu = 'BTA0') and ten_kh = 'Khách lô BT'"));
             Assert.Equal("Lô BTA", Chay("select ten_ctu from cpn_ctu where so_id_ctu = (select so_id_ctu from bp where so_hieu = 'BTA0')"));
+
+            Tim<Button>(f, "btn_moi").PerformClick();
+            Assert.Equal("", gr.Rows.Single().Cells["so_hieu"].Text);
+            Nhap_so_hieu(f, "BTA1");
+            Assert.Equal(new[] { "BTA0", "BTA1", "BTA2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
+            Assert.Equal("Lô BTA", Tim<Control>(f, "ten_ctu").Text);
         }
     
         [Fact]

@@ -102,7 +102,7 @@ namespace QuameFen.Forms.GD
             huyen = P_COT("huyen", 9); kluong = P_COT("kluong", 10); vung_sau = P_COT("vung_sau", 11); cuoc_chinh = P_COT("cuoc_chinh", 12);
             cuoc_bs = P_COT("cuoc_bs", 13); pt_tt = P_COT("pt_tt", 14); dthu = P_COT("dthu", 15); cod = P_COT("cod", 16);
             so_kien = P_COT("so_kien", 17); ghi_chu = P_COT("ghi_chu", 18);
-            pn_ctu = new FlowLayoutPanel { Name = "pn_ctu", Dock = DockStyle.Top, Height = 64 };
+            pn_ctu = new FlowLayoutPanel { Name = "pn_ctu", Dock = DockStyle.Top, Height = 90 };
             pn_ctu.Controls.AddRange(new Control[] { new Label { Text = "Ngày", Width = 40 }, ngay_nh, new Label { Text = "Tên", Width = 35 }, ten_ctu,
                 new Label { Text = "Số bill", Width = 50 }, so_hieu, tinh_gui, ma_nt, tn_qt, trang_thai, ma_bcuoc, dr_kh, chk_vat, chk_dtac, chk_ngay, chk_bill_td,
                 mau_in, so_in, btn_moi, btn_bstt, btn_xoa_bill, btnchon, btn_in, btn_in_nhieu, btn_excel, button3, button4, btn_ktra_bill, progressBar1, ten_huyen, tong,
