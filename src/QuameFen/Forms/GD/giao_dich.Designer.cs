@@ -207,6 +207,27 @@ namespace QuameFen.Forms.GD
             btn_bstt.Click += btn_luu_Click;
             btn_xoa_bill.Click += btn_xoa_bill_Click;
             button4.Click += (s, e) => nhap_file();
+            gr_lke.KeyDown += gr_lke_KeyDown;
+            gr_lke.BeforeCellActivate += (s, e) => { if (e.Cell.Column.Key == "loai_bp") ktra_lbp(gr_lke, "loai_bp"); };
+        }
+
+        /// <summary>Enter checks the cell the user typed into, then moves on.</summary>
+        private void gr_lke_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter || gr_lke.ActiveCell == null) return;
+            string b_cot = gr_lke.ActiveCell.Column.Key;
+            switch (b_cot)
+            {
+                case "ma_kh": ktra_kh(gr_lke, b_cot); break;
+                case "pt_tt": ktra_ttoan(gr_lke, b_cot); break;
+                case "kluong": ktra_kluong(gr_lke, b_cot); break;
+                case "tinh": ktra_tinh(gr_lke, b_cot); break;
+                case "quan_huyen": ktra_huyen(); break;
+                case "loai_bp": ktra_loai_bp(gr_lke, b_cot); break;
+                case "bill_dtac": ktra_bill_dtac(gr_lke, b_cot); break;
+                case "vung_sau": ktra_dv(gr_lke, b_cot); break;
+                default: next_cell(gr_lke, b_so_cot); break;
+            }
         }
     }
 
