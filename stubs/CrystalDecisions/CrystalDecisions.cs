@@ -89,13 +89,15 @@ namespace CrystalDecisions.CrystalReports.Engine
             field.CurrentValue = val;
         }
 
-        /// <summary>The printer is the output folder beside the program: each print job goes there as a PDF, in_[layout]_[time].pdf.</summary>
+        private static int jobs;
+
+        /// <summary>The printer is the output folder beside the program: each print job goes there as a PDF, in_[layout]_[time]_[n].pdf.</summary>
         public void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
         {
             PrintedCopies += nCopies;
             string folder = Path.Combine(Application.StartupPath, "output");
             Directory.CreateDirectory(folder);
-            File.WriteAllBytes(Path.Combine(folder, "in_" + Path.GetFileNameWithoutExtension(FileName.Replace('\\', '/')) + "_" + DateTime.Now.Ticks + ".pdf"), Pdf(Lines()));
+            File.WriteAllBytes(Path.Combine(folder, "in_" + Path.GetFileNameWithoutExtension(FileName.Replace('\\', '/')) + "_" + DateTime.Now.Ticks + "_" + ++jobs + ".pdf"), Pdf(Lines()));
         }
 
         public void Export()

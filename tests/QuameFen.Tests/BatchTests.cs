@@ -143,6 +143,25 @@ namespace QuameFen.Tests
             Assert.Equal("Lan", Tim<Control>(f, "nguoi_nhan").Text);
         }
 
+        [Fact]
+        public void In_bill_hang_loat_cho_mot_khach_hang()
+        {
+            Form f = Phien.Mo(Phien.Dang_nhap(), "IN_BILL");
+            Control ma = Tim<Control>(f, "ma");
+            ((UltraCombo)ma).Value = "BTKH";
+            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(ma, new object[] { EventArgs.Empty });
+            Tim<Control>(f, "so_luong").Text = "2";
+            string output = System.IO.Path.Combine(Application.StartupPath, "output");
+            foreach (string cu in System.IO.Directory.GetFiles(output, "in_phieu_thu_*")) System.IO.File.Delete(cu);
+
+            Tim<Button>(f, "btn_nhap").PerformClick();
+
+            string[] in_ra = System.IO.Directory.GetFiles(output, "in_phieu_thu_*").Select(System.IO.File.ReadAllText).ToArray();
+            Assert.Equal(2, in_ra.Length);
+            Assert.All(in_ra, t => Assert.Contains("BTKH", t));
+        }
+
         private static void Nhap_so_hieu(Form f, string so_hieu)
         {
             Control c = Tim<Control>(f, "so_hieu");
