@@ -50,10 +50,15 @@ namespace QuameFen.Tests
         /// <summary>Opens the batch screen from the menu and saves a batch of three bills typed into its grid.</summary>
         private static Form Lo_ba_bill(string dau)
         {
-            Form f = Phien.Mo(Phien.Dang_nhap(), "GD_N");
+            return Nhap_lo(Phien.Mo(Phien.Dang_nhap(), "GD_N"), dau, 3);
+        }
+
+        /// <summary>Types bills of 3, 5, 7... kg into the screen's grid and saves them.</summary>
+        private static Form Nhap_lo(Form f, string dau, int so_bill)
+        {
             UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
             Tim<Control>(f, "ten_ctu").Text = "Lô " + dau;
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < so_bill; i++)
             {
                 if (i > 0) gr.PerformAction(UltraGridAction.AddNew);
                 Go(gr, i, "so_hieu", dau + i);
@@ -87,6 +92,16 @@ namespace QuameFen.Tests
             Assert.Equal("Lô BTA", Tim<Control>(f, "ten_ctu").Text);
         }
     
+        [Fact]
+        public void Man_hinh_cac_don_vi_khac_luu_bill_da_nhap()
+        {
+            giao_dich f = new giao_dich { MdiParent = Phien.Dang_nhap() };
+            f.Show();
+            Nhap_lo(f, "BTG", 2);
+
+            Assert.Equal("BTG0:21600,BTG1:21600", Chay("select string_agg(so_hieu || ':' || tong_tien, ',' order by so_hieu) from bp where so_hieu like 'BTG%'"));
+        }
+
         [Fact]
         public void Xoa_mot_bill_cua_lo()
         {
