@@ -14,16 +14,16 @@ namespace QuameFen.Tests
     {
         private const string Ket_noi = "Host=127.0.0.1;Database=quamefen;Username=quamefen;Password=quamefen";
 
-        // A customer with its own price list: parcel type BTSP to the zone of province BTT, 20 000 up to 5 kg, 5 000 each kg more.
+        // A customer with its own price list: parcel type BATSP to the zone of province BATT, 20 000 up to 5 kg, 5 000 each kg more.
         static BatchTests()
         {
-            Chay(@"delete from cpn_dinh_vi where so_id in (select so_id from bp where so_hieu like 'BT%');
-                delete from cpn_ctu where so_id_ctu in (select so_id_ctu from bp where so_hieu like 'BT%');
-                delete from bp where so_hieu like 'BT%';
-                delete from bp_cuoc_ct where ma_dvi = '100' and bang_cuoc = 'BTBC';
-                insert into bp_cuoc_ct (ma_dvi, bang_cuoc, dvu, vung, kl_tu, kl_den, cuoc, buoc, cuoc_buoc) values ('100', 'BTBC', 'BTSP', 'BTV', 0, 5, 20000, 1, 5000);
-                insert into bp_vung_tinh (ma_dvi, tinh, vung) values ('100', 'BTT', 'BTV') on conflict do nothing;
-                insert into bp_ma_kh (ma_dvi, ma, ten, bang_cuoc) values ('100', 'BTKH', 'Khách lô BT', 'BTBC') on conflict do nothing;");
+            Chay(@"delete from cpn_dinh_vi where so_id in (select so_id from bp where so_hieu like 'BAT%');
+                delete from cpn_ctu where so_id_ctu in (select so_id_ctu from bp where so_hieu like 'BAT%');
+                delete from bp where so_hieu like 'BAT%';
+                delete from bp_cuoc_ct where ma_dvi = '100' and bang_cuoc = 'BATBC';
+                insert into bp_cuoc_ct (ma_dvi, bang_cuoc, dvu, vung, kl_tu, kl_den, cuoc, buoc, cuoc_buoc) values ('100', 'BATBC', 'BATSP', 'BATV', 0, 5, 20000, 1, 5000);
+                insert into bp_vung_tinh (ma_dvi, tinh, vung) values ('100', 'BATT', 'BATV') on conflict do nothing;
+                insert into bp_ma_kh (ma_dvi, ma, ten, bang_cuoc) values ('100', 'BATKH', 'Khách lô BAT', 'BATBC') on conflict do nothing;");
         }
 
         private static object Chay(string sql, params object[] ts)
@@ -62,9 +62,9 @@ namespace QuameFen.Tests
             {
                 if (i > 0) gr.PerformAction(UltraGridAction.AddNew);
                 Go(gr, i, "so_hieu", dau + i);
-                Go(gr, i, "ma_kh", "BTKH");
-                Go(gr, i, "loai_bp", "BTSP");
-                Go(gr, i, "tinh", "BTT");
+                Go(gr, i, "ma_kh", "BATKH");
+                Go(gr, i, "loai_bp", "BATSP");
+                Go(gr, i, "tinh", "BATT");
                 Go(gr, i, "kluong", (3 + 2 * i).ToString());
             }
             Tim<Button>(f, "btn_bstt").PerformClick();
@@ -74,22 +74,22 @@ namespace QuameFen.Tests
         [Fact]
         public void Lo_ba_bill_duoc_tinh_cuoc_luu_va_liet_ke()
         {
-            Form f = Lo_ba_bill("BTA");
+            Form f = Lo_ba_bill("BATA");
             Assert.IsType<giao_dich_dha>(f);
 
             UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
             Assert.Equal(3, gr.Rows.Count);
-            Assert.Equal(new[] { "BTA0", "BTA1", "BTA2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
+            Assert.Equal(new[] { "BATA0", "BATA1", "BATA2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
             Assert.Equal(new[] { 20000m, 20000m, 30000m }, gr.Rows.Select(r => Convert.ToDecimal(r.Cells["cuoc_chinh"].Value)));
             Assert.Equal(new[] { 21600m, 21600m, 32400m }, gr.Rows.Select(r => Convert.ToDecimal(r.Cells["dthu"].Value)));
-            Assert.Equal(3L, Chay("select count(*) from bp where so_id_ctu = (select so_id_ctu from bp where so_hieu = 'BTA0') and ten_kh = 'Khách lô BT'"));
-            Assert.Equal("Lô BTA", Chay("select ten_ctu from cpn_ctu where so_id_ctu = (select so_id_ctu from bp where so_hieu = 'BTA0')"));
+            Assert.Equal(3L, Chay("select count(*) from bp where so_id_ctu = (select so_id_ctu from bp where so_hieu = 'BATA0') and ten_kh = 'Khách lô BAT'"));
+            Assert.Equal("Lô BATA", Chay("select ten_ctu from cpn_ctu where so_id_ctu = (select so_id_ctu from bp where so_hieu = 'BATA0')"));
 
             Tim<Button>(f, "btn_moi").PerformClick();
             Assert.Equal("", gr.Rows.Single().Cells["so_hieu"].Text);
-            Nhap_so_hieu(f, "BTA1");
-            Assert.Equal(new[] { "BTA0", "BTA1", "BTA2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
-            Assert.Equal("Lô BTA", Tim<Control>(f, "ten_ctu").Text);
+            Nhap_so_hieu(f, "BATA1");
+            Assert.Equal(new[] { "BATA0", "BATA1", "BATA2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
+            Assert.Equal("Lô BATA", Tim<Control>(f, "ten_ctu").Text);
         }
     
         [Fact]
@@ -97,29 +97,29 @@ namespace QuameFen.Tests
         {
             giao_dich f = new giao_dich { MdiParent = Phien.Dang_nhap() };
             f.Show();
-            Nhap_lo(f, "BTG", 2);
+            Nhap_lo(f, "BATG", 2);
 
-            Assert.Equal("BTG0:21600,BTG1:21600", Chay("select string_agg(so_hieu || ':' || tong_tien, ',' order by so_hieu) from bp where so_hieu like 'BTG%'"));
+            Assert.Equal("BATG0:21600,BATG1:21600", Chay("select string_agg(so_hieu || ':' || tong_tien, ',' order by so_hieu) from bp where so_hieu like 'BATG%'"));
         }
 
         [Fact]
         public void Xoa_mot_bill_cua_lo()
         {
-            Form f = Lo_ba_bill("BTX");
+            Form f = Lo_ba_bill("BATX");
             UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
             gr.Rows[1].Cells["so_hieu"].Activate();
             Phien.Tra_loi = "Yes";
             try { Tim<Button>(f, "btn_xoa_bill").PerformClick(); }
             finally { Phien.Tra_loi = null; }
 
-            Assert.Equal(new[] { "BTX0", "BTX2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
-            Assert.Equal("BTX0,BTX2", Chay("select string_agg(so_hieu, ',' order by so_hieu) from bp where so_hieu like 'BTX%'"));
+            Assert.Equal(new[] { "BATX0", "BATX2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
+            Assert.Equal("BATX0,BATX2", Chay("select string_agg(so_hieu, ',' order by so_hieu) from bp where so_hieu like 'BATX%'"));
         }
 
         [Fact]
         public void Phieu_thu_in_cho_hai_dong_da_chon()
         {
-            Form f = Lo_ba_bill("BTP");
+            Form f = Lo_ba_bill("BATP");
             UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
             gr.Rows[0].Cells["chon"].Value = true;
             gr.Rows[2].Cells["chon"].Value = true;
@@ -130,19 +130,19 @@ namespace QuameFen.Tests
 
             string[] in_ra = System.IO.Directory.GetFiles(output, "in_phieu_thu_*").Select(System.IO.File.ReadAllText).ToArray();
             Assert.Equal(2, in_ra.Length);
-            Assert.Single(in_ra, t => t.Contains("BTP0") && t.Contains("BTKH"));
-            Assert.Single(in_ra, t => t.Contains("BTP2"));
-            Assert.DoesNotContain(in_ra, t => t.Contains("BTP1"));
+            Assert.Single(in_ra, t => t.Contains("BATP0") && t.Contains("BATKH"));
+            Assert.Single(in_ra, t => t.Contains("BATP2"));
+            Assert.DoesNotContain(in_ra, t => t.Contains("BATP1"));
         }
 
         [Fact]
         public void Lo_trinh_ghi_mot_buoc_va_hien_trong_theo_doi()
         {
-            Chay("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh) values ('100', 'BTL0', 20261218, 'BTKH', 'BTT')");
+            Chay("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh) values ('100', 'BATL0', 20261218, 'BATKH', 'BATT')");
             Form f = Phien.Mo(Phien.Dang_nhap(), "LO_TRINH");
             Assert.IsType<QuameFen.Forms.lo_trinh>(f);
             Tim<Control>(f, "ngay_ht").Text = "18/12/2026";
-            Nhap_so_hieu(f, "BTL0");
+            Nhap_so_hieu(f, "BATL0");
             UltraGrid gr = Tim<UltraGrid>(f, "gr_dinhvi");
             foreach (var o in new[] { new[] { "gio", "08:30" }, new[] { "ngay_ht", "18/12/2026" }, new[] { "den_di", "Đến" },
                 new[] { "ten_dvi", "Kho Hà Nội" }, new[] { "chi_tiet", "Đang vận chuyển" } })
@@ -150,9 +150,9 @@ namespace QuameFen.Tests
             Tim<Control>(f, "nguoi_nhan").Text = "Lan";
             Tim<Button>(f, "nut1").PerformClick();
 
-            Assert.Contains(Tim<UltraGrid>(f, "gr_ctu").Rows, r => r.Cells["so_bill"].Text == "BTL0");
+            Assert.Contains(Tim<UltraGrid>(f, "gr_ctu").Rows, r => r.Cells["so_bill"].Text == "BATL0");
             gr.Rows[0].Cells["chi_tiet"].Value = "";
-            Nhap_so_hieu(f, "BTL0");
+            Nhap_so_hieu(f, "BATL0");
             Assert.Equal("Đang vận chuyển", gr.Rows[0].Cells["chi_tiet"].Text);
             Assert.Equal("Kho Hà Nội", gr.Rows[0].Cells["ten_dvi"].Text);
             Assert.Equal("Lan", Tim<Control>(f, "nguoi_nhan").Text);
@@ -163,7 +163,7 @@ namespace QuameFen.Tests
         {
             Form f = Phien.Mo(Phien.Dang_nhap(), "IN_BILL");
             Control ma = Tim<Control>(f, "ma");
-            ((UltraCombo)ma).Value = "BTKH";
+            ((UltraCombo)ma).Value = "BATKH";
             typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(ma, new object[] { EventArgs.Empty });
             Tim<Control>(f, "so_luong").Text = "2";
@@ -174,7 +174,7 @@ namespace QuameFen.Tests
 
             string[] in_ra = System.IO.Directory.GetFiles(output, "in_phieu_thu_*").Select(System.IO.File.ReadAllText).ToArray();
             Assert.Equal(2, in_ra.Length);
-            Assert.All(in_ra, t => Assert.Contains("BTKH", t));
+            Assert.All(in_ra, t => Assert.Contains("BATKH", t));
         }
 
         private static void Nhap_so_hieu(Form f, string so_hieu)
