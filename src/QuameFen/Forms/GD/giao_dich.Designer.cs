@@ -121,7 +121,7 @@ namespace QuameFen.Forms.GD
             ClientSize = new System.Drawing.Size(1200, 600);
             KeyPreview = true;
             esc = true;
-            Name = "giao_dich";
+            Name = GetType().Name;
             Text = "Nhận gửi";
             Load += giao_dich_Load;
         }
