@@ -53,9 +53,10 @@ namespace QuameFen.Tests
             return Nhap_lo(Phien.Mo(Phien.Dang_nhap(), "GD_N"), dau, 3);
         }
 
-        /// <summary>Types bills of 3, 5, 7... kg into the screen's grid and saves them.</summary>
+        /// <summary>Starts a new batch on the screen, types bills of 3, 5, 7... kg into its grid and saves them.</summary>
         private static Form Nhap_lo(Form f, string dau, int so_bill)
         {
+            Tim<Button>(f, "btn_moi").PerformClick();
             UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
             Tim<Control>(f, "ten_ctu").Text = "Lô " + dau;
             for (int i = 0; i < so_bill; i++)
