@@ -19,7 +19,8 @@ create or replace function qf_gd_dong(b_xml text) returns table (stt int, so_id 
         ghi_chu text path 'ghi_chu', pt_tt text path 'pt_tt', so_id_ctu text path 'so_id_ctu', ten_ctu text path 'ten_ctu',
         ngay_ht text path 'ngay_ht', so_bill text path 'so_bill') $$;
 
--- Saves the typed bills of a batch: a row whose so_id is a bill of the unit changes it, any other row adds a bill. Rows of no
+-- Saves the typed bills of a batch: a row whose so_id is a bill of the unit in the row's batch changes it (the temporary ids of
+-- imported rows are no bills), any other row adds a bill. Rows of no
 -- batch (so_id_ctu 0) go into a new batch named and dated as the first of them. Returns the batch.
 create or replace function cpn_bstt(b_xml text) returns table (so_id_ctu bigint) language plpgsql as $$
 declare b_ctu bigint; b_ngay int; r record;
@@ -37,7 +38,7 @@ begin
         if exists (select 1 from bp where upper(bp.so_hieu) = upper(trim(r.so_hieu)) and bp.so_id::text <> coalesce(r.so_id, '')) then
             raise exception 'loi:Số hiệu % đã có:loi', r.so_hieu;
         end if;
-        delete from bp where bp.so_id::text = coalesce(r.so_id, '') and bp.ma_dvi = qf_dvi();
+        delete from bp where bp.so_id::text = coalesce(r.so_id, '') and bp.ma_dvi = qf_dvi() and bp.so_id_ctu = qf_gd_so(r.so_id_ctu);
         insert into bp (so_id, ma_dvi, so_hieu, ngay_ht, gio, nsd, ma_kh, ten_kh, nguoi_nhan, dthoai_nhan, dchi_nhan, phong, tinh, huyen,
             dvu, loai_bp, so_kien, kluong, kluong_qd, cuoc_chinh, cuoc_bs, phu_phi, vat, tong_tien, cod, tien_cod, ppnl, bill_dtac,
             ghi_chu, so_id_ctu)
