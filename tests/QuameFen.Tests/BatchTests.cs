@@ -109,9 +109,9 @@ namespace QuameFen.Tests
             Form f = Lo_ba_bill("BATX");
             UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
             gr.Rows[1].Cells["so_hieu"].Activate();
-            Phien.Tra_loi = "Yes";
+            Phien.Tra_loi = DialogResult.Yes;
             try { Tim<Button>(f, "btn_xoa_bill").PerformClick(); }
-            finally { Phien.Tra_loi = null; }
+            finally { Phien.Tra_loi = DialogResult.None; }
 
             Assert.Equal(new[] { "BATX0", "BATX2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
             Assert.Equal("BATX0,BATX2", Chay("select string_agg(so_hieu, ',' order by so_hieu) from bp where so_hieu like 'BATX%'"));

@@ -13,6 +13,8 @@ namespace QuameFen.Tests
     public static class Phien
     {
         public static readonly List<string> Thong_bao = new List<string>();
+        /// <summary>The button a question box is answered with (Yes, No); None closes it.</summary>
+        public static DialogResult Tra_loi = DialogResult.None;
         private static Timer dong;
 
         public static Form Dang_nhap(string nsd = "admin", string pas = "admin", string dns = "local")
@@ -54,11 +56,8 @@ namespace QuameFen.Tests
             return null;
         }
 
-        /// <summary>The button (its text, such as "Yes") that answers the message boxes; null closes them.</summary>
-        public static string Tra_loi;
-
-        /// <summary>From now on every message box is closed (or answered with Tra_loi) as soon as it shows, and its text goes
-        /// into Thong_bao; a print or file dialog is closed too.</summary>
+        /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao. A print or file
+        /// dialog is closed too (cancelled).</summary>
         public static void Bat_thong_bao()
         {
             if (dong != null) return;
@@ -70,8 +69,7 @@ namespace QuameFen.Tests
                 {
                     FieldInfo t = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Thong_bao.Add(t == null ? f.Text : (string)t.GetValue(f));
-                    Button b = f.Controls.OfType<Button>().FirstOrDefault(c => c.Text == Tra_loi);
-                    if (b != null) b.PerformClick(); else f.Close();
+                    if (Tra_loi != DialogResult.None) f.DialogResult = Tra_loi; else f.Close();
                 }
             };
             dong.Start();
