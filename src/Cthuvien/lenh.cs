@@ -38,7 +38,6 @@ namespace Cthuvien
             P_IN(b_file, b_may_in, "");
         }
         /// <summary>Prints a PDF file on A5 paper on the named printer.</summary>
-        public static void ghep_PDF(System.Collections.Generic.List<string> a, string b, string c, string d) { }
         public static void PrintA5(string b_file, string b_may_in)
         {
             P_IN(b_file, b_may_in, "-o media=A5 ");
