@@ -176,6 +176,18 @@ namespace Infragistics.Win.UltraWinGrid
             return !e.Cancel;
         }
 
+        /// <summary>Mono's DataGridView makes its columns anew when it is shown; the band's
+        /// settings then go on the new columns.</summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            if (!binding && e.ListChangedType == System.ComponentModel.ListChangedType.Reset)
+            {
+                binding = true;
+                try { ApplyLayout(); } finally { binding = false; }
+            }
+            base.OnDataBindingComplete(e);
+        }
+
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
             base.OnCellClick(e);
