@@ -65,6 +65,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event InitializeLayoutEventHandler InitializeLayout;
         public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
         public event BeforeUltraGridPerformActionEventHandler BeforePerformAction;
+        public event CancelEventHandler BeforeCellDeactivate;
 
         private void Bind()
         {
@@ -176,6 +177,18 @@ namespace Infragistics.Win.UltraWinGrid
             return !e.Cancel;
         }
 
+        /// <summary>Mono's DataGridView makes its columns anew when it is shown; the band's
+        /// settings then go on the new columns.</summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            if (!binding && e.ListChangedType == System.ComponentModel.ListChangedType.Reset)
+            {
+                binding = true;
+                try { ApplyLayout(); } finally { binding = false; }
+            }
+            base.OnDataBindingComplete(e);
+        }
+
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
             base.OnCellClick(e);
@@ -188,6 +201,14 @@ namespace Infragistics.Win.UltraWinGrid
             if (!binding && e.RowIndex >= 0 && e.ColumnIndex >= 0 && !base.Rows[e.RowIndex].IsNewRow)
                 BeforeCellActivate?.Invoke(this, new CancelableCellEventArgs(new UltraGridCell(new UltraGridRow(this, base.Rows[e.RowIndex]), KeyOf(Columns[e.ColumnIndex]))));
             base.OnCellEnter(e);
+        }
+
+        /// <summary>Leaving a cell ends its edit, then raises BeforeCellDeactivate while it is still the active cell.</summary>
+        protected override void OnCellLeave(DataGridViewCellEventArgs e)
+        {
+            if (IsCurrentCellInEditMode) EndEdit();
+            base.OnCellLeave(e);
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !base.Rows[e.RowIndex].IsNewRow) BeforeCellDeactivate?.Invoke(this, new CancelEventArgs());
         }
 
         protected override void OnCurrentCellChanged(EventArgs e)

@@ -15,6 +15,7 @@ namespace QuameFen.Forms
         {
             InitializeComponent();
             Cthuvien.grid2.P_ENTER_TAB(gr_dinhvi);
+            gr_ctu.ClickCell += gr_ctu_ClickCell;
             P_LKE();
         }
 
@@ -229,7 +230,7 @@ namespace QuameFen.Forms
         {
             try
             {
-                string so_hang = gr_ctu.ActiveRow.Cells["so_bil"].Text;
+                string so_hang = gr_ctu.ActiveRow.Cells["so_bill"].Text;
                 CHUYEN_HANG(so_hang);
             }
             catch (Exception)
