@@ -21,15 +21,13 @@ language sql stable as $$
     where b.ngay_ht between b_ngay_d and b_ngay_c
       and (case when coalesce(b_dvi, '') = '' then b.ma_dvi = qf_dvi() else b.ma_dvi = any(string_to_array(rtrim(b_dvi, '/'), '/')) end) $$;
 
--- The form's lists: units under the session's unit, zones, product kinds, heading variants, per-unit layouts.
+-- The form's lists: units under the session's unit, zones, heading variants, per-unit layouts (product kinds: 13_nhap_bill.sql).
 create or replace function cpn_dvi_tbo_lke() returns table (ma text, ten text) language sql stable as $$
     select ma_dvi, ten from ht_ma_dvi where ma_dvi = qf_dvi() or cap_tren = qf_dvi() order by ma_dvi $$;
 create or replace function cpn_dvi_tbo_lke_1() returns table (ma text, ten text) language sql stable as $$
     select * from cpn_dvi_tbo_lke() $$;
 create or replace function cpn_ma_kvuc_kh_xem() returns table (ma text, ten text) language sql stable as $$
     select ma, ten from bp_ma_kvuc order by ma $$;
-create or replace function cpn_ma_loai_sp_xem() returns table (ma text, ten text) language sql stable as $$
-    select ma, ten from bp_ma_sp order by ma $$;
 create or replace function cpn_loai_tieu_de(b_loai text) returns table (ma text, ten text) language sql stable as $$
     select '', 'Mẫu chuẩn' union all
     select substr(ten_bc, length(b_loai) + 2), ten_bc from ht_kieu_bc where ma_dvi = qf_dvi() and ma = b_loai || '_mau' $$;
