@@ -122,8 +122,9 @@ namespace QuameFen.Tests
         {
             Form f = Lo_ba_bill("BATP");
             UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
-            gr.Rows[0].Cells["chon"].Value = true;
-            gr.Rows[2].Cells["chon"].Value = true;
+            gr.ClearSelection();
+            ((DataGridView)gr).Rows[0].Selected = true;
+            ((DataGridView)gr).Rows[2].Selected = true;
             string output = System.IO.Path.Combine(Application.StartupPath, "output");
             foreach (string cu in System.IO.Directory.GetFiles(output, "in_phieu_thu_*")) System.IO.File.Delete(cu);
 

@@ -53,7 +53,7 @@ namespace QuameFen.Forms.GD
             ultraDataSource1 = new UltraDataSource(components);
             kluong_tt = ultraDataSource1;
             foreach (string b_cot in b_cot_grid.Split(','))
-                ultraDataSource1.Band.Columns.Add(b_cot, b_cot == "chon" ? typeof(bool) : typeof(string));
+                ultraDataSource1.Band.Columns.Add(b_cot, typeof(string));
             gr_lke = new UltraGrid { Name = "gr_lke", Dock = DockStyle.Fill };
             dr_tinh = new UltraDropDown { Name = "dr_tinh", Visible = false };
             dr_den = new UltraDropDown { Name = "dr_den", Visible = false };

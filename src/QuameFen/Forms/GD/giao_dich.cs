@@ -19,7 +19,7 @@ namespace QuameFen.Forms.GD
     public partial class giao_dich : fnhap
     {
         // The grid's columns: the bill table that CPN_BSTT_EXCEL_NH and CPN_BSTT read and write.
-        protected const string b_cot_grid = "chon,stt,so_hieu,bill_dtac,loai_bp,ma_kh,ten_kh,dien_thoai,phong,tinh,quan_huyen,dchi,huyen,kluong,vung_sau,"
+        protected const string b_cot_grid = "stt,so_hieu,bill_dtac,loai_bp,ma_kh,ten_kh,dien_thoai,phong,tinh,quan_huyen,dchi,huyen,kluong,vung_sau,"
             + "cuoc_chinh,cuoc_bs,pt_tt,p_phi,kluong_qd,tong_cuoc,ng_nhan,vat,ng_phat,dthu,cod,so_kien,ghi_chu,ch_ct,so_id,ma_dvi,ma_dvi_htai,ten_ctu,"
             + "so_id_ctu,ngay_ht,nsd,bang_cuoc,cuoc_phat,cuoc_phat_bs,c_k,ma_tinh,dthu_qd,cuoc_hx,knoi,so_cod,tien_hd,so_hd,cuoc_cod,cuoc_ct,"
             + "cuoc_cod_dtac,cuoc_ct_dtac,dchi_moi";
