@@ -127,7 +127,13 @@ namespace Infragistics.Win.UltraWinGrid
             column.GridColumn = c;
             c.HeaderText = column.Header.Caption;
             if (column.WidthSet.HasValue) c.Width = Math.Max(column.WidthSet.Value, c.MinimumWidth);
-            if (c.Visible == column.Hidden && (CurrentCell == null || CurrentCell.ColumnIndex != c.Index || !column.Hidden)) c.Visible = !column.Hidden;
+            if (c.Visible == column.Hidden)
+            {
+                int row = CurrentCell != null && CurrentCell.ColumnIndex == c.Index && column.Hidden ? CurrentCell.RowIndex : -1;
+                if (row >= 0) CurrentCell = null;
+                c.Visible = !column.Hidden;
+                if (row >= 0) new UltraGridRow(this, ((DataGridView)this).Rows[row]).Activate();
+            }
             if (column.ActivationSet) c.ReadOnly = column.CellActivation != Activation.AllowEdit;
             if (!string.IsNullOrEmpty(column.Format)) c.DefaultCellStyle.Format = column.Format;
             if (column.SortIndicator == SortIndicator.Disabled) c.SortMode = DataGridViewColumnSortMode.NotSortable;
