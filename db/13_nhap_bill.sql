@@ -62,7 +62,7 @@ create or replace function cpn_ma_cod_sp_ct(b_ma text, b_tien_cod numeric, b_tin
 returns table (thu_ho numeric, chuyen_tien numeric) language sql stable as $$
     select * from cpn_ma_cod_ct(b_ma, b_tien_cod, b_tinh, b_huyen, b_bp_dv) $$;
 
--- Zones, and the partners (with their price lists).
+-- Zones.
 create or replace function cpn_ma_vung_cuoc_hk(b_loai_bp text, b_tuyen text, b_ma_kh text) returns table (vung text)
 language sql stable as $$
     select coalesce((select v.vung from bp_vung_tinh v where v.ma_dvi = qf_dvi() and v.tinh = b_tuyen), b_tuyen) $$;
@@ -72,10 +72,7 @@ create or replace function cpn_ma_kvuc_tinh(b_tinh text) returns table (kvuc tex
     select coalesce((select t.kvuc from bp_ma_tinh t where t.ma_tinh = b_tinh), '') $$;
 create or replace function cpn_ma_kvuc_nuoc(b_nuoc text) returns table (kvuc text) language sql stable as $$
     select coalesce((select n.kvuc from bp_ma_nuoc n where n.ma = b_nuoc), '') $$;
-create or replace function bp_ma_bcuoc_dt() returns table (ma text, ten text, bang_cuoc text) language sql stable as $$
-    select ma, ten, bang_cuoc from bp_ma_dtac where ma_dvi = qf_dvi() order by ma $$;
-create or replace function bp_ma_bcuoc_dt_moi() returns table (ma text, ten text, bang_cuoc text) language sql stable as $$
-    select * from bp_ma_bcuoc_dt() $$;
+-- The partners (BP_MA_BCUOC_DT, BP_MA_BCUOC_DT_MOI) are listed by db/12_bang_ke.sql.
 
 -- Saving. The retail bill keeps the COD fee of its collected amount (cpn_ma_cod_ct) and adds it to the total.
 create or replace function cpn_bp_kl_nh_2(b_kieu text, b_so_id bigint, b_so_hieu text, b_loai_bp text, b_ngay int, b_ma_kh text,
@@ -205,10 +202,11 @@ create or replace function cpn_phieu_thu_ext(b_so_id bigint) returns setof bp_ph
 create or replace function cpn_phieu_thu_ds(b_xml text) returns setof bp_phieu_thu language sql stable as $$
     select p.* from xmltable('/*/*' passing xmlparse(document b_xml) columns stt for ordinality, so_id bigint path 'so_id') x
     join bp_phieu_thu p on p.so_id = x.so_id and p.ma_dvi = qf_dvi() order by x.stt $$;
--- The goods lines of a receipt (one line: the bill's own goods).
-create or replace function cpn_phieu_thu_sk_375(b_so_id bigint) returns table (stt int, mo_ta text, so_kien int, kluong numeric)
-language sql stable as $$
-    select 1, coalesce(nullif(b.nd, ''), s.ten, b.loai_bp), b.so_kien, b.kluong from bp b left join bp_ma_sp s on s.ma = b.loai_bp
+-- The goods lines of a receipt: the bill's own line, its content as description (the screens fill an empty one).
+drop function if exists cpn_phieu_thu_sk_375(bigint);
+create or replace function cpn_phieu_thu_sk_375(b_so_id bigint)
+returns table (stt text, mo_ta text, so_kien text, kluong text, kich_thuoc text, ghi_chu text) language sql stable as $$
+    select '1'::text, b.nd, b.so_kien::text, b.kluong::text, concat_ws('x', b.dai, b.rong, b.cao), ''::text from bp b
     where b.so_id = b_so_id and b.ma_dvi = qf_dvi() $$;
 -- The air, rail and road receipts, by bill id or number; the screens rewrite these text columns before showing them.
 create or replace view bp_bc_hk as
@@ -232,8 +230,6 @@ create or replace function pbp_ma_tinh_xem() returns table (ma_tinh text, ma tex
     select ma_tinh, ma_tinh, ten, kvuc from bp_ma_tinh order by ma_tinh $$;
 create or replace function pbp_ma_nuoc_xem() returns table (ma text, ten text) language sql stable as $$
     select ma, ten from bp_ma_nuoc order by ma $$;
-create or replace function cpn_ma_loai_sp_xem() returns table (ma text, ten text) language sql stable as $$
-    select ma, ten from bp_ma_sp order by ma $$;
 -- The value-added services of a day's tariff with their fee (gt); b_loai is the kind of list the screen asks for.
 create or replace function bp_ma_tsc_xem_ctiet(b_ngay int, b_loai text) returns table (ma text, ten text, gt numeric)
 language sql stable as $$ select ma, ten, cuoc from bp_cuoc_dv where ma_dvi = qf_dvi() order by ma $$;

@@ -1205,7 +1205,7 @@ namespace QuameFen
 
         private void get_dtac()
         {
-            ma_dtac.DataSource = Cthuvien.dbsql.Fdt_LKE("BP_MA_BCUOC_DT_MOI");
+            ma_dtac.DataSource = Cthuvien.dbsql.Fdt_LKE("BP_MA_BCUOC_DT");
             ma_dtac.DisplayMember = "ten";
             ma_dtac.ValueMember = "ma";
         }
