@@ -30,11 +30,12 @@ returns table (cuoc numeric, cuoc_phat numeric, phu_phi numeric, vat numeric, cu
     select qf_cuoc(b_ma_kh, b_ma_dtac, b_loai_bp, b_tinh, b_kl), 0::numeric,
         coalesce((select nullif(gtri, '')::numeric from ht_thamso where ma_dvi = qf_dvi() and ma = 'phu_phi'), 0), 0::numeric, 0::numeric $$;
 
--- Value-added services of a bill (codes separated by , or ;): a fixed fee plus ty_le % of the main charge.
+-- Value-added services of a bill (codes separated by , or ;): a fixed fee plus ty_le % of the main charge, the fee first.
+drop function if exists cpn_gtri_cuoc_dv_1(int, text, text, text, numeric, text, int, int, numeric, numeric, text);
 create or replace function cpn_gtri_cuoc_dv_1(b_kieu int, b_ma_kh text, b_ma_dtac text, b_dv text, b_kl numeric, b_tinh text,
     b_huyen int, b_qte int, b_kgia numeric, b_cchinh numeric, b_noi_gui text)
-returns table (ma text, cuoc numeric) language sql stable as $$
-    select d.ma, round(d.cuoc + d.ty_le * coalesce(b_cchinh, 0) / 100) from bp_cuoc_dv d
+returns table (cuoc numeric, ma text) language sql stable as $$
+    select round(d.cuoc + d.ty_le * coalesce(b_cchinh, 0) / 100), d.ma from bp_cuoc_dv d
     where d.ma_dvi = qf_dvi() and d.ma in (select trim(x) from regexp_split_to_table(coalesce(b_dv, ''), '[,;]') x) $$;
 
 -- Charges of the air, rail and road screens: the weight comes in grams; a service code adds its fee.
@@ -142,7 +143,7 @@ begin
     if not found then raise exception 'loi:Không tìm thấy bill:loi'; end if;
 end $$;
 
--- Bills with the entry screens' grid columns, as text; the lists below take those of the session's unit on a day (0: every day).
+-- Bills with the entry screens' grid columns, as text (those no bill keeps, such as the rail car, empty); the lists below take those of the session's unit on a day (0: every day).
 create or replace view bp_lke as
     select b.loai_bp, b.so_id::text so_id, b.so_hieu, b.ma_kh, b.kh_gui, b.dchi_gui, b.dthoai_gui dt_gui, b.nguoi_nhan nnhan_nhan,
         b.dchi_nhan, b.dthoai_nhan, b.so_kien::text so_kien, b.kluong::text kluong, b.tinh, b.noi_den, b.giao_nhan, b.dvu,
@@ -151,7 +152,9 @@ create or replace view bp_lke as
         b.trang_thai ma_tke, to_char(to_date(nullif(b.ngay_ht, 0)::text, 'YYYYMMDD'), 'DD/MM/YYYY') ngay_adung, b.vat::text vat,
         '0'::text m3, '0'::text don_gia, '0'::text dvi_tinh, ''::text bxe_lay, ''::text bta_lay, ''::text bxe_phat, ''::text bta_phat,
         ''::text so_khoang, ''::text ngay_di, b.ten_kh, b.cod::text cod, b.tien_cod::text tien_cod, ''::text ma_kh_nhan, ''::text cccd,
-        ''::text ngay_cccd, ''::text noi_cap_cccd, b.so_kien::text so_luong, b.huyen, b.ma_dtac, b.ma_dvi, b.ngay_ht
+        ''::text ngay_cccd, ''::text noi_cap_cccd, b.so_kien::text so_luong, b.huyen, b.ma_dtac, b.ma_dvi, b.ngay_ht,
+        b.ma_hang, '0'::text met_khoi, '0'::text cuoc_met_khoi, ''::text so_toa, ''::text vi_tri, ''::text xe_thu, '0'::text phi_thu,
+        ''::text xe_phat, '0'::text phi_phat
     from bp b;
 create or replace function cpn_bp_hk_xem_2_1(b_ngay int, b_ma_dtac text, b_trang_thai text) returns setof bp_lke
 language sql stable as $$

@@ -45,8 +45,12 @@ namespace QuameFen.Tests
             }
         }
 
-        private static T F<T>(Form f, string name) { return (T)f.GetType().BaseType.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
-        private static dynamic C(Form f, string name) { return F<object>(f, name); }
+        private static dynamic C(Form f, string name)
+        {
+            FieldInfo fi = null;
+            for (Type t = f.GetType(); fi == null; t = t.BaseType) fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+            return fi.GetValue(f);
+        }
         private static void Goi(Form f, string handler)
         {
             Type t = f.GetType();
@@ -156,7 +160,7 @@ namespace QuameFen.Tests
             f.MdiParent = main;
             f.Show();
             Phien.Thong_bao.Clear();
-            dynamic nv_gn = f.GetType().GetField("nv_gn", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            dynamic nv_gn = C(f, "nv_gn");
             nv_gn.Text = "admin";
             Goi(f, "nv_gn_Leave");
             Assert.Empty(Phien.Thong_bao);
@@ -164,6 +168,69 @@ namespace QuameFen.Tests
             Goi(f, "nv_gn_Leave");
             Assert.Equal(new[] { "Lỗi: cán bộ chưa khai báo" }, Phien.Thong_bao);
             f.Dispose();
+        }
+
+        /// <summary>The air screen of units 375-377 (and the rail and road screens): typed as the menu opens it, then priced.</summary>
+        private static Form Man(Form f, string so_hieu)
+        {
+            f.MdiParent = main;
+            f.Show();
+            Application.DoEvents();
+            C(f, "so_hieu").Text = so_hieu;
+            C(f, "ma_kh").Text = "PCKH";
+            C(f, "ddl_noiphat").Value = "PCT1";
+            C(f, "dr_hang").SelectedValue = "PCSP";
+            C(f, "kh_nhan").Text = "Người nhận PC";
+            C(f, "kluong").Value = 1.5;
+            return f;
+        }
+
+        [Fact]
+        public void AirScreenPricesSavesListsAndPrintsAParcel()
+        {
+            Form f = Man(new QuameFen.Forms.GD.hang_khong_vsa(), "PC5" + so);
+            Goi(f, "kluong_Leave");
+            Assert.Equal(20000.0, Convert.ToDouble(C(f, "cuoc_chinh").Value));
+            Assert.Equal(20000.0, Convert.ToDouble(C(f, "dthu").Value));
+
+            ((Button)C(f, "btn_luu")).PerformClick();
+            Application.DoEvents();
+            DataTable bill = Bill("PC5" + so);
+            Assert.Equal(20000m, bill.Rows[0]["tong_tien"]);
+            DataTable list = Cthuvien.grid2.Fdt_GRID_BANG(C(f, "gr_lke"));
+            int row = list.Rows.IndexOf(list.Rows.Cast<DataRow>().Single(r => r["so_hieu"].ToString() == "PC5" + so));
+
+            C(f, "gr_lke").Rows[row].Activate();
+            Goi(f, "gr_lke_Click");
+            Assert.Equal(bill.Rows[0]["so_id"].ToString(), C(f, "soid").Text);
+            ((Button)C(f, "xem_a5")).PerformClick();
+            Application.DoEvents();
+            BC_KT bc = Application.OpenForms.OfType<BC_KT>().Last();
+            ReportDocument report = (ReportDocument)bc.Controls.OfType<CrystalReportViewer>().Single().ReportSource;
+            bc.Close();
+            f.Dispose();
+            Assert.EndsWith("phieu_thu_375_3.rpt", report.FileName);
+            Assert.Equal("Hàng PC", report.DataSourceTables.Single().Rows.Cast<DataRow>().Single()["mo_ta"]);
+            Assert.Contains("PC5" + so, report.ParameterFields.Select(p => p.CurrentValue));
+        }
+
+        [Fact]
+        public void RailAndRoadScreensPriceFromTheTariffAndTheRoadScreenSaves()
+        {
+            Form ds = Man(new QuameFen.Forms.GD.duong_sat(), "PC6" + so);
+            Goi(ds, "kluong_Leave");
+            Assert.Equal(20000.0, Convert.ToDouble(C(ds, "cuoc_chinh").Value));
+            ds.Dispose();
+
+            Form vt = Man(new transporter.Forms.GD.van_tai(), "PC7" + so);
+            Goi(vt, "kluong_Leave");
+            Assert.Equal(20000.0, Convert.ToDouble(C(vt, "cuoc_chinh").Value));
+            ((Button)C(vt, "btn_luu")).PerformClick();
+            Application.DoEvents();
+            DataTable list = Cthuvien.grid2.Fdt_GRID_BANG(C(vt, "gr_lke"));
+            vt.Dispose();
+            Assert.Equal(1, Bill("PC7" + so).Rows.Count);
+            Assert.Contains(list.Rows.Cast<DataRow>(), r => r["so_hieu"].ToString() == "PC7" + so);
         }
     }
 }

@@ -12,11 +12,14 @@ namespace QuameFen.Forms.GD
         private Cthuvien.ma so_hieu;
         private Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataSource1;
         private Cthuvien.ma nv_gn;
+        private Cthuvien.nut xem_a5;
+        private Cthuvien.nut btn_in_a5;
         private Cthuvien.DR_nhap dr_giaonhan;
         private Cthuvien.so tien_tt;
         private Cthuvien.so cuoc_chinh;
         private Cthuvien.so dthu;
         private Cthuvien.so dvu_db;
+        private System.Windows.Forms.Label label28;
         private Cthuvien.DR_nhapE gio;
         private Cthuvien.DR_nhapW ma_kh;
         private Cthuvien.so giamgia;
@@ -30,15 +33,19 @@ namespace QuameFen.Forms.GD
         private System.Windows.Forms.TextBox nd;
         private Cthuvien.DR_nhapE ddl_noiphat;
         private System.Windows.Forms.TextBox ret_ma_kh;
+        private Cthuvien.nut btnbosung;
         private Cthuvien.DR_nhap dr_dichvu;
         private System.Windows.Forms.TextBox dc_nhan;
         private System.Windows.Forms.TextBox dc_gui;
         private System.Windows.Forms.TextBox kh_nhan;
         private System.Windows.Forms.TextBox kh_gui;
         private Infragistics.Win.UltraWinGrid.UltraGrid gr_lke;
+        private Cthuvien.nut btn_in;
         private Cthuvien.ngay ngay_adung;
         private Cthuvien.nut btn_huy;
+        private Cthuvien.nut btn_moi;
         private Cthuvien.nut btn_luu;
+        private System.Windows.Forms.Label label11;
         private Cthuvien.ma dt_nhan;
         private Cthuvien.ma dthoai_gui;
         private Cthuvien.DR_nhap dr_hang;
@@ -56,10 +63,8 @@ namespace QuameFen.Forms.GD
         private System.Windows.Forms.Label label32;
         private Infragistics.Win.Misc.UltraLabel lbl_den;
         private System.Windows.Forms.Label label20;
-        private System.Windows.Forms.Label label28;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label27;
-        private System.Windows.Forms.Label label11;
         private System.Windows.Forms.Label label31;
         private System.Windows.Forms.Label label39;
         private System.Windows.Forms.Label label33;
@@ -109,11 +114,14 @@ namespace QuameFen.Forms.GD
             so_hieu = new Cthuvien.ma();
             ultraDataSource1 = new Infragistics.Win.UltraWinDataSource.UltraDataSource();
             nv_gn = new Cthuvien.ma();
+            xem_a5 = new Cthuvien.nut();
+            btn_in_a5 = new Cthuvien.nut();
             dr_giaonhan = new Cthuvien.DR_nhap();
             tien_tt = new Cthuvien.so();
             cuoc_chinh = new Cthuvien.so();
             dthu = new Cthuvien.so();
             dvu_db = new Cthuvien.so();
+            label28 = new System.Windows.Forms.Label();
             gio = new Cthuvien.DR_nhapE();
             ma_kh = new Cthuvien.DR_nhapW();
             giamgia = new Cthuvien.so();
@@ -127,15 +135,19 @@ namespace QuameFen.Forms.GD
             nd = new System.Windows.Forms.TextBox();
             ddl_noiphat = new Cthuvien.DR_nhapE();
             ret_ma_kh = new System.Windows.Forms.TextBox();
+            btnbosung = new Cthuvien.nut();
             dr_dichvu = new Cthuvien.DR_nhap();
             dc_nhan = new System.Windows.Forms.TextBox();
             dc_gui = new System.Windows.Forms.TextBox();
             kh_nhan = new System.Windows.Forms.TextBox();
             kh_gui = new System.Windows.Forms.TextBox();
             gr_lke = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            btn_in = new Cthuvien.nut();
             ngay_adung = new Cthuvien.ngay();
             btn_huy = new Cthuvien.nut();
+            btn_moi = new Cthuvien.nut();
             btn_luu = new Cthuvien.nut();
+            label11 = new System.Windows.Forms.Label();
             dt_nhan = new Cthuvien.ma();
             dthoai_gui = new Cthuvien.ma();
             dr_hang = new Cthuvien.DR_nhap();
@@ -153,10 +165,8 @@ namespace QuameFen.Forms.GD
             label32 = new System.Windows.Forms.Label();
             lbl_den = new Infragistics.Win.Misc.UltraLabel();
             label20 = new System.Windows.Forms.Label();
-            label28 = new System.Windows.Forms.Label();
             label5 = new System.Windows.Forms.Label();
             label27 = new System.Windows.Forms.Label();
-            label11 = new System.Windows.Forms.Label();
             label31 = new System.Windows.Forms.Label();
             label39 = new System.Windows.Forms.Label();
             label33 = new System.Windows.Forms.Label();
@@ -233,6 +243,18 @@ namespace QuameFen.Forms.GD
             nv_gn.TextChanged += new System.EventHandler(nv_gn_TextChanged);
             nv_gn.Leave += new System.EventHandler(nv_gn_Leave);
             Controls.Add(nv_gn);
+            xem_a5.Name = "xem_a5";
+            xem_a5.Location = new System.Drawing.Point(320, 529);
+            xem_a5.Size = new System.Drawing.Size(75, 25);
+            xem_a5.Text = "Xem A5";
+            xem_a5.Click += new System.EventHandler(xem_a5_Click);
+            Controls.Add(xem_a5);
+            btn_in_a5.Name = "btn_in_a5";
+            btn_in_a5.Location = new System.Drawing.Point(402, 529);
+            btn_in_a5.Size = new System.Drawing.Size(75, 25);
+            btn_in_a5.Text = "in A5";
+            btn_in_a5.Click += new System.EventHandler(btn_in_a5_Click);
+            Controls.Add(btn_in_a5);
             dr_giaonhan.Name = "dr_giaonhan";
             dr_giaonhan.Location = new System.Drawing.Point(702, 179);
             dr_giaonhan.Size = new System.Drawing.Size(139, 22);
@@ -257,9 +279,19 @@ namespace QuameFen.Forms.GD
             dvu_db.Size = new System.Drawing.Size(105, 25);
             dvu_db.Leave += new System.EventHandler(dvu_db_Leave);
             Controls.Add(dvu_db);
+            label28.Name = "label28";
+            label28.Location = new System.Drawing.Point(285, 216);
+            label28.Size = new System.Drawing.Size(37, 14);
+            label28.Text = "NVGN";
+            label28.Click += new System.EventHandler(label28_Click);
+            Controls.Add(label28);
             gio.Name = "gio";
             gio.Location = new System.Drawing.Point(589, 175);
             gio.Size = new System.Drawing.Size(52, 25);
+            gio.Items.AddRange(new Infragistics.Win.ValueListItem[] {
+                new Infragistics.Win.ValueListItem("1", "16h"),
+                new Infragistics.Win.ValueListItem("2", "18h"),
+                new Infragistics.Win.ValueListItem("3", "23h") });
             gio.SelectionChanged += new System.EventHandler(gio_SelectionChanged);
             gio.ValueChanged += new System.EventHandler(gio_ValueChanged);
             gio.Click += new System.EventHandler(gio_Click);
@@ -324,6 +356,9 @@ namespace QuameFen.Forms.GD
             ddl_noiphat.Name = "ddl_noiphat";
             ddl_noiphat.Location = new System.Drawing.Point(65, 91);
             ddl_noiphat.Size = new System.Drawing.Size(111, 25);
+            ddl_noiphat.Items.AddRange(new Infragistics.Win.ValueListItem[] {
+                new Infragistics.Win.ValueListItem("700000", "Hồ chí minh"),
+                new Infragistics.Win.ValueListItem("550000", "Đà nẵng") });
             ddl_noiphat.SelectionChanged += new System.EventHandler(ddl_noiphat_SelectionChanged);
             ddl_noiphat.ValueChanged += new System.EventHandler(ddl_noiphat_ValueChanged);
             ddl_noiphat.KeyDown += new System.Windows.Forms.KeyEventHandler(ddl_noiphat_KeyDown);
@@ -334,6 +369,12 @@ namespace QuameFen.Forms.GD
             ret_ma_kh.Size = new System.Drawing.Size(100, 20);
             ret_ma_kh.TextChanged += new System.EventHandler(ret_ma_kh_TextChanged);
             Controls.Add(ret_ma_kh);
+            btnbosung.Name = "btnbosung";
+            btnbosung.Location = new System.Drawing.Point(651, 529);
+            btnbosung.Size = new System.Drawing.Size(135, 25);
+            btnbosung.Text = "Bổ sung thông tin";
+            btnbosung.Click += new System.EventHandler(btnbosung_Click);
+            Controls.Add(btnbosung);
             dr_dichvu.Name = "dr_dichvu";
             dr_dichvu.Location = new System.Drawing.Point(460, 179);
             dr_dichvu.Size = new System.Drawing.Size(68, 22);
@@ -364,6 +405,12 @@ namespace QuameFen.Forms.GD
             gr_lke.KeyDown += new System.Windows.Forms.KeyEventHandler(gr_lke_KeyDown);
             gr_lke.KeyUp += new System.Windows.Forms.KeyEventHandler(gr_lke_KeyUp);
             Controls.Add(gr_lke);
+            btn_in.Name = "btn_in";
+            btn_in.Location = new System.Drawing.Point(56, 533);
+            btn_in.Size = new System.Drawing.Size(75, 25);
+            btn_in.Text = "in";
+            btn_in.Click += new System.EventHandler(btn_in_Click);
+            Controls.Add(btn_in);
             ngay_adung.Name = "ngay_adung";
             ngay_adung.Location = new System.Drawing.Point(1236, 6);
             ngay_adung.Size = new System.Drawing.Size(63, 20);
@@ -377,12 +424,24 @@ namespace QuameFen.Forms.GD
             btn_huy.Text = "Xóa";
             btn_huy.Click += new System.EventHandler(btn_huy_Click);
             Controls.Add(btn_huy);
+            btn_moi.Name = "btn_moi";
+            btn_moi.Location = new System.Drawing.Point(235, 529);
+            btn_moi.Size = new System.Drawing.Size(75, 25);
+            btn_moi.Text = "Mới";
+            btn_moi.Click += new System.EventHandler(btn_moi_Click);
+            Controls.Add(btn_moi);
             btn_luu.Name = "btn_luu";
             btn_luu.Location = new System.Drawing.Point(159, 529);
             btn_luu.Size = new System.Drawing.Size(75, 25);
             btn_luu.Text = "Nhập";
             btn_luu.Click += new System.EventHandler(btn_luu_Click);
             Controls.Add(btn_luu);
+            label11.Name = "label11";
+            label11.Location = new System.Drawing.Point(172, 323);
+            label11.Size = new System.Drawing.Size(63, 14);
+            label11.Text = "Cước chính";
+            label11.Click += new System.EventHandler(cu);
+            Controls.Add(label11);
             dt_nhan.Name = "dt_nhan";
             dt_nhan.Location = new System.Drawing.Point(702, 91);
             dt_nhan.Size = new System.Drawing.Size(139, 21);
@@ -413,6 +472,10 @@ namespace QuameFen.Forms.GD
             dvi_tinh.Name = "dvi_tinh";
             dvi_tinh.Location = new System.Drawing.Point(320, 245);
             dvi_tinh.Size = new System.Drawing.Size(81, 25);
+            dvi_tinh.Items.AddRange(new Infragistics.Win.ValueListItem[] {
+                new Infragistics.Win.ValueListItem("0", "Kg"),
+                new Infragistics.Win.ValueListItem("1", "M3"),
+                new Infragistics.Win.ValueListItem("2", "Kiện") });
             dvi_tinh.ValueChanged += new System.EventHandler(dvi_tinh_ValueChanged);
             dvi_tinh.Leave += new System.EventHandler(dvi_tinh_Leave);
             Controls.Add(dvi_tinh);
@@ -466,12 +529,6 @@ namespace QuameFen.Forms.GD
             label20.Size = new System.Drawing.Size(35, 14);
             label20.Text = "Số bill";
             Controls.Add(label20);
-            label28.Name = "label28";
-            label28.Location = new System.Drawing.Point(285, 216);
-            label28.Size = new System.Drawing.Size(37, 14);
-            label28.Text = "NVGN";
-            label28.Click += new System.EventHandler(label28_Click);
-            Controls.Add(label28);
             label5.Name = "label5";
             label5.Location = new System.Drawing.Point(648, 183);
             label5.Size = new System.Drawing.Size(56, 14);
@@ -482,12 +539,6 @@ namespace QuameFen.Forms.GD
             label27.Size = new System.Drawing.Size(61, 14);
             label27.Text = "Thanh toán";
             Controls.Add(label27);
-            label11.Name = "label11";
-            label11.Location = new System.Drawing.Point(172, 323);
-            label11.Size = new System.Drawing.Size(63, 14);
-            label11.Text = "Cước chính";
-            label11.Click += new System.EventHandler(cu);
-            Controls.Add(label11);
             label31.Name = "label31";
             label31.Location = new System.Drawing.Point(175, 396);
             label31.Size = new System.Drawing.Size(60, 14);
