@@ -18,8 +18,7 @@ namespace QuameFen.Tests
 
         static ParcelTests()
         {
-            Sql(@"delete from bp where so_hieu like 'PC%';
-                insert into bp_ma_kh (ma_dvi, ma, ten, ten_tat, bang_cuoc) values ('100', 'PCKH', 'Khách PC', 'PC', 'PCB') on conflict do nothing;
+            Sql(@"insert into bp_ma_kh (ma_dvi, ma, ten, ten_tat, bang_cuoc) values ('100', 'PCKH', 'Khách PC', 'PC', 'PCB') on conflict do nothing;
                 insert into bp_ma_tinh (ma_tinh, ten) values ('PCT1', 'Tỉnh PC') on conflict do nothing;
                 insert into bp_ma_sp (ma, ten) values ('PCSP', 'Hàng PC') on conflict do nothing;
                 insert into bp_ma_dtac (ma_dvi, ma, ten) values ('100', 'PCDT', 'Đối tác PC') on conflict do nothing;
