@@ -56,13 +56,15 @@ namespace QuameFen.Tests
             return null;
         }
 
-        /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao.</summary>
+        /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao. A print or file
+        /// dialog is closed too (cancelled).</summary>
         public static void Bat_thong_bao()
         {
             if (dong != null) return;
             dong = new Timer { Interval = 50 };
             dong.Tick += delegate
             {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToArray()) f.Close();
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
                 {
                     FieldInfo t = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
