@@ -121,5 +121,3 @@ namespace Cthuvien
         public string kieu { get; set; }
     }
 }
-namespace Cthuvien { public class nut : Infragistics.Win.Misc.UltraButton { } }
-namespace Cthuvien { public class alert : Infragistics.Win.Misc.UltraDesktopAlert { public alert() { } public alert(System.ComponentModel.IContainer c) { } } }
