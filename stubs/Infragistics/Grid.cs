@@ -26,6 +26,20 @@ namespace Infragistics.Win.UltraWinGrid
             AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
             EditingControlShowing += (s, e) => { e.Control.KeyDown -= ForwardKeyDown; e.Control.KeyDown += ForwardKeyDown; };
+            DataBindingComplete += Rebound;
+            CellClick += RaiseClickCell;
+            CellEnter += RaiseBeforeCellActivate;
+            CurrentCellChanged += RaiseAfterCellActivate;
+            UserDeletingRow += RaiseBeforeRowsDeleted;
+        }
+
+        /// <summary>Mono's DataGridView makes its columns anew when its window is created (and
+        /// raises this event without its On method); the band's settings then go on the new columns.</summary>
+        private void Rebound(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (binding || e.ListChangedType != ListChangedType.Reset) return;
+            binding = true;
+            try { ApplyLayout(); } finally { binding = false; }
         }
 
         private void ForwardKeyDown(object sender, KeyEventArgs e) { OnKeyDown(e); }
@@ -183,52 +197,35 @@ namespace Infragistics.Win.UltraWinGrid
             return !e.Cancel;
         }
 
-        /// <summary>Mono's DataGridView makes its columns anew when it is shown; the band's
-        /// settings then go on the new columns.</summary>
-        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        private UltraGridCell CellAt(int row, int column)
         {
-            if (!binding && e.ListChangedType == System.ComponentModel.ListChangedType.Reset)
-            {
-                binding = true;
-                try { ApplyLayout(); } finally { binding = false; }
-            }
-            base.OnDataBindingComplete(e);
+            return row < 0 || column < 0 || base.Rows[row].IsNewRow ? null : new UltraGridCell(new UltraGridRow(this, base.Rows[row]), KeyOf(Columns[column]));
         }
 
-        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        // The Infragistics events come from the DataGridView's own events (Mono raises some of
+        // them without the virtual On methods, so these are handlers, not overrides).
+        private void RaiseClickCell(object sender, DataGridViewCellEventArgs e)
         {
-            base.OnCellClick(e);
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !base.Rows[e.RowIndex].IsNewRow)
-                ClickCell?.Invoke(this, new ClickCellEventArgs(new UltraGridCell(new UltraGridRow(this, base.Rows[e.RowIndex]), KeyOf(Columns[e.ColumnIndex]))));
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell != null) ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
         }
 
-        protected override void OnCellEnter(DataGridViewCellEventArgs e)
+        private void RaiseBeforeCellActivate(object sender, DataGridViewCellEventArgs e)
         {
-            if (!binding && e.RowIndex >= 0 && e.ColumnIndex >= 0 && !base.Rows[e.RowIndex].IsNewRow)
-                BeforeCellActivate?.Invoke(this, new CancelableCellEventArgs(new UltraGridCell(new UltraGridRow(this, base.Rows[e.RowIndex]), KeyOf(Columns[e.ColumnIndex]))));
-            base.OnCellEnter(e);
+            var cell = binding ? null : CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell != null) BeforeCellActivate?.Invoke(this, new CancelableCellEventArgs(cell));
         }
 
-        /// <summary>Leaving a cell ends its edit, then raises BeforeCellDeactivate while it is still the active cell.</summary>
-        protected override void OnCellLeave(DataGridViewCellEventArgs e)
+        private void RaiseAfterCellActivate(object sender, EventArgs e)
         {
-            if (IsCurrentCellInEditMode) EndEdit();
-            base.OnCellLeave(e);
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !base.Rows[e.RowIndex].IsNewRow) BeforeCellDeactivate?.Invoke(this, new CancelEventArgs());
-        }
-
-        protected override void OnCurrentCellChanged(EventArgs e)
-        {
-            base.OnCurrentCellChanged(e);
             if (!binding && CurrentCell != null) AfterCellActivate?.Invoke(this, EventArgs.Empty);
         }
 
-        protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
+        private void RaiseBeforeRowsDeleted(object sender, DataGridViewRowCancelEventArgs e)
         {
             var args = new BeforeRowsDeletedEventArgs(new[] { new UltraGridRow(this, e.Row) }, true);
             RaiseBeforeRowsDeleted(args);
             e.Cancel = args.Cancel;
-            base.OnUserDeletingRow(e);
         }
     }
 
