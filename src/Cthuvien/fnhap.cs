@@ -114,6 +114,9 @@ namespace Cthuvien
         public string kieu { get; set; }
     }
 
+    /// <summary>The list grid of the report forms.</summary>
+    public class GR_lke : UltraGrid { }
+
     /// <summary>A value-list drop-down.</summary>
     public class DR_nhapE : UltraComboEditor
     {

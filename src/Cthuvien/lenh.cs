@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using PdfSharp;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 
 namespace Cthuvien
 {
@@ -30,6 +33,23 @@ namespace Cthuvien
             if (!string.IsNullOrEmpty(b_dk)) b_sql += " where " + b_dk + "@p0";
             if (!string.IsNullOrEmpty(b_sap_xep)) b_sql += " order by " + b_sap_xep;
             return string.IsNullOrEmpty(b_dk) ? dbsql.Fdt_SQL(b_sql) : dbsql.Fdt_SQL(b_sql, b_ma);
+        }
+
+        /// <summary>Merges the PDF files into b_file_ra, page after page: with b_kieu "giong" every page takes the paper b_kho
+        /// ("A4" or "A5"), with "khac" each page keeps its own size.</summary>
+        public static void ghep_PDF(List<string> b_ds_file, string b_file_ra, string b_kho, string b_kieu)
+        {
+            using (PdfDocument b_ra = new PdfDocument())
+            {
+                foreach (string b_file in b_ds_file)
+                    using (PdfDocument b_vao = PdfReader.Open(b_file, PdfDocumentOpenMode.Import))
+                        foreach (PdfPage b_trang in b_vao.Pages)
+                        {
+                            PdfPage b_moi = b_ra.AddPage(b_trang);
+                            if (b_kieu == "giong") b_moi.Size = b_kho == "A5" ? PageSize.A5 : PageSize.A4;
+                        }
+                b_ra.Save(b_file_ra);
+            }
         }
 
         /// <summary>Prints a PDF file on the named printer through the system's print command.</summary>
