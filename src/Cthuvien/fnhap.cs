@@ -123,7 +123,4 @@ namespace Cthuvien
         public string ten { get; set; } = "";
         public string kieu { get; set; }
     }
-
-    /// <summary>A listing grid (the report viewers scale its columns with the screen).</summary>
-    public class GR_lke : UltraGrid { }
 }
