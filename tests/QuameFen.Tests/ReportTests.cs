@@ -258,6 +258,7 @@ namespace QuameFen.Tests
             Phien.Mo(main, "DT_CT_NGAY");
             Assert.Equal(truoc, Application.OpenForms.Cast<Form>().Count(x => x.GetType().Name == "xem_bao_cao"));
             Assert.Contains(Phien.Thong_bao, t => t.Contains("BC.BDT"));
+            Phien.Dang_nhap();
         }
     }
 }
