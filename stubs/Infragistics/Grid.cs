@@ -44,6 +44,24 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void ForwardKeyDown(object sender, KeyEventArgs e) { OnKeyDown(e); }
 
+        /// <summary>Enter stays on its cell, as in the grid this stands in for: while a cell is
+        /// edited it commits the text and raises KeyDown (which the DataGridView would not).</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Enter && IsCurrentCellInEditMode)
+            {
+                EndEdit();
+                OnKeyDown(new KeyEventArgs(keyData));
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            return e.KeyData == Keys.Enter || base.ProcessDataGridViewKey(e);
+        }
+
         public UltraGridLayout DisplayLayout { get { return layout ?? (layout = new UltraGridLayout(this)); } }
         public new RowsCollection Rows { get { return ((IRowsHost)this).AllRows; } }
         RowsCollection IRowsHost.AllRows

@@ -222,6 +222,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
+                var grid = Row.Grid;
+                var c = GridCell;
+                if (c != null && grid.IsCurrentCellInEditMode && grid.CurrentCell == c && grid.EditingControl != null) return grid.EditingControl.Text;
                 var v = Value;
                 string format = Row.Grid != null ? Column.Format : null;
                 if (!string.IsNullOrEmpty(format) && v is IFormattable f) return f.ToString(format, null);
