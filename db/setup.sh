@@ -13,6 +13,6 @@ if ! psql_admin "-c \"select 1 from pg_database where datname='$DB'\"" | grep -q
   psql_admin "-c \"create database $DB owner $ROLE encoding 'UTF8' template template0\""
 fi
 for f in "$here"/*.sql; do
-  PGPASSWORD=$PASS psql -h 127.0.0.1 -U "$ROLE" -d "$DB" -v ON_ERROR_STOP=1 -q -f "$f" >/dev/null
+  PGPASSWORD=$PASS PGOPTIONS="-c client_min_messages=warning" psql -h 127.0.0.1 -U "$ROLE" -d "$DB" -v ON_ERROR_STOP=1 -q -f "$f" >/dev/null
 done
 echo "database $DB ready on 127.0.0.1 (role $ROLE)"
