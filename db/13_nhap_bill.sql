@@ -233,6 +233,8 @@ create or replace function pbp_ma_tinh_xem() returns table (ma_tinh text, ma tex
     select ma_tinh, ma_tinh, ten, kvuc from bp_ma_tinh order by ma_tinh $$;
 create or replace function pbp_ma_nuoc_xem() returns table (ma text, ten text) language sql stable as $$
     select ma, ten from bp_ma_nuoc order by ma $$;
+create or replace function cpn_ma_loai_sp_xem() returns table (ma text, ten text) language sql stable as $$
+    select ma, ten from bp_ma_sp order by ma $$;
 -- The value-added services of a day's tariff with their fee (gt); b_loai is the kind of list the screen asks for.
 create or replace function bp_ma_tsc_xem_ctiet(b_ngay int, b_loai text) returns table (ma text, ten text, gt numeric)
 language sql stable as $$ select ma, ten, cuoc from bp_cuoc_dv where ma_dvi = qf_dvi() order by ma $$;
