@@ -86,3 +86,20 @@ create table if not exists cpn_ctu_ct (
     so_id_ctu bigint not null references cpn_ctu on delete cascade, so_id bigint not null, cuoc_phat numeric default 0,
     cuoc_bs numeric default 0, vat numeric default 0, tong numeric default 0, kluong_phat numeric default 0,
     xac_nhan text default '', ghi_chu text default '', primary key (so_id_ctu, so_id));
+
+-- Manifests (bke_di*, bke_kh_temp*): a partner's route group (loai_tp: 0 courier, 1 express, 2 post office), the partner charges
+-- of a manifest's lines, the bills customers enter themselves until the unit confirms them, and the chat with customers.
+alter table bp_ma_dtac add column if not exists loai text default '0';
+alter table cpn_ctu_ct add column if not exists ppnl numeric default 0;
+alter table cpn_ctu_ct add column if not exists ma_nt text default 'VND';
+alter table cpn_ctu_ct add column if not exists loai_bp_phat text default '';
+alter table cpn_ctu_ct add column if not exists dv_bs text default '';
+alter table cpn_ctu_ct add column if not exists bill_dtac text default '';
+alter table cpn_ctu_ct add column if not exists dchi text default '';
+create table if not exists bp_kh_temp (
+    so_id bigint primary key default nextval('bp_so_id'), ma_dvi text not null, so_hieu text not null, ngay_ht int not null,
+    gio text default '', ma_kh text default '', loai_bp text default '', kvuc text default '', so_kien int default 1,
+    kluong numeric default 0, tien_cod numeric default 0, ghi_chu text default '', ma_tke text default '', dchi_gui text default '',
+    dthoai_gui text default '', nguoi_nhan text default '', dchi_nhan text default '', dthoai_nhan text default '', tinh text default '');
+create table if not exists cpn_chat (ma_dvi text not null, ma_kh text not null, ngay_ht timestamp default now(), nd text default '',
+    nsd text default '');
