@@ -87,6 +87,11 @@ create table if not exists cpn_ctu_ct (
     cuoc_bs numeric default 0, vat numeric default 0, tong numeric default 0, kluong_phat numeric default 0,
     xac_nhan text default '', ghi_chu text default '', primary key (so_id_ctu, so_id));
 
+-- Parcel entry (issue 9): payment method, amount paid, hand-over kind and special-service fee of a bill.
+alter table bp add column if not exists p_t text default '';
+alter table bp add column if not exists tien_tt numeric default 0;
+alter table bp add column if not exists giao_nhan text default '';
+alter table bp add column if not exists dvu_db numeric default 0;
 -- Manifests (bke_di*, bke_kh_temp*): a partner's route group (loai_tp: 0 courier, 1 express, 2 post office), the partner charges
 -- of a manifest's lines, the bills customers enter themselves until the unit confirms them, and the chat with customers.
 alter table bp_ma_dtac add column if not exists loai text default '0';

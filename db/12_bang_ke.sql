@@ -25,16 +25,9 @@ create or replace function cpn_giao_nhan_ma_kh(b_ma_kh text) returns table (dchi
 create or replace function cpn_bang_cuoc_hoi(b_ma_dtac text) returns table (co text) language sql stable as $$
     select case when exists (select 1 from bp_ma_dtac where ma_dvi = qf_dvi() and ma = b_ma_dtac and bang_cuoc <> '') then 'C' else 'K' end $$;
 
--- The partner's charge for a parcel: its price list, the service, the zone of the province and the weight band; above the
--- last band, cuoc_buoc for each further buoc.
+-- The partner's charge for a parcel: the tariff of the partner's price list (qf_cuoc, db/13_nhap_bill.sql).
 create or replace function bke_cuoc_dtac(b_ma_dtac text, b_dvu text, b_tinh text, b_kluong numeric) returns numeric
-language sql stable as $$
-    select coalesce((select c.cuoc + case when b_kluong > c.kl_den and c.buoc > 0
-                                          then ceil((b_kluong - c.kl_den) / c.buoc) * c.cuoc_buoc else 0 end
-        from bp_cuoc_ct c join bp_ma_dtac d on d.ma_dvi = c.ma_dvi and d.bang_cuoc = c.bang_cuoc
-        join bp_vung_tinh v on v.ma_dvi = c.ma_dvi and v.vung = c.vung
-        where c.ma_dvi = qf_dvi() and d.ma = b_ma_dtac and c.dvu = b_dvu and v.tinh = b_tinh and c.kl_tu < b_kluong
-        order by c.kl_tu desc limit 1), 0) $$;
+language plpgsql stable as $$ begin return qf_cuoc('', b_ma_dtac, b_dvu, b_tinh, b_kluong); end $$;
 
 -- A line of the manifest grid gr_lke.
 do $$ begin
