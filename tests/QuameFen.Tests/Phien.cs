@@ -13,6 +13,8 @@ namespace QuameFen.Tests
     public static class Phien
     {
         public static readonly List<string> Thong_bao = new List<string>();
+        /// <summary>The answer given to the message boxes (a question's Yes); None closes them unanswered.</summary>
+        public static DialogResult Tra_loi = DialogResult.None;
         private static Timer dong;
 
         public static Form Dang_nhap(string nsd = "admin", string pas = "admin", string dns = "local")
@@ -65,7 +67,8 @@ namespace QuameFen.Tests
                 {
                     FieldInfo t = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Thong_bao.Add(t == null ? f.Text : (string)t.GetValue(f));
-                    f.Close();
+                    Button tl = f.Controls.OfType<Button>().FirstOrDefault(n => n.Text.Replace("&", "") == Tra_loi.ToString());
+                    if (tl == null) f.Close(); else tl.PerformClick();
                 }
             };
             dong.Start();

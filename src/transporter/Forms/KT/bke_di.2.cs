@@ -6,7 +6,6 @@ using Cthuvien;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Excel = Microsoft.Office.Interop.Excel;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 
 
 

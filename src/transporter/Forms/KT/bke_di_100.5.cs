@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Cthuvien;
 using QuameFen;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using System.IO.Compression;
 
 namespace transporter.Forms.KT

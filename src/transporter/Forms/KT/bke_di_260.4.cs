@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Cthuvien;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinDataSource;
 using System.Data;
 using System.Data.OleDb;

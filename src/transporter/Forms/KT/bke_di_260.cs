@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;

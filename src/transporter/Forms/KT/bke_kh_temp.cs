@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Cthuvien;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -187,7 +186,7 @@ namespace transporter.Forms.KT
             }
             catch { }
 
-            WebRequest objRequest = WebRequest.Create("http://partner.cydevo.example/?json=neon/getsessionid&username=YOUR_USERNAME&password=YOUR_PASSWORD");
+            WebRequest objRequest = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["doitac_cydevo"] + "?json=neon/getsessionid&username=YOUR_USERNAME&password=YOUR_PASSWORD");
             using (WebResponse response = objRequest.GetResponse())
             {
                 using (StreamReader sr = new StreamReader(response.GetResponseStream()))
@@ -198,7 +197,7 @@ namespace transporter.Forms.KT
                         string[] collection = System.Text.RegularExpressions.Regex.Split(result, "sessionid\":\"");
                         string ssid = collection[1].Replace("\"}", "");
 
-                        WebRequest objRequest1 = WebRequest.Create("http://partner.cydevo.example/?json=neon/meltavo&sessionid=" + ssid + "&limit=2000&offset=0");
+                        WebRequest objRequest1 = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["doitac_cydevo"] + "?json=neon/meltavo&sessionid=" + ssid + "&limit=2000&offset=0");
                         using (WebResponse response1 = objRequest1.GetResponse())
                         {
                             using (StreamReader sr1 = new StreamReader(response1.GetResponseStream()))

@@ -144,7 +144,7 @@ namespace transporter.Forms.KT
             {
             }
 
-            WebRequest request = WebRequest.Create("http://viplus.partner.example/?json=neon/getsessionid&username=<username>&password=<password>");
+            WebRequest request = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["doitac_viplus"] + "?json=neon/getsessionid&username=<username>&password=<password>");
             using (WebResponse response = request.GetResponse())
             {
                 using (StreamReader stream = new StreamReader(response.GetResponseStream()))
@@ -155,7 +155,7 @@ namespace transporter.Forms.KT
                         String[] sessionid1 = Regex.Split(strResult, "sessionid\":\"");
                         string sId = sessionid1[1].Replace("\"}","");
 
-                        WebRequest request1 = WebRequest.Create("http://viplus.partner.example/?json=neon/spttranfer&sessionid=" + sId + "&limit=2000&offset=0");
+                        WebRequest request1 = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["doitac_viplus"] + "?json=neon/spttranfer&sessionid=" + sId + "&limit=2000&offset=0");
                         using (WebResponse response1 = request1.GetResponse())
                         {
                             using (StreamReader stream1 = new StreamReader(response1.GetResponseStream()))

@@ -1,0 +1,171 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Npgsql;
+using Xunit;
+
+namespace QuameFen.Tests
+{
+    /// <summary>4.Khai thác: 3.Đóng bảng kê đi (bke_di_100 for unit 100), 5.Bill chờ xử lý (bke_kh_temp), 8.Đối soát YC KH.</summary>
+    public class ManifestTests
+    {
+        private static readonly int Hom_nay = int.Parse(DateTime.Now.ToString("yyyyMMdd"));
+        private static readonly string Ma = "MF" + DateTime.Now.ToString("HHmmssfff");
+
+        // A partner whose price list charges 25000 up to 10 kg of service MFD to province MFT, a courier, a customer.
+        static ManifestTests()
+        {
+            Sql(@"insert into bp_ma_dtac (ma_dvi, ma, ten, bang_cuoc, loai) values ('100', 'MFDT', 'Đối tác MF', 'MFBC', '1'),
+                    ('100', 'MFBT', 'Bưu tá MF', '', '0') on conflict do nothing;
+                  insert into bp_vung_tinh values ('100', 'MFT', 'MFV') on conflict do nothing;
+                  insert into bp_cuoc_ct (ma_dvi, bang_cuoc, dvu, vung, kl_tu, kl_den, cuoc) select '100', 'MFBC', 'MFD', 'MFV', 0, 10, 25000
+                    where not exists (select 1 from bp_cuoc_ct where bang_cuoc = 'MFBC');
+                  insert into bp_ma_kh (ma_dvi, ma, ten, ten_tat, dchi) values ('100', 'MFKH', 'Khách MF', 'KH MF', 'Số 2 Phố Mẫu')
+                    on conflict do nothing");
+        }
+
+        private static object Sql(string sql, params object[] p)
+        {
+            using (NpgsqlConnection cn = new NpgsqlConnection("Host=127.0.0.1;Username=quamefen;Password=quamefen;Database=quamefen"))
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn))
+            {
+                cn.Open();
+                new NpgsqlCommand("select set_config('qf.ma_dvi', '100', false)", cn).ExecuteNonQuery();
+                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("p" + i, p[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private static T F<T>(Form f, string ten)
+        {
+            return (T)f.GetType().GetField(ten, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
+        }
+
+        // A click on a row of the grid: the row becomes active and the form's ClickCell handler runs.
+        private static void Bam(Form f, string luoi, string cot, object gtri, string xu_ly)
+        {
+            UltraGrid gr = F<UltraGrid>(f, luoi);
+            gr.Rows.First(r => Convert.ToString(r.Cells[cot].Value) == Convert.ToString(gtri)).Activate();
+            f.GetType().GetMethod(xu_ly, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { gr, null });
+        }
+
+        private static string[] Cot(Form f, string luoi, string cot)
+        {
+            return F<UltraGrid>(f, luoi).Rows.Select(r => Convert.ToString(r.Cells[cot].Value)).ToArray();
+        }
+
+        // Two bills to province MFT waiting to leave; returns their numbers.
+        private static string[] Bill_cho(string duoi)
+        {
+            string[] so = { Ma + duoi + "1", Ma + duoi + "2" };
+            foreach (string s in so)
+                Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh, dvu, kluong, cod) values ('100', @p0, @p1, 'MFKH', 'MFT', 'MFD', 2, 0)", s, Hom_nay);
+            return so;
+        }
+
+        // 3.Đóng bảng kê đi: the bills typed in by their numbers get the partner's charge, and are saved as a manifest.
+        private static Form Lap_bang_ke(string[] so, string ten)
+        {
+            Form f = Phien.Mo(Phien.Dang_nhap(), "XNDI");
+            Assert.Equal("bke_di_100", f.GetType().Name);
+            F<Cthuvien.DR_nhapW>(f, "ma_dtac").Value = "MFDT";
+            foreach (string s in so) Go_bill(f, s);
+            Assert.Equal(so, Cot(f, "gr_lke", "so_hieu"));
+            F<Control>(f, "ten_ctu").Text = ten;
+            Phien.Thong_bao.Clear();
+            F<Button>(f, "btn_xn").PerformClick();
+            Assert.Contains("Xác nhận số liệu đi thành công", Phien.Thong_bao);
+            return f;
+        }
+
+        private static void Go_bill(Form f, string so)
+        {
+            F<Control>(f, "so_hieu").Text = so;
+            f.GetType().GetMethod("so_hieu_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Return) });
+        }
+
+        [Fact]
+        public void Bill_cho_thanh_bang_ke_di_co_cuoc_roi_in_ra()
+        {
+            string[] so = Bill_cho("A");
+            Form f = Lap_bang_ke(so, "BK " + Ma + "A");
+
+            Assert.Equal(0L, Sql("select count(*) from cpn_bp_ton('MFDT', @p0) where so_hieu like @p1", Hom_nay, Ma + "A%"));
+            Bam(f, "gr_ctu_xn", "ten_ctu", "BK " + Ma + "A", "gr_ctu_xn_ClickCell");
+            Assert.Equal(so, Cot(f, "gr_lke", "so_hieu"));
+            Assert.All(Cot(f, "gr_lke", "cuoc_phat"), c => Assert.Equal(25000m, decimal.Parse(c)));
+
+            string[] truoc = Directory.GetFiles(Path.Combine(Application.StartupPath, "output"));
+            F<Button>(f, "btn_excel").PerformClick();
+            string file = Directory.GetFiles(Path.Combine(Application.StartupPath, "output")).Except(truoc).Single();
+            Assert.Contains(">" + so[0] + "<", File.ReadAllText(file));
+            Assert.Contains(">" + so[1] + "<", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void Bill_da_di_khong_vao_bang_ke_khac_xoa_bang_ke_thi_bill_cho_lai()
+        {
+            string[] so = Bill_cho("B");
+            Form f = Lap_bang_ke(so, "BK " + Ma + "B");
+
+            Phien.Thong_bao.Clear();
+            Go_bill(f, so[0]);
+            Assert.Contains(Phien.Thong_bao, t => t.Contains(so[0] + " đã khai thác") && t.Contains("BK " + Ma + "B"));
+
+            Bam(f, "gr_ctu_xn", "ten_ctu", "BK " + Ma + "B", "gr_ctu_xn_ClickCell");
+            Phien.Tra_loi = DialogResult.Yes;
+            try { F<Button>(f, "ultraButton3").PerformClick(); }
+            finally { Phien.Tra_loi = DialogResult.None; }
+            Assert.DoesNotContain("BK " + Ma + "B", Cot(f, "gr_ctu_xn", "ten_ctu"));
+            Assert.Equal(2L, Sql("select count(*) from cpn_bp_ton('MFDT', @p0) where so_hieu like @p1", Hom_nay, Ma + "B%"));
+            Go_bill(f, so[0]);
+            Assert.Contains(so[0], Cot(f, "gr_lke", "so_hieu"));
+        }
+
+        [Fact]
+        public void Bill_khach_tu_nhap_duoc_xac_nhan_thanh_bill()
+        {
+            string so = Ma + "K";
+            Sql("insert into bp_kh_temp (ma_dvi, so_hieu, ngay_ht, ma_kh, kluong, tinh, nguoi_nhan) values ('100', @p0, @p1, 'MFKH', 1, 'MFT', 'Chị Lan')", so, Hom_nay);
+            Form f = Phien.Mo(Phien.Dang_nhap(), "BILL_KH_TEMP");
+            Assert.Equal("bke_kh_temp", f.GetType().Name);
+            F<Control>(f, "ngay_c").Text = DateTime.Now.ToString("dd/MM/yyyy");
+            F<Button>(f, "btn_tim").PerformClick();
+            F<UltraGrid>(f, "gr_lke").Rows.First(r => Convert.ToString(r.Cells["so_hieu"].Value) == so).Cells["xac_nhan"].Value = "X";
+            F<Button>(f, "btnchon").PerformClick();
+            F<Control>(f, "ngay_ht").Text = DateTime.Now.ToString("dd/MM/yyyy");
+            F<Control>(f, "ten_ctu").Text = "Lấy " + so;
+            F<ComboBox>(f, "ma_nvgn").SelectedValue = "MFKH";
+            Phien.Thong_bao.Clear();
+            F<Button>(f, "btn_xn").PerformClick();
+
+            Assert.Contains("Xác nhận số liệu thành công", Phien.Thong_bao);
+            Assert.Equal("MFKH", Sql("select nv_gn from bp where so_hieu = @p0", so));
+            Assert.Contains("Lấy " + so, Cot(f, "gr_ctu_xn", "ten_ctu"));
+            F<Button>(f, "btn_tim").PerformClick();
+            Assert.DoesNotContain(so, Cot(f, "gr_lke", "so_hieu"));
+        }
+
+        [Fact]
+        public void Yeu_cau_lay_hang_ghi_cho_buu_ta_da_nhan_thi_khong_sua()
+        {
+            Form f = Phien.Mo(Phien.Dang_nhap(), "đốiSoátYCKHToolStripMenuItem");
+            F<Control>(f, "ngay_c").Text = DateTime.Now.ToString("dd/MM/yyyy");
+            F<Cthuvien.DR_nhapW>(f, "ma_kh").Value = "MFKH";
+            F<Cthuvien.DR_nhapW>(f, "ma_dtac").Value = "MFBT";
+            F<Control>(f, "nd_yc").Text = "Lấy 2 kiện " + Ma;
+            Phien.Thong_bao.Clear();
+            F<Button>(f, "btn_xn").PerformClick();
+            Assert.Contains("Lưu số liệu thành công!", Phien.Thong_bao);
+            Assert.Contains("Lấy 2 kiện " + Ma, Cot(f, "gr_lke", "nd"));
+
+            Sql("update bp_kh_yc set t_thai = '2' where nd = @p0", "Lấy 2 kiện " + Ma);
+            Bam(f, "gr_lke", "nd", "Lấy 2 kiện " + Ma, "gr_lke_ClickCell");
+            F<Button>(f, "btn_xn").PerformClick();
+            Assert.Contains("Không sửa yêu cầu bưu tá đã xác nhận!", Phien.Thong_bao);
+        }
+    }
+}
