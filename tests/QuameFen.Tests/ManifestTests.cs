@@ -71,6 +71,7 @@ namespace QuameFen.Tests
         {
             Form f = Phien.Mo(Phien.Dang_nhap(), "XNDI");
             Assert.Equal("bke_di_100", f.GetType().Name);
+            F<Button>(f, "btn_moi").PerformClick();
             F<Cthuvien.DR_nhapW>(f, "ma_dtac").Value = "MFDT";
             foreach (string s in so) Go_bill(f, s);
             Assert.Equal(so, Cot(f, "gr_lke", "so_hieu"));
