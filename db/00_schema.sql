@@ -86,7 +86,6 @@ create table if not exists cpn_ctu_ct (
     so_id_ctu bigint not null references cpn_ctu on delete cascade, so_id bigint not null, cuoc_phat numeric default 0,
     cuoc_bs numeric default 0, vat numeric default 0, tong numeric default 0, kluong_phat numeric default 0,
     xac_nhan text default '', ghi_chu text default '', primary key (so_id_ctu, so_id));
-
 -- Parcel entry (issue 9): payment method, amount paid, hand-over kind and special-service fee of a bill.
 alter table bp add column if not exists p_t text default '';
 alter table bp add column if not exists tien_tt numeric default 0;
