@@ -13,7 +13,7 @@ namespace QuameFen.Tests
     public static class Phien
     {
         public static readonly List<string> Thong_bao = new List<string>();
-        /// <summary>The answer given to the message boxes (a question's Yes); None closes them unanswered.</summary>
+        /// <summary>The button a question box is answered with (Yes, No); None closes it.</summary>
         public static DialogResult Tra_loi = DialogResult.None;
         private static Timer dong;
 
@@ -67,8 +67,7 @@ namespace QuameFen.Tests
                 {
                     FieldInfo t = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Thong_bao.Add(t == null ? f.Text : (string)t.GetValue(f));
-                    Button tl = f.Controls.OfType<Button>().FirstOrDefault(n => n.Text.Replace("&", "") == Tra_loi.ToString());
-                    if (tl == null) f.Close(); else tl.PerformClick();
+                    if (Tra_loi != DialogResult.None) f.DialogResult = Tra_loi; else f.Close();
                 }
             };
             dong.Start();
