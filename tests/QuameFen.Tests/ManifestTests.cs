@@ -127,7 +127,7 @@ namespace QuameFen.Tests
         }
 
         [Fact]
-        public void Bill_khach_tu_nhap_duoc_xac_nhan_thanh_bill()
+        public void Bill_khach_tu_nhap_xac_nhan_thanh_bill_xoa_bang_ke_thi_cho_lai()
         {
             string so = Ma + "K";
             Sql("insert into bp_kh_temp (ma_dvi, so_hieu, ngay_ht, ma_kh, kluong, tinh, nguoi_nhan) values ('100', @p0, @p1, 'MFKH', 1, 'MFT', 'Chị Lan')", so, Hom_nay);
@@ -148,6 +148,26 @@ namespace QuameFen.Tests
             Assert.Contains("Lấy " + so, Cot(f, "gr_ctu_xn", "ten_ctu"));
             F<Button>(f, "btn_tim").PerformClick();
             Assert.DoesNotContain(so, Cot(f, "gr_lke", "so_hieu"));
+
+            Bam(f, "gr_ctu_xn", "ten_ctu", "Lấy " + so, "gr_ctu_xn_ClickCell");
+            Phien.Tra_loi = DialogResult.Yes;
+            try { F<Button>(f, "ultraButton3").PerformClick(); }
+            finally { Phien.Tra_loi = DialogResult.None; }
+            Assert.Equal(0L, Sql("select count(*) from bp where so_hieu = @p0", so));
+            F<Button>(f, "btn_tim").PerformClick();
+            Assert.Contains(so, Cot(f, "gr_lke", "so_hieu"));
+        }
+
+        [Fact]
+        public void Tra_loi_khach_trong_chat()
+        {
+            Sql("insert into cpn_chat (ma_dvi, ma_kh, nd) values ('100', 'MFKH', @p0)", "Hỏi " + Ma);
+            Form f = Phien.Mo(Phien.Dang_nhap(), "BILL_KH_TEMP");
+            Bam(f, "gr_kh", "ma_kh", "MFKH", "gr_kh_ClickCell");
+            Assert.Contains("Hỏi " + Ma, Cot(f, "gr_chat", "nd"));
+            F<Control>(f, "txt_chat").Text = "Đáp " + Ma;
+            f.GetType().GetMethod("txt_chat_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Enter) });
+            Assert.Equal(new[] { "Hỏi " + Ma, "Đáp " + Ma }, Cot(f, "gr_chat", "nd").Where(n => n.EndsWith(Ma)));
         }
 
         [Fact]
