@@ -171,22 +171,32 @@ namespace QuameFen.Tests
         }
 
         [Fact]
-        public void Yeu_cau_lay_hang_ghi_cho_buu_ta_da_nhan_thi_khong_sua()
+        public void Yeu_cau_lay_hang_ghi_xoa_buu_ta_da_nhan_thi_khong_sua_khong_xoa()
         {
             Form f = Phien.Mo(Phien.Dang_nhap(), "đốiSoátYCKHToolStripMenuItem");
             F<Control>(f, "ngay_c").Text = DateTime.Now.ToString("dd/MM/yyyy");
-            F<Cthuvien.DR_nhapW>(f, "ma_kh").Value = "MFKH";
-            F<Cthuvien.DR_nhapW>(f, "ma_dtac").Value = "MFBT";
-            F<Control>(f, "nd_yc").Text = "Lấy 2 kiện " + Ma;
-            Phien.Thong_bao.Clear();
-            F<Button>(f, "btn_xn").PerformClick();
-            Assert.Contains("Lưu số liệu thành công!", Phien.Thong_bao);
-            Assert.Contains("Lấy 2 kiện " + Ma, Cot(f, "gr_lke", "nd"));
+            foreach (string nd in new[] { "Hủy " + Ma, "Lấy " + Ma })
+            {
+                F<Button>(f, "ultraButton2").PerformClick();
+                F<Cthuvien.DR_nhapW>(f, "ma_kh").Value = "MFKH";
+                F<Cthuvien.DR_nhapW>(f, "ma_dtac").Value = "MFBT";
+                F<Control>(f, "nd_yc").Text = nd;
+                Phien.Thong_bao.Clear();
+                F<Button>(f, "btn_xn").PerformClick();
+                Assert.Contains("Lưu số liệu thành công!", Phien.Thong_bao);
+                Assert.Contains(nd, Cot(f, "gr_lke", "nd"));
+            }
+            Bam(f, "gr_lke", "nd", "Hủy " + Ma, "gr_lke_ClickCell");
+            F<Button>(f, "ultraButton1").PerformClick();
+            Assert.Contains("Hủy số liệu thành công!", Phien.Thong_bao);
+            Assert.DoesNotContain("Hủy " + Ma, Cot(f, "gr_lke", "nd"));
 
-            Sql("update bp_kh_yc set t_thai = '2' where nd = @p0", "Lấy 2 kiện " + Ma);
-            Bam(f, "gr_lke", "nd", "Lấy 2 kiện " + Ma, "gr_lke_ClickCell");
+            Sql("update bp_kh_yc set t_thai = '2' where nd = @p0", "Lấy " + Ma);
+            Bam(f, "gr_lke", "nd", "Lấy " + Ma, "gr_lke_ClickCell");
             F<Button>(f, "btn_xn").PerformClick();
+            F<Button>(f, "ultraButton1").PerformClick();
             Assert.Contains("Không sửa yêu cầu bưu tá đã xác nhận!", Phien.Thong_bao);
+            Assert.Contains("Không xóa yêu cầu bưu tá đã xác nhận!", Phien.Thong_bao);
         }
     }
 }
