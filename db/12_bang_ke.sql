@@ -21,10 +21,6 @@ create or replace function cpn_dchi_kh_lke(b_ma_kh text) returns table (ma text,
     select d, d from bp_ma_kh, unnest(array[dchi, dchi_hcm, dchi_dng]) d where ma_dvi = qf_dvi() and ma = b_ma_kh and d <> '' $$;
 create or replace function cpn_giao_nhan_ma_kh(b_ma_kh text) returns table (dchi text, giaonhan text) language sql stable as $$
     select dchi, giaonhan from bp_ma_kh where ma_dvi = qf_dvi() and ma = b_ma_kh $$;
--- A customer's or a partner's name by its code (the partner manifest's heading).
-create or replace function cpn_ma_kh_ten(b_ma_kh text) returns table (ma text, ten text) language sql stable as $$
-    select ma, ten from bp_ma_kh where ma_dvi = qf_dvi() and ma = b_ma_kh
-    union all select ma, ten from bp_ma_dtac where ma_dvi = qf_dvi() and ma = b_ma_kh $$;
 -- 'C' when the partner has a price list (its charges then take VAT), else 'K'.
 create or replace function cpn_bang_cuoc_hoi(b_ma_dtac text) returns table (co text) language sql stable as $$
     select case when exists (select 1 from bp_ma_dtac where ma_dvi = qf_dvi() and ma = b_ma_dtac and bang_cuoc <> '') then 'C' else 'K' end $$;

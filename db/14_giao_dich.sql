@@ -98,9 +98,10 @@ create or replace function cpn_invoice(b_so_id bigint) returns table (so_hieu te
         b.tong_tien - b.vat, b.vat, b.tong_tien
     from bp b left join bp_ma_sp s on s.ma = b.loai_bp where b.so_id = b_so_id and b.ma_dvi = qf_dvi() $$;
 
--- The customer lookups of the batch screens.
+-- The customer lookups of the batch screens; a partner's name too, for the heading of its manifest (bke_di*).
 create or replace function cpn_ma_kh_ten(b_ma_kh text) returns table (ma text, ten text) language sql stable as $$
-    select ma, ten from bp_ma_kh where ma_dvi = qf_dvi() and ma = b_ma_kh $$;
+    select ma, ten from bp_ma_kh where ma_dvi = qf_dvi() and ma = b_ma_kh
+    union all select ma, ten from bp_ma_dtac where ma_dvi = qf_dvi() and ma = b_ma_kh $$;
 -- A customer's name, address and telephone for the bills printed in bulk (12.Cấp phát bill > In bill).
 create or replace function phd_ma_kh_tt(b_ma text) returns table (ma text, ten text, dchi text, dien_thoai text, mst text)
 language sql stable as $$
