@@ -378,9 +378,15 @@ namespace Infragistics.Win.UltraWinGrid
             finally { settingValue = false; }
         }
 
+        /// <summary>The chosen row, or the row whose display text was typed.</summary>
         public UltraGridRow SelectedRow
         {
-            get { return SelectedIndex >= 0 && SelectedIndex < list.Rows.Count ? list.Rows[SelectedIndex] : null; }
+            get
+            {
+                if (SelectedIndex >= 0 && SelectedIndex < list.Rows.Count) return list.Rows[SelectedIndex];
+                int i = Text == "" ? -1 : list.IndexOf(DisplayMember, Text);
+                return i < 0 ? null : list.Rows[i];
+            }
         }
 
         private bool CheckMode
