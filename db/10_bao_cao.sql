@@ -4,18 +4,19 @@
 -- Paid (ttoan): what was paid at entry (tien_tt) and the payments against the bill (cpn_tt).
 
 -- The unit's bills of a period with the money each report reads; b_dvi '' = the session's unit, else a list 'A/B/'.
+drop function if exists bc_bp(int, int, text);
 create or replace function bc_bp(b_ngay_d int, b_ngay_c int, b_dvi text default '') returns table (
     so_id bigint, ma_dvi text, ngay_ht int, so_hieu text, ma_kh text, ten_kh text, nsd text, tinh text, huyen text, noi_den text,
     dvu text, loai_bp text, so_kien int, kluong numeric, kluong_qd numeric, cuoc_chinh numeric, phu_phi numeric, vat numeric,
     tong numeric, cod numeric, nv_gn text, phong text, ma_dtac text, bill_dtac text, ghi_chu text, ttrang text, ngay_phat int,
-    nguoi_nhan text, dchi_nhan text, dthoai_nhan text, nguoi_ky text, ma_nt text, gio text, ttoan numeric)
+    nguoi_nhan text, dchi_nhan text, dthoai_nhan text, nguoi_ky text, ma_nt text, gio text, ma_nuoc text, ttoan numeric)
 language sql stable as $$
     select b.so_id, b.ma_dvi, b.ngay_ht, b.so_hieu, b.ma_kh, coalesce(nullif(k.ten, ''), b.ten_kh), b.nsd, b.tinh, b.huyen, b.noi_den,
         b.dvu, b.loai_bp, b.so_kien, b.kluong, b.kluong_qd, b.cuoc_chinh, b.cuoc_dv + b.cuoc_bs + b.phu_phi, b.vat,
         coalesce(nullif(b.tong_tien, 0), b.cuoc_chinh + b.cuoc_dv + b.cuoc_bs + b.phu_phi - b.giamgia + b.vat),
         greatest(b.cod, b.tien_cod), b.nv_gn, b.phong, b.ma_dtac, b.bill_dtac, b.ghi_chu,
         case when b.trang_thai = '4' then '4' when b.ngay_phat > 0 then '3' else '2' end, b.ngay_phat,
-        b.nguoi_nhan, b.dchi_nhan, b.dthoai_nhan, b.nguoi_ky, b.ma_nt, b.gio,
+        b.nguoi_nhan, b.dchi_nhan, b.dthoai_nhan, b.nguoi_ky, b.ma_nt, b.gio, b.ma_nuoc,
         b.tien_tt + coalesce((select sum(t.tien) from cpn_tt t where t.so_id_bp = b.so_id), 0)
     from bp b left join bp_ma_kh k on k.ma_dvi = b.ma_dvi and k.ma = b.ma_kh
     where b.ngay_ht between b_ngay_d and b_ngay_c
@@ -29,8 +30,7 @@ create or replace function cpn_dvi_tbo_lke_1() returns table (ma text, ten text)
 create or replace function cpn_ma_kvuc_kh_xem() returns table (ma text, ten text) language sql stable as $$
     select ma, ten from bp_ma_kvuc order by ma $$;
 create or replace function cpn_loai_tieu_de(b_loai text) returns table (ma text, ten text) language sql stable as $$
-    select '', 'Mẫu chuẩn' union all
-    select substr(ten_bc, length(b_loai) + 2), ten_bc from ht_kieu_bc where ma_dvi = qf_dvi() and ma = b_loai || '_mau' $$;
+    select '', 'Mẫu chuẩn' $$;
 create or replace function pbp_kieu_bc(b_ma text) returns table (ten_bc text) language sql stable as $$
     select ten_bc from ht_kieu_bc where ma_dvi = qf_dvi() and ma = b_ma $$;
 
@@ -114,12 +114,12 @@ language sql stable as $$
     join ht_ma_dvi d on d.ma_dvi = b.ma_dvi
     where coalesce(b_ma_kh, '') = '' or b.ma_kh = b_ma_kh group by b.ma_dvi $$;
 
--- 5.2 Revenue by customer (new customers only when '1'); 5.3 by province.
+-- 5.2 Revenue by customer, at home (cuoc_tn) and abroad (cuoc_qt), new customers only when '1'; 5.3 by province.
 create or replace function cpn_bc_th_kh(b_ngay_d int, b_ngay_c int, b_kh_moi text)
 returns table (stt int, ma_kh text, ten_kh text, so_bill int, so_kien bigint, kluong numeric, cuoc_tn numeric, cuoc_qt numeric, vat numeric, tong numeric)
 language sql stable as $$
     select 0, b.ma_kh, max(b.ten_kh), count(*)::int, sum(b.so_kien), sum(b.kluong),
-        sum(case when b.tinh <> 'QT' then b.tong else 0 end), sum(case when b.tinh = 'QT' then b.tong else 0 end), sum(b.vat), sum(b.tong)
+        sum(case when b.ma_nuoc in ('', 'VN') then b.tong else 0 end), sum(case when b.ma_nuoc in ('', 'VN') then 0 else b.tong end), sum(b.vat), sum(b.tong)
     from bc_bp(b_ngay_d, b_ngay_c) b left join bp_ma_kh k on k.ma_dvi = b.ma_dvi and k.ma = b.ma_kh
     where coalesce(b_kh_moi, '') <> '1' or k.ngay_tao >= b_ngay_d group by b.ma_kh order by b.ma_kh $$;
 create or replace function cpn_tinh_doanh_thu_th_tat(b_ngay_d int, b_ngay_c int, b_loai text)
