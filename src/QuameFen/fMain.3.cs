@@ -245,8 +245,8 @@ namespace QuameFen {
             string ma_ct = "X";
             dt = P_KTRA_QU(ma_dvi, nghiep_vu, ma_ct);
             if (dt.Rows[0][0].ToString() == "") {
-                bp_ma_nsd form_current = (bp_ma_nsd)form2.Ff_MO("bp_ma_nsd");
-                if (form_current == null) form_current = new bp_ma_nsd();
+                ht_ma_nsd form_current = (ht_ma_nsd)form2.Ff_MO("ht_ma_nsd");
+                if (form_current == null) form_current = new ht_ma_nsd();
                 form_current.MdiParent = this;
                 form_current.Show();
                 form_current.Activate();

@@ -153,8 +153,8 @@ namespace QuameFen
 
         private void mãNướcToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            Forms.KH.BP_MA_QUOC_GIA f = (Forms.KH.BP_MA_QUOC_GIA)form2.Ff_MO("BP_MA_QUOC_GIA");
-            if (f == null) f = new Forms.KH.BP_MA_QUOC_GIA();
+            BP_MA_NUOC f = (BP_MA_NUOC)form2.Ff_MO("BP_MA_NUOC");
+            if (f == null) f = new BP_MA_NUOC();
             f.MdiParent = this;
             f.Show();
             f.Activate();

@@ -271,9 +271,9 @@ namespace QuameFen
             System.Data.DataTable dtt_kt = P_KTRA_QU("HT", "HND", "X");
             if (dtt_kt.Rows[0][0].ToString() == "")
             {
-                bp_ma_nsd ma_nsd = (bp_ma_nsd)Cthuvien.form2.Ff_MO("bp_ma_nsd");
+                ht_ma_nsd ma_nsd = (ht_ma_nsd)Cthuvien.form2.Ff_MO("ht_ma_nsd");
                 if (ma_nsd == null)
-                    ma_nsd = new bp_ma_nsd();
+                    ma_nsd = new ht_ma_nsd();
                 ma_nsd.MdiParent = this;
                 ma_nsd.Show();
                 ma_nsd.Activate();

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class BP_MA_CA : Cthuvien.fnhap
+    /// <summary>Mã ca: the work shifts of the unit.</summary>
+    public class BP_MA_CA : QuameFen.Forms.Ma.ma_chung
     {
-        public BP_MA_CA()
-        {
-            Text = "BP_MA_CA";
-        }
+        public BP_MA_CA() : base("Mã ca", "PBP_MA_CA", "ma:Mã ca,ten:Tên,gio_tu:Từ giờ,gio_den:Đến giờ") { }
     }
 }

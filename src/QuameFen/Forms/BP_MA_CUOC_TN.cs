@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class BP_MA_CUOC_TN : Cthuvien.fnhap
+    /// <summary>Mã cước trọn gói: the flat-rate charges.</summary>
+    public class BP_MA_CUOC_TN : QuameFen.Forms.Ma.ma_chung
     {
-        public BP_MA_CUOC_TN()
-        {
-            Text = "BP_MA_CUOC_TN";
-        }
+        public BP_MA_CUOC_TN() : base("Mã cước trọn gói", "PBP_MA_CUOC_TN", "ma:Mã cước,ten:Tên,cuoc:Cước") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class BP_MA_DUONG_THU : Cthuvien.fnhap
+    /// <summary>Mã đường thư: the outgoing mail routes.</summary>
+    public class BP_MA_DUONG_THU : QuameFen.Forms.Ma.ma_chung
     {
-        public BP_MA_DUONG_THU()
-        {
-            Text = "BP_MA_DUONG_THU";
-        }
+        public BP_MA_DUONG_THU() : base("Mã đường thư", "PBP_DUONG_THU", "ma:Mã đường thư,ten:Tên,tinh:Tỉnh") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class BP_MA_DUONG_THU_DEN : Cthuvien.fnhap
+    /// <summary>Mã đường thư đến: the incoming mail routes.</summary>
+    public class BP_MA_DUONG_THU_DEN : QuameFen.Forms.Ma.ma_chung
     {
-        public BP_MA_DUONG_THU_DEN()
-        {
-            Text = "BP_MA_DUONG_THU_DEN";
-        }
+        public BP_MA_DUONG_THU_DEN() : base("Mã đường thư đến", "PBP_DUONG_THU_DEN", "ma:Mã đường thư,ten:Tên,tinh:Tỉnh") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class BP_MA_LOAI_SP_CHINH : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 7.Mã sản phẩm: the products.</summary>
+    public class BP_MA_LOAI_SP_CHINH : QuameFen.Forms.Ma.ma_chung
     {
-        public BP_MA_LOAI_SP_CHINH()
-        {
-            Text = "BP_MA_LOAI_SP_CHINH";
-        }
+        public BP_MA_LOAI_SP_CHINH() : base("Mã sản phẩm", "PBP_MA_SP", "ma:Mã sản phẩm,ten:Tên,loai:Loại") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class BP_MA_NUOC : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 5.Mã nước: the countries (the main window's country handler opens it as well).</summary>
+    public class BP_MA_NUOC : QuameFen.Forms.Ma.ma_chung
     {
-        public BP_MA_NUOC()
-        {
-            Text = "BP_MA_NUOC";
-        }
+        public BP_MA_NUOC() : base("Mã nước", "PBP_MA_NUOC", "ma:Mã nước,ten:Tên,kvuc:Khu vực") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class BP_TY_LE_BT : Cthuvien.fnhap
+    /// <summary>Tỉ lệ bồi thường: the compensation rates.</summary>
+    public class BP_TY_LE_BT : QuameFen.Forms.Ma.ma_chung
     {
-        public BP_TY_LE_BT()
-        {
-            Text = "BP_TY_LE_BT";
-        }
+        public BP_TY_LE_BT() : base("Tỉ lệ bồi thường", "PBP_TY_LE_BT", "ma:Mã,ten:Tên,ty_le:Tỷ lệ %") { }
     }
 }

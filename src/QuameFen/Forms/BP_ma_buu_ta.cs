@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class BP_ma_buu_ta : Cthuvien.fnhap
+    /// <summary>Mã bưu tá: the postmen (the unit's staff).</summary>
+    public class BP_ma_buu_ta : QuameFen.Forms.Ma.ma_chung
     {
-        public BP_ma_buu_ta()
-        {
-            Text = "BP_ma_buu_ta";
-        }
+        public BP_ma_buu_ta() : base("Mã bưu tá", "PBP_MA_CBO", "ma:Mã bưu tá,ten:Tên,phong:Phòng,dien_thoai:Điện thoại") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class BP_ma_tinh : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 1.Tỉnh, thành: the provinces.</summary>
+    public class BP_ma_tinh : QuameFen.Forms.Ma.ma_chung
     {
-        public BP_ma_tinh()
-        {
-            Text = "BP_ma_tinh";
-        }
+        public BP_ma_tinh() : base("Tỉnh, thành", "PBP_MA_TINH", "ma_tinh:Mã tỉnh,ten:Tên,ma_bchinh:Mã bưu chính,kvuc:Khu vực,vung:Vùng") { }
     }
 }

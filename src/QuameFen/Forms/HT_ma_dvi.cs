@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class HT_ma_dvi : Cthuvien.fnhap
+    /// <summary>2.Mã riêng > 2.Đơn vị: the units.</summary>
+    public class HT_ma_dvi : QuameFen.Forms.Ma.ma_chung
     {
-        public HT_ma_dvi()
-        {
-            Text = "HT_ma_dvi";
-        }
+        public HT_ma_dvi() : base("Đơn vị", "PHT_MA_DVI", "ma_dvi:Mã đơn vị,ten:Tên,dchi:Địa chỉ,ma_ct:Mã công ty,kvuc:Khu vực,cap_tren:Cấp trên,dien_thoai:Điện thoại,mst:Mã số thuế") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class VTAI_LOAI_XE : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 13.Loại trọng tải: the vehicle types by load.</summary>
+    public class VTAI_LOAI_XE : QuameFen.Forms.Ma.ma_chung
     {
-        public VTAI_LOAI_XE()
-        {
-            Text = "VTAI_LOAI_XE";
-        }
+        public VTAI_LOAI_XE() : base("Loại trọng tải", "PVTAI_LOAI_XE", "ma:Mã loại,ten:Tên,trong_tai:Trọng tải (tấn)") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class VTAI_TEN_XE : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 14.Tên xe: the vehicles.</summary>
+    public class VTAI_TEN_XE : QuameFen.Forms.Ma.ma_chung
     {
-        public VTAI_TEN_XE()
-        {
-            Text = "VTAI_TEN_XE";
-        }
+        public VTAI_TEN_XE() : base("Tên xe", "PVTAI_XE", "ma:Biển số,ten:Tên xe,loai_xe:Loại trọng tải,lai_xe:Lái xe") { }
     }
 }

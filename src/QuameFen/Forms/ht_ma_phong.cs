@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class ht_ma_phong : Cthuvien.fnhap
+    /// <summary>2.Mã riêng > 1.Phòng chức năng: the departments of the unit.</summary>
+    public class ht_ma_phong : QuameFen.Forms.Ma.ma_chung
     {
-        public ht_ma_phong()
-        {
-            Text = "ht_ma_phong";
-        }
+        public ht_ma_phong() : base("Phòng chức năng", "PHT_MA_PHONG", "ma:Mã phòng,ten:Tên") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.KH
 {
-    public partial class kh_bangcuoc : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 9.Cước sản phẩm: the charge by price list, service, zone and weight band.</summary>
+    public class kh_bangcuoc : QuameFen.Forms.Ma.ma_chung
     {
-        public kh_bangcuoc()
-        {
-            Text = "kh_bangcuoc";
-        }
+        public kh_bangcuoc() : base("Cước sản phẩm", "PBP_CUOC_CT", "bang_cuoc:Bảng cước,dvu:Dịch vụ,vung:Vùng,kl_tu:Từ kg,kl_den:Đến kg,cuoc:Cước,buoc:Bước kg,cuoc_buoc:Cước mỗi bước") { }
     }
 }

@@ -1,11 +1,7 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.KH
 {
-    public partial class kh_bangcuoc_ds : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 9.Cước sản phẩm for unit 290: the same charges as kh_bangcuoc.</summary>
+    public class kh_bangcuoc_ds : kh_bangcuoc
     {
-        public kh_bangcuoc_ds()
-        {
-            Text = "kh_bangcuoc_ds";
-        }
     }
 }

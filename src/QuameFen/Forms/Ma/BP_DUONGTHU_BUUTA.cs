@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.Ma
 {
-    public partial class BP_DUONGTHU_BUUTA : Cthuvien.fnhap
+    /// <summary>Mã đường thư bưu tá: the postmen of each mail route.</summary>
+    public class BP_DUONGTHU_BUUTA : QuameFen.Forms.Ma.ma_chung
     {
-        public BP_DUONGTHU_BUUTA()
-        {
-            Text = "BP_DUONGTHU_BUUTA";
-        }
+        public BP_DUONGTHU_BUUTA() : base("Đường thư bưu tá", "PBP_DUONG_THU_BTA", "duong_thu:Đường thư,ma_bta:Mã bưu tá") { }
     }
 }

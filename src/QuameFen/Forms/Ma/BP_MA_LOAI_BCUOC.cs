@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.Ma
 {
-    public partial class BP_MA_LOAI_BCUOC : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 6.Mã bảng cước: the price lists of the unit.</summary>
+    public class BP_MA_LOAI_BCUOC : QuameFen.Forms.Ma.ma_chung
     {
-        public BP_MA_LOAI_BCUOC()
-        {
-            Text = "BP_MA_LOAI_BCUOC";
-        }
+        public BP_MA_LOAI_BCUOC() : base("Mã bảng cước", "PBP_BANG_CUOC", "ma:Mã bảng cước,ten:Tên") { }
     }
 }

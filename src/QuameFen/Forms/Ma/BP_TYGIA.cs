@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.Ma
 {
-    public partial class BP_TYGIA : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 15.Tỷ giá: the exchange rate of a currency from a day (yyyymmdd) on.</summary>
+    public class BP_TYGIA : QuameFen.Forms.Ma.ma_chung
     {
-        public BP_TYGIA()
-        {
-            Text = "BP_TYGIA";
-        }
+        public BP_TYGIA() : base("Tỷ giá", "PBP_TY_GIA", "ma_nt:Loại tiền,ngay:Ngày (yyyymmdd),ty_gia:Tỷ giá") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.Ma
 {
-    public partial class VTAI_MA_HUYEN : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 2.Huyện: the districts of each province.</summary>
+    public class VTAI_MA_HUYEN : QuameFen.Forms.Ma.ma_chung
     {
-        public VTAI_MA_HUYEN()
-        {
-            Text = "VTAI_MA_HUYEN";
-        }
+        public VTAI_MA_HUYEN() : base("Huyện", "PBP_MA_HUYEN", "ma_tinh:Mã tỉnh,ma:Mã huyện,ten:Tên,vung_sau:Vùng sâu") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace COD.Forms.Ma
 {
-    public partial class VTAI_MA_XA : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 3.Xã mới: the wards of each district.</summary>
+    public class VTAI_MA_XA : QuameFen.Forms.Ma.ma_chung
     {
-        public VTAI_MA_XA()
-        {
-            Text = "VTAI_MA_XA";
-        }
+        public VTAI_MA_XA() : base("Xã", "PBP_MA_XA", "ma_tinh:Mã tỉnh,ma_huyen:Mã huyện,ma:Mã xã,ten:Tên") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.Ma
 {
-    public partial class cpn_ma_kv : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 4.Khu vực: the regions. The menu looks for it open under the name cpn_ma_kvuc.</summary>
+    public class cpn_ma_kv : ma_chung
     {
-        public cpn_ma_kv()
-        {
-            Text = "cpn_ma_kv";
-        }
+        public cpn_ma_kv() : base("Khu vực", "PBP_MA_KVUC", "ma:Mã khu vực,ten:Tên") { Name = "cpn_ma_kvuc"; }
     }
 }

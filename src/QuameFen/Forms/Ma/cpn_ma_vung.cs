@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.Ma
 {
-    public partial class cpn_ma_vung : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 8.Vùng sản phẩm: the charge zones of the unit.</summary>
+    public class cpn_ma_vung : QuameFen.Forms.Ma.ma_chung
     {
-        public cpn_ma_vung()
-        {
-            Text = "cpn_ma_vung";
-        }
+        public cpn_ma_vung() : base("Vùng sản phẩm", "PBP_MA_VUNG", "ma:Mã vùng,ten:Tên") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace transporter.Forms.KH
 {
-    public partial class kh_cuoc_dv : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 12.Cước dịch vụ: the value-added services and their charge.</summary>
+    public class kh_cuoc_dv : QuameFen.Forms.Ma.ma_chung
     {
-        public kh_cuoc_dv()
-        {
-            Text = "kh_cuoc_dv";
-        }
+        public kh_cuoc_dv() : base("Cước dịch vụ", "PBP_CUOC_DV", "ma:Mã dịch vụ,ten:Tên,cuoc:Cước,ty_le:Tỷ lệ %") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace transporter.Forms.Ma
 {
-    public partial class cpn_ma_vung_dv : Cthuvien.fnhap
+    /// <summary>1.Mã chung > 11.Vùng dịch vụ: the zone of each province.</summary>
+    public class cpn_ma_vung_dv : QuameFen.Forms.Ma.ma_chung
     {
-        public cpn_ma_vung_dv()
-        {
-            Text = "cpn_ma_vung_dv";
-        }
+        public cpn_ma_vung_dv() : base("Vùng dịch vụ", "PBP_VUNG_TINH", "tinh:Mã tỉnh,vung:Vùng") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace transporter.Forms.Ma
 {
-    public partial class kieu_ql : Cthuvien.fnhap
+    /// <summary>2.Mã riêng > Kiểu quản lý: the menu items the unit shows or hides (an_hien true/false), for one user when nsd is given.</summary>
+    public class kieu_ql : QuameFen.Forms.Ma.ma_chung
     {
-        public kieu_ql()
-        {
-            Text = "kieu_ql";
-        }
+        public kieu_ql() : base("Kiểu quản lý", "PHT_DVI_MODULE", "modul:Mục,cap:Cấp,cap_tren:Mục trên,an_hien:Hiện,nsd:NSD") { }
     }
 }
