@@ -15,7 +15,8 @@ namespace QuameFen
         public ht_ma_nsd() : base("Người sử dụng", "PHT_MA_NSD", "nsd:Tên đăng nhập,ten:Họ tên,pas:Mật khẩu,phong:Phòng,kvuc:Khu vực")
         {
             ((TextBox)pa_nhap.Controls["pas"]).PasswordChar = '*';
-            gr_qu.Name = "gr_qu"; gr_qu.Dock = DockStyle.Right; gr_qu.Width = 300; gr_qu.AllowUserToAddRows = false;
+            gr_qu.Name = "gr_qu"; gr_qu.Dock = DockStyle.Right; gr_qu.Width = 320; gr_qu.AllowUserToAddRows = false;
+            gr_qu.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             Controls.Add(gr_qu);
             gr_qu.BringToFront(); gr_lke.BringToFront();
         }
