@@ -13,6 +13,8 @@ namespace QuameFen.Tests
     public static class Phien
     {
         public static readonly List<string> Thong_bao = new List<string>();
+        /// <summary>The button a question box is answered with (Yes, No); None closes it.</summary>
+        public static DialogResult Tra_loi = DialogResult.None;
         private static Timer dong;
 
         public static Form Dang_nhap(string nsd = "admin", string pas = "admin", string dns = "local")
@@ -54,18 +56,20 @@ namespace QuameFen.Tests
             return null;
         }
 
-        /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao.</summary>
+        /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao. A print or file
+        /// dialog is closed too (cancelled).</summary>
         public static void Bat_thong_bao()
         {
             if (dong != null) return;
             dong = new Timer { Interval = 50 };
             dong.Tick += delegate
             {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToArray()) f.Close();
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
                 {
                     FieldInfo t = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Thong_bao.Add(t == null ? f.Text : (string)t.GetValue(f));
-                    f.Close();
+                    if (Tra_loi != DialogResult.None) f.DialogResult = Tra_loi; else f.Close();
                 }
             };
             dong.Start();
