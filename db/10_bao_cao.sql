@@ -434,7 +434,8 @@ create or replace function cpn_bc_hd_qtoan(b_ngay_d int, b_ngay_c int, b_theo_kh
 returns table (stt int, ma_kh text, ten_kh text, so_cap bigint, da_dung bigint, con bigint)
 language sql stable as $$
     with a as (select case when b_theo_kh = 'C' then a.ma_kh else '' end ma_kh, a.den_so - a.tu_so + 1 so_cap,
-                      (select count(*) from bp b where b.ma_dvi = a.ma_dvi and b.so_hieu ~ ('^' || a.tien_to || '[0-9]+$')
+                      (select count(*) from bp b where b.ma_dvi = a.ma_dvi and left(b.so_hieu, length(a.tien_to)) = a.tien_to
+                          and substr(b.so_hieu, length(a.tien_to) + 1) ~ '^[0-9]{1,18}$'
                           and substr(b.so_hieu, length(a.tien_to) + 1)::bigint between a.tu_so and a.den_so) da_dung
                from ac_cp a where a.ma_dvi = qf_dvi() and a.ngay_ht between b_ngay_d and b_ngay_c)
     select (row_number() over (order by a.ma_kh))::int, a.ma_kh, coalesce(max(k.ten), ''), sum(so_cap)::bigint, sum(da_dung)::bigint,

@@ -22,7 +22,7 @@ namespace QuameFen.Tests
         static ReportTests()
         {
             Lenh(@"delete from cpn_ctu where so_hieu like 'RPBK%'; delete from bp where so_hieu like 'RP0%';
-                delete from cpn_tt where ma_kh like 'RPK%'; delete from cpn_cp where so_ct like 'RPCP%';
+                delete from cpn_tt where ma_kh like 'RPK%'; delete from cpn_cp where so_ct like 'RPCP%'; delete from ac_cp where ma_kh like 'RPK%';
                 delete from bp_ma_kh where ma like 'RPK%'; delete from ht_ma_nsd where nsd = 'rpkq';
                 insert into bp_ma_kh (ma_dvi, ma, ten, loai, nv_kd, email) values ('100', 'RPK1', 'Khách RP 1', '1', 'RPKD', 'rpk1@localhost'), ('100', 'RPK2', 'Khách RP 2', '1', '', '');
                 insert into ht_ma_nsd (ma_dvi, nsd, ten, pas) values ('100', 'rpkq', 'Không quyền', md5('rpkq'));
@@ -32,6 +32,7 @@ namespace QuameFen.Tests
                     ('100', 'RP0003', 20191103, 'RPK1', 'RPT', 3, 300, 30, 330, 'RPNV', 0, '', 0),
                     ('100', 'RP0004', 20191103, 'RPK2', 'RPH', 4, 400, 40, 440, '', 0, '4', 500);
                 insert into cpn_tt (ma_dvi, ngay_ht, ma_kh, tien) values ('100', 20191103, 'RPK1', 100);
+                insert into ac_cp (ma_dvi, ngay_ht, ma_kh, tu_so, den_so, tien_to) values ('100', 20191102, 'RPK1', 1, 6, 'RP000');
                 insert into cpn_cp (ma_dvi, ngay_ht, so_ct, nhom, noi_dung, tien, vat) values ('100', 20191103, 'RPCP1', 'VP', 'Thuê kho', 1000, 100);
                 insert into cpn_ctu (ma_dvi, loai, so_hieu, ngay_ht, ma_dtac, noi_den, tui_so) values ('100', 'DI', 'RPBK1', 20191102, 'RPDT', 'RPH', 'T1');
                 insert into cpn_ctu_ct (so_id_ctu, so_id, tong) select u.so_id_ctu, b.so_id, 50 from cpn_ctu u, bp b
@@ -210,6 +211,15 @@ namespace QuameFen.Tests
 
             Xem("KQKD", "btn_excel");
             Assert.Contains(">RP0001<", Excel());
+        }
+
+        [Fact]
+        public void Bill_da_cap_con_ton()
+        {
+            Xem("NGAY_TON_CT");
+            DataRow[] ton = Bc().Tables["BK"].Select("ma_kh = 'RPK1'");
+            Assert.Equal(new[] { "RP0005", "RP0006" }, ton.Select(r => (string)r["so_bill"]));
+            Assert.Equal(1, ton[0]["so_ngay_ton"]);
         }
 
         [Fact]
