@@ -117,3 +117,6 @@ create table if not exists bp_kh_temp (
     dthoai_gui text default '', nguoi_nhan text default '', dchi_nhan text default '', dthoai_nhan text default '', tinh text default '');
 create table if not exists cpn_chat (ma_dvi text not null, ma_kh text not null, ngay_ht timestamp default now(), nd text default '',
     nsd text default '');
+
+-- The main window (issue 13): a customer's chat message is shown in the alert once.
+alter table cpn_chat add column if not exists bao boolean default false;

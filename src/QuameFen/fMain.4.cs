@@ -511,7 +511,7 @@ namespace QuameFen
         }
         private void CKHAU_KH_TH_Click(object sender, EventArgs e)
         {
-
+            CK_KH_TH_Click(sender, e);
         }
         /// <summary>
         /// [KT] - Báo cáo khai thác đến - tổng hợp

@@ -390,7 +390,7 @@ namespace QuameFen
 
         private void teamviewer30ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string URL = "http://setup.support.example/32bit/TeamViewerQS.exe";
+            string URL = System.Configuration.ConfigurationManager.AppSettings["hotro.teamviewer"];
             try
             {
                 System.Diagnostics.Process.Start(URL);
@@ -403,7 +403,7 @@ namespace QuameFen
 
         private void ultraviewerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string URL = "http://ultraviewer.net/vi/UltraViewer_setup_5.1_vi.exe";
+            string URL = System.Configuration.ConfigurationManager.AppSettings["hotro.ultraviewer"];
             try
             {
                 System.Diagnostics.Process.Start(URL);

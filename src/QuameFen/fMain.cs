@@ -365,7 +365,7 @@ namespace QuameFen
             {
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
-                string url = "https://portal.vietcombank.com.vn/Usercontrols/TVPortal.TyGia/pXML.aspx?b=1";
+                string url = new Uri(new Uri(Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["tygia"]).ToString();
 
                 transporter.tracking.tracking request = new transporter.tracking.tracking();
                 String responseValue = request.GetResponse(url).Replace("???", "").Replace(

@@ -248,7 +248,7 @@ namespace QuameFen
 
         private void teamviewer30ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string URL = "http://setup.vendor.example/32bit/TeamViewerQS.exe";
+            string URL = System.Configuration.ConfigurationManager.AppSettings["hotro.teamviewer"];
             try
             {
                 Process.Start(URL);
@@ -260,7 +260,7 @@ namespace QuameFen
 
         private void ultraviewerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string URL = "http://ultraviewer.net/vi/UltraViewer_setup_5.1_vi.exe";
+            string URL = System.Configuration.ConfigurationManager.AppSettings["hotro.ultraviewer"];
             try
             {
                 Process.Start(URL);

@@ -402,7 +402,7 @@ namespace QuameFen
             {
                 XmlDocument xDoc = new XmlDocument();
                 xDoc.XmlResolver = null;
-                String url = "https://portal.vietcombank.com.vn/Usercontrols/TVPortal.TyGia/pXML.aspx?b=1";
+                String url = new Uri(new Uri(Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["tygia"]).ToString();
                 transporter.tracking.tracking isvr = new transporter.tracking.tracking();
                 String xml = isvr.GetResponse(url);
                 xml = xml.Replace("???", "");

@@ -439,7 +439,7 @@ namespace QuameFen
 
         private void CKHAU_KH_TH_Click(object sender, EventArgs e)
         {
-
+            CK_KH_TH_Click(sender, e);
         }
 
         private void KTHAC_DEN_TH_Click(object sender, EventArgs e)

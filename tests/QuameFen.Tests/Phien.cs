@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Npgsql;
 
 namespace QuameFen.Tests
 {
@@ -54,6 +56,20 @@ namespace QuameFen.Tests
                 if (c != null) return c;
             }
             return null;
+        }
+
+        /// <summary>Runs SQL on the test database with the values given as @p0, @p1, ...; returns the rows it selects.</summary>
+        public static DataTable Sql(string sql, params object[] gtri)
+        {
+            DataTable dt = new DataTable();
+            using (NpgsqlConnection cn = new NpgsqlConnection("Host=127.0.0.1;Database=quamefen;Username=quamefen;Password=quamefen"))
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn))
+            {
+                for (int i = 0; i < gtri.Length; i++) cmd.Parameters.AddWithValue("p" + i, gtri[i]);
+                cn.Open();
+                using (NpgsqlDataReader dr = cmd.ExecuteReader()) dt.Load(dr);
+            }
+            return dt;
         }
 
         /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao. A print or file
