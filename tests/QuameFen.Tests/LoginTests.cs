@@ -20,6 +20,15 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void Don_vi_370_vao_man_hinh_cua_don_vi()
+        {
+            Phien.Don_vi("370", "lg370");
+            Form main = Phien.Dang_nhap("lg370", "mw", "mw370");
+            Assert.IsType<fMain_370>(main);
+            Assert.Equal(12, main.Controls.OfType<MenuStrip>().First().Items.OfType<ToolStripMenuItem>().Count(i => i.Available));
+        }
+
+        [Fact]
         public void Sai_mat_khau_khong_vao()
         {
             int truoc = Application.OpenForms.Cast<Form>().Count(f => f is fMain);

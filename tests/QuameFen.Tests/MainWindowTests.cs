@@ -9,16 +9,6 @@ namespace QuameFen.Tests
 {
     public class MainWindowTests
     {
-        /// <summary>A unit of the test's own with one user (password mw), and its entry in htdns.xml.</summary>
-        static void Don_vi(string ma_dvi, string nsd)
-        {
-            Phien.Sql("insert into ht_ma_dvi (ma_dvi, ten) values (@p0, 'MW ' || @p0) on conflict do nothing", ma_dvi);
-            Phien.Sql("insert into ht_ma_nsd (ma_dvi, nsd, pas) values (@p0, @p1, md5('mw')) on conflict do nothing", ma_dvi, nsd);
-            lxml.P_MA_NH_DNS(Application.StartupPath + "\\htdns.xml",
-                new[] { "dns", "ten", "ma_dvi", "ip", "port", "db", "loai", "dbo", "nsd", "pas" },
-                new[] { "mw" + ma_dvi, "MW " + ma_dvi, ma_dvi, "127.0.0.1", "5432", "quamefen", "postgres", "public", "quamefen", "quamefen" });
-        }
-
         [Fact]
         public void Quyen_cua_nguoi_dung_cho_hoac_tu_choi_muc_menu()
         {
@@ -42,7 +32,7 @@ namespace QuameFen.Tests
         [Fact]
         public void Dong_module_an_muc_menu_cua_don_vi()
         {
-            Don_vi("191", "mw_m");
+            Phien.Don_vi("191", "mw_m");
             Phien.Sql("insert into ht_dvi_module (ma_dvi, modul, cap, cap_tren, an_hien) values ('191', 'BC', 1, '', 'false'), "
                 + "('191', 'MA_VUNG', 2, 'HT_MC', 'false') on conflict do nothing");
             Form main = Phien.Dang_nhap("mw_m", "mw", "mw191");
@@ -55,7 +45,7 @@ namespace QuameFen.Tests
         [Fact]
         public void Tin_nhan_moi_cua_khach_hang_hien_canh_bao()
         {
-            Don_vi("650", "mw_c");
+            Phien.Don_vi("650", "mw_c");
             Phien.Sql("insert into cpn_chat (ma_dvi, ma_kh, nd, nsd) values ('650', 'MWKH', 'Chao shop', 'MWKH'), ('650', 'MWKH', 'Tra loi', 'mw_c')");
             Form main = Phien.Dang_nhap("mw_c", "mw", "mw650");
             MethodInfo tick = main.GetType().GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic);

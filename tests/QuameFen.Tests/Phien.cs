@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Cthuvien;
 using Npgsql;
 
 namespace QuameFen.Tests
@@ -56,6 +57,16 @@ namespace QuameFen.Tests
                 if (c != null) return c;
             }
             return null;
+        }
+
+        /// <summary>A unit of the test's own with one user (password mw), and its entry in htdns.xml.</summary>
+        public static void Don_vi(string ma_dvi, string nsd)
+        {
+            Phien.Sql("insert into ht_ma_dvi (ma_dvi, ten) values (@p0, 'MW ' || @p0) on conflict do nothing", ma_dvi);
+            Phien.Sql("insert into ht_ma_nsd (ma_dvi, nsd, pas) values (@p0, @p1, md5('mw')) on conflict do nothing", ma_dvi, nsd);
+            lxml.P_MA_NH_DNS(Application.StartupPath + "\\htdns.xml",
+                new[] { "dns", "ten", "ma_dvi", "ip", "port", "db", "loai", "dbo", "nsd", "pas" },
+                new[] { "mw" + ma_dvi, "MW " + ma_dvi, ma_dvi, "127.0.0.1", "5432", "quamefen", "postgres", "public", "quamefen", "quamefen" });
         }
 
         /// <summary>Runs SQL on the test database with the values given as @p0, @p1, ...; returns the rows it selects.</summary>
