@@ -157,5 +157,20 @@ namespace QuameFen.Tests
             Assert.Equal(1300m, r["tong_tien"]);
             Sql("delete from bp where so_hieu = 'DP91'");
         }
+
+        [Fact]
+        public void Dieu_chinh_ty_gia_doi_so_tien_bill_ngoai_te()
+        {
+            Sql("delete from bp where so_hieu in ('DT91', 'DT92')");
+            Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_nt, cuoc_chinh, tong_tien) values ('100', 'DT91', 20260105, 'UQ9', 2000, 2200)");
+            Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_nt, cuoc_chinh, tong_tien) values ('100', 'DT92', 20260105, 'VND', 2000, 2200)");
+            Form main = Phien.Dang_nhap();
+            Form f = Phien.Mo(main, "DC_TGIA");
+            Go(f, "tu_ngay", "01/01/2026"); Go(f, "den_ngay", "31/01/2026"); Go(f, "ma_nt", "UQ9"); Go(f, "tg_cu", "20"); Go(f, "tg_moi", "25");
+            Bam(f, "nhap");
+            Assert.Equal(2750m, Dong(f, "so_hieu", "DT91")["tong_tien"]);
+            Assert.Equal(2200m, Sql("select tong_tien from bp where so_hieu = 'DT92'"));
+            Sql("delete from bp where so_hieu in ('DT91', 'DT92')");
+        }
     }
 }
