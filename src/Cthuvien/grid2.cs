@@ -24,14 +24,12 @@ namespace Cthuvien
         /// <summary>The grid's rows, with the user's edits, as a new table with the columns of its data.</summary>
         public static DataTable Fdt_GRID_BANG(UltraGrid b_gr)
         {
-            b_gr.EndEdit();
             DataTable b_dt = new DataTable();
             foreach (UltraGridRow b_r in b_gr.Rows)
             {
                 DataRowView b_drv = b_r.ListObject as DataRowView;
                 if (b_drv != null)
                 {
-                    b_drv.EndEdit();
                     if (b_dt.Columns.Count == 0) b_dt = b_drv.Row.Table.Clone();
                     b_dt.Rows.Add(b_drv.Row.ItemArray);
                 }
