@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Cthuvien;
+using Npgsql;
 
 namespace QuameFen.Tests
 {
@@ -13,6 +16,8 @@ namespace QuameFen.Tests
     public static class Phien
     {
         public static readonly List<string> Thong_bao = new List<string>();
+        /// <summary>The button a question box is answered with (Yes, No); None closes it.</summary>
+        public static DialogResult Tra_loi = DialogResult.None;
         private static Timer dong;
 
         public static Form Dang_nhap(string nsd = "admin", string pas = "admin", string dns = "local")
@@ -54,18 +59,44 @@ namespace QuameFen.Tests
             return null;
         }
 
-        /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao.</summary>
+        /// <summary>A unit of the test's own with one user (password mw), and its entry in htdns.xml.</summary>
+        public static void Don_vi(string ma_dvi, string nsd)
+        {
+            Phien.Sql("insert into ht_ma_dvi (ma_dvi, ten) values (@p0, 'MW ' || @p0) on conflict do nothing", ma_dvi);
+            Phien.Sql("insert into ht_ma_nsd (ma_dvi, nsd, pas) values (@p0, @p1, md5('mw')) on conflict do nothing", ma_dvi, nsd);
+            lxml.P_MA_NH_DNS(Application.StartupPath + "\\htdns.xml",
+                new[] { "dns", "ten", "ma_dvi", "ip", "port", "db", "loai", "dbo", "nsd", "pas" },
+                new[] { "mw" + ma_dvi, "MW " + ma_dvi, ma_dvi, "127.0.0.1", "5432", "quamefen", "postgres", "public", "quamefen", "quamefen" });
+        }
+
+        /// <summary>Runs SQL on the test database with the values given as @p0, @p1, ...; returns the rows it selects.</summary>
+        public static DataTable Sql(string sql, params object[] gtri)
+        {
+            DataTable dt = new DataTable();
+            using (NpgsqlConnection cn = new NpgsqlConnection("Host=127.0.0.1;Database=quamefen;Username=quamefen;Password=quamefen"))
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn))
+            {
+                for (int i = 0; i < gtri.Length; i++) cmd.Parameters.AddWithValue("p" + i, gtri[i]);
+                cn.Open();
+                using (NpgsqlDataReader dr = cmd.ExecuteReader()) dt.Load(dr);
+            }
+            return dt;
+        }
+
+        /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao. A print or file
+        /// dialog is closed too (cancelled).</summary>
         public static void Bat_thong_bao()
         {
             if (dong != null) return;
             dong = new Timer { Interval = 50 };
             dong.Tick += delegate
             {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToArray()) f.Close();
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
                 {
                     FieldInfo t = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Thong_bao.Add(t == null ? f.Text : (string)t.GetValue(f));
-                    f.Close();
+                    if (Tra_loi != DialogResult.None) f.DialogResult = Tra_loi; else f.Close();
                 }
             };
             dong.Start();
