@@ -144,8 +144,10 @@ namespace Infragistics.Win.UltraWinEditors
         public UltraComboEditor() { menu.ItemClicked += (s, e) => SelectedIndex = menu.Items.IndexOf(e.ClickedItem); }
 
         public ValueListItemsCollection Items { get; } = new ValueListItemsCollection();
-        public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
+        private string displayMember, valueMember;
+        /// <summary>Setting a member after DataSource binds the items again, as the control does.</summary>
+        public string DisplayMember { get { return displayMember; } set { displayMember = value; DataBind(); } }
+        public string ValueMember { get { return valueMember; } set { valueMember = value; DataBind(); } }
         public int DropDownListWidth { get; set; }
         public event EventHandler SelectionChanged;
 

@@ -49,8 +49,8 @@ namespace QuameFen.Forms
 		/// run no format or order check when set: an end date earlier than the start date, or an
 		/// empty string, is stored without error.
 		/// </summary>
-		private string m_ngay_d;
-		private string m_ngay_c;
+		private string m_ngay_d = "";
+		private string m_ngay_c = "";
 		private Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataSource1;
 		private Infragistics.Win.UltraWinGrid.UltraGrid gr_bc37;
 		/// <summary>

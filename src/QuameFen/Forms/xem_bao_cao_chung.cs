@@ -31,8 +31,8 @@ namespace QuameFen.Forms
 		/// Start and end dates are held as strings rather than DateTime, so nothing checks their
 		/// format when ngay_dau or ngay_cuoi is set.
 		/// </summary>
-		private string m_ngay_d;
-		private string m_ngay_c;
+		private string m_ngay_d = "";
+		private string m_ngay_c = "";
 		/// <summary>
 		/// Written and read through check1; null until assigned.
 		/// </summary>

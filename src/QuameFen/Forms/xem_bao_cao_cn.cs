@@ -34,8 +34,8 @@ namespace QuameFen.Forms
         /// Start and end of the date range, held as text. Nothing here parses or checks them, so
         /// any string is accepted as given.
         /// </summary>
-        private string m_ngay_d;
-        private string m_ngay_c;
+        private string m_ngay_d = "";
+        private string m_ngay_c = "";
         /// <summary>
         /// Raw text given through check1. It is stored as is and not turned into a bool.
         /// </summary>

@@ -67,7 +67,8 @@ namespace QuameFen.Forms
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
         private Infragistics.Win.Misc.UltraPanel ultraPanel1;
         private Infragistics.Win.UltraWinToolTip.UltraToolTipManager ultraToolTipManager1;
-        private string m_lbl1, m_lbl2, m_lbl3, m_lbl4, m_lbl5, m_ngay_d, m_ngay_c, m_chk1, m_ten_bao_cao;
+        private string m_ngay_d = "", m_ngay_c = "";
+        private string m_lbl1, m_lbl2, m_lbl3, m_lbl4, m_lbl5, m_chk1, m_ten_bao_cao;
         private bool m_visible1 = true;
         private bool m_visible2 = true;
         private bool m_visible3 = false;
