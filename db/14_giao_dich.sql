@@ -99,8 +99,6 @@ create or replace function cpn_invoice(b_so_id bigint) returns table (so_hieu te
     from bp b left join bp_ma_sp s on s.ma = b.loai_bp where b.so_id = b_so_id and b.ma_dvi = qf_dvi() $$;
 
 -- The customer lookups of the batch screens.
-create or replace function cpn_ma_kh_ten(b_ma_kh text) returns table (ma text, ten text) language sql stable as $$
-    select ma, ten from bp_ma_kh where ma_dvi = qf_dvi() and ma = b_ma_kh $$;
 -- A customer's name, address and telephone for the bills printed in bulk (12.Cấp phát bill > In bill).
 create or replace function phd_ma_kh_tt(b_ma text) returns table (ma text, ten text, dchi text, dien_thoai text, mst text)
 language sql stable as $$
