@@ -30,6 +30,7 @@ namespace Infragistics.Win.UltraWinGrid
             CellClick += RaiseClickCell;
             CellEnter += RaiseBeforeCellActivate;
             CurrentCellChanged += RaiseAfterCellActivate;
+            CellLeave += RaiseBeforeCellDeactivate;
             UserDeletingRow += RaiseBeforeRowsDeleted;
         }
 
@@ -214,6 +215,14 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var cell = binding ? null : CellAt(e.RowIndex, e.ColumnIndex);
             if (cell != null) BeforeCellActivate?.Invoke(this, new CancelableCellEventArgs(cell));
+        }
+
+        /// <summary>Leaving a cell ends its edit, then raises BeforeCellDeactivate while it is still the active cell.</summary>
+        private void RaiseBeforeCellDeactivate(object sender, DataGridViewCellEventArgs e)
+        {
+            if (binding || CellAt(e.RowIndex, e.ColumnIndex) == null) return;
+            if (IsCurrentCellInEditMode) EndEdit();
+            BeforeCellDeactivate?.Invoke(this, new CancelEventArgs());
         }
 
         private void RaiseAfterCellActivate(object sender, EventArgs e)

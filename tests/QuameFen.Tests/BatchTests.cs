@@ -15,13 +15,14 @@ namespace QuameFen.Tests
         private const string Ket_noi = "Host=127.0.0.1;Database=quamefen;Username=quamefen;Password=quamefen";
 
         // A customer with its own price list: parcel type BATSP to the zone of province BATT, 20 000 up to 5 kg, 5 000 each kg more.
+        // Bill numbers of this run: other runs may use the shared database at the same time.
+        private static readonly string L = "GD" + DateTime.Now.ToString("HHmmssfff");
+
+        // A customer with its own price list: parcel type BATSP to the zone of province BATT, 20 000 up to 5 kg, 5 000 each kg more.
         static BatchTests()
         {
-            Chay(@"delete from cpn_dinh_vi where so_id in (select so_id from bp where so_hieu like 'BAT%');
-                delete from cpn_ctu where so_id_ctu in (select so_id_ctu from bp where so_hieu like 'BAT%');
-                delete from bp where so_hieu like 'BAT%';
-                delete from bp_cuoc_ct where ma_dvi = '100' and bang_cuoc = 'BATBC';
-                insert into bp_cuoc_ct (ma_dvi, bang_cuoc, dvu, vung, kl_tu, kl_den, cuoc, buoc, cuoc_buoc) values ('100', 'BATBC', 'BATSP', 'BATV', 0, 5, 20000, 1, 5000);
+            Chay(@"insert into bp_cuoc_ct (ma_dvi, bang_cuoc, dvu, vung, kl_tu, kl_den, cuoc, buoc, cuoc_buoc)
+                    select '100', 'BATBC', 'BATSP', 'BATV', 0, 5, 20000, 1, 5000 where not exists (select 1 from bp_cuoc_ct where bang_cuoc = 'BATBC');
                 insert into bp_vung_tinh (ma_dvi, tinh, vung) values ('100', 'BATT', 'BATV') on conflict do nothing;
                 insert into bp_ma_kh (ma_dvi, ma, ten, bang_cuoc) values ('100', 'BATKH', 'Khách lô BAT', 'BATBC') on conflict do nothing;");
         }
@@ -75,22 +76,22 @@ namespace QuameFen.Tests
         [Fact]
         public void Lo_ba_bill_duoc_tinh_cuoc_luu_va_liet_ke()
         {
-            Form f = Lo_ba_bill("BATA");
+            Form f = Lo_ba_bill(L + "A");
             Assert.IsType<giao_dich_dha>(f);
 
             UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
             Assert.Equal(3, gr.Rows.Count);
-            Assert.Equal(new[] { "BATA0", "BATA1", "BATA2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
+            Assert.Equal(new[] { L + "A0", L + "A1", L + "A2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
             Assert.Equal(new[] { 20000m, 20000m, 30000m }, gr.Rows.Select(r => Convert.ToDecimal(r.Cells["cuoc_chinh"].Value)));
             Assert.Equal(new[] { 21600m, 21600m, 32400m }, gr.Rows.Select(r => Convert.ToDecimal(r.Cells["dthu"].Value)));
-            Assert.Equal(3L, Chay("select count(*) from bp where so_id_ctu = (select so_id_ctu from bp where so_hieu = 'BATA0') and ten_kh = 'Khách lô BAT'"));
-            Assert.Equal("Lô BATA", Chay("select ten_ctu from cpn_ctu where so_id_ctu = (select so_id_ctu from bp where so_hieu = 'BATA0')"));
+            Assert.Equal(3L, Chay("select count(*) from bp where so_id_ctu = (select so_id_ctu from bp where so_hieu = @p0) and ten_kh = 'Khách lô BAT'", L + "A0"));
+            Assert.Equal("Lô " + L + "A", Chay("select ten_ctu from cpn_ctu where so_id_ctu = (select so_id_ctu from bp where so_hieu = @p0)", L + "A0"));
 
             Tim<Button>(f, "btn_moi").PerformClick();
             Assert.Equal("", gr.Rows.Single().Cells["so_hieu"].Text);
-            Nhap_so_hieu(f, "BATA1");
-            Assert.Equal(new[] { "BATA0", "BATA1", "BATA2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
-            Assert.Equal("Lô BATA", Tim<Control>(f, "ten_ctu").Text);
+            Nhap_so_hieu(f, L + "A1");
+            Assert.Equal(new[] { L + "A0", L + "A1", L + "A2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
+            Assert.Equal("Lô " + L + "A", Tim<Control>(f, "ten_ctu").Text);
         }
     
         [Fact]
@@ -98,53 +99,53 @@ namespace QuameFen.Tests
         {
             giao_dich f = new giao_dich { MdiParent = Phien.Dang_nhap() };
             f.Show();
-            Nhap_lo(f, "BATG", 2);
+            Nhap_lo(f, L + "G", 2);
 
-            Assert.Equal("BATG0:21600,BATG1:21600", Chay("select string_agg(so_hieu || ':' || tong_tien, ',' order by so_hieu) from bp where so_hieu like 'BATG%'"));
+            Assert.Equal("21600,21600", Chay("select string_agg(tong_tien::text, ',' order by so_hieu) from bp where so_hieu like @p0", L + "G%"));
         }
 
         [Fact]
         public void Xoa_mot_bill_cua_lo()
         {
-            Form f = Lo_ba_bill("BATX");
+            Form f = Lo_ba_bill(L + "X");
             UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
             gr.Rows[1].Cells["so_hieu"].Activate();
             Phien.Tra_loi = DialogResult.Yes;
             try { Tim<Button>(f, "btn_xoa_bill").PerformClick(); }
             finally { Phien.Tra_loi = DialogResult.None; }
 
-            Assert.Equal(new[] { "BATX0", "BATX2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
-            Assert.Equal("BATX0,BATX2", Chay("select string_agg(so_hieu, ',' order by so_hieu) from bp where so_hieu like 'BATX%'"));
+            Assert.Equal(new[] { L + "X0", L + "X2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
+            Assert.Equal(L + "X0," + L + "X2", Chay("select string_agg(so_hieu, ',' order by so_hieu) from bp where so_hieu like @p0", L + "X%"));
         }
 
         [Fact]
         public void Phieu_thu_in_cho_hai_dong_da_chon()
         {
-            Form f = Lo_ba_bill("BATP");
+            Form f = Lo_ba_bill(L + "P");
             UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
             gr.ClearSelection();
             ((DataGridView)gr).Rows[0].Selected = true;
             ((DataGridView)gr).Rows[2].Selected = true;
             string output = System.IO.Path.Combine(Application.StartupPath, "output");
-            foreach (string cu in System.IO.Directory.GetFiles(output, "in_phieu_thu_*")) System.IO.File.Delete(cu);
+            foreach (string cu in System.IO.Directory.GetFiles(output, "in_*phieu_thu_*")) System.IO.File.Delete(cu);
 
             Tim<Button>(f, "btn_in_nhieu").PerformClick();
 
-            string[] in_ra = System.IO.Directory.GetFiles(output, "in_phieu_thu_*").Select(System.IO.File.ReadAllText).ToArray();
+            string[] in_ra = System.IO.Directory.GetFiles(output, "in_*phieu_thu_*").Select(System.IO.File.ReadAllText).ToArray();
             Assert.Equal(2, in_ra.Length);
-            Assert.Single(in_ra, t => t.Contains("BATP0") && t.Contains("BATKH"));
-            Assert.Single(in_ra, t => t.Contains("BATP2"));
-            Assert.DoesNotContain(in_ra, t => t.Contains("BATP1"));
+            Assert.Single(in_ra, t => t.Contains(L + "P0") && t.Contains("BATKH"));
+            Assert.Single(in_ra, t => t.Contains(L + "P2"));
+            Assert.DoesNotContain(in_ra, t => t.Contains(L + "P1"));
         }
 
         [Fact]
         public void Lo_trinh_ghi_mot_buoc_va_hien_trong_theo_doi()
         {
-            Chay("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh) values ('100', 'BATL0', 20261218, 'BATKH', 'BATT')");
+            Chay("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh) values ('100', @p0, 20261218, 'BATKH', 'BATT')", L + "L0");
             Form f = Phien.Mo(Phien.Dang_nhap(), "LO_TRINH");
             Assert.IsType<QuameFen.Forms.lo_trinh>(f);
             Tim<Control>(f, "ngay_ht").Text = "18/12/2026";
-            Nhap_so_hieu(f, "BATL0");
+            Nhap_so_hieu(f, L + "L0");
             UltraGrid gr = Tim<UltraGrid>(f, "gr_dinhvi");
             foreach (var o in new[] { new[] { "gio", "08:30" }, new[] { "ngay_ht", "18/12/2026" }, new[] { "den_di", "Đến" },
                 new[] { "ten_dvi", "Kho Hà Nội" }, new[] { "chi_tiet", "Đang vận chuyển" } })
@@ -152,9 +153,9 @@ namespace QuameFen.Tests
             Tim<Control>(f, "nguoi_nhan").Text = "Lan";
             Tim<Button>(f, "nut1").PerformClick();
 
-            Assert.Contains(Tim<UltraGrid>(f, "gr_ctu").Rows, r => r.Cells["so_bill"].Text == "BATL0");
+            Assert.Contains(Tim<UltraGrid>(f, "gr_ctu").Rows, r => r.Cells["so_bill"].Text == L + "L0");
             gr.Rows[0].Cells["chi_tiet"].Value = "";
-            Nhap_so_hieu(f, "BATL0");
+            Nhap_so_hieu(f, L + "L0");
             Assert.Equal("Đang vận chuyển", gr.Rows[0].Cells["chi_tiet"].Text);
             Assert.Equal("Kho Hà Nội", gr.Rows[0].Cells["ten_dvi"].Text);
             Assert.Equal("Lan", Tim<Control>(f, "nguoi_nhan").Text);
@@ -170,11 +171,11 @@ namespace QuameFen.Tests
                 .Invoke(ma, new object[] { EventArgs.Empty });
             Tim<Control>(f, "so_luong").Text = "2";
             string output = System.IO.Path.Combine(Application.StartupPath, "output");
-            foreach (string cu in System.IO.Directory.GetFiles(output, "in_phieu_thu_*")) System.IO.File.Delete(cu);
+            foreach (string cu in System.IO.Directory.GetFiles(output, "in_*phieu_thu_*")) System.IO.File.Delete(cu);
 
             Tim<Button>(f, "btn_nhap").PerformClick();
 
-            string[] in_ra = System.IO.Directory.GetFiles(output, "in_phieu_thu_*").Select(System.IO.File.ReadAllText).ToArray();
+            string[] in_ra = System.IO.Directory.GetFiles(output, "in_*phieu_thu_*").Select(System.IO.File.ReadAllText).ToArray();
             Assert.Equal(2, in_ra.Length);
             Assert.All(in_ra, t => Assert.Contains("BATKH", t));
         }
