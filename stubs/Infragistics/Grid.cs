@@ -45,6 +45,24 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void ForwardKeyDown(object sender, KeyEventArgs e) { OnKeyDown(e); }
 
+        /// <summary>Enter stays on its cell, as in the grid this stands in for: while a cell is
+        /// edited it commits the text and raises KeyDown (which the DataGridView would not).</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Enter && IsCurrentCellInEditMode)
+            {
+                EndEdit();
+                OnKeyDown(new KeyEventArgs(keyData));
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            return e.KeyData == Keys.Enter || base.ProcessDataGridViewKey(e);
+        }
+
         public UltraGridLayout DisplayLayout { get { return layout ?? (layout = new UltraGridLayout(this)); } }
         public new RowsCollection Rows { get { return ((IRowsHost)this).AllRows; } }
         RowsCollection IRowsHost.AllRows
@@ -369,9 +387,15 @@ namespace Infragistics.Win.UltraWinGrid
             finally { settingValue = false; }
         }
 
+        /// <summary>The chosen row, or the row whose display text was typed.</summary>
         public UltraGridRow SelectedRow
         {
-            get { return SelectedIndex >= 0 && SelectedIndex < list.Rows.Count ? list.Rows[SelectedIndex] : null; }
+            get
+            {
+                if (SelectedIndex >= 0 && SelectedIndex < list.Rows.Count) return list.Rows[SelectedIndex];
+                int i = Text == "" ? -1 : list.IndexOf(DisplayMember, Text);
+                return i < 0 ? null : list.Rows[i];
+            }
         }
 
         private bool CheckMode
