@@ -2,6 +2,8 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 
 namespace Cthuvien
 {
@@ -23,7 +25,10 @@ namespace Cthuvien
                 foreach (Control b_ct in b_form.Controls.Find(b_cot, true))
                 {
                     string b_gt = chuyen.OBJ_S(b_dr[b_cot]);
-                    if (b_ct is ComboBox && ((ComboBox)b_ct).DataSource != null) ((ComboBox)b_ct).SelectedValue = b_gt;
+                    if (b_ct is UltraCombo) ((UltraCombo)b_ct).Value = b_gt;
+                    else if (b_ct is TextEditorControlBase) ((TextEditorControlBase)b_ct).Value = b_gt;
+                    else if (b_ct is UltraNumericEditor) ((UltraNumericEditor)b_ct).Value = b_dr[b_cot];
+                    else if (b_ct is ComboBox && ((ComboBox)b_ct).DataSource != null) ((ComboBox)b_ct).SelectedValue = b_gt;
                     else b_ct.Text = b_gt;
                 }
             }

@@ -37,7 +37,8 @@ namespace Cthuvien
             return new se_nsd();
         }
 
-        /// <summary>Login, first step: connects to the server of an htdns.xml entry (ip, port, db, nsd, pas, ma_dvi) for the user b_nsd.</summary>
+        /// <summary>Login, first step: the server of an htdns.xml entry (ip, port, db, nsd, pas) for the user b_nsd_dn, who becomes
+        /// the session's user only through P_VAO; till then (and after a refused password) the session stays as it was.</summary>
         public static void P_KET_NOI(DataRow b_dns, string b_nsd_dn)
         {
             NpgsqlConnectionStringBuilder b_kn = new NpgsqlConnectionStringBuilder
@@ -48,10 +49,7 @@ namespace Cthuvien
                 Password = chuyen.OBJ_S(b_dns["pas"])
             };
             if (chuyen.OBJ_S(b_dns["port"]) != "") b_kn.Port = chuyen.OBJ_I(b_dns["port"]);
-            b_nsd_ht = null;
             dbsql.b_ket_noi = b_kn.ConnectionString;
-            b_ma_dvi = chuyen.OBJ_S(b_dns["ma_dvi"]);
-            b_nsd = b_nsd_dn;
         }
 
         /// <summary>Login, second step, after the password was checked: Tables[0] is the user's row (ma_dvi, ten_dvi, dchi_dvi,
