@@ -48,3 +48,7 @@ language sql stable as $$
     select case when exists (select 1 from ht_nsd_qu where ma_dvi = qf_dvi() and nsd = qf_nsd()
                                  and md = b_md and nv = b_nv and qu = b_qu)
            then '' else 'Bạn không có quyền sử dụng chức năng này (' || b_md || '.' || b_nv || ')' end $$;
+
+-- A parameter b_ma_ts of one key b_khoa (a customer code) of the session's unit: the parameter list holds it as ma = 'b_ma_ts_b_khoa'.
+create or replace function pht_thamso_hoi(b_ma_ts text, b_khoa text) returns table (gtri text) language sql stable as $$
+    select gtri from ht_thamso where ma_dvi = qf_dvi() and ma = b_ma_ts || '_' || b_khoa $$;
