@@ -15,10 +15,11 @@ namespace QuameFen.Tests
             Phien.Sql("insert into ht_ma_nsd (ma_dvi, nsd, pas) values ('100', 'mw_q', md5('mw')) on conflict do nothing");
             Phien.Sql("delete from ht_nsd_qu where ma_dvi = '100' and nsd = 'mw_q'");
             Form main = Phien.Dang_nhap("mw_q", "mw");
+            Application.OpenForms.Cast<Form>().Where(f => f is QuameFen.Forms.Ma.cpn_ma_vung).ToList().ForEach(f => f.Close());
             Phien.Thong_bao.Clear();
             Phien.Mo(main, "MA_VUNG");
             Assert.Contains(Phien.Thong_bao, t => t.Contains("không có quyền"));
-            Assert.Null(Application.OpenForms["cpn_ma_vung"]);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is QuameFen.Forms.Ma.cpn_ma_vung);
 
             Phien.Sql("insert into ht_nsd_qu (ma_dvi, nsd, md, nv, qu) values ('100', 'mw_q', 'HT', 'HHT', 'X')");
             Phien.Thong_bao.Clear();
