@@ -30,8 +30,10 @@ namespace QuameFen.Forms
             ngay_d.Text = "01/" + DateTime.Now.ToString("MM/yyyy");
             ngay_c.Text = DateTime.Now.ToString("dd/MM/yyyy");
             ma_kh.DataSource = se.b_dt_ma_kh.Copy();
+            ma_kh.DisplayMember = "ma";
             ma_kh.ValueMember = "ma";
             ma_dt.DataSource = se.b_dt_ma_kh.Copy();
+            ma_dt.DisplayMember = "ma";
             ma_dt.ValueMember = "ma";
             DataTable dt_dvi = se.b_dt_dvi.Copy();
             dt_dvi.Columns.Add("Selected", typeof(bool));
