@@ -117,3 +117,8 @@ create table if not exists bp_kh_temp (
     dthoai_gui text default '', nguoi_nhan text default '', dchi_nhan text default '', dthoai_nhan text default '', tinh text default '');
 create table if not exists cpn_chat (ma_dvi text not null, ma_kh text not null, ngay_ht timestamp default now(), nd text default '',
     nsd text default '');
+
+-- The other report viewers (issue 7): complaints about a bill (tt 1 open, 2 settled), which 5.Báo cáo > 15 lists.
+create table if not exists cpn_knai (so_id bigserial primary key, ma_dvi text not null, ngay_ht int not null, so_hieu text default '',
+    ma_kh text default '', nguoi_kn text default '', noi_dung text default '', tt int default 1, ket_qua text default '',
+    ngay_xl int default 0, nsd text default '');

@@ -40,6 +40,14 @@ namespace Cthuvien
         /// <summary>Login, first step: connects to the server of an htdns.xml entry (ip, port, db, nsd, pas, ma_dvi) for the user b_nsd.</summary>
         public static void P_KET_NOI(DataRow b_dns, string b_nsd_dn)
         {
+            b_nsd_ht = null;
+            dbsql.b_ket_noi = Fs_KET_NOI(b_dns);
+            b_ma_dvi = chuyen.OBJ_S(b_dns["ma_dvi"]);
+            b_nsd = b_nsd_dn;
+        }
+
+        static string Fs_KET_NOI(DataRow b_dns)
+        {
             NpgsqlConnectionStringBuilder b_kn = new NpgsqlConnectionStringBuilder
             {
                 Host = chuyen.OBJ_S(b_dns["ip"]),
@@ -48,10 +56,16 @@ namespace Cthuvien
                 Password = chuyen.OBJ_S(b_dns["pas"])
             };
             if (chuyen.OBJ_S(b_dns["port"]) != "") b_kn.Port = chuyen.OBJ_I(b_dns["port"]);
-            b_nsd_ht = null;
-            dbsql.b_ket_noi = b_kn.ConnectionString;
-            b_ma_dvi = chuyen.OBJ_S(b_dns["ma_dvi"]);
-            b_nsd = b_nsd_dn;
+            return b_kn.ConnectionString;
+        }
+
+        /// <summary>Runs b_viec on the server of another htdns.xml entry, as the same unit and user, then comes back.</summary>
+        public static void P_MAY_KHAC(DataRow b_dns, Action b_viec)
+        {
+            string b_cu = dbsql.b_ket_noi;
+            dbsql.b_ket_noi = Fs_KET_NOI(b_dns);
+            try { b_viec(); }
+            finally { dbsql.b_ket_noi = b_cu; }
         }
 
         /// <summary>Login, second step, after the password was checked: Tables[0] is the user's row (ma_dvi, ten_dvi, dchi_dvi,

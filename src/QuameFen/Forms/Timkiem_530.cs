@@ -1,11 +1,7 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class Timkiem_530 : Cthuvien.fnhap
+    /// <summary>6.Tiện ích > Tìm kiếm of unit 530: the same screen.</summary>
+    public class Timkiem_530 : Timkiem
     {
-        public Timkiem_530()
-        {
-            Text = "Timkiem_530";
-        }
     }
 }

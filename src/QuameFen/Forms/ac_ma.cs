@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms
 {
-    public partial class ac_ma : Cthuvien.fnhap
+    /// <summary>12.Cấp phát bill > Mã bill: the bill-number series (prefixes).</summary>
+    public class ac_ma : QuameFen.Forms.Ma.ma_chung
     {
-        public ac_ma()
-        {
-            Text = "ac_ma";
-        }
+        public ac_ma() : base("Mã bill", "AC_MA", "ma:Tiền tố,ten:Tên") { }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms
 {
-    public partial class chi_phi : Cthuvien.fnhap
+    /// <summary>9.Chi phí > Nhóm chi phí: the cost groups.</summary>
+    public class chi_phi : QuameFen.Forms.Ma.ma_chung
     {
-        public chi_phi()
-        {
-            Text = "chi_phi";
-        }
+        public chi_phi() : base("Nhóm chi phí", "CPN_NHOM_CP", "ma:Mã nhóm,ten:Tên nhóm") { }
     }
 }

@@ -1,11 +1,11 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms
 {
-    public partial class chot_sl : Cthuvien.fnhap
+    /// <summary>4.Khai thác > Đối soát: a day's bills, takings and payments closed.</summary>
+    public class chot_sl : QuameFen.Forms.Ma.ma_chung
     {
-        public chot_sl()
+        public chot_sl() : base("Đối soát", "CPN_CHOT_SL", "ngay_ht:Ngày,so_bill:Số bill,tong_tien:Tổng tiền,ttoan:Đã thanh toán,nsd:Người chốt")
         {
-            Text = "chot_sl";
+            nhap.Text = "Chốt";
         }
     }
 }

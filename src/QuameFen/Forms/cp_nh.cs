@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms
 {
-    public partial class cp_nh : Cthuvien.fnhap
+    /// <summary>9.Chi phí > Nhập chứng từ: the cost vouchers, which 9.Chi phí > Báo cáo lists.</summary>
+    public class cp_nh : QuameFen.Forms.Ma.ma_chung
     {
-        public cp_nh()
-        {
-            Text = "cp_nh";
-        }
+        public cp_nh() : base("Nhập chứng từ chi phí", "CPN_CP", "so_id:Số,ngay_ht:Ngày,so_ct:Số chứng từ,nhom:Nhóm,ma_dtac:Đối tác,noi_dung:Nội dung,tien:Tiền,vat:VAT") { }
     }
 }

@@ -1,11 +1,11 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms
 {
-    public partial class dinhvi : Cthuvien.fnhap
+    /// <summary>6.Tiện ích > Định vị: the route screen (lo_trinh_375, whose caption it bears).</summary>
+    public class dinhvi : lo_trinh_375
     {
         public dinhvi()
         {
-            Text = "dinhvi";
+            Name = "dinhvi";
         }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms
 {
-    public partial class hd_in : Cthuvien.fnhap
+    /// <summary>8.Công nợ > Phát hành hóa đơn: the invoices issued to customers.</summary>
+    public class hd_in : QuameFen.Forms.Ma.ma_chung
     {
-        public hd_in()
-        {
-            Text = "hd_in";
-        }
+        public hd_in() : base("Phát hành hóa đơn", "CPN_HD", "so_id:Số,so_hd:Số hóa đơn,ngay_ht:Ngày,ma_kh:Khách hàng,noi_dung:Nội dung,tien:Tiền,vat:VAT") { }
     }
 }

@@ -1,12 +1,7 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class nhan_sl : Cthuvien.fnhap
+    /// <summary>4.Khai thác > Lấy số liệu (ten_bao_cao "lay_sl"): the transfer screen fetching.</summary>
+    public class nhan_sl : dongbo_sl
     {
-        public string ten_bao_cao { get; set; }
-        public nhan_sl()
-        {
-            Text = "nhan_sl";
-        }
     }
 }

@@ -1,11 +1,11 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen
 {
-    public partial class xac_nhan_ho : Cthuvien.fnhap
+    /// <summary>4.Khai thác > 4.Xác nhận hộ: a delivery confirmed for another unit, as 5.Báo phát records it.</summary>
+    public class xac_nhan_ho : QuameFen.Forms.GD.frmNhapBaoPhat
     {
         public xac_nhan_ho()
         {
-            Text = "xac_nhan_ho";
+            Text = "Xác nhận hộ";
         }
     }
 }

@@ -1,11 +1,11 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.GD
 {
-    public partial class cpn_pbo_cp : Cthuvien.fnhap
+    /// <summary>9.Chi phí > Phân bổ: a cost voucher spread over the bills of a period by weight.</summary>
+    public class cpn_pbo_cp : QuameFen.Forms.Ma.ma_chung
     {
-        public cpn_pbo_cp()
+        public cpn_pbo_cp() : base("Phân bổ chi phí", "CPN_PBO_CP", "so_ct:Số chứng từ,tu_ngay:Từ ngày,den_ngay:Đến ngày,so_bill:Số bill,tien:Tiền")
         {
-            Text = "cpn_pbo_cp";
+            nhap.Text = "Phân bổ";
         }
     }
 }

@@ -1,11 +1,11 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.GD
 {
-    public partial class frmQLBC04 : Cthuvien.fnhap
+    /// <summary>Quản lý BC04: the delivery entry of 5.Báo phát.</summary>
+    public class frmQLBC04 : frmNhapBaoPhat
     {
         public frmQLBC04()
         {
-            Text = "frmQLBC04";
+            Text = "Quản lý BC04";
         }
     }
 }

@@ -1,11 +1,11 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.GD
 {
-    public partial class frmQLBGPTBC : Cthuvien.fnhap
+    /// <summary>Quản lý bàn giao phát tại bưu cục: the delivery entry of 5.Báo phát.</summary>
+    public class frmQLBGPTBC : frmNhapBaoPhat
     {
         public frmQLBGPTBC()
         {
-            Text = "frmQLBGPTBC";
+            Text = "Quản lý bàn giao phát";
         }
     }
 }

@@ -1,11 +1,12 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace Express.Forms.GD
 {
-    public partial class frmTongHopCuoc : Cthuvien.fnhap
+    /// <summary>8.Công nợ > Tổng hợp lại cước: the bills' totals summed again from their charges, day by day.</summary>
+    public class frmTongHopCuoc : QuameFen.Forms.Ma.ma_chung
     {
-        public frmTongHopCuoc()
+        public frmTongHopCuoc() : base("Tổng hợp lại cước", "CPN_TONG_HOP_CUOC", "tu_ngay:Từ ngày,den_ngay:Đến ngày,so_bill:Số bill,tong_tien:Tổng cước")
         {
-            Text = "frmTongHopCuoc";
+            nhap.Text = "Tổng hợp";
+            xoa.Visible = false;
         }
     }
 }

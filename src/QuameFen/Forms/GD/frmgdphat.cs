@@ -1,11 +1,11 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.GD
 {
-    public partial class frmgdphat : Cthuvien.fnhap
+    /// <summary>Giao dịch phát: the delivery entry of 5.Báo phát.</summary>
+    public class frmgdphat : frmNhapBaoPhat
     {
         public frmgdphat()
         {
-            Text = "frmgdphat";
+            Text = "Giao dịch phát";
         }
     }
 }

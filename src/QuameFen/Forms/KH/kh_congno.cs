@@ -1,11 +1,11 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace QuameFen.Forms.KH
 {
-    public partial class kh_congno : Cthuvien.fnhap
+    /// <summary>Công nợ khách hàng: each customer's charges, payments and debt to date.</summary>
+    public class kh_congno : QuameFen.Forms.Ma.ma_chung
     {
-        public kh_congno()
+        public kh_congno() : base("Công nợ khách hàng", "CPN_KH_CONGNO", "ma:Mã KH,ten:Tên,ps_no:Phát sinh,ps_co:Đã trả,no_ck:Còn nợ")
         {
-            Text = "kh_congno";
+            nhap.Visible = xoa.Visible = moi.Visible = false;
         }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace transporter.Forms.KH
 {
-    public partial class cn_noibo : Cthuvien.fnhap
+    /// <summary>8.Công nợ > Nội bộ: payments between units.</summary>
+    public class cn_noibo : QuameFen.Forms.Ma.ma_chung
     {
-        public cn_noibo()
-        {
-            Text = "cn_noibo";
-        }
+        public cn_noibo() : base("Công nợ nội bộ", "CPN_CN_NOIBO", "so_id:Số,ngay_ht:Ngày,ma_kh:Đơn vị,tien:Số tiền,ghi_chu:Ghi chú") { }
     }
 }

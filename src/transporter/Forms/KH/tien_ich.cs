@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace transporter.Forms.KH
 {
-    public partial class tien_ich : Cthuvien.fnhap
+    /// <summary>11.Hỗ trợ > 4.Phân tích bill đối tác - bill gốc: the partner bill number of each bill of the unit.</summary>
+    public class tien_ich : QuameFen.Forms.Ma.ma_chung
     {
-        public tien_ich()
-        {
-            Text = "tien_ich";
-        }
+        public tien_ich() : base("Bill đối tác - bill gốc", "CPN_BILL_DTAC", "so_hieu:Bill gốc,ma_dtac:Đối tác,bill_dtac:Bill đối tác,ngay_ht:Ngày,ma_kh:Khách hàng,tinh:Tỉnh") { }
     }
 }

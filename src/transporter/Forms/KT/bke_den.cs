@@ -1,11 +1,11 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace transporter.Forms.KT
 {
-    public partial class bke_den : Cthuvien.fnhap
+    /// <summary>4.Khai thác > 1.Nhận bảng kê đến: the manifests other units sent here; Nhận marks the bills of one arrived.</summary>
+    public class bke_den : QuameFen.Forms.Ma.ma_chung
     {
-        public bke_den()
+        public bke_den() : base("Nhận bảng kê đến", "CPN_BKE_DEN", "so_hieu:Số bảng kê,dvi_gui:Đơn vị gửi,ngay_ht:Ngày gửi,so_bill:Số bill,da_nhan:Đã nhận")
         {
-            Text = "bke_den";
+            nhap.Text = "Nhận";
         }
     }
 }

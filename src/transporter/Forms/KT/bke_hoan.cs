@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace transporter.Forms.KT
 {
-    public partial class bke_hoan : Cthuvien.fnhap
+    /// <summary>4.Khai thác > 7.Bill không phát được: a bill returns, with the reason.</summary>
+    public class bke_hoan : QuameFen.Forms.Ma.ma_chung
     {
-        public bke_hoan()
-        {
-            Text = "bke_hoan";
-        }
+        public bke_hoan() : base("Bill không phát được", "CPN_BKE_HOAN", "so_hieu:Số bill,chi_tiet:Lý do,ngay_ht:Ngày,gio:Giờ") { }
     }
 }

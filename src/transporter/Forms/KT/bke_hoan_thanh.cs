@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace transporter.Forms.KT
 {
-    public partial class bke_hoan_thanh : Cthuvien.fnhap
+    /// <summary>4.Khai thác > 6.Trả hóa đơn: the outgoing manifests whose papers came back are completed.</summary>
+    public class bke_hoan_thanh : QuameFen.Forms.Ma.ma_chung
     {
-        public bke_hoan_thanh()
-        {
-            Text = "bke_hoan_thanh";
-        }
+        public bke_hoan_thanh() : base("Trả hóa đơn", "CPN_BKE_HOAN_THANH", "so_hieu:Số bảng kê,ngay_ht:Ngày,ma_dtac:Đối tác,so_bill:Số bill,xac_nhan:Hoàn thành") { }
     }
 }

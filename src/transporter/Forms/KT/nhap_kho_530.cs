@@ -1,11 +1,11 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace transporter.Forms.KT
 {
-    public partial class nhap_kho_530 : Cthuvien.fnhap
+    /// <summary>The warehouse entry of units 530-539: the same screen.</summary>
+    public class nhap_kho_530 : nhap_kho
     {
         public nhap_kho_530()
         {
-            Text = "nhap_kho_530";
+            Text = "Bưu tá nhập kho";
         }
     }
 }

@@ -1,11 +1,8 @@
-// Placeholder of a screen that its part has not brought in yet: the menu opens it, and it is empty.
 namespace transporter.Forms.KT
 {
-    public partial class so_phat : Cthuvien.fnhap
+    /// <summary>Sổ phát: the bills given to a courier to deliver, each a route step.</summary>
+    public class so_phat : QuameFen.Forms.Ma.ma_chung
     {
-        public so_phat()
-        {
-            Text = "so_phat";
-        }
+        public so_phat() : base("Sổ phát", "CPN_SO_PHAT", "so_hieu:Số bill,chi_tiet:Bưu tá phát,ngay_ht:Ngày,gio:Giờ") { }
     }
 }
