@@ -59,6 +59,7 @@ namespace QuameFen.Forms.GD
             dr_kh.DisplayMember = "ma";
             dr_kh.ValueMember = "ma";
             tinh_gui.Text = nsd.ma_dvi;
+            if (lenh.FQL_KTRA("kieu_560") == "C") b_kieu_cty = "560";
             ctu_moi();
         }
 
@@ -94,7 +95,7 @@ namespace QuameFen.Forms.GD
                 b_kl += chuyen.OBJ_N(r["kluong"]);
                 b_dthu += chuyen.OBJ_N(r["dthu"]);
             }
-            tong.Text = dt.Rows.Count + " bill; " + chuyen.SO_CSO(b_kl, 0) + " g; " + chuyen.SO_CSO(b_dthu, 0) + " " + ma_nt.Text;
+            tong.Text = dt.Rows.Count + " bill; " + chuyen.SO_CSO(b_kl, 0) + " kg; " + chuyen.SO_CSO(b_dthu, 0) + " " + ma_nt.Text;
         }
 
         /// <summary>Shows the grid column of the box's name when the box is ticked.</summary>
