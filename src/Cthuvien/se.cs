@@ -37,13 +37,11 @@ namespace Cthuvien
             return new se_nsd();
         }
 
-        /// <summary>Login, first step: connects to the server of an htdns.xml entry (ip, port, db, nsd, pas, ma_dvi) for the user b_nsd.</summary>
+        /// <summary>Login, first step: the server of an htdns.xml entry (ip, port, db, nsd, pas) for the user b_nsd_dn, who becomes
+        /// the session's user only through P_VAO; till then (and after a refused password) the session stays as it was.</summary>
         public static void P_KET_NOI(DataRow b_dns, string b_nsd_dn)
         {
-            b_nsd_ht = null;
             dbsql.b_ket_noi = Fs_KET_NOI(b_dns);
-            b_ma_dvi = chuyen.OBJ_S(b_dns["ma_dvi"]);
-            b_nsd = b_nsd_dn;
         }
 
         static string Fs_KET_NOI(DataRow b_dns)

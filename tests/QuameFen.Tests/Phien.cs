@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Cthuvien;
+using Npgsql;
 
 namespace QuameFen.Tests
 {
@@ -54,6 +57,30 @@ namespace QuameFen.Tests
                 if (c != null) return c;
             }
             return null;
+        }
+
+        /// <summary>A unit of the test's own with one user (password mw), and its entry in htdns.xml.</summary>
+        public static void Don_vi(string ma_dvi, string nsd)
+        {
+            Phien.Sql("insert into ht_ma_dvi (ma_dvi, ten) values (@p0, 'MW ' || @p0) on conflict do nothing", ma_dvi);
+            Phien.Sql("insert into ht_ma_nsd (ma_dvi, nsd, pas) values (@p0, @p1, md5('mw')) on conflict do nothing", ma_dvi, nsd);
+            lxml.P_MA_NH_DNS(Application.StartupPath + "\\htdns.xml",
+                new[] { "dns", "ten", "ma_dvi", "ip", "port", "db", "loai", "dbo", "nsd", "pas" },
+                new[] { "mw" + ma_dvi, "MW " + ma_dvi, ma_dvi, "127.0.0.1", "5432", "quamefen", "postgres", "public", "quamefen", "quamefen" });
+        }
+
+        /// <summary>Runs SQL on the test database with the values given as @p0, @p1, ...; returns the rows it selects.</summary>
+        public static DataTable Sql(string sql, params object[] gtri)
+        {
+            DataTable dt = new DataTable();
+            using (NpgsqlConnection cn = new NpgsqlConnection("Host=127.0.0.1;Database=quamefen;Username=quamefen;Password=quamefen"))
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn))
+            {
+                for (int i = 0; i < gtri.Length; i++) cmd.Parameters.AddWithValue("p" + i, gtri[i]);
+                cn.Open();
+                using (NpgsqlDataReader dr = cmd.ExecuteReader()) dt.Load(dr);
+            }
+            return dt;
         }
 
         /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao. A print or file
