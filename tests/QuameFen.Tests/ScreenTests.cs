@@ -14,9 +14,10 @@ namespace QuameFen.Tests
         static void Go(Form f, string ten, string gtri) { O(f, ten).Text = gtri; }
         static void Bam(Form f, string nut) { ((Button)O(f, nut)).PerformClick(); Application.DoEvents(); }
         static DataTable Luoi(Form f, string ten = "gr_lke") { return (DataTable)((DataGridView)O(f, ten)).DataSource; }
-        static object Sql(string lenh, params object[] gtri)
+        static object Sql(string lenh, params object[] gtri) { return Sql_o("quamefen", lenh, gtri); }
+        static object Sql_o(string db, string lenh, params object[] gtri)
         {
-            using (var cn = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=quamefen;Username=quamefen;Password=quamefen"))
+            using (var cn = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Username=quamefen;Password=quamefen;Database=" + db))
             {
                 cn.Open();
                 new Npgsql.NpgsqlCommand("select set_config('qf.ma_dvi', '100', false)", cn).ExecuteNonQuery();
@@ -192,6 +193,39 @@ namespace QuameFen.Tests
             Bam(f, "nhap");
             Assert.Contains(Phien.Thong_bao, t => t.Contains("Dải số đã cấp"));
             Assert.Equal("1/10", Sql(bc));
+        }
+    
+        [Fact]
+        public void Truyen_va_lay_so_lieu_chuyen_bill_cua_don_vi_giua_hai_may_chu()
+        {
+            // The second server: a database made by the project's own setup, and its htdns.xml entry beside the program.
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("bash", "\"" + Application.StartupPath + "/../../../../../db/setup.sh\"")
+                { UseShellExecute = false, EnvironmentVariables = { ["QF_DB"] = "quamefen_sl" } });
+            p.WaitForExit();
+            string htdns = Application.StartupPath + "\\htdns.xml";
+            Cthuvien.lxml.P_MA_NH_DNS(htdns, new[] { "dns", "ten", "ma_dvi", "ip", "port", "db", "loai", "dbo", "nsd", "pas" },
+                new[] { "sl", "Máy chủ số liệu", "100", "127.0.0.1", "5432", "quamefen_sl", "postgres", "public", "quamefen", "quamefen" });
+            try
+            {
+                Bill("SC0008");
+                Sql_o("quamefen_sl", "delete from bp where so_hieu like 'SC0%'; insert into bp (ma_dvi, so_hieu, ngay_ht) values ('100', 'SC0009', 20260105)");
+                Form main = Phien.Dang_nhap();
+                Phien.Thong_bao.Clear();
+                foreach (string muc in new[] { "truyềnSốLiệuToolStripMenuItem_Click", "lấySốLiệuToolStripMenuItem_Click" })
+                {
+                    main.GetType().GetMethod(muc, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
+                    Application.DoEvents();
+                    Form f = main.ActiveMdiChild;
+                    ((ComboBox)O(f, "may_chu")).SelectedValue = "sl";
+                    Go(f, "ngay_d", "01/01/2026");
+                    Bam(f, "chay");
+                }
+                Assert.Empty(Phien.Thong_bao);
+                Assert.Equal(500m, Sql_o("quamefen_sl", "select tong_tien from bp where so_hieu = 'SC0008' and ma_dvi = '100'"));
+                Assert.Equal(1L, Sql("select count(*) from bp where so_hieu = 'SC0009' and ma_dvi = '100'"));
+                Assert.Equal("lay_sl", Sql("select loai from cpn_ls_truyen where ma_dvi = '100' and may_chu = 'sl' order by so_id desc limit 1"));
+            }
+            finally { Cthuvien.lxml.P_MA_XOA(htdns, "dns", "sl"); }
         }
     }
 }
