@@ -41,6 +41,11 @@ namespace Cthuvien
         /// the session's user only through P_VAO; till then (and after a refused password) the session stays as it was.</summary>
         public static void P_KET_NOI(DataRow b_dns, string b_nsd_dn)
         {
+            dbsql.b_ket_noi = Fs_KET_NOI(b_dns);
+        }
+
+        static string Fs_KET_NOI(DataRow b_dns)
+        {
             NpgsqlConnectionStringBuilder b_kn = new NpgsqlConnectionStringBuilder
             {
                 Host = chuyen.OBJ_S(b_dns["ip"]),
@@ -49,7 +54,16 @@ namespace Cthuvien
                 Password = chuyen.OBJ_S(b_dns["pas"])
             };
             if (chuyen.OBJ_S(b_dns["port"]) != "") b_kn.Port = chuyen.OBJ_I(b_dns["port"]);
-            dbsql.b_ket_noi = b_kn.ConnectionString;
+            return b_kn.ConnectionString;
+        }
+
+        /// <summary>Runs b_viec on the server of another htdns.xml entry, as the same unit and user, then comes back.</summary>
+        public static void P_MAY_KHAC(DataRow b_dns, Action b_viec)
+        {
+            string b_cu = dbsql.b_ket_noi;
+            dbsql.b_ket_noi = Fs_KET_NOI(b_dns);
+            try { b_viec(); }
+            finally { dbsql.b_ket_noi = b_cu; }
         }
 
         /// <summary>Login, second step, after the password was checked: Tables[0] is the user's row (ma_dvi, ten_dvi, dchi_dvi,
