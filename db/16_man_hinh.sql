@@ -60,12 +60,13 @@ begin
 end $$;
 
 -- 4.Khai thác > 1.Nhận bảng kê đến: the outgoing manifests of other units to this one (knoi). Receiving one makes an incoming
--- statement (loai 'DEN', the same number, knoi the sending unit) of its bills, each arrived with the step 'Đến bưu cục'.
+-- statement (loai 'DEN', the same number, ma_dtac the sending unit) of its bills, as the operations reports (5.Báo cáo > 12) count
+-- them, each arrived with the step 'Đến bưu cục'.
 create or replace function cpn_bke_den_lke() returns table (so_hieu text, ngay_ht text, dvi_gui text, so_bill bigint, da_nhan text)
 language sql stable as $$
     select u.so_hieu, qf_mh_ngay_s(u.ngay_ht), u.ma_dvi, (select count(*) from cpn_ctu_ct c where c.so_id_ctu = u.so_id_ctu),
         case when exists (select 1 from cpn_ctu d where d.ma_dvi = qf_dvi() and d.loai = 'DEN' and d.so_hieu = u.so_hieu
-            and d.knoi = u.ma_dvi) then 'C' else '' end
+            and d.ma_dtac = u.ma_dvi) then 'C' else '' end
     from cpn_ctu u where u.loai = 'DI' and u.knoi = qf_dvi() order by u.ngay_ht desc, u.so_hieu $$;
 create or replace function cpn_bke_den_nh(b_xml text) returns void language plpgsql as $$
 declare h jsonb := qf_ma_hang(b_xml); u cpn_ctu; b_id bigint := nextval('ctu_so_id');
@@ -73,10 +74,10 @@ begin
     select * into u from cpn_ctu where loai = 'DI' and knoi = qf_dvi() and so_hieu = trim(coalesce(h->>'so_hieu', ''))
         and (coalesce(h->>'dvi_gui', '') = '' or ma_dvi = h->>'dvi_gui') order by so_id_ctu desc limit 1;
     if not found then raise exception 'loi:Không có bảng kê đến số %:loi', coalesce(h->>'so_hieu', ''); end if;
-    if exists (select 1 from cpn_ctu where ma_dvi = qf_dvi() and loai = 'DEN' and so_hieu = u.so_hieu and knoi = u.ma_dvi) then
+    if exists (select 1 from cpn_ctu where ma_dvi = qf_dvi() and loai = 'DEN' and so_hieu = u.so_hieu and ma_dtac = u.ma_dvi) then
         raise exception 'loi:Bảng kê % đã nhận:loi', u.so_hieu;
     end if;
-    insert into cpn_ctu (so_id_ctu, ma_dvi, loai, so_hieu, ngay_ht, gio, knoi, nsd)
+    insert into cpn_ctu (so_id_ctu, ma_dvi, loai, so_hieu, ngay_ht, gio, ma_dtac, nsd)
     values (b_id, qf_dvi(), 'DEN', u.so_hieu, to_char(current_date, 'YYYYMMDD')::int, to_char(now(), 'HH24:MI'), u.ma_dvi, qf_nsd());
     insert into cpn_ctu_ct (so_id_ctu, so_id, kluong_phat) select b_id, c.so_id, c.kluong_phat from cpn_ctu_ct c where c.so_id_ctu = u.so_id_ctu;
     perform qf_mh_buoc(c.so_id, 'Đến bưu cục', 'Bảng kê ' || u.so_hieu) from cpn_ctu_ct c where c.so_id_ctu = u.so_id_ctu;

@@ -87,6 +87,8 @@ namespace QuameFen.Tests
             Assert.Equal(2L, Sql(@"select count(*) from cpn_ctu u join cpn_ctu_ct c using (so_id_ctu) join cpn_dinh_vi d on d.so_id = c.so_id
                 where u.ma_dvi = '100' and u.loai = 'DEN' and u.so_hieu = 'SCBK01' and d.ten_tt = 'Đến bưu cục'"));
             Assert.Contains(Luoi(f).Rows.Cast<DataRow>(), r => r["so_hieu"].ToString() == "SCBK01" && r["da_nhan"].ToString() == "C");
+            Assert.Equal(2L, Sql(@"select count(*) from cpn_kthac_den_tdo_phat_ct_1(to_char(current_date, 'YYYYMMDD')::int,
+                to_char(current_date, 'YYYYMMDD')::int, '200', '', '0') where so_hieu like 'SC000%'"));
             Bam(f, "nhap");
             Assert.Contains(Phien.Thong_bao, t => t.Contains("đã nhận"));
         }
@@ -169,7 +171,7 @@ namespace QuameFen.Tests
             Go(f, "noi_dung", "Chậm phát");
             Bam(f, "nhap");
             Assert.Empty(Phien.Thong_bao);
-            Assert.Equal("SCK1", Sql("select ma_kh from cpn_knai where so_hieu = 'SC0007' and tt = 1 and noi_dung = 'Chậm phát'"));
+            Assert.Equal("Chưa xử lý", Sql("select trang_thai from cpn_knai_ct(0, 99991231, 0, '', 'SCK1') where so_hieu = 'SC0007' and noi_dung = 'Chậm phát'"));
         }
 
         [Fact]
