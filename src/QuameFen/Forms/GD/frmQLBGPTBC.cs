@@ -1,11 +1,11 @@
 namespace QuameFen.Forms.GD
 {
-    /// <summary>Quản lý bàn giao phát tại bưu cục: the delivery entry of 5.Báo phát.</summary>
+    /// <summary>Quản lý bưu gửi phát tại bưu cục (a handler without a menu item): deliveries at the counter, as 5.Báo phát enters them.</summary>
     public class frmQLBGPTBC : frmNhapBaoPhat
     {
         public frmQLBGPTBC()
         {
-            Text = "Quản lý bàn giao phát";
+            Text = "Quản lý bưu gửi phát tại bưu cục";
         }
     }
 }

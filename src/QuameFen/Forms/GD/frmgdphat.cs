@@ -1,11 +1,11 @@
 namespace QuameFen.Forms.GD
 {
-    /// <summary>Giao dịch phát: the delivery entry of 5.Báo phát.</summary>
+    /// <summary>Nhập báo phát bưu tá (a handler without a menu item): the delivery entry of 5.Báo phát.</summary>
     public class frmgdphat : frmNhapBaoPhat
     {
         public frmgdphat()
         {
-            Text = "Giao dịch phát";
+            Text = "Nhập báo phát bưu tá";
         }
     }
 }
