@@ -21,12 +21,13 @@ language sql stable as $$
 create or replace function cpn_ma_tinh_ten(b_ma text) returns table (ten text) language sql stable as $$
     select ten from bp_ma_tinh where b_ma <> '' and (ma_tinh = b_ma or ma_bchinh = b_ma) limit 1 $$;
 
--- 7.1 Province statement: the unit's bills to a province (code or postal code, '' = all) of the period, of one bag when b_tui_so > 0.
+-- 7.1 Province statement: the unit's bills to a province (code or postal code, '' = all) of the period, of one bag when b_tui_so > 0,
+-- of one kind when b_loai_bp is given. The hour and service lists (unit 370's layout) name trips and areas no bill records.
 create or replace function cpn_bk_tinh(b_tinh text, b_ngay_d int, b_ngay_c int, b_tui_so int, b_gio text, b_dvu text, b_loai_bp text)
 returns table (so_hieu text, ma_kh text, kluong numeric, ghi_chu text, tinh text, so_kien int, kluong_qd numeric)
 language sql stable as $$
     select b.so_hieu, b.ma_kh, b.kluong, b.ghi_chu, b.tinh, b.so_kien, b.kluong_qd from bc_bp(b_ngay_d, b_ngay_c) b
-    where (coalesce(b_tinh, '') = '' or bc_tinh(b.tinh, b_tinh))
+    where (coalesce(b_tinh, '') = '' or bc_tinh(b.tinh, b_tinh)) and (coalesce(b_loai_bp, '') = '' or b.loai_bp = b_loai_bp)
       and (coalesce(b_tui_so, 0) = 0 or exists (select 1 from cpn_ctu_ct l join cpn_ctu u on u.so_id_ctu = l.so_id_ctu
           where l.so_id = b.so_id and u.loai = 'DI' and u.tui_so = b_tui_so::text))
     order by b.so_hieu $$;
