@@ -580,7 +580,8 @@ namespace QuameFen
         }
         private void đồngBộToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            se.b_dt_ma_kh = dbsql.Fdt_LKE("CPN_MA_KH_DS");
+            se.b_dt_tinh = dbsql.Fdt_LKE("PBP_MA_TINH_XEM");
         }
 
         /// <summary>
