@@ -481,6 +481,13 @@ namespace Infragistics.Win.UltraWinGrid
             if (!settingValue) RaiseValueChanged();
         }
 
+        /// <summary>Leave only when focus moves to another control: Mono also raises it on the active control of an
+        /// MDI child that is being shown or activated, where the control keeps its place.</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            if (FindForm()?.ActiveControl != this) base.OnLeave(e);
+        }
+
         IList<string> IBandHost.Keys { get { return list.Keys; } }
         void IBandHost.Apply(UltraGridColumn column) { }
         public void BeginInit() { }

@@ -164,11 +164,15 @@ namespace QuameFen.Tests
         [Fact]
         public void In_bill_hang_loat_cho_mot_khach_hang()
         {
-            Form f = Phien.Mo(Phien.Dang_nhap(), "IN_BILL");
+            Form main = Phien.Dang_nhap();
+            Phien.Thong_bao.Clear();
+            Form f = Phien.Mo(main, "IN_BILL");
+            Assert.Empty(Phien.Thong_bao);
             Control ma = Tim<Control>(f, "ma");
+            ma.Focus();
             ((UltraCombo)ma).Value = "BATKH";
-            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(ma, new object[] { EventArgs.Empty });
+            Tim<Control>(f, "so_luong").Focus();
+            Assert.Equal("Khách lô BAT", Tim<Control>(f, "ten_kh").Text);
             Tim<Control>(f, "so_luong").Text = "2";
             string output = System.IO.Path.Combine(Application.StartupPath, "output");
             foreach (string cu in System.IO.Directory.GetFiles(output, "in_*phieu_thu_*")) System.IO.File.Delete(cu);
