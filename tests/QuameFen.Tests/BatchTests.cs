@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using Npgsql;
 using QuameFen.Forms.GD;
 using Xunit;
 
@@ -12,8 +11,6 @@ namespace QuameFen.Tests
     /// <summary>The bill batches (3.Giao dịch > 2.Nhận gửi) and the route steps (4.Lộ trình) of unit 100.</summary>
     public class BatchTests
     {
-        private const string Ket_noi = "Host=127.0.0.1;Database=quamefen;Username=quamefen;Password=quamefen";
-
         // A customer with its own price list: parcel type BATSP to the zone of province BATT, 20 000 up to 5 kg, 5 000 each kg more.
         // Bill numbers of this run: other runs may use the shared database at the same time.
         private static readonly string L = "GD" + DateTime.Now.ToString("HHmmssfff");
@@ -21,21 +18,10 @@ namespace QuameFen.Tests
         // A customer with its own price list: parcel type BATSP to the zone of province BATT, 20 000 up to 5 kg, 5 000 each kg more.
         static BatchTests()
         {
-            Chay(@"insert into bp_cuoc_ct (ma_dvi, bang_cuoc, dvu, vung, kl_tu, kl_den, cuoc, buoc, cuoc_buoc)
+            Phien.Sql(@"insert into bp_cuoc_ct (ma_dvi, bang_cuoc, dvu, vung, kl_tu, kl_den, cuoc, buoc, cuoc_buoc)
                     select '100', 'BATBC', 'BATSP', 'BATV', 0, 5, 20000, 1, 5000 where not exists (select 1 from bp_cuoc_ct where bang_cuoc = 'BATBC');
                 insert into bp_vung_tinh (ma_dvi, tinh, vung) values ('100', 'BATT', 'BATV') on conflict do nothing;
                 insert into bp_ma_kh (ma_dvi, ma, ten, bang_cuoc) values ('100', 'BATKH', 'Khách lô BAT', 'BATBC') on conflict do nothing;");
-        }
-
-        private static object Chay(string sql, params object[] ts)
-        {
-            using (NpgsqlConnection cn = new NpgsqlConnection(Ket_noi))
-            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn))
-            {
-                cn.Open();
-                for (int i = 0; i < ts.Length; i++) cmd.Parameters.AddWithValue("p" + i, ts[i]);
-                return cmd.ExecuteScalar();
-            }
         }
 
         private static T Tim<T>(Form f, string ten) where T : Control { return (T)f.Controls.Find(ten, true).Single(); }
@@ -84,8 +70,8 @@ namespace QuameFen.Tests
             Assert.Equal(new[] { L + "A0", L + "A1", L + "A2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
             Assert.Equal(new[] { 20000m, 20000m, 30000m }, gr.Rows.Select(r => Convert.ToDecimal(r.Cells["cuoc_chinh"].Value)));
             Assert.Equal(new[] { 21600m, 21600m, 32400m }, gr.Rows.Select(r => Convert.ToDecimal(r.Cells["dthu"].Value)));
-            Assert.Equal(3L, Chay("select count(*) from bp where so_id_ctu = (select so_id_ctu from bp where so_hieu = @p0) and ten_kh = 'Khách lô BAT'", L + "A0"));
-            Assert.Equal("Lô " + L + "A", Chay("select ten_ctu from cpn_ctu where so_id_ctu = (select so_id_ctu from bp where so_hieu = @p0)", L + "A0"));
+            Assert.Equal(3L, Phien.Gia_tri("select count(*) from bp where so_id_ctu = (select so_id_ctu from bp where so_hieu = @p0) and ten_kh = 'Khách lô BAT'", L + "A0"));
+            Assert.Equal("Lô " + L + "A", Phien.Gia_tri("select ten_ctu from cpn_ctu where so_id_ctu = (select so_id_ctu from bp where so_hieu = @p0)", L + "A0"));
 
             Tim<Button>(f, "btn_moi").PerformClick();
             Assert.Equal("", gr.Rows.Single().Cells["so_hieu"].Text);
@@ -101,7 +87,7 @@ namespace QuameFen.Tests
             f.Show();
             Nhap_lo(f, L + "G", 2);
 
-            Assert.Equal("21600,21600", Chay("select string_agg(tong_tien::text, ',' order by so_hieu) from bp where so_hieu like @p0", L + "G%"));
+            Assert.Equal("21600,21600", Phien.Gia_tri("select string_agg(tong_tien::text, ',' order by so_hieu) from bp where so_hieu like @p0", L + "G%"));
         }
 
         [Fact]
@@ -115,7 +101,7 @@ namespace QuameFen.Tests
             finally { Phien.Tra_loi = DialogResult.None; }
 
             Assert.Equal(new[] { L + "X0", L + "X2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
-            Assert.Equal(L + "X0," + L + "X2", Chay("select string_agg(so_hieu, ',' order by so_hieu) from bp where so_hieu like @p0", L + "X%"));
+            Assert.Equal(L + "X0," + L + "X2", Phien.Gia_tri("select string_agg(so_hieu, ',' order by so_hieu) from bp where so_hieu like @p0", L + "X%"));
         }
 
         [Fact]
@@ -141,7 +127,7 @@ namespace QuameFen.Tests
         [Fact]
         public void Lo_trinh_ghi_mot_buoc_va_hien_trong_theo_doi()
         {
-            Chay("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh) values ('100', @p0, 20261218, 'BATKH', 'BATT')", L + "L0");
+            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh) values ('100', @p0, 20261218, 'BATKH', 'BATT')", L + "L0");
             Form f = Phien.Mo(Phien.Dang_nhap(), "LO_TRINH");
             Assert.IsType<QuameFen.Forms.lo_trinh>(f);
             Tim<Control>(f, "ngay_ht").Text = "18/12/2026";

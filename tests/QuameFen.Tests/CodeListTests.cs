@@ -16,16 +16,6 @@ namespace QuameFen.Tests
         static void Bam(Form f, string nut) { ((Button)O(f, nut)).PerformClick(); Application.DoEvents(); }
         static DataTable Luoi(Form f, string ten = "gr_lke") { return (DataTable)((DataGridView)O(f, ten)).DataSource; }
         static DataRow Dong(Form f, string cot, string ma) { return Luoi(f).Rows.Cast<DataRow>().FirstOrDefault(r => r[cot].ToString() == ma); }
-        static object Sql(string lenh, params object[] gtri)
-        {
-            using (var cn = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Database=quamefen;Username=quamefen;Password=quamefen"))
-            {
-                cn.Open();
-                var cmd = new Npgsql.NpgsqlCommand(lenh, cn);
-                for (int i = 0; i < gtri.Length; i++) cmd.Parameters.AddWithValue("p" + i, gtri[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
 
         [Fact]
         public void Moi_muc_ma_chung_ma_rieng_mo_man_hinh_cua_no()
@@ -146,8 +136,8 @@ namespace QuameFen.Tests
         [Fact]
         public void Dieu_chinh_phi_dat_phu_phi_theo_ty_le_cuoc()
         {
-            Sql("delete from bp where so_hieu = 'DP91'");
-            Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, cuoc_chinh, phu_phi, tong_tien) values ('100', 'DP91', 20260105, 'CK92', 1000, 50, 1150)");
+            Phien.Sql("delete from bp where so_hieu = 'DP91'");
+            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, cuoc_chinh, phu_phi, tong_tien) values ('100', 'DP91', 20260105, 'CK92', 1000, 50, 1150)");
             Form main = Phien.Dang_nhap();
             Form f = Phien.Mo(main, "DC_PHI");
             Go(f, "tu_ngay", "01/01/2026"); Go(f, "den_ngay", "31/01/2026"); Go(f, "ma_kh", "CK92"); Go(f, "ty_le", "20");
@@ -155,22 +145,22 @@ namespace QuameFen.Tests
             DataRow r = Dong(f, "so_hieu", "DP91");
             Assert.Equal(200m, r["phu_phi"]);
             Assert.Equal(1300m, r["tong_tien"]);
-            Sql("delete from bp where so_hieu = 'DP91'");
+            Phien.Sql("delete from bp where so_hieu = 'DP91'");
         }
 
         [Fact]
         public void Dieu_chinh_ty_gia_doi_so_tien_bill_ngoai_te()
         {
-            Sql("delete from bp where so_hieu in ('DT91', 'DT92')");
-            Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_nt, cuoc_chinh, tong_tien) values ('100', 'DT91', 20260105, 'UQ9', 2000, 2200)");
-            Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_nt, cuoc_chinh, tong_tien) values ('100', 'DT92', 20260105, 'VND', 2000, 2200)");
+            Phien.Sql("delete from bp where so_hieu in ('DT91', 'DT92')");
+            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_nt, cuoc_chinh, tong_tien) values ('100', 'DT91', 20260105, 'UQ9', 2000, 2200)");
+            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_nt, cuoc_chinh, tong_tien) values ('100', 'DT92', 20260105, 'VND', 2000, 2200)");
             Form main = Phien.Dang_nhap();
             Form f = Phien.Mo(main, "DC_TGIA");
             Go(f, "tu_ngay", "01/01/2026"); Go(f, "den_ngay", "31/01/2026"); Go(f, "ma_nt", "UQ9"); Go(f, "tg_cu", "20"); Go(f, "tg_moi", "25");
             Bam(f, "nhap");
             Assert.Equal(2750m, Dong(f, "so_hieu", "DT91")["tong_tien"]);
-            Assert.Equal(2200m, Sql("select tong_tien from bp where so_hieu = 'DT92'"));
-            Sql("delete from bp where so_hieu in ('DT91', 'DT92')");
+            Assert.Equal(2200m, Phien.Gia_tri("select tong_tien from bp where so_hieu = 'DT92'"));
+            Phien.Sql("delete from bp where so_hieu in ('DT91', 'DT92')");
         }
     }
 }

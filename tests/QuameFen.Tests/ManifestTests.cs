@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using Npgsql;
 using Xunit;
 
 namespace QuameFen.Tests
@@ -18,25 +17,13 @@ namespace QuameFen.Tests
         // A partner whose price list charges 25000 up to 10 kg of service MFD to province MFT, a courier, a customer.
         static ManifestTests()
         {
-            Sql(@"insert into bp_ma_dtac (ma_dvi, ma, ten, bang_cuoc, loai) values ('100', 'MFDT', 'Đối tác MF', 'MFBC', '1'),
+            Phien.Sql(@"insert into bp_ma_dtac (ma_dvi, ma, ten, bang_cuoc, loai) values ('100', 'MFDT', 'Đối tác MF', 'MFBC', '1'),
                     ('100', 'MFBT', 'Bưu tá MF', '', '0') on conflict do nothing;
                   insert into bp_vung_tinh values ('100', 'MFT', 'MFV') on conflict do nothing;
                   insert into bp_cuoc_ct (ma_dvi, bang_cuoc, dvu, vung, kl_tu, kl_den, cuoc) select '100', 'MFBC', 'MFD', 'MFV', 0, 10, 25000
                     where not exists (select 1 from bp_cuoc_ct where bang_cuoc = 'MFBC');
                   insert into bp_ma_kh (ma_dvi, ma, ten, ten_tat, dchi) values ('100', 'MFKH', 'Khách MF', 'KH MF', 'Số 2 Phố Mẫu')
                     on conflict do nothing");
-        }
-
-        private static object Sql(string sql, params object[] p)
-        {
-            using (NpgsqlConnection cn = new NpgsqlConnection("Host=127.0.0.1;Username=quamefen;Password=quamefen;Database=quamefen"))
-            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn))
-            {
-                cn.Open();
-                new NpgsqlCommand("select set_config('qf.ma_dvi', '100', false)", cn).ExecuteNonQuery();
-                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("p" + i, p[i]);
-                return cmd.ExecuteScalar();
-            }
         }
 
         private static T F<T>(Form f, string ten)
@@ -62,7 +49,7 @@ namespace QuameFen.Tests
         {
             string[] so = { Ma + duoi + "1", Ma + duoi + "2" };
             foreach (string s in so)
-                Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh, dvu, kluong, cod) values ('100', @p0, @p1, 'MFKH', 'MFT', 'MFD', 2, 0)", s, Hom_nay);
+                Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh, dvu, kluong, cod) values ('100', @p0, @p1, 'MFKH', 'MFT', 'MFD', 2, 0)", s, Hom_nay);
             return so;
         }
 
@@ -94,7 +81,7 @@ namespace QuameFen.Tests
             string[] so = Bill_cho("A");
             Form f = Lap_bang_ke(so, "BK " + Ma + "A");
 
-            Assert.Equal(0L, Sql("select count(*) from cpn_bp_ton('MFDT', @p0) where so_hieu like @p1", Hom_nay, Ma + "A%"));
+            Assert.Equal(0L, Phien.Gia_tri("select count(*) from cpn_bp_ton('MFDT', @p0) where so_hieu like @p1", Hom_nay, Ma + "A%"));
             Bam(f, "gr_ctu_xn", "ten_ctu", "BK " + Ma + "A", "gr_ctu_xn_ClickCell");
             Assert.Equal(so, Cot(f, "gr_lke", "so_hieu"));
             Assert.All(Cot(f, "gr_lke", "cuoc_phat"), c => Assert.Equal(25000m, decimal.Parse(c)));
@@ -121,7 +108,7 @@ namespace QuameFen.Tests
             try { F<Button>(f, "ultraButton3").PerformClick(); }
             finally { Phien.Tra_loi = DialogResult.None; }
             Assert.DoesNotContain("BK " + Ma + "B", Cot(f, "gr_ctu_xn", "ten_ctu"));
-            Assert.Equal(2L, Sql("select count(*) from cpn_bp_ton('MFDT', @p0) where so_hieu like @p1", Hom_nay, Ma + "B%"));
+            Assert.Equal(2L, Phien.Gia_tri("select count(*) from cpn_bp_ton('MFDT', @p0) where so_hieu like @p1", Hom_nay, Ma + "B%"));
             Go_bill(f, so[0]);
             Assert.Contains(so[0], Cot(f, "gr_lke", "so_hieu"));
         }
@@ -130,7 +117,7 @@ namespace QuameFen.Tests
         public void Bill_khach_tu_nhap_xac_nhan_thanh_bill_xoa_bang_ke_thi_cho_lai()
         {
             string so = Ma + "K";
-            Sql("insert into bp_kh_temp (ma_dvi, so_hieu, ngay_ht, ma_kh, kluong, tinh, nguoi_nhan) values ('100', @p0, @p1, 'MFKH', 1, 'MFT', 'Chị Lan')", so, Hom_nay);
+            Phien.Sql("insert into bp_kh_temp (ma_dvi, so_hieu, ngay_ht, ma_kh, kluong, tinh, nguoi_nhan) values ('100', @p0, @p1, 'MFKH', 1, 'MFT', 'Chị Lan')", so, Hom_nay);
             Form f = Phien.Mo(Phien.Dang_nhap(), "BILL_KH_TEMP");
             Assert.Equal("bke_kh_temp", f.GetType().Name);
             F<Control>(f, "ngay_c").Text = DateTime.Now.ToString("dd/MM/yyyy");
@@ -144,7 +131,7 @@ namespace QuameFen.Tests
             F<Button>(f, "btn_xn").PerformClick();
 
             Assert.Contains("Xác nhận số liệu thành công", Phien.Thong_bao);
-            Assert.Equal("MFKH", Sql("select nv_gn from bp where so_hieu = @p0", so));
+            Assert.Equal("MFKH", Phien.Gia_tri("select nv_gn from bp where so_hieu = @p0", so));
             Assert.Contains("Lấy " + so, Cot(f, "gr_ctu_xn", "ten_ctu"));
             F<Button>(f, "btn_tim").PerformClick();
             Assert.DoesNotContain(so, Cot(f, "gr_lke", "so_hieu"));
@@ -153,7 +140,7 @@ namespace QuameFen.Tests
             Phien.Tra_loi = DialogResult.Yes;
             try { F<Button>(f, "ultraButton3").PerformClick(); }
             finally { Phien.Tra_loi = DialogResult.None; }
-            Assert.Equal(0L, Sql("select count(*) from bp where so_hieu = @p0", so));
+            Assert.Equal(0L, Phien.Gia_tri("select count(*) from bp where so_hieu = @p0", so));
             F<Button>(f, "btn_tim").PerformClick();
             Assert.Contains(so, Cot(f, "gr_lke", "so_hieu"));
         }
@@ -161,7 +148,7 @@ namespace QuameFen.Tests
         [Fact]
         public void Tra_loi_khach_trong_chat()
         {
-            Sql("insert into cpn_chat (ma_dvi, ma_kh, nd) values ('100', 'MFKH', @p0)", "Hỏi " + Ma);
+            Phien.Sql("insert into cpn_chat (ma_dvi, ma_kh, nd) values ('100', 'MFKH', @p0)", "Hỏi " + Ma);
             Form f = Phien.Mo(Phien.Dang_nhap(), "BILL_KH_TEMP");
             Bam(f, "gr_kh", "ma_kh", "MFKH", "gr_kh_ClickCell");
             Assert.Contains("Hỏi " + Ma, Cot(f, "gr_chat", "nd"));
@@ -191,7 +178,7 @@ namespace QuameFen.Tests
             Assert.Contains("Hủy số liệu thành công!", Phien.Thong_bao);
             Assert.DoesNotContain("Hủy " + Ma, Cot(f, "gr_lke", "nd"));
 
-            Sql("update bp_kh_yc set t_thai = '2' where nd = @p0", "Lấy " + Ma);
+            Phien.Sql("update bp_kh_yc set t_thai = '2' where nd = @p0", "Lấy " + Ma);
             Bam(f, "gr_lke", "nd", "Lấy " + Ma, "gr_lke_ClickCell");
             F<Button>(f, "btn_xn").PerformClick();
             F<Button>(f, "ultraButton1").PerformClick();

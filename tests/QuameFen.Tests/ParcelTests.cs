@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
-using Npgsql;
 using Xunit;
 
 namespace QuameFen.Tests
@@ -18,7 +17,7 @@ namespace QuameFen.Tests
 
         static ParcelTests()
         {
-            Sql(@"insert into bp_ma_kh (ma_dvi, ma, ten, ten_tat, bang_cuoc) values ('100', 'PCKH', 'Khách PC', 'PC', 'PCB') on conflict do nothing;
+            Phien.Sql(@"insert into bp_ma_kh (ma_dvi, ma, ten, ten_tat, bang_cuoc) values ('100', 'PCKH', 'Khách PC', 'PC', 'PCB') on conflict do nothing;
                 insert into bp_ma_tinh (ma_tinh, ten) values ('PCT1', 'Tỉnh PC') on conflict do nothing;
                 insert into bp_ma_sp (ma, ten) values ('PCSP', 'Hàng PC') on conflict do nothing;
                 insert into bp_ma_dtac (ma_dvi, ma, ten) values ('100', 'PCDT', 'Đối tác PC') on conflict do nothing;
@@ -30,18 +29,6 @@ namespace QuameFen.Tests
                 delete from bp_ma_cod where ma_dtac = 'PCDT';
                 insert into bp_ma_cod (ma_dvi, ma_dtac, tu, den, thu_ho) values ('100', 'PCDT', 1, 1000000, 15000);");
             main = Phien.Dang_nhap();
-        }
-
-        private static DataTable Sql(string sql)
-        {
-            using (NpgsqlConnection cn = new NpgsqlConnection("Host=127.0.0.1;Database=quamefen;Username=quamefen;Password=quamefen"))
-            {
-                cn.Open();
-                DataTable dt = new DataTable();
-                using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn))
-                using (NpgsqlDataReader dr = cmd.ExecuteReader()) dt.Load(dr);
-                return dt;
-            }
         }
 
         private static dynamic C(Form f, string name)
@@ -80,7 +67,7 @@ namespace QuameFen.Tests
 
         private static DataTable Bill(string so_hieu)
         {
-            return Sql("select so_id, cuoc_chinh, cuoc_dv, tong_tien, cod, tien_cod from bp where so_hieu = '" + so_hieu + "'");
+            return Phien.Sql("select so_id, cuoc_chinh, cuoc_dv, tong_tien, cod, tien_cod from bp where so_hieu = '" + so_hieu + "'");
         }
 
         [Fact]

@@ -69,18 +69,33 @@ namespace QuameFen.Tests
                 new[] { "mw" + ma_dvi, "MW " + ma_dvi, ma_dvi, "127.0.0.1", "5432", "quamefen", "postgres", "public", "quamefen", "quamefen" });
         }
 
-        /// <summary>Runs SQL on the test database with the values given as @p0, @p1, ...; returns the rows it selects.</summary>
+        /// <summary>Runs SQL on the test database with the values given as @p0, @p1, ...; returns the rows it selects.
+        /// Functions that read the session's unit (qf_dvi()) see unit 100.</summary>
         public static DataTable Sql(string sql, params object[] gtri)
         {
+            return Sql_o("quamefen", sql, gtri);
+        }
+
+        /// <summary>Sql on another database of this server (db).</summary>
+        public static DataTable Sql_o(string db, string sql, params object[] gtri)
+        {
             DataTable dt = new DataTable();
-            using (NpgsqlConnection cn = new NpgsqlConnection("Host=127.0.0.1;Database=quamefen;Username=quamefen;Password=quamefen"))
+            using (NpgsqlConnection cn = new NpgsqlConnection("Host=127.0.0.1;Username=quamefen;Password=quamefen;Database=" + db))
             using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn))
             {
                 for (int i = 0; i < gtri.Length; i++) cmd.Parameters.AddWithValue("p" + i, gtri[i]);
                 cn.Open();
+                new NpgsqlCommand("select set_config('qf.ma_dvi', '100', false)", cn).ExecuteNonQuery();
                 using (NpgsqlDataReader dr = cmd.ExecuteReader()) dt.Load(dr);
             }
             return dt;
+        }
+
+        /// <summary>The first value of the first row Sql selects; null when it selects none.</summary>
+        public static object Gia_tri(string sql, params object[] gtri)
+        {
+            DataTable dt = Sql(sql, gtri);
+            return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
         }
 
         /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao. A print or file

@@ -8,7 +8,6 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Reflection;
 using System.Windows.Forms;
-using Npgsql;
 using Xunit;
 
 namespace QuameFen.Tests
@@ -21,7 +20,7 @@ namespace QuameFen.Tests
     {
         static ReportTests()
         {
-            Lenh(@"delete from cpn_ctu where so_hieu like 'RPBK%'; delete from bp where so_hieu like 'RP0%';
+            Phien.Sql(@"delete from cpn_ctu where so_hieu like 'RPBK%'; delete from bp where so_hieu like 'RP0%';
                 delete from cpn_tt where ma_kh like 'RPK%'; delete from cpn_cp where so_ct like 'RPCP%'; delete from ac_cp where ma_kh like 'RPK%';
                 delete from bp_ma_kh where ma like 'RPK%'; delete from ht_ma_nsd where nsd = 'rpkq';
                 insert into bp_ma_kh (ma_dvi, ma, ten, loai, nv_kd, email) values ('100', 'RPK1', 'Khách RP 1', '1', 'RPKD', 'rpk1@localhost'), ('100', 'RPK2', 'Khách RP 2', '1', '', '');
@@ -37,15 +36,6 @@ namespace QuameFen.Tests
                 insert into cpn_ctu (ma_dvi, loai, so_hieu, ngay_ht, ma_dtac, noi_den, tui_so) values ('100', 'DI', 'RPBK1', 20191102, 'RPDT', 'RPH', 'T1');
                 insert into cpn_ctu_ct (so_id_ctu, so_id, tong) select u.so_id_ctu, b.so_id, 50 from cpn_ctu u, bp b
                     where u.so_hieu = 'RPBK1' and b.so_hieu in ('RP0001', 'RP0002');");
-        }
-
-        static void Lenh(string sql)
-        {
-            using (NpgsqlConnection cn = new NpgsqlConnection("Host=127.0.0.1;Username=quamefen;Password=quamefen;Database=quamefen"))
-            {
-                cn.Open();
-                using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn)) cmd.ExecuteNonQuery();
-            }
         }
 
         static Control O(Form f, string ten)

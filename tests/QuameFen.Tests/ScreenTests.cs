@@ -14,26 +14,14 @@ namespace QuameFen.Tests
         static void Go(Form f, string ten, string gtri) { O(f, ten).Text = gtri; }
         static void Bam(Form f, string nut) { ((Button)O(f, nut)).PerformClick(); Application.DoEvents(); }
         static DataTable Luoi(Form f, string ten = "gr_lke") { return (DataTable)((DataGridView)O(f, ten)).DataSource; }
-        static object Sql(string lenh, params object[] gtri) { return Sql_o("quamefen", lenh, gtri); }
-        static object Sql_o(string db, string lenh, params object[] gtri)
-        {
-            using (var cn = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Username=quamefen;Password=quamefen;Database=" + db))
-            {
-                cn.Open();
-                new Npgsql.NpgsqlCommand("select set_config('qf.ma_dvi', '100', false)", cn).ExecuteNonQuery();
-                var cmd = new Npgsql.NpgsqlCommand(lenh, cn);
-                for (int i = 0; i < gtri.Length; i++) cmd.Parameters.AddWithValue("p" + i, gtri[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
         // Bills SC0001.. of customer SCK1, sent today by unit 100 (tong_tien 500 each).
         static void Bill(params string[] so_hieu)
         {
-            Sql(@"delete from cpn_dinh_vi where so_id in (select so_id from bp where so_hieu like 'SC0%');
+            Phien.Sql(@"delete from cpn_dinh_vi where so_id in (select so_id from bp where so_hieu like 'SC0%');
                 delete from cpn_tt where ma_kh = 'SCK1'; delete from cpn_knai where so_hieu like 'SC0%'; delete from bp where so_hieu like 'SC0%';
                 delete from ac_cp where tien_to = 'SC'; delete from cpn_cp where so_ct like 'SC%'; delete from cpn_ctu where so_hieu like 'SCBK%'");
             foreach (string s in so_hieu)
-                Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tong_tien) values ('100', @p0, to_char(current_date, 'YYYYMMDD')::int, 'SCK1', 500)", s);
+                Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tong_tien) values ('100', @p0, to_char(current_date, 'YYYYMMDD')::int, 'SCK1', 500)", s);
         }
         static Form Mo(string muc)
         {
@@ -77,17 +65,17 @@ namespace QuameFen.Tests
         public void Nhan_bang_ke_den_danh_dau_cac_bill_da_den()
         {
             Bill("SC0001", "SC0002");
-            Sql(@"insert into cpn_ctu (so_id_ctu, ma_dvi, loai, so_hieu, ngay_ht, knoi) values (nextval('ctu_so_id'), '200', 'DI', 'SCBK01', 20260101, '100');
+            Phien.Sql(@"insert into cpn_ctu (so_id_ctu, ma_dvi, loai, so_hieu, ngay_ht, knoi) values (nextval('ctu_so_id'), '200', 'DI', 'SCBK01', 20260101, '100');
                 insert into cpn_ctu_ct (so_id_ctu, so_id) select currval('ctu_so_id'), so_id from bp where so_hieu in ('SC0001', 'SC0002')");
             Form f = Mo("XND");
             Assert.Contains(Luoi(f).Rows.Cast<DataRow>(), r => r["so_hieu"].ToString() == "SCBK01" && r["da_nhan"].ToString() == "");
             Go(f, "so_hieu", "SCBK01");
             Bam(f, "nhap");
             Assert.Empty(Phien.Thong_bao);
-            Assert.Equal(2L, Sql(@"select count(*) from cpn_ctu u join cpn_ctu_ct c using (so_id_ctu) join cpn_dinh_vi d on d.so_id = c.so_id
+            Assert.Equal(2L, Phien.Gia_tri(@"select count(*) from cpn_ctu u join cpn_ctu_ct c using (so_id_ctu) join cpn_dinh_vi d on d.so_id = c.so_id
                 where u.ma_dvi = '100' and u.loai = 'DEN' and u.so_hieu = 'SCBK01' and d.ten_tt = 'Đến bưu cục'"));
             Assert.Contains(Luoi(f).Rows.Cast<DataRow>(), r => r["so_hieu"].ToString() == "SCBK01" && r["da_nhan"].ToString() == "C");
-            Assert.Equal(2L, Sql(@"select count(*) from cpn_kthac_den_tdo_phat_ct_1(to_char(current_date, 'YYYYMMDD')::int,
+            Assert.Equal(2L, Phien.Gia_tri(@"select count(*) from cpn_kthac_den_tdo_phat_ct_1(to_char(current_date, 'YYYYMMDD')::int,
                 to_char(current_date, 'YYYYMMDD')::int, '200', '', '0') where so_hieu like 'SC000%'"));
             Bam(f, "nhap");
             Assert.Contains(Phien.Thong_bao, t => t.Contains("đã nhận"));
@@ -103,8 +91,8 @@ namespace QuameFen.Tests
             Assert.Contains(Phien.Thong_bao, t => t.Contains("Chưa nhập người nhận"));
             Go(f, "nguoi_ky", "Lan");
             Bam(f, "nhap");
-            Assert.Equal("3", Sql("select ttrang from bc_bp(0, 99991231) where so_hieu = 'SC0003'"));
-            Assert.Equal("Lan", Sql("select nguoi_ky from bp where so_hieu = 'SC0003'"));
+            Assert.Equal("3", Phien.Gia_tri("select ttrang from bc_bp(0, 99991231) where so_hieu = 'SC0003'"));
+            Assert.Equal("Lan", Phien.Gia_tri("select nguoi_ky from bp where so_hieu = 'SC0003'"));
             Go(f, "so_hieu", "SC9999");
             Bam(f, "nhap");
             Assert.Contains(Phien.Thong_bao, t => t.Contains("Không tìm thấy bill SC9999"));
@@ -133,18 +121,18 @@ namespace QuameFen.Tests
         {
             Bill("SC0005", "SC0006");
             string no = "select no_ck from bcn_thop_dk_ps_ton_1(0, 99991231, 'KSCK1', 'VND', 0, 'K')";
-            Assert.Equal(1000m, Sql(no));
+            Assert.Equal(1000m, Phien.Gia_tri(no));
             Form f = Mo("THANHTOAN");
             Go(f, "so_hieu", "SC0005");
             Go(f, "tien", "500");
             Bam(f, "nhap");
-            Assert.Equal(500m, Sql(no));
+            Assert.Equal(500m, Phien.Gia_tri(no));
             Assert.Equal("SCK1", Luoi(f).Rows[0]["ma_kh"]);
             Bam(f, "moi");
             Go(f, "ma_kh", "SCK1");
             Go(f, "tien", "200");
             Bam(f, "nhap");
-            Assert.Equal(300m, Sql(no));
+            Assert.Equal(300m, Phien.Gia_tri(no));
             Assert.Empty(Phien.Thong_bao);
         }
 
@@ -159,7 +147,7 @@ namespace QuameFen.Tests
             Go(f, "nhom", "VP");
             Go(f, "tien", "1200");
             Bam(f, "nhap");
-            Assert.Equal(1200m, Sql("select tien from cpn_bc_chi_phi_ct(0, 99991231) where so_ct = 'SCCP1'"));
+            Assert.Equal(1200m, Phien.Gia_tri("select tien from cpn_bc_chi_phi_ct(0, 99991231) where so_ct = 'SCCP1'"));
         }
 
         [Fact]
@@ -171,7 +159,7 @@ namespace QuameFen.Tests
             Go(f, "noi_dung", "Chậm phát");
             Bam(f, "nhap");
             Assert.Empty(Phien.Thong_bao);
-            Assert.Equal("Chưa xử lý", Sql("select trang_thai from cpn_knai_ct(0, 99991231, 0, '', 'SCK1') where so_hieu = 'SC0007' and noi_dung = 'Chậm phát'"));
+            Assert.Equal("Chưa xử lý", Phien.Gia_tri("select trang_thai from cpn_knai_ct(0, 99991231, 0, '', 'SCK1') where so_hieu = 'SC0007' and noi_dung = 'Chậm phát'"));
         }
 
         [Fact]
@@ -186,7 +174,7 @@ namespace QuameFen.Tests
             Bam(f, "nhap");
             Assert.Empty(Phien.Thong_bao);
             string bc = "select da_dung || '/' || so_cap from cpn_bc_hd_qtoan(0, 99991231, 'C') where ma_kh = 'SCK1'";
-            Assert.Equal("1/10", Sql(bc));
+            Assert.Equal("1/10", Phien.Gia_tri(bc));
             Bam(f, "moi");
             Go(f, "ma_kh", "SCK1");
             Go(f, "tien_to", "SC");
@@ -194,7 +182,7 @@ namespace QuameFen.Tests
             Go(f, "den_so", "15");
             Bam(f, "nhap");
             Assert.Contains(Phien.Thong_bao, t => t.Contains("Dải số đã cấp"));
-            Assert.Equal("1/10", Sql(bc));
+            Assert.Equal("1/10", Phien.Gia_tri(bc));
         }
     
         [Fact]
@@ -210,7 +198,7 @@ namespace QuameFen.Tests
             try
             {
                 Bill("SC0008");
-                Sql_o("quamefen_sl", "delete from bp where so_hieu like 'SC0%'; insert into bp (ma_dvi, so_hieu, ngay_ht) values ('100', 'SC0009', 20260105)");
+                Phien.Sql_o("quamefen_sl", "delete from bp where so_hieu like 'SC0%'; insert into bp (ma_dvi, so_hieu, ngay_ht) values ('100', 'SC0009', 20260105)");
                 Form main = Phien.Dang_nhap();
                 Phien.Thong_bao.Clear();
                 foreach (string muc in new[] { "truyềnSốLiệuToolStripMenuItem_Click", "lấySốLiệuToolStripMenuItem_Click" })
@@ -223,9 +211,9 @@ namespace QuameFen.Tests
                     Bam(f, "chay");
                 }
                 Assert.Empty(Phien.Thong_bao);
-                Assert.Equal(500m, Sql_o("quamefen_sl", "select tong_tien from bp where so_hieu = 'SC0008' and ma_dvi = '100'"));
-                Assert.Equal(1L, Sql("select count(*) from bp where so_hieu = 'SC0009' and ma_dvi = '100'"));
-                Assert.Equal("lay_sl", Sql("select loai from cpn_ls_truyen where ma_dvi = '100' and may_chu = 'sl' order by so_id desc limit 1"));
+                Assert.Equal(500m, Phien.Sql_o("quamefen_sl", "select tong_tien from bp where so_hieu = 'SC0008' and ma_dvi = '100'").Rows[0][0]);
+                Assert.Equal(1L, Phien.Gia_tri("select count(*) from bp where so_hieu = 'SC0009' and ma_dvi = '100'"));
+                Assert.Equal("lay_sl", Phien.Gia_tri("select loai from cpn_ls_truyen where ma_dvi = '100' and may_chu = 'sl' order by so_id desc limit 1"));
             }
             finally { Cthuvien.lxml.P_MA_XOA(htdns, "dns", "sl"); }
         }
