@@ -2,6 +2,11 @@
 -- The session's unit and user reach functions without parameters as the settings qf.ma_dvi and qf.nsd (set by Cthuvien.dbsql).
 create or replace function qf_dvi() returns text language sql stable as $$ select coalesce(current_setting('qf.ma_dvi', true), '') $$;
 create or replace function qf_nsd() returns text language sql stable as $$ select coalesce(current_setting('qf.nsd', true), '') $$;
+-- The parts' conversions: a date yyyymmdd as dd/MM/yyyy ('' for none), a number typed into a grid ('1,250', '', null) as numeric.
+create or replace function qf_ngay(b_ngay int) returns text language sql immutable as $$
+    select case when coalesce(b_ngay, 0) > 0 then to_char(to_date(b_ngay::text, 'YYYYMMDD'), 'DD/MM/YYYY') else '' end $$;
+create or replace function qf_so(b_gtri text) returns numeric language sql immutable as $$
+    select coalesce(nullif(replace(trim(b_gtri), ',', ''), ''), '0')::numeric $$;
 
 -- Login: checks the password and returns the user and unit, then the lookup tables the forms read.
 create or replace function pht_nsd_dnhap(b_ma_dvi text, b_nsd text, b_pas text) returns setof refcursor

@@ -3,8 +3,6 @@
 -- cpn_ctu with loai 'DI' to a partner (ma_dtac); an incoming one, received by the unit, has loai 'DEN' and the sender in ma_dtac.
 -- Delivery state filter tt_phat: '' or '0' all, '1' delivered (ngay_phat > 0), '2' not delivered.
 
-create or replace function kt_ngay(b_ngay int) returns text language sql immutable as $$
-    select case when coalesce(b_ngay, 0) > 0 then to_char(to_date(b_ngay::text, 'YYYYMMDD'), 'DD/MM/YYYY') else '' end $$;
 create or replace function kt_phat(b_ngay_phat int, b_tt text) returns boolean language sql immutable as $$
     select coalesce(b_tt, '') in ('', '0') or (b_tt = '1') = (coalesce(b_ngay_phat, 0) > 0) $$;
 
@@ -61,8 +59,8 @@ begin
         and (case when coalesce(b_so_bke_cu, '0') not in ('', '0') then u.so_hieu = b_so_bke_cu
              else u.ngay_ht between b_ngay_d::int and b_ngay_c::int end);
     open c1 for select (row_number() over (order by b.so_hieu))::int stt, b.so_hieu, b.ma_kh, coalesce(nullif(l.kluong_phat, 0), b.kluong) kluong,
-            b.tinh, coalesce(nullif(l.ghi_chu, ''), b.ghi_chu) ghi_chu, b.bill_dtac, b.dchi_nhan dchi, b.dvu, b.loai_bp, kt_ngay(b.ngay_ht) ngay_ht,
-            b.ten_kh, kt_ngay(b.ngay_phat) ngay_phat, ''::text gio_phat, u.ma_dtac dtac, greatest(b.cod, b.tien_cod) cod, b.nguoi_nhan,
+            b.tinh, coalesce(nullif(l.ghi_chu, ''), b.ghi_chu) ghi_chu, b.bill_dtac, b.dchi_nhan dchi, b.dvu, b.loai_bp, qf_ngay(b.ngay_ht) ngay_ht,
+            b.ten_kh, qf_ngay(b.ngay_phat) ngay_phat, ''::text gio_phat, u.ma_dtac dtac, greatest(b.cod, b.tien_cod) cod, b.nguoi_nhan,
             greatest(b.cod, b.tien_cod) ttdn, b.phong, b.dthoai_gui dt_gui, b.dchi_gui dchi_kh, u.so_hieu so_bke, u.ma_nvgn nvgn,
             b.so_kien, b.nd mo_ta, b.nguoi_nhan ten_nnhan, b.dthoai_nhan dt_nnhan
         from kt_dtac_bk u join cpn_ctu_ct l on l.so_id_ctu = u.so_id_ctu join bp b on b.so_id = l.so_id;
@@ -74,7 +72,7 @@ end $$;
 -- 7.4 Bills with a note, of the period.
 create or replace function cpn_ghi_chu_ct(b_ngay_d int, b_ngay_c int)
 returns table (ngay_ht text, so_hieu text, kluong numeric, dthu numeric, ghi_chu text) language sql stable as $$
-    select kt_ngay(b.ngay_ht), b.so_hieu, b.kluong, b.tong, b.ghi_chu from bc_bp(b_ngay_d, b_ngay_c) b
+    select qf_ngay(b.ngay_ht), b.so_hieu, b.kluong, b.tong, b.ghi_chu from bc_bp(b_ngay_d, b_ngay_c) b
     where trim(b.ghi_chu) <> '' order by b.ngay_ht, b.so_hieu $$;
 
 -- 7.5 Re-cut statement: the bills a partner weighed again (its manifest line holds another weight): as entered (goc), the
@@ -98,7 +96,7 @@ language sql stable as $$
     with den as (select k.ngay_kt, k.so_id, b.ngay_phat from kt_ctu('DEN', b_ngay_d, b_ngay_c) k join bp b on b.so_id = k.so_id),
     di as (select ngay_kt, so_id from kt_ctu('DI', b_ngay_d, b_ngay_c)),
     ngay as (select ngay_kt from den union select ngay_kt from di)
-    select (row_number() over (order by n.ngay_kt))::int, kt_ngay(n.ngay_kt), (select ten from ht_ma_dvi where ma_dvi = qf_dvi()),
+    select (row_number() over (order by n.ngay_kt))::int, qf_ngay(n.ngay_kt), (select ten from ht_ma_dvi where ma_dvi = qf_dvi()),
         (select count(*) from den where den.ngay_kt = n.ngay_kt), (select count(*) from di where di.ngay_kt = n.ngay_kt),
         (select count(*) from den where den.ngay_kt = n.ngay_kt and den.ngay_phat = 0
             and not exists (select 1 from di where di.so_id = den.so_id)),
@@ -149,12 +147,12 @@ language sql stable as $$
         b.nguoi_nhan, b.dthoai_nhan, b.dthoai_nhan, b.dthoai_gui, b.bill_dtac, b.ghi_chu, b.ghi_chu, coalesce(den.ghi_chu, ''), b.dvu,
         b.loai_bp, coalesce(s.ten, b.loai_bp), b.phong, greatest(b.cod, b.tien_cod),
         coalesce(nullif(b.tong_tien, 0), b.cuoc_chinh + b.cuoc_dv + b.cuoc_bs + b.phu_phi - b.giamgia + b.vat), b.p_t, t.tt, t.tt,
-        kt_ngay(b.ngay_phat), '', kt_ngay(b.ngay_phat), '',
+        qf_ngay(b.ngay_phat), '', qf_ngay(b.ngay_phat), '',
         case when b.ngay_phat > 0 then to_date(b.ngay_phat::text, 'YYYYMMDD') - to_date(b.ngay_ht::text, 'YYYYMMDD') end, b.nv_gn,
-        kt_ngay(b.ngay_phat), coalesce(di.ma_dtac, den.ma_dtac, ''), d.ten, d.ten, kt_ngay(di.ngay_ht), coalesce(di.gio, ''),
-        coalesce(di.ma_dtac, ''), kt_ngay(di.ngay_ht), coalesce(di.gio, ''), kt_ngay(den.ngay_ht), coalesce(den.gio, ''),
-        kt_ngay(den.ngay_ht), coalesce(den.gio, ''), coalesce(den.gio, ''), coalesce(den.nsd, ''), kt_ngay(den.ngay_ht),
-        coalesce(den.gio, ''), coalesce(den.nsd, ''), kt_ngay(den.ngay_dk_den), kt_ngay(di.ngay_dk_den), '', count(*) over ()::text
+        qf_ngay(b.ngay_phat), coalesce(di.ma_dtac, den.ma_dtac, ''), d.ten, d.ten, qf_ngay(di.ngay_ht), coalesce(di.gio, ''),
+        coalesce(di.ma_dtac, ''), qf_ngay(di.ngay_ht), coalesce(di.gio, ''), qf_ngay(den.ngay_ht), coalesce(den.gio, ''),
+        qf_ngay(den.ngay_ht), coalesce(den.gio, ''), coalesce(den.gio, ''), coalesce(den.nsd, ''), qf_ngay(den.ngay_ht),
+        coalesce(den.gio, ''), coalesce(den.nsd, ''), qf_ngay(den.ngay_dk_den), qf_ngay(di.ngay_dk_den), '', count(*) over ()::text
     from bp b
     left join lateral (select u.ngay_ht, u.gio, u.ma_dtac, u.ngay_dk_den from cpn_ctu_ct l join cpn_ctu u on u.so_id_ctu = l.so_id_ctu
         where l.so_id = b.so_id and u.loai = 'DI' and u.ma_dvi = qf_dvi() order by u.so_id_ctu desc limit 1) di on true
@@ -208,9 +206,9 @@ create or replace function cpn_knai_ct(b_ngay_d int, b_ngay_c int, b_tt int, b_l
 returns table (stt int, ngay_ht text, so_hieu text, ma_kh text, ten_kh text, nguoi_kn text, noi_dung text, trang_thai text, ket_qua text,
     ngay_xl text, nsd text)
 language sql stable as $$
-    select (row_number() over (order by k.ngay_ht, k.so_id))::int, kt_ngay(k.ngay_ht), k.so_hieu, k.ma_kh,
+    select (row_number() over (order by k.ngay_ht, k.so_id))::int, qf_ngay(k.ngay_ht), k.so_hieu, k.ma_kh,
         coalesce((select ten from bp_ma_kh where ma_dvi = k.ma_dvi and ma = k.ma_kh), ''), k.nguoi_kn, k.noi_dung,
-        case when k.tt = 2 then 'Đã xử lý' else 'Chưa xử lý' end, k.ket_qua, kt_ngay(k.ngay_xl), k.nsd
+        case when k.tt = 2 then 'Đã xử lý' else 'Chưa xử lý' end, k.ket_qua, qf_ngay(k.ngay_xl), k.nsd
     from cpn_knai k
     where k.ma_dvi = qf_dvi() and k.ngay_ht between b_ngay_d and b_ngay_c and (coalesce(b_tt, 0) = 0 or k.tt = b_tt)
       and (coalesce(b_ma_kh, '') in ('', '0') or k.ma_kh = b_ma_kh) $$;

@@ -3,11 +3,6 @@
 -- cpn_ctu_ct; a list of confirmed customer-entered bills is a statement with loai 'KH'. Statement ids read yyyymmdd + a 6-digit
 -- number (so_hieu), the manifest number the forms print. Grids get dates as dd/MM/yyyy.
 
-create or replace function qf_ngay(b_ngay int) returns text language sql immutable as $$
-    select case when coalesce(b_ngay, 0) > 0 then to_char(to_date(b_ngay::text, 'YYYYMMDD'), 'DD/MM/YYYY') else '' end $$;
-create or replace function qf_so(b_gtri text) returns numeric language sql immutable as $$
-    select coalesce(nullif(replace(trim(b_gtri), ',', ''), ''), '0')::numeric $$;
-
 -- Lists: partners with their route group, couriers, connecting units, destination countries, a customer's addresses and courier.
 create or replace function bp_ma_bcuoc_dt() returns table (ma text, ten text, loai text) language sql stable as $$
     select ma, ten, loai from bp_ma_dtac where ma_dvi = qf_dvi() order by ma $$;

@@ -1,10 +1,6 @@
 -- Bill batches (giao_dich*, 3.Giao dịch > 2.Nhận gửi), the route steps of a bill (lo_trinh*, 4.Lộ trình), their lookups.
 -- A batch is a cpn_ctu of loai 'GD'; its bills are the rows of bp with its so_id_ctu.
 
--- A number typed into a grid ('1,250', '', null) as numeric.
-create or replace function qf_gd_so(b_gtri text) returns numeric language sql immutable as $$
-    select coalesce(nullif(replace(trim(coalesce(b_gtri, '')), ',', ''), '')::numeric, 0) $$;
-
 -- The grid rows of a batch screen (XML of its table), as CPN_BSTT and CPN_BP_EXCEL_PT read them.
 create or replace function qf_gd_dong(b_xml text) returns table (stt int, so_id text, so_hieu text, bill_dtac text, loai_bp text,
     ma_kh text, ten_kh text, dien_thoai text, phong text, tinh text, dchi text, huyen text, kluong text, kluong_qd text, vung_sau text,
@@ -27,8 +23,8 @@ declare b_ctu bigint; b_ngay int; r record;
 begin
     select d.* into r from qf_gd_dong(b_xml) d where trim(coalesce(d.so_hieu, '')) <> '' order by d.stt limit 1;
     if not found then raise exception 'loi:Chưa nhập bill:loi'; end if;
-    b_ngay := coalesce(nullif(qf_gd_so(r.ngay_ht), 0)::int, to_char(current_date, 'YYYYMMDD')::int);
-    b_ctu := qf_gd_so(r.so_id_ctu)::bigint;
+    b_ngay := coalesce(nullif(qf_so(r.ngay_ht), 0)::int, to_char(current_date, 'YYYYMMDD')::int);
+    b_ctu := qf_so(r.so_id_ctu)::bigint;
     if b_ctu = 0 then
         b_ctu := nextval('ctu_so_id');
         insert into cpn_ctu (so_id_ctu, ma_dvi, loai, so_hieu, ngay_ht, ten_ctu, nsd, gio)
@@ -38,7 +34,7 @@ begin
         if exists (select 1 from bp where upper(bp.so_hieu) = upper(trim(r.so_hieu)) and bp.so_id::text <> coalesce(r.so_id, '')) then
             raise exception 'loi:Số hiệu % đã có:loi', r.so_hieu;
         end if;
-        delete from bp where bp.so_id::text = coalesce(r.so_id, '') and bp.ma_dvi = qf_dvi() and bp.so_id_ctu = qf_gd_so(r.so_id_ctu);
+        delete from bp where bp.so_id::text = coalesce(r.so_id, '') and bp.ma_dvi = qf_dvi() and bp.so_id_ctu = qf_so(r.so_id_ctu);
         insert into bp (so_id, ma_dvi, so_hieu, ngay_ht, gio, nsd, ma_kh, ten_kh, nguoi_nhan, dthoai_nhan, dchi_nhan, phong, tinh, huyen,
             dvu, loai_bp, so_kien, kluong, kluong_qd, cuoc_chinh, cuoc_bs, phu_phi, vat, tong_tien, cod, tien_cod, ppnl, bill_dtac,
             ghi_chu, so_id_ctu)
@@ -46,10 +42,10 @@ begin
             to_char(now(), 'HH24:MI'), qf_nsd(), coalesce(r.ma_kh, ''),
             coalesce((select k.ten from bp_ma_kh k where k.ma_dvi = qf_dvi() and k.ma = r.ma_kh), ''), coalesce(r.ten_kh, ''),
             coalesce(r.dien_thoai, ''), coalesce(r.dchi, ''), coalesce(r.phong, ''), coalesce(r.tinh, ''), coalesce(r.huyen, ''),
-            coalesce(r.vung_sau, ''), coalesce(r.loai_bp, ''), greatest(qf_gd_so(r.so_kien), 1), qf_gd_so(r.kluong),
-            coalesce(nullif(qf_gd_so(r.kluong_qd), 0), qf_gd_so(r.kluong)), qf_gd_so(r.cuoc_chinh), qf_gd_so(r.cuoc_bs),
-            qf_gd_so(r.p_phi), qf_gd_so(r.vat), qf_gd_so(r.dthu), qf_gd_so(r.cod), qf_gd_so(r.cuoc_cod), coalesce(r.pt_tt, ''),
-            coalesce(r.bill_dtac, ''), coalesce(r.ghi_chu, ''), coalesce(nullif(qf_gd_so(r.so_id_ctu)::bigint, 0), b_ctu));
+            coalesce(r.vung_sau, ''), coalesce(r.loai_bp, ''), greatest(qf_so(r.so_kien), 1), qf_so(r.kluong),
+            coalesce(nullif(qf_so(r.kluong_qd), 0), qf_so(r.kluong)), qf_so(r.cuoc_chinh), qf_so(r.cuoc_bs),
+            qf_so(r.p_phi), qf_so(r.vat), qf_so(r.dthu), qf_so(r.cod), qf_so(r.cuoc_cod), coalesce(r.pt_tt, ''),
+            coalesce(r.bill_dtac, ''), coalesce(r.ghi_chu, ''), coalesce(nullif(qf_so(r.so_id_ctu)::bigint, 0), b_ctu));
     end loop;
     return query select b_ctu;
 end $$;
@@ -156,7 +152,7 @@ begin
     select so_id into b_so_id from bp where upper(so_hieu) = upper(trim(b_so_hieu)) order by so_id desc limit 1;
     open c1 for select b.so_id, coalesce(s.ten, b.loai_bp) l_bp, coalesce(d.ten, b.ma_dvi) noi_gui, coalesce(nullif(b.ten_kh, ''), b.kh_gui) nguoi_gui,
         to_char(to_date(nullif(b.ngay_ht, 0)::text, 'YYYYMMDD'), 'DD/MM/YYYY') ngay_gui, b.dvu, coalesce(t.ten, b.tinh) noi_den,
-        coalesce(to_char(to_date(nullif(b.ngay_phat, 0)::text, 'YYYYMMDD'), 'DD/MM/YYYY'), '') ngay_nhan, b.nguoi_ky nguoi_nhan
+        qf_ngay(b.ngay_phat) ngay_nhan, b.nguoi_ky nguoi_nhan
         from bp b left join bp_ma_sp s on s.ma = b.loai_bp left join ht_ma_dvi d on d.ma_dvi = b.ma_dvi
             left join bp_ma_tinh t on t.ma_tinh = b.tinh
         where b.so_id = b_so_id;

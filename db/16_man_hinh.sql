@@ -16,8 +16,6 @@ create table if not exists cpn_ls_truyen (so_id bigserial primary key, ma_dvi te
 create or replace function qf_mh_ngay(b_ngay text) returns int language sql stable as $$
     select case when coalesce(trim(b_ngay), '') = '' then to_char(current_date, 'YYYYMMDD')::int
         when trim(b_ngay) ~ '^[0-9]{8}$' then trim(b_ngay)::int else to_char(to_date(trim(b_ngay), 'DD/MM/YYYY'), 'YYYYMMDD')::int end $$;
-create or replace function qf_mh_ngay_s(b_ngay int) returns text language sql immutable as $$
-    select coalesce(to_char(to_date(nullif(b_ngay, 0)::text, 'YYYYMMDD'), 'DD/MM/YYYY'), '') $$;
 -- A bill by its number (the newest of that number), whatever unit sent it.
 create or replace function qf_mh_bp(b_so_hieu text) returns bigint language plpgsql stable as $$
 declare b_so_id bigint;
@@ -64,7 +62,7 @@ end $$;
 -- them, each arrived with the step 'Đến bưu cục'.
 create or replace function cpn_bke_den_lke() returns table (so_hieu text, ngay_ht text, dvi_gui text, so_bill bigint, da_nhan text)
 language sql stable as $$
-    select u.so_hieu, qf_mh_ngay_s(u.ngay_ht), u.ma_dvi, (select count(*) from cpn_ctu_ct c where c.so_id_ctu = u.so_id_ctu),
+    select u.so_hieu, qf_ngay(u.ngay_ht), u.ma_dvi, (select count(*) from cpn_ctu_ct c where c.so_id_ctu = u.so_id_ctu),
         case when exists (select 1 from cpn_ctu d where d.ma_dvi = qf_dvi() and d.loai = 'DEN' and d.so_hieu = u.so_hieu
             and d.ma_dtac = u.ma_dvi) then 'C' else '' end
     from cpn_ctu u where u.loai = 'DI' and u.knoi = qf_dvi() order by u.ngay_ht desc, u.so_hieu $$;
@@ -105,7 +103,7 @@ create or replace function cpn_tracking_update_xoa(b_xml text) returns void lang
 -- 3.Giao dịch > 5.Báo phát (and Xác nhận hộ): a bill delivered on ngay_phat to nguoi_ky, with the step 'Đã phát'.
 create or replace function cpn_bao_phat_lke() returns table (so_hieu text, ngay_phat text, nguoi_ky text, chi_tiet text)
 language sql stable as $$
-    select m.so_hieu, qf_mh_ngay_s(b.ngay_phat), b.nguoi_ky, m.chi_tiet from qf_mh_buoc_lke('Đã phát') m join bp b on b.so_id = m.so_id $$;
+    select m.so_hieu, qf_ngay(b.ngay_phat), b.nguoi_ky, m.chi_tiet from qf_mh_buoc_lke('Đã phát') m join bp b on b.so_id = m.so_id $$;
 create or replace function cpn_bao_phat_nh(b_xml text) returns void language plpgsql as $$
 declare h jsonb := qf_ma_hang(b_xml); b_so_id bigint;
 begin
@@ -127,7 +125,7 @@ create or replace function cpn_bke_hoan_xoa(b_xml text) returns void language sq
 -- 4.Khai thác > 6.Trả hóa đơn: the unit's outgoing manifests; one whose papers came back is completed (xac_nhan 'C').
 create or replace function cpn_bke_hoan_thanh_lke() returns table (so_hieu text, ngay_ht text, ma_dtac text, so_bill bigint, xac_nhan text)
 language sql stable as $$
-    select u.so_hieu, qf_mh_ngay_s(u.ngay_ht), u.ma_dtac, (select count(*) from cpn_ctu_ct c where c.so_id_ctu = u.so_id_ctu), u.xac_nhan
+    select u.so_hieu, qf_ngay(u.ngay_ht), u.ma_dtac, (select count(*) from cpn_ctu_ct c where c.so_id_ctu = u.so_id_ctu), u.xac_nhan
     from cpn_ctu u where u.ma_dvi = qf_dvi() and u.loai = 'DI' order by u.ngay_ht desc, u.so_hieu $$;
 create or replace function qf_mh_hoan_thanh(b_xml text, b_xn text) returns void language plpgsql as $$
 declare h jsonb := qf_ma_hang(b_xml);
@@ -142,7 +140,7 @@ create or replace function cpn_bke_hoan_thanh_xoa(b_xml text) returns void langu
 -- 4.Khai thác > Đối soát: a day's bills, takings and payments closed (counted again when closed again).
 create or replace function cpn_chot_sl_lke() returns table (ngay_ht text, so_bill int, tong_tien numeric, ttoan numeric, nsd text)
 language sql stable as $$
-    select qf_mh_ngay_s(ngay_ht), so_bill, tong_tien, ttoan, nsd from cpn_chot_sl where ma_dvi = qf_dvi() order by ngay_ht desc $$;
+    select qf_ngay(ngay_ht), so_bill, tong_tien, ttoan, nsd from cpn_chot_sl where ma_dvi = qf_dvi() order by ngay_ht desc $$;
 create or replace function cpn_chot_sl_nh(b_xml text) returns void language sql as $$
     insert into cpn_chot_sl (ma_dvi, ngay_ht, so_bill, tong_tien, ttoan, nsd)
     select qf_dvi(), n.d, count(b.so_id), coalesce(sum(b.tong), 0), coalesce(sum(b.ttoan), 0), qf_nsd()
@@ -176,7 +174,7 @@ create or replace function cpn_ls_truyen_xoa(b_xml text) returns void language s
 -- 11.Hỗ trợ > 4.Phân tích bill đối tác - bill gốc: the unit's bills with the partner's bill number each went under.
 create or replace function cpn_bill_dtac_lke() returns table (so_hieu text, ma_dtac text, bill_dtac text, ngay_ht text, ma_kh text, tinh text)
 language sql stable as $$
-    select so_hieu, ma_dtac, bill_dtac, qf_mh_ngay_s(ngay_ht), ma_kh, tinh from bp where ma_dvi = qf_dvi() and bill_dtac <> ''
+    select so_hieu, ma_dtac, bill_dtac, qf_ngay(ngay_ht), ma_kh, tinh from bp where ma_dvi = qf_dvi() and bill_dtac <> ''
     order by ngay_ht desc, so_hieu $$;
 create or replace function cpn_bill_dtac_nh(b_xml text) returns void language plpgsql as $$
 declare h jsonb := qf_ma_hang(b_xml);
@@ -192,7 +190,7 @@ end $$;
 -- count; Nội bộ: payments between units (pt_tt 'N', ma_kh the other unit).
 create or replace function qf_mh_tt_lke(b_nb boolean) returns table (so_id bigint, ngay_ht text, ma_kh text, so_hieu text, tien numeric,
     pt_tt text, ghi_chu text) language sql stable as $$
-    select t.so_id, qf_mh_ngay_s(t.ngay_ht), t.ma_kh, coalesce(b.so_hieu, ''), t.tien, t.pt_tt, t.ghi_chu
+    select t.so_id, qf_ngay(t.ngay_ht), t.ma_kh, coalesce(b.so_hieu, ''), t.tien, t.pt_tt, t.ghi_chu
     from cpn_tt t left join bp b on b.so_id = t.so_id_bp where t.ma_dvi = qf_dvi() and (t.pt_tt = 'N') = b_nb order by t.so_id desc $$;
 create or replace function qf_mh_tt_nh(b_xml text, b_pt_tt text) returns void language plpgsql as $$
 declare h jsonb := qf_ma_hang(b_xml); b_so_id_bp bigint := 0;
@@ -221,7 +219,7 @@ language sql stable as $$ select ma, ten, ps_no, ps_co, no_ck from bcn_thop_dk_p
 -- 8.Công nợ > Phát hành hóa đơn: the invoices issued to customers.
 create or replace function cpn_hd_lke() returns table (so_id bigint, so_hd text, ngay_ht text, ma_kh text, noi_dung text, tien numeric,
     vat numeric) language sql stable as $$
-    select so_id, so_hd, qf_mh_ngay_s(ngay_ht), ma_kh, noi_dung, tien, vat from cpn_hd where ma_dvi = qf_dvi() order by so_id desc $$;
+    select so_id, so_hd, qf_ngay(ngay_ht), ma_kh, noi_dung, tien, vat from cpn_hd where ma_dvi = qf_dvi() order by so_id desc $$;
 create or replace function cpn_hd_nh(b_xml text) returns void language plpgsql as $$
 declare h jsonb := qf_ma_hang(b_xml);
 begin
@@ -235,7 +233,7 @@ create or replace function cpn_hd_xoa(b_xml text) returns void language sql as $
 -- 8.Công nợ > Tổng hợp lại cước: the bills' totals summed again from their charges (as the reports count them), from tu_ngay to den_ngay.
 create or replace function cpn_tong_hop_cuoc_lke() returns table (tu_ngay text, den_ngay text, so_bill bigint, tong_tien numeric)
 language sql stable as $$
-    select qf_mh_ngay_s(ngay_ht), qf_mh_ngay_s(ngay_ht), count(*), sum(tong_tien) from bp where ma_dvi = qf_dvi()
+    select qf_ngay(ngay_ht), qf_ngay(ngay_ht), count(*), sum(tong_tien) from bp where ma_dvi = qf_dvi()
     group by ngay_ht order by ngay_ht desc $$;
 create or replace function cpn_tong_hop_cuoc_nh(b_xml text) returns void language sql as $$
     update bp set tong_tien = cuoc_chinh + cuoc_dv + cuoc_bs + phu_phi - giamgia + vat from (select qf_ma_hang(b_xml) h) x
@@ -249,7 +247,7 @@ create or replace function cpn_nhom_cp_nh(b_xml text) returns void language sql 
 create or replace function cpn_nhom_cp_xoa(b_xml text) returns void language sql as $$ select qf_ma_nh('cpn_nhom_cp', b_xml, true) $$;
 create or replace function cpn_cp_lke() returns table (so_id bigint, ngay_ht text, so_ct text, nhom text, ma_dtac text, noi_dung text,
     tien numeric, vat numeric) language sql stable as $$
-    select so_id, qf_mh_ngay_s(ngay_ht), so_ct, nhom, ma_dtac, noi_dung, tien, vat from cpn_cp where ma_dvi = qf_dvi() order by so_id desc $$;
+    select so_id, qf_ngay(ngay_ht), so_ct, nhom, ma_dtac, noi_dung, tien, vat from cpn_cp where ma_dvi = qf_dvi() order by so_id desc $$;
 create or replace function cpn_cp_nh(b_xml text) returns void language plpgsql as $$
 declare h jsonb := qf_ma_hang(b_xml);
 begin
@@ -263,7 +261,7 @@ end $$;
 create or replace function cpn_cp_xoa(b_xml text) returns void language sql as $$ select qf_mh_xoa('cpn_cp', b_xml) $$;
 create or replace function cpn_pbo_cp_lke() returns table (so_ct text, tu_ngay text, den_ngay text, so_bill bigint, tien numeric)
 language sql stable as $$
-    select c.so_ct, qf_mh_ngay_s(min(b.ngay_ht)), qf_mh_ngay_s(max(b.ngay_ht)), count(*), sum(p.tien)
+    select c.so_ct, qf_ngay(min(b.ngay_ht)), qf_ngay(max(b.ngay_ht)), count(*), sum(p.tien)
     from cpn_cp_pbo p join cpn_cp c on c.so_id = p.so_id_cp join bp b on b.so_id = p.so_id where p.ma_dvi = qf_dvi()
     group by c.so_id order by c.so_id desc $$;
 create or replace function cpn_pbo_cp_nh(b_xml text) returns void language plpgsql as $$
@@ -284,7 +282,7 @@ create or replace function cpn_pbo_cp_xoa(b_xml text) returns void language sql 
 -- 10.Khiếu nại: a complaint about a bill (its customer by default; tt 1 open, 2 settled on ngay_xl), which 5.Báo cáo > 15 lists.
 create or replace function cpn_knai_lke() returns table (so_id bigint, ngay_ht text, so_hieu text, ma_kh text, nguoi_kn text, noi_dung text,
     tt int, ket_qua text, ngay_xl text) language sql stable as $$
-    select so_id, qf_mh_ngay_s(ngay_ht), so_hieu, ma_kh, nguoi_kn, noi_dung, tt, ket_qua, qf_mh_ngay_s(ngay_xl) from cpn_knai
+    select so_id, qf_ngay(ngay_ht), so_hieu, ma_kh, nguoi_kn, noi_dung, tt, ket_qua, qf_ngay(ngay_xl) from cpn_knai
     where ma_dvi = qf_dvi() order by so_id desc $$;
 create or replace function cpn_knai_nh(b_xml text) returns void language plpgsql as $$
 declare h jsonb := qf_ma_hang(b_xml); b_so_id bigint := qf_mh_bp(h->>'so_hieu');
@@ -305,7 +303,7 @@ create or replace function ac_ma_nh(b_xml text) returns void language sql as $$ 
 create or replace function ac_ma_xoa(b_xml text) returns void language sql as $$ select qf_ma_nh('ac_ma', b_xml, true) $$;
 create or replace function ac_cp_lke() returns table (so_id bigint, ngay_ht text, ma_kh text, tien_to text, tu_so bigint, den_so bigint,
     so_luong bigint) language sql stable as $$
-    select so_id, qf_mh_ngay_s(ngay_ht), ma_kh, tien_to, tu_so, den_so, den_so - tu_so + 1 from ac_cp where ma_dvi = qf_dvi() order by so_id desc $$;
+    select so_id, qf_ngay(ngay_ht), ma_kh, tien_to, tu_so, den_so, den_so - tu_so + 1 from ac_cp where ma_dvi = qf_dvi() order by so_id desc $$;
 create or replace function ac_cp_nh(b_xml text) returns void language plpgsql as $$
 declare h jsonb := qf_ma_hang(b_xml); b_tu bigint := qf_so(h->>'tu_so'); b_den bigint := qf_so(h->>'den_so');
 begin
