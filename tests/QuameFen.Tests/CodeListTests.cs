@@ -5,16 +5,13 @@ using System.Reflection;
 using System.Windows.Forms;
 using Cthuvien;
 using Xunit;
+using static QuameFen.Tests.Phien;
 
 namespace QuameFen.Tests
 {
     /// <summary>The code lists of 1.Mã chung and 2.Mã riêng and the code screens of the handlers without a menu item.</summary>
     public class CodeListTests
     {
-        static Control O(Form f, string ten) { return f.Controls.Find(ten, true).First(); }
-        static void Go(Form f, string ten, string gtri) { O(f, ten).Text = gtri; }
-        static void Bam(Form f, string nut) { ((Button)O(f, nut)).PerformClick(); Application.DoEvents(); }
-        static DataTable Luoi(Form f, string ten = "gr_lke") { return (DataTable)((DataGridView)O(f, ten)).DataSource; }
         static DataRow Dong(Form f, string cot, string ma) { return Luoi(f).Rows.Cast<DataRow>().FirstOrDefault(r => r[cot].ToString() == ma); }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -57,6 +58,29 @@ namespace QuameFen.Tests
                 if (c != null) return c;
             }
             return null;
+        }
+
+        /// <summary>The form's control of that name, however deep it lies.</summary>
+        public static Control O(Form f, string ten) { return f.Controls.Find(ten, true).First(); }
+        public static void Go(Form f, string ten, string gtri) { O(f, ten).Text = gtri; }
+        public static void Bam(Form f, string nut) { ((Button)O(f, nut)).PerformClick(); Application.DoEvents(); }
+        /// <summary>The table a grid of the form shows.</summary>
+        public static DataTable Luoi(Form f, string ten = "gr_lke") { return (DataTable)((DataGridView)O(f, ten)).DataSource; }
+
+        /// <summary>The tables handed to the newest BC_KT, which it closes.</summary>
+        public static DataSet Bc()
+        {
+            BC_KT bc = Application.OpenForms.OfType<BC_KT>().Last();
+            DataSet ds = (DataSet)typeof(BC_KT).GetField("b_dt", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bc);
+            bc.Close();
+            return ds;
+        }
+
+        /// <summary>The newest file written into the output folder.</summary>
+        public static string Excel()
+        {
+            return File.ReadAllText(new DirectoryInfo(Path.Combine(Application.StartupPath, "output")).GetFiles()
+                .OrderBy(f => f.LastWriteTimeUtc).Last().FullName);
         }
 
         /// <summary>A unit of the test's own with one user (password mw), and its entry in htdns.xml.</summary>

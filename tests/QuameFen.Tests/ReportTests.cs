@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static QuameFen.Tests.Phien;
 
 namespace QuameFen.Tests
 {
@@ -38,11 +39,6 @@ namespace QuameFen.Tests
                     where u.so_hieu = 'RPBK1' and b.so_hieu in ('RP0001', 'RP0002');");
         }
 
-        static Control O(Form f, string ten)
-        {
-            return f.Controls.Find(ten, true).First();
-        }
-
         /// <summary>Opens the menu item as admin, types the period and the other fields, and presses the button.</summary>
         static Form Xem(string item, string nut = "ultraButton1", string ma_kh = "", string ngay_c = "03/11/2019", params string[] o_gt)
         {
@@ -65,22 +61,6 @@ namespace QuameFen.Tests
             ((Button)O(f, nut)).PerformClick();
             Application.DoEvents();
             return f;
-        }
-
-        /// <summary>The tables handed to the newest BC_KT.</summary>
-        static DataSet Bc()
-        {
-            BC_KT bc = Application.OpenForms.OfType<BC_KT>().Last();
-            DataSet ds = (DataSet)typeof(BC_KT).GetField("b_dt", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bc);
-            bc.Close();
-            return ds;
-        }
-
-        /// <summary>The newest file written into the output folder.</summary>
-        static string Excel()
-        {
-            return File.ReadAllText(new DirectoryInfo(Path.Combine(Application.StartupPath, "output")).GetFiles()
-                .OrderBy(f => f.LastWriteTimeUtc).Last().FullName);
         }
 
         static decimal Tong(DataTable dt, string cot, string loc = "")

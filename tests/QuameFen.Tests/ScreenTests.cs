@@ -4,16 +4,13 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static QuameFen.Tests.Phien;
 
 namespace QuameFen.Tests
 {
     /// <summary>The screens of 4.Khai thác, 5.Báo phát, 6.Tiện ích, 8.Công nợ, 9.Chi phí, 10.Khiếu nại and 12.Cấp phát bill.</summary>
     public class ScreenTests
     {
-        static Control O(Form f, string ten) { return f.Controls.Find(ten, true).First(); }
-        static void Go(Form f, string ten, string gtri) { O(f, ten).Text = gtri; }
-        static void Bam(Form f, string nut) { ((Button)O(f, nut)).PerformClick(); Application.DoEvents(); }
-        static DataTable Luoi(Form f, string ten = "gr_lke") { return (DataTable)((DataGridView)O(f, ten)).DataSource; }
         // Bills SC0001.. of customer SCK1, sent today by unit 100 (tong_tien 500 each).
         static void Bill(params string[] so_hieu)
         {

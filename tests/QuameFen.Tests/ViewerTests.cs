@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static QuameFen.Tests.Phien;
 
 namespace QuameFen.Tests
 {
@@ -37,11 +38,6 @@ namespace QuameFen.Tests
                     ('100', 20170717, 'VW0001', 'VWK1', 'Móp hộp', 2);");
         }
 
-        static Control O(Form f, string ten)
-        {
-            return f.Controls.Find(ten, true).First();
-        }
-
         /// <summary>Opens the menu item, types the period and the other fields, and presses the button.</summary>
         static Form Xem(Form main, string item, string nut, params string[] o_gt)
         {
@@ -52,27 +48,6 @@ namespace QuameFen.Tests
             ((Button)O(f, nut)).PerformClick();
             Application.DoEvents();
             return f;
-        }
-
-        /// <summary>The tables handed to the newest BC_KT.</summary>
-        static DataSet Bc()
-        {
-            BC_KT bc = Application.OpenForms.OfType<BC_KT>().Last();
-            DataSet ds = (DataSet)typeof(BC_KT).GetField("b_dt", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(bc);
-            bc.Close();
-            return ds;
-        }
-
-        /// <summary>The newest file written into the output folder.</summary>
-        static string Excel()
-        {
-            return File.ReadAllText(new DirectoryInfo(Path.Combine(Application.StartupPath, "output")).GetFiles()
-                .OrderBy(f => f.LastWriteTimeUtc).Last().FullName);
-        }
-
-        static DataTable Luoi(Form f, string ten)
-        {
-            return (DataTable)((DataGridView)O(f, ten)).DataSource;
         }
 
         [Fact]
