@@ -11,7 +11,6 @@ namespace QuameFen.Tests
     /// <summary>The bill batches (3.Giao dịch > 2.Nhận gửi) and the route steps (4.Lộ trình) of unit 100.</summary>
     public class BatchTests
     {
-        // A customer with its own price list: parcel type BATSP to the zone of province BATT, 20 000 up to 5 kg, 5 000 each kg more.
         // Bill numbers of this run: other runs may use the shared database at the same time.
         private static readonly string L = "GD" + DateTime.Now.ToString("HHmmssfff");
 
