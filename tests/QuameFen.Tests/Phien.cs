@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -59,6 +60,29 @@ namespace QuameFen.Tests
             return null;
         }
 
+        /// <summary>The form's control of that name, however deep it lies.</summary>
+        public static Control O(Form f, string ten) { return f.Controls.Find(ten, true).First(); }
+        public static void Go(Form f, string ten, string gtri) { O(f, ten).Text = gtri; }
+        public static void Bam(Form f, string nut) { ((Button)O(f, nut)).PerformClick(); Application.DoEvents(); }
+        /// <summary>The table a grid of the form shows.</summary>
+        public static DataTable Luoi(Form f, string ten = "gr_lke") { return (DataTable)((DataGridView)O(f, ten)).DataSource; }
+
+        /// <summary>The tables handed to the newest BC_KT, which it closes.</summary>
+        public static DataSet Bc()
+        {
+            BC_KT bc = Application.OpenForms.OfType<BC_KT>().Last();
+            DataSet ds = (DataSet)typeof(BC_KT).GetField("b_dt", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bc);
+            bc.Close();
+            return ds;
+        }
+
+        /// <summary>The newest file written into the output folder.</summary>
+        public static string Excel()
+        {
+            return File.ReadAllText(new DirectoryInfo(Path.Combine(Application.StartupPath, "output")).GetFiles()
+                .OrderBy(f => f.LastWriteTimeUtc).Last().FullName);
+        }
+
         /// <summary>A unit of the test's own with one user (password mw), and its entry in htdns.xml.</summary>
         public static void Don_vi(string ma_dvi, string nsd)
         {
@@ -69,18 +93,33 @@ namespace QuameFen.Tests
                 new[] { "mw" + ma_dvi, "MW " + ma_dvi, ma_dvi, "127.0.0.1", "5432", "quamefen", "postgres", "public", "quamefen", "quamefen" });
         }
 
-        /// <summary>Runs SQL on the test database with the values given as @p0, @p1, ...; returns the rows it selects.</summary>
+        /// <summary>Runs SQL on the test database with the values given as @p0, @p1, ...; returns the rows it selects.
+        /// Functions that read the session's unit (qf_dvi()) see unit 100.</summary>
         public static DataTable Sql(string sql, params object[] gtri)
         {
+            return Sql_o("quamefen", sql, gtri);
+        }
+
+        /// <summary>Sql on another database of this server (db).</summary>
+        public static DataTable Sql_o(string db, string sql, params object[] gtri)
+        {
             DataTable dt = new DataTable();
-            using (NpgsqlConnection cn = new NpgsqlConnection("Host=127.0.0.1;Database=quamefen;Username=quamefen;Password=quamefen"))
+            using (NpgsqlConnection cn = new NpgsqlConnection("Host=127.0.0.1;Username=quamefen;Password=quamefen;Database=" + db))
             using (NpgsqlCommand cmd = new NpgsqlCommand(sql, cn))
             {
                 for (int i = 0; i < gtri.Length; i++) cmd.Parameters.AddWithValue("p" + i, gtri[i]);
                 cn.Open();
+                new NpgsqlCommand("select set_config('qf.ma_dvi', '100', false)", cn).ExecuteNonQuery();
                 using (NpgsqlDataReader dr = cmd.ExecuteReader()) dt.Load(dr);
             }
             return dt;
+        }
+
+        /// <summary>The first value of the first row Sql selects; null when it selects none.</summary>
+        public static object Gia_tri(string sql, params object[] gtri)
+        {
+            DataTable dt = Sql(sql, gtri);
+            return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
         }
 
         /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao. A print or file
