@@ -125,3 +125,8 @@ alter table cpn_chat add column if not exists bao boolean default false;
 create table if not exists cpn_knai (so_id bigserial primary key, ma_dvi text not null, ngay_ht int not null, so_hieu text default '',
     ma_kh text default '', nguoi_kn text default '', noi_dung text default '', tt int default 1, ket_qua text default '',
     ngay_xl int default 0, nsd text default '');
+
+-- Bill batches and route steps (giao_dich, lo_trinh): the route steps of a bill, which the other screens (16_man_hinh.sql) write too.
+create table if not exists cpn_dinh_vi (so_id bigint not null, stt int not null, gio text default '', ngay_ht text default '',
+    den_di text default '', ten_dvi text default '', ten_tt text default '', chi_tiet text default '', ngay_nh int default 0,
+    ma_dvi text default '', nsd text default '', primary key (so_id, stt));

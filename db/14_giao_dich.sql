@@ -121,10 +121,7 @@ create or replace function cpn_nuoc_lke() returns table (ma text, ten text) lang
 create or replace function cpn_cau_hinh_grid(b_form text, b_grid text) returns table (ma_cot text, ten_cot text, an text)
 language sql stable as $$ select null::text, null::text, null::text where false $$;
 
--- The route steps of a bill (4.Lộ trình).
-create table if not exists cpn_dinh_vi (so_id bigint not null, stt int not null, gio text default '', ngay_ht text default '',
-    den_di text default '', ten_dvi text default '', ten_tt text default '', chi_tiet text default '', ngay_nh int default 0,
-    ma_dvi text default '', nsd text default '', primary key (so_id, stt));
+-- The route steps of a bill (4.Lộ trình; the table cpn_dinh_vi is in 00_schema.sql).
 -- Records the steps typed for a bill (they replace its earlier ones) and who received it, on the day ngay_ht.
 create or replace function cpn_dinh_vi_tc_nh(b_xml text, b_so_id bigint, b_ngay_nhan text, b_nguoi_nhan text, b_ngay_ht int)
 returns void language plpgsql as $$

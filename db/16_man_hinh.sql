@@ -30,7 +30,7 @@ begin
     execute format('delete from %I where ma_dvi = qf_dvi() and so_id::text = $1', b_bang) using qf_ma_hang(b_xml)->>'so_id';
 end $$;
 
--- Route steps (cpn_dinh_vi, db/14_giao_dich.sql) the unit adds to a bill: arrived, into the warehouse, out for delivery, delivered,
+-- Route steps (cpn_dinh_vi, db/00_schema.sql) the unit adds to a bill: arrived, into the warehouse, out for delivery, delivered,
 -- not delivered, or any step typed (Đồng bộ định vị). Finding a bill (CPN_TRACKING_TC) shows them.
 create or replace view mh_buoc as
     select d.so_id, b.so_hieu, d.ten_tt, d.chi_tiet, d.ngay_ht, d.gio, d.ma_dvi, d.ngay_nh, d.stt from cpn_dinh_vi d join bp b on b.so_id = d.so_id;
