@@ -37,9 +37,9 @@ namespace Cthuvien
             return new se_nsd();
         }
 
-        /// <summary>Login, first step: the server of an htdns.xml entry (ip, port, db, nsd, pas) for the user b_nsd_dn, who becomes
-        /// the session's user only through P_VAO; till then (and after a refused password) the session stays as it was.</summary>
-        public static void P_KET_NOI(DataRow b_dns, string b_nsd_dn)
+        /// <summary>Login, first step: the server of an htdns.xml entry (ip, port, db, nsd, pas); the user becomes the session's
+        /// user only through P_VAO; till then (and after a refused password) the session stays as it was.</summary>
+        public static void P_KET_NOI(DataRow b_dns)
         {
             dbsql.b_ket_noi = Fs_KET_NOI(b_dns);
         }

@@ -61,7 +61,7 @@ namespace QuameFen
             {
                 DataRow r = Chtdns.P_TIM(chuyen.OBJ_S(may_chu.SelectedValue));
                 if (r == null) { MessageBox.Show("Chọn máy chủ"); return; }
-                se.P_KET_NOI(r, nsd.Text.Trim());
+                se.P_KET_NOI(r);
                 DataSet ds = dbsql.Fds_LKE(new object[] { r["ma_dvi"].ToString(), nsd.Text.Trim(), pas.Text }, "PHT_NSD_DNHAP");
                 se.P_VAO(r, ds);
             }
