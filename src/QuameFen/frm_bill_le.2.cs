@@ -530,7 +530,7 @@ namespace QuameFen
                     {
                         if (imagelink.Length < 50)
                         {
-                            imagelink = @"http://images.example/assets/img/no_image.jpg";
+                            imagelink = System.Configuration.ConfigurationManager.AppSettings["anh_trong"];
                         }
                         se.se_nsd nsd = new se.se_nsd();
                         // For units "141" and "148", the link gets a fixed substring replacement
@@ -552,7 +552,7 @@ namespace QuameFen
                     }
                     else
                     {
-                        ptbimage.ImageLocation = @"http://images.example/assets/img/no_image.jpg";
+                        ptbimage.ImageLocation = System.Configuration.ConfigurationManager.AppSettings["anh_trong"];
                     }
                     ptbimage.Visible = true;
 
