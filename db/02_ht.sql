@@ -2,6 +2,9 @@
 -- The session's unit and user reach functions without parameters as the settings qf.ma_dvi and qf.nsd (set by Cthuvien.dbsql).
 create or replace function qf_dvi() returns text language sql stable as $$ select coalesce(current_setting('qf.ma_dvi', true), '') $$;
 create or replace function qf_nsd() returns text language sql stable as $$ select coalesce(current_setting('qf.nsd', true), '') $$;
+-- The units a report covers: the list 'A/B/' its caller sends, or the session's unit when the list is empty.
+create or replace function qf_ds_dvi(b_dvi text) returns text[] language sql stable as $$
+    select case when coalesce(b_dvi, '') = '' then array[qf_dvi()] else string_to_array(rtrim(b_dvi, '/'), '/') end $$;
 -- The parts' conversions: a date yyyymmdd as dd/MM/yyyy ('' for none), a number typed into a grid ('1,250', '', null) as numeric.
 create or replace function qf_ngay(b_ngay int) returns text language sql immutable as $$
     select case when coalesce(b_ngay, 0) > 0 then to_char(to_date(b_ngay::text, 'YYYYMMDD'), 'DD/MM/YYYY') else '' end $$;

@@ -20,7 +20,7 @@ language sql stable as $$
         b.tien_tt + coalesce((select sum(t.tien) from cpn_tt t where t.so_id_bp = b.so_id), 0)
     from bp b left join bp_ma_kh k on k.ma_dvi = b.ma_dvi and k.ma = b.ma_kh
     where b.ngay_ht between b_ngay_d and b_ngay_c
-      and (case when coalesce(b_dvi, '') = '' then b.ma_dvi = qf_dvi() else b.ma_dvi = any(string_to_array(rtrim(b_dvi, '/'), '/')) end) $$;
+      and b.ma_dvi = any(qf_ds_dvi(b_dvi)) $$;
 
 -- The form's lists: units under the session's unit, zones, heading variants, per-unit layouts (product kinds: 13_nhap_bill.sql).
 create or replace function cpn_dvi_tbo_lke() returns table (ma text, ten text) language sql stable as $$
@@ -255,8 +255,7 @@ language sql stable as $$
     g as (select case when p.l = 'C' then b.nv_gn else b.ma_kh end ma, b.ngay_ht, b.tong no, b.ttoan co
           from p, bc_bp(0, b_ngay_c, b_dvi) b
           union all select t.ma_kh, t.ngay_ht, 0, t.tien from p, cpn_tt t
-          where p.l = 'K' and t.so_id_bp = 0 and t.ngay_ht <= b_ngay_c and (case when coalesce(b_dvi, '') = '' then t.ma_dvi = qf_dvi()
-                else t.ma_dvi = any(string_to_array(rtrim(b_dvi, '/'), '/')) end)),
+          where p.l = 'K' and t.so_id_bp = 0 and t.ngay_ht <= b_ngay_c and t.ma_dvi = any(qf_ds_dvi(b_dvi))),
     s as (select g.ma, sum(case when ngay_ht < b_ngay_d then no - co else 0 end) dk, sum(case when ngay_ht >= b_ngay_d then no else 0 end) ps_no,
               sum(case when ngay_ht >= b_ngay_d then co else 0 end) ps_co
           from g, p where g.ma <> '' and (p.m = '' or g.ma = p.m) group by g.ma)

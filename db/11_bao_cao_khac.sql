@@ -170,7 +170,7 @@ language sql stable as $$
             when 'H' then b.ma_dvi = qf_dvi() and b.ngay_ht between b_ngay_d and b_ngay_c and b.trang_thai = '4'
                 and (coalesce(b_ma_dt, '') = '' or b.ma_dtac = b_ma_dt)
             else b.ngay_ht between b_ngay_d and b_ngay_c and (coalesce(b_ma_dt, '') = '' or b.ma_dtac = b_ma_dt)
-                and (case when coalesce(b_dvi, '') = '' then b.ma_dvi = qf_dvi() else b.ma_dvi = any(string_to_array(rtrim(b_dvi, '/'), '/')) end)
+                and b.ma_dvi = any(qf_ds_dvi(b_dvi))
           end
       and (coalesce(b_ma_kh, '') in ('', '0') or b.ma_kh = b_ma_kh) and kt_phat(b.ngay_phat, b_tt)
       and (coalesce(b_so_hieu, '') = '' or b.so_hieu = b_so_hieu) and (coalesce(b_pt_tt, '0') in ('', '0') or b.p_t = b_pt_tt) $$;
