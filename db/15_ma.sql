@@ -203,20 +203,27 @@ create or replace function pbp_ma_cuoc_tn_xoa(b_xml text) returns void language 
 
 -- Adjustments on the unit's bills of a period (dates int yyyymmdd), optionally of one customer:
 -- the surcharge set to a percentage of the main charge, or the amounts of a currency's bills moved from one rate to another.
+-- Amounts in VND stay whole, in a foreign currency keep two decimals; the surcharge's VAT is worked out again as the parcel
+-- screens do (the VAT-inclusive charges / 11; none where the bill had none).
 create or replace function pbp_dchinh_lke(b_tu int, b_den int, b_ma_kh text, b_ma_nt text) returns table (so_hieu text, ngay_ht int,
     ma_kh text, ma_nt text, cuoc_chinh numeric, phu_phi numeric, vat numeric, tong_tien numeric) language sql stable as $$
     select so_hieu, ngay_ht, ma_kh, ma_nt, cuoc_chinh, phu_phi, vat, tong_tien from bp
      where ma_dvi = qf_dvi() and ngay_ht between b_tu and b_den and (coalesce(b_ma_kh, '') = '' or ma_kh = b_ma_kh)
        and (coalesce(b_ma_nt, '') = '' or ma_nt = b_ma_nt) order by ngay_ht, so_hieu $$;
 create or replace function pbp_dchinh_phi_nh(b_tu int, b_den int, b_ma_kh text, b_ty_le numeric) returns void language sql as $$
-    update bp set tong_tien = tong_tien - phu_phi + round(cuoc_chinh * b_ty_le / 100), phu_phi = round(cuoc_chinh * b_ty_le / 100)
-     where ma_dvi = qf_dvi() and ngay_ht between b_tu and b_den and (coalesce(b_ma_kh, '') = '' or ma_kh = b_ma_kh) $$;
+    update bp set tong_tien = tong_tien - phu_phi + n.pp, phu_phi = n.pp,
+        vat = case when vat = 0 then 0 else round((cuoc_chinh + cuoc_dv + cuoc_bs + n.pp) / 11, n.le) end
+      from (select so_id, le, round(cuoc_chinh * b_ty_le / 100, le) pp
+            from (select so_id, cuoc_chinh, case when ma_nt = 'VND' then 0 else 2 end le from bp) x) n
+     where n.so_id = bp.so_id and ma_dvi = qf_dvi() and ngay_ht between b_tu and b_den and (coalesce(b_ma_kh, '') = '' or ma_kh = b_ma_kh) $$;
 create or replace function pbp_dchinh_tgia_nh(b_tu int, b_den int, b_ma_nt text, b_tg_cu numeric, b_tg_moi numeric) returns void
 language plpgsql as $$
+declare b_le int := case when b_ma_nt = 'VND' then 0 else 2 end;
 begin
     if coalesce(b_tg_cu, 0) = 0 or coalesce(b_tg_moi, 0) = 0 then raise exception 'loi:Chưa nhập tỷ giá:loi'; end if;
-    update bp set cuoc_chinh = round(cuoc_chinh * b_tg_moi / b_tg_cu), cuoc_dv = round(cuoc_dv * b_tg_moi / b_tg_cu),
-        cuoc_bs = round(cuoc_bs * b_tg_moi / b_tg_cu), phu_phi = round(phu_phi * b_tg_moi / b_tg_cu),
-        giamgia = round(giamgia * b_tg_moi / b_tg_cu), vat = round(vat * b_tg_moi / b_tg_cu), tong_tien = round(tong_tien * b_tg_moi / b_tg_cu)
+    update bp set cuoc_chinh = round(cuoc_chinh * b_tg_moi / b_tg_cu, b_le), cuoc_dv = round(cuoc_dv * b_tg_moi / b_tg_cu, b_le),
+        cuoc_bs = round(cuoc_bs * b_tg_moi / b_tg_cu, b_le), phu_phi = round(phu_phi * b_tg_moi / b_tg_cu, b_le),
+        giamgia = round(giamgia * b_tg_moi / b_tg_cu, b_le), vat = round(vat * b_tg_moi / b_tg_cu, b_le),
+        tong_tien = round(tong_tien * b_tg_moi / b_tg_cu, b_le)
      where ma_dvi = qf_dvi() and ngay_ht between b_tu and b_den and ma_nt = b_ma_nt;
 end $$;

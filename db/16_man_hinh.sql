@@ -193,16 +193,16 @@ create or replace function qf_mh_tt_lke(b_nb boolean) returns table (so_id bigin
     select t.so_id, qf_ngay(t.ngay_ht), t.ma_kh, coalesce(b.so_hieu, ''), t.tien, t.pt_tt, t.ghi_chu
     from cpn_tt t left join bp b on b.so_id = t.so_id_bp where t.ma_dvi = qf_dvi() and (t.pt_tt = 'N') = b_nb order by t.so_id desc $$;
 create or replace function qf_mh_tt_nh(b_xml text, b_pt_tt text) returns void language plpgsql as $$
-declare h jsonb := qf_ma_hang(b_xml); b_so_id_bp bigint := 0;
+declare h jsonb := qf_ma_hang(b_xml); b_so_id_bp bigint := 0; b_so bigint;
 begin
     if coalesce(h->>'so_hieu', '') <> '' then b_so_id_bp := qf_mh_bp(h->>'so_hieu'); end if;
     if coalesce(h->>'ma_kh', '') = '' then h := h || jsonb_build_object('ma_kh', (select ma_kh from bp where so_id = b_so_id_bp)); end if;
     if coalesce(h->>'ma_kh', '') = '' then raise exception 'loi:Chưa nhập khách hàng:loi'; end if;
     if qf_so(h->>'tien') = 0 then raise exception 'loi:Chưa nhập số tiền:loi'; end if;
-    delete from cpn_tt where ma_dvi = qf_dvi() and so_id::text = h->>'so_id';
-    insert into cpn_tt (ma_dvi, ngay_ht, ma_kh, so_id_bp, tien, pt_tt, nsd, ghi_chu)
-    values (qf_dvi(), qf_mh_ngay(h->>'ngay_ht'), h->>'ma_kh', b_so_id_bp, qf_so(h->>'tien'), coalesce(b_pt_tt, nullif(h->>'pt_tt', ''), 'T'),
-        qf_nsd(), coalesce(h->>'ghi_chu', ''));
+    delete from cpn_tt where ma_dvi = qf_dvi() and so_id::text = h->>'so_id' returning so_id into b_so;
+    insert into cpn_tt (so_id, ma_dvi, ngay_ht, ma_kh, so_id_bp, tien, pt_tt, nsd, ghi_chu)
+    values (coalesce(b_so, nextval(pg_get_serial_sequence('cpn_tt', 'so_id'))), qf_dvi(), qf_mh_ngay(h->>'ngay_ht'), h->>'ma_kh',
+        b_so_id_bp, qf_so(h->>'tien'), coalesce(b_pt_tt, nullif(h->>'pt_tt', ''), 'T'), qf_nsd(), coalesce(h->>'ghi_chu', ''));
 end $$;
 create or replace function cpn_tt_lke() returns table (so_id bigint, ngay_ht text, ma_kh text, so_hieu text, tien numeric, pt_tt text,
     ghi_chu text) language sql stable as $$ select * from qf_mh_tt_lke(false) $$;
@@ -221,11 +221,12 @@ create or replace function cpn_hd_lke() returns table (so_id bigint, so_hd text,
     vat numeric) language sql stable as $$
     select so_id, so_hd, qf_ngay(ngay_ht), ma_kh, noi_dung, tien, vat from cpn_hd where ma_dvi = qf_dvi() order by so_id desc $$;
 create or replace function cpn_hd_nh(b_xml text) returns void language plpgsql as $$
-declare h jsonb := qf_ma_hang(b_xml);
+declare h jsonb := qf_ma_hang(b_xml); b_so bigint;
 begin
     if coalesce(h->>'so_hd', '') = '' or coalesce(h->>'ma_kh', '') = '' then raise exception 'loi:Chưa nhập số hóa đơn, khách hàng:loi'; end if;
-    delete from cpn_hd where ma_dvi = qf_dvi() and so_id::text = h->>'so_id';
-    insert into cpn_hd (ma_dvi, so_hd, ngay_ht, ma_kh, noi_dung, tien, vat, nsd) values (qf_dvi(), h->>'so_hd', qf_mh_ngay(h->>'ngay_ht'),
+    delete from cpn_hd where ma_dvi = qf_dvi() and so_id::text = h->>'so_id' returning so_id into b_so;
+    insert into cpn_hd (so_id, ma_dvi, so_hd, ngay_ht, ma_kh, noi_dung, tien, vat, nsd)
+    values (coalesce(b_so, nextval(pg_get_serial_sequence('cpn_hd', 'so_id'))), qf_dvi(), h->>'so_hd', qf_mh_ngay(h->>'ngay_ht'),
         h->>'ma_kh', coalesce(h->>'noi_dung', ''), qf_so(h->>'tien'), qf_so(h->>'vat'), qf_nsd());
 end $$;
 create or replace function cpn_hd_xoa(b_xml text) returns void language sql as $$ select qf_mh_xoa('cpn_hd', b_xml) $$;
@@ -249,12 +250,13 @@ create or replace function cpn_cp_lke() returns table (so_id bigint, ngay_ht tex
     tien numeric, vat numeric) language sql stable as $$
     select so_id, qf_ngay(ngay_ht), so_ct, nhom, ma_dtac, noi_dung, tien, vat from cpn_cp where ma_dvi = qf_dvi() order by so_id desc $$;
 create or replace function cpn_cp_nh(b_xml text) returns void language plpgsql as $$
-declare h jsonb := qf_ma_hang(b_xml);
+declare h jsonb := qf_ma_hang(b_xml); b_so bigint;
 begin
     if coalesce(h->>'so_ct', '') = '' then raise exception 'loi:Chưa nhập số chứng từ:loi'; end if;
     if qf_so(h->>'tien') = 0 then raise exception 'loi:Chưa nhập số tiền:loi'; end if;
-    delete from cpn_cp where ma_dvi = qf_dvi() and so_id::text = h->>'so_id';
-    insert into cpn_cp (ma_dvi, ngay_ht, so_ct, nhom, ma_dtac, noi_dung, tien, vat, nsd) values (qf_dvi(), qf_mh_ngay(h->>'ngay_ht'),
+    delete from cpn_cp where ma_dvi = qf_dvi() and so_id::text = h->>'so_id' returning so_id into b_so;
+    insert into cpn_cp (so_id, ma_dvi, ngay_ht, so_ct, nhom, ma_dtac, noi_dung, tien, vat, nsd)
+    values (coalesce(b_so, nextval(pg_get_serial_sequence('cpn_cp', 'so_id'))), qf_dvi(), qf_mh_ngay(h->>'ngay_ht'),
         h->>'so_ct', coalesce(h->>'nhom', ''), coalesce(h->>'ma_dtac', ''), coalesce(h->>'noi_dung', ''), qf_so(h->>'tien'),
         qf_so(h->>'vat'), qf_nsd());
 end $$;
@@ -285,13 +287,14 @@ create or replace function cpn_knai_lke() returns table (so_id bigint, ngay_ht t
     select so_id, qf_ngay(ngay_ht), so_hieu, ma_kh, nguoi_kn, noi_dung, tt, ket_qua, qf_ngay(ngay_xl) from cpn_knai
     where ma_dvi = qf_dvi() order by so_id desc $$;
 create or replace function cpn_knai_nh(b_xml text) returns void language plpgsql as $$
-declare h jsonb := qf_ma_hang(b_xml); b_so_id bigint := qf_mh_bp(h->>'so_hieu');
+declare h jsonb := qf_ma_hang(b_xml); b_so_id bigint := qf_mh_bp(h->>'so_hieu'); b_so bigint;
 begin
     if coalesce(h->>'noi_dung', '') = '' then raise exception 'loi:Chưa nhập nội dung khiếu nại:loi'; end if;
-    delete from cpn_knai where ma_dvi = qf_dvi() and so_id::text = h->>'so_id';
-    insert into cpn_knai (ma_dvi, ngay_ht, so_hieu, ma_kh, nguoi_kn, noi_dung, tt, ket_qua, ngay_xl, nsd)
-    select qf_dvi(), qf_mh_ngay(h->>'ngay_ht'), b.so_hieu, coalesce(nullif(h->>'ma_kh', ''), b.ma_kh), coalesce(h->>'nguoi_kn', ''),
-        h->>'noi_dung', coalesce(nullif(qf_so(h->>'tt'), 0), 1), coalesce(h->>'ket_qua', ''),
+    delete from cpn_knai where ma_dvi = qf_dvi() and so_id::text = h->>'so_id' returning so_id into b_so;
+    insert into cpn_knai (so_id, ma_dvi, ngay_ht, so_hieu, ma_kh, nguoi_kn, noi_dung, tt, ket_qua, ngay_xl, nsd)
+    select coalesce(b_so, nextval(pg_get_serial_sequence('cpn_knai', 'so_id'))), qf_dvi(), qf_mh_ngay(h->>'ngay_ht'), b.so_hieu,
+        coalesce(nullif(h->>'ma_kh', ''), b.ma_kh), coalesce(h->>'nguoi_kn', ''), h->>'noi_dung', coalesce(nullif(qf_so(h->>'tt'), 0), 1),
+        coalesce(h->>'ket_qua', ''),
         case when coalesce(h->>'ngay_xl', '') = '' then 0 else qf_mh_ngay(h->>'ngay_xl') end, qf_nsd() from bp b where b.so_id = b_so_id;
 end $$;
 create or replace function cpn_knai_xoa(b_xml text) returns void language sql as $$ select qf_mh_xoa('cpn_knai', b_xml) $$;
@@ -305,15 +308,16 @@ create or replace function ac_cp_lke() returns table (so_id bigint, ngay_ht text
     so_luong bigint) language sql stable as $$
     select so_id, qf_ngay(ngay_ht), ma_kh, tien_to, tu_so, den_so, den_so - tu_so + 1 from ac_cp where ma_dvi = qf_dvi() order by so_id desc $$;
 create or replace function ac_cp_nh(b_xml text) returns void language plpgsql as $$
-declare h jsonb := qf_ma_hang(b_xml); b_tu bigint := qf_so(h->>'tu_so'); b_den bigint := qf_so(h->>'den_so');
+declare h jsonb := qf_ma_hang(b_xml); b_tu bigint := qf_so(h->>'tu_so'); b_den bigint := qf_so(h->>'den_so'); b_so bigint;
 begin
     if coalesce(h->>'ma_kh', '') = '' then raise exception 'loi:Chưa nhập khách hàng:loi'; end if;
     if b_tu <= 0 or b_den < b_tu then raise exception 'loi:Dải số không đúng:loi'; end if;
     if exists (select 1 from ac_cp where ma_dvi = qf_dvi() and tien_to = coalesce(h->>'tien_to', '') and so_id::text <> coalesce(h->>'so_id', '')
         and tu_so <= b_den and den_so >= b_tu) then raise exception 'loi:Dải số đã cấp:loi'; end if;
-    delete from ac_cp where ma_dvi = qf_dvi() and so_id::text = h->>'so_id';
-    insert into ac_cp (ma_dvi, ngay_ht, ma_kh, tu_so, den_so, tien_to, nsd)
-    values (qf_dvi(), qf_mh_ngay(h->>'ngay_ht'), h->>'ma_kh', b_tu, b_den, coalesce(h->>'tien_to', ''), qf_nsd());
+    delete from ac_cp where ma_dvi = qf_dvi() and so_id::text = h->>'so_id' returning so_id into b_so;
+    insert into ac_cp (so_id, ma_dvi, ngay_ht, ma_kh, tu_so, den_so, tien_to, nsd)
+    values (coalesce(b_so, nextval(pg_get_serial_sequence('ac_cp', 'so_id'))), qf_dvi(), qf_mh_ngay(h->>'ngay_ht'), h->>'ma_kh', b_tu, b_den,
+        coalesce(h->>'tien_to', ''), qf_nsd());
 end $$;
 create or replace function ac_cp_xoa(b_xml text) returns void language sql as $$ select qf_mh_xoa('ac_cp', b_xml) $$;
 

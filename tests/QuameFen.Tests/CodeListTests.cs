@@ -134,7 +134,7 @@ namespace QuameFen.Tests
         public void Dieu_chinh_phi_dat_phu_phi_theo_ty_le_cuoc()
         {
             Phien.Sql("delete from bp where so_hieu = 'DP91'");
-            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, cuoc_chinh, phu_phi, tong_tien) values ('100', 'DP91', 20260105, 'CK92', 1000, 50, 1150)");
+            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, cuoc_chinh, phu_phi, vat, tong_tien) values ('100', 'DP91', 20260105, 'CK92', 1000, 50, 95, 1150)");
             Form main = Phien.Dang_nhap();
             Form f = Phien.Mo(main, "DC_PHI");
             Go(f, "tu_ngay", "01/01/2026"); Go(f, "den_ngay", "31/01/2026"); Go(f, "ma_kh", "CK92"); Go(f, "ty_le", "20");
@@ -142,6 +142,7 @@ namespace QuameFen.Tests
             DataRow r = Dong(f, "so_hieu", "DP91");
             Assert.Equal(200m, r["phu_phi"]);
             Assert.Equal(1300m, r["tong_tien"]);
+            Assert.Equal(109m, r["vat"]);
             Phien.Sql("delete from bp where so_hieu = 'DP91'");
         }
 
@@ -149,13 +150,14 @@ namespace QuameFen.Tests
         public void Dieu_chinh_ty_gia_doi_so_tien_bill_ngoai_te()
         {
             Phien.Sql("delete from bp where so_hieu in ('DT91', 'DT92')");
-            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_nt, cuoc_chinh, tong_tien) values ('100', 'DT91', 20260105, 'UQ9', 2000, 2200)");
+            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_nt, cuoc_chinh, tong_tien) values ('100', 'DT91', 20260105, 'UQ9', 100.5, 126.5)");
             Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_nt, cuoc_chinh, tong_tien) values ('100', 'DT92', 20260105, 'VND', 2000, 2200)");
             Form main = Phien.Dang_nhap();
             Form f = Phien.Mo(main, "DC_TGIA");
-            Go(f, "tu_ngay", "01/01/2026"); Go(f, "den_ngay", "31/01/2026"); Go(f, "ma_nt", "UQ9"); Go(f, "tg_cu", "20"); Go(f, "tg_moi", "25");
+            Go(f, "tu_ngay", "01/01/2026"); Go(f, "den_ngay", "31/01/2026"); Go(f, "ma_nt", "UQ9"); Go(f, "tg_cu", "100"); Go(f, "tg_moi", "102");
             Bam(f, "nhap");
-            Assert.Equal(2750m, Dong(f, "so_hieu", "DT91")["tong_tien"]);
+            Assert.Equal(129.03m, Dong(f, "so_hieu", "DT91")["tong_tien"]);
+            Assert.Equal(102.51m, Dong(f, "so_hieu", "DT91")["cuoc_chinh"]);
             Assert.Equal(2200m, Phien.Gia_tri("select tong_tien from bp where so_hieu = 'DT92'"));
             Phien.Sql("delete from bp where so_hieu in ('DT91', 'DT92')");
         }

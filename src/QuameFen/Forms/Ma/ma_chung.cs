@@ -44,7 +44,7 @@ namespace QuameFen.Forms.Ma
             gr_lke.SelectionMode = DataGridViewSelectionMode.FullRowSelect; gr_lke.MultiSelect = false;
             Controls.Add(gr_lke); Controls.Add(pa_nut); Controls.Add(pa_nhap);
             nhap.Click += nhap_Click; xoa.Click += xoa_Click; moi.Click += moi_Click;
-            gr_lke.SelectionChanged += gr_lke_SelectionChanged;
+            gr_lke.SelectionChanged += gr_lke_SelectionChanged; gr_lke.CellClick += gr_lke_SelectionChanged;
             Load += delegate { P_VIEC(P_LKE); };
         }
 
@@ -52,7 +52,7 @@ namespace QuameFen.Forms.Ma
         {
             return dbsql.Fdt_LKE(b_ham + "_LKE");
         }
-        protected void P_LKE()
+        protected virtual void P_LKE()
         {
             b_dt = Fdt_LKE();
             gr_lke.DataSource = b_dt;

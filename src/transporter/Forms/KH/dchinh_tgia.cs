@@ -21,6 +21,7 @@ namespace transporter.Forms.KH
                 "", pa_nhap.Controls["ma_nt"].Text }, "PBP_DCHINH_LKE");
         }
         protected override void gr_lke_SelectionChanged(object sender, EventArgs e) { }
+        protected override void P_LKE() { base.P_LKE(); foreach (System.Windows.Forms.DataGridViewColumn b_c in gr_lke.Columns) b_c.Visible = true; }
         protected override void P_NHAP()
         {
             dbsql.P_GOIHAM(new object[] { chuyen.CNG_SO(pa_nhap.Controls["tu_ngay"].Text), chuyen.CNG_SO(pa_nhap.Controls["den_ngay"].Text),
