@@ -32,7 +32,8 @@ create or replace function cpn_ma_kvuc_kh_xem() returns table (ma text, ten text
 create or replace function cpn_loai_tieu_de(b_loai text) returns table (ma text, ten text) language sql stable as $$
     select '', 'Mẫu chuẩn' $$;
 create or replace function pbp_kieu_bc(b_ma text) returns table (ten_bc text) language sql stable as $$
-    select ten_bc from ht_kieu_bc where ma_dvi = qf_dvi() and ma = b_ma $$;
+    select coalesce((select ten_bc from ht_kieu_bc where ma_dvi = qf_dvi() and ma = b_ma),
+        (select ten_bc from ht_kieu_bc where ma_dvi = '' and ma = b_ma), b_ma) $$;
 
 -- Names: a customer, partner or object (K customer, C staff, D unit) by code; a province's postal code.
 create or replace function cpn_ma_kh_ct(b_ma text) returns table (ten text, ten_tat text, dchi text, dchi_lh text, lien_he text, mst text, so_dt text, email text)

@@ -167,6 +167,26 @@ namespace QuameFen.Tests
             string[] in_ra = System.IO.Directory.GetFiles(output, "in_*phieu_thu_*").Select(System.IO.File.ReadAllText).ToArray();
             Assert.Equal(2, in_ra.Length);
             Assert.All(in_ra, t => Assert.Contains("BATKH", t));
+            Assert.Empty(Phien.Thong_bao);
+        }
+
+        [Fact]
+        public void In_tem_in_ca_trang_chua_du_bay_dong()
+        {
+            Form f = Phien.Mo(Phien.Dang_nhap(), "IN_BILL");
+            Control ma = Tim<Control>(f, "ma");
+            ma.Focus();
+            ((UltraCombo)ma).Value = "BATKH";
+            Tim<Control>(f, "tu_so").Focus();
+            Tim<Control>(f, "tu_so").Text = "1001";
+            Tim<Control>(f, "den_so").Text = "1003";
+            string output = System.IO.Path.Combine(Application.StartupPath, "output");
+            foreach (string cu in System.IO.Directory.GetFiles(output, "in_*PHIEU_THU_100_WIN*")) System.IO.File.Delete(cu);
+
+            Tim<Button>(f, "btn_tem").PerformClick();
+
+            string in_ra = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(output, "in_*PHIEU_THU_100_WIN*").Single());
+            Assert.Contains("1001 | *1001* | BATKH | 1002 | *1002* | BATKH | 1003 | *1003* | BATKH", in_ra);
         }
 
         private static void Nhap_so_hieu(Form f, string so_hieu)

@@ -340,8 +340,8 @@ namespace QuameFen.Forms
 
                 dem++;
             }
-            decimal so_trang = dem / 7;
-            int so_tr = (int)Math.Floor(so_trang);
+            decimal so_trang = dem / 7m;
+            int so_tr = (int)Math.Ceiling(so_trang);
             string ten_file_to_khai = "PHIEU_THU_100_WIN";
             if (se_.ma_dvi == "530")
             {
@@ -356,7 +356,7 @@ namespace QuameFen.Forms
 
                     DataTable dt_rec = new DataTable();
                     dt_rec = dt_ct.Clone();
-                    for (int k = 0; k < 7; k++)
+                    for (int k = 0; k < 7 && j * 7 + k < dem; k++)
                     {
                         DataRow dr = dt_ct.Rows[j * 7 + k];
                         dt_rec.ImportRow(dr);
