@@ -70,7 +70,7 @@ namespace Cthuvien
         static void P_IN(string b_file, string b_may_in, string b_tuy_chon)
         {
             string b_dau = string.IsNullOrEmpty(b_may_in) ? "" : "-d \"" + b_may_in + "\" ";
-            using (Process b_p = Process.Start(new ProcessStartInfo("lp", b_dau + b_tuy_chon + "\"" + b_file + "\"") { UseShellExecute = false }))
+            using (Process b_p = Process.Start(new ProcessStartInfo("lp", b_dau + b_tuy_chon + "\"" + b_file.Replace('\\', System.IO.Path.DirectorySeparatorChar) + "\"") { UseShellExecute = false }))
                 b_p.WaitForExit();
         }
     }

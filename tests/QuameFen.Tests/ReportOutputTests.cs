@@ -51,6 +51,26 @@ namespace QuameFen.Tests
             Assert.False(File.Exists(file.Replace('\\', '/')));
         }
 
+        [Fact]
+        public void PrintedExcelReportIsHandedToLpAsAFileItCanOpen()
+        {
+            // An lp of the test's own, first on PATH: it notes the file it is given when that file can be opened.
+            string bin = Path.Combine(Path.GetTempPath(), "qf_lp_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(bin);
+            string log = Path.Combine(bin, "lp.log"), path = System.Environment.GetEnvironmentVariable("PATH");
+            File.WriteAllText(Path.Combine(bin, "lp"), "#!/bin/sh\nfor a; do f=$a; done\ntest -r \"$f\" && cat \"$f\" > " + log + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + bin + "/lp").WaitForExit();
+            System.Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                string file = "";
+                transporter.c_excelmau.PrintExcel(Report("EB3001VN"), "bd3.xml", "output/", ref file, "az.png", 0, 0, 0, 0);
+            }
+            finally { System.Environment.SetEnvironmentVariable("PATH", path); }
+
+            Assert.Contains(">EB3001VN<", File.ReadAllText(log));
+        }
+
         // The layout on the template server; the stand-in reads only its name.
         private static string Layout(string name)
         {
