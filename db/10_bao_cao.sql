@@ -1,7 +1,7 @@
 -- Reports (5.Báo cáo, 4.Khai thác > BC 28-37): the functions the report viewer xem_bao_cao calls.
 -- Dates arrive as int yyyymmdd; every report reads the session's unit (qf_dvi()) unless a unit list is given.
 -- Money: tong = the bill's total (tong_tien, or its parts when that is not filled), pp_vat = VAT, cc_ppnl_vat = tong less VAT.
--- Paid (ttoan): what was paid at entry (tien_tt) and the payments against the bill (cpn_tt).
+-- Paid (ttoan): what was paid at entry (tien_tt) and the payments against the bill (cpn_tt; not those between units, pt_tt 'N').
 
 -- The unit's bills of a period with the money each report reads; b_dvi '' = the session's unit, else a list 'A/B/'.
 drop function if exists bc_bp(int, int, text);
@@ -17,7 +17,7 @@ language sql stable as $$
         greatest(b.cod, b.tien_cod), b.nv_gn, b.phong, b.ma_dtac, b.bill_dtac, b.ghi_chu,
         case when b.trang_thai = '4' then '4' when b.ngay_phat > 0 then '3' else '2' end, b.ngay_phat,
         b.nguoi_nhan, b.dchi_nhan, b.dthoai_nhan, b.nguoi_ky, b.ma_nt, b.gio, b.ma_nuoc,
-        b.tien_tt + coalesce((select sum(t.tien) from cpn_tt t where t.so_id_bp = b.so_id), 0)
+        b.tien_tt + coalesce((select sum(t.tien) from cpn_tt t where t.so_id_bp = b.so_id and t.pt_tt <> 'N'), 0)
     from bp b left join bp_ma_kh k on k.ma_dvi = b.ma_dvi and k.ma = b.ma_kh
     where b.ngay_ht between b_ngay_d and b_ngay_c
       and b.ma_dvi = any(qf_ds_dvi(b_dvi)) $$;
@@ -155,7 +155,8 @@ language sql stable as $$
 create or replace function bc_ck_kh_th(b_ngay_d int, b_ngay_c int, b_ma_kh text, b_loai text, b_kieu text)
 returns table (stt int, ma_kh text, ten_kh text, so_bill int, tong numeric, giam_gia numeric, con_lai numeric)
 language sql stable as $$
-    select 0, b.ma_kh, max(coalesce(nullif(k.ten, ''), b.ten_kh)), count(*)::int, sum(b.tong_tien + b.giamgia), sum(b.giamgia), sum(b.tong_tien)
+    select (row_number() over (order by b.ma_kh))::int, b.ma_kh, max(coalesce(nullif(k.ten, ''), b.ten_kh)), count(*)::int,
+        sum(b.tong_tien + b.giamgia), sum(b.giamgia), sum(b.tong_tien)
     from bp b left join bp_ma_kh k on k.ma_dvi = b.ma_dvi and k.ma = b.ma_kh
     where b.ma_dvi = qf_dvi() and b.ngay_ht between b_ngay_d and b_ngay_c and (coalesce(b_ma_kh, '') = '' or b.ma_kh = b_ma_kh)
     group by b.ma_kh order by b.ma_kh $$;
@@ -240,7 +241,8 @@ create or replace function cpn_bc_cong_no_ctiet_dtac_1(b_ngay_d int, b_ngay_c in
 returns table (stt int, ngay_ht text, so_hieu text, bill_dtac text, ma_dtac text, tinh text, dvu text, kluong numeric, kluong_phat numeric,
     cuoc_phat numeric, cuoc_bs numeric, vat numeric, tong numeric)
 language sql stable as $$
-    select 0, u.ngay_ht::text, b.so_hieu, b.bill_dtac, u.ma_dtac, b.tinh, b.dvu, b.kluong, c.kluong_phat, c.cuoc_phat, c.cuoc_bs, c.vat, c.tong
+    select (row_number() over (order by u.ngay_ht, b.so_hieu))::int, u.ngay_ht::text, b.so_hieu, b.bill_dtac, u.ma_dtac, b.tinh, b.dvu,
+        b.kluong, c.kluong_phat, c.cuoc_phat, c.cuoc_bs, c.vat, c.tong
     from cpn_ctu u join cpn_ctu_ct c on c.so_id_ctu = u.so_id_ctu join bp b on b.so_id = c.so_id
     where u.ma_dvi = qf_dvi() and u.loai = 'DI' and u.ma_dtac <> '' and u.ngay_ht between b_ngay_d and b_ngay_c
       and (coalesce(b_ma_dtac, '') = '' or u.ma_dtac = b_ma_dtac) and (coalesce(b_dvu, '') = '' or b.dvu = b_dvu)
@@ -256,11 +258,12 @@ language sql stable as $$
     g as (select case when p.l = 'C' then b.nv_gn else b.ma_kh end ma, b.ngay_ht, b.tong no, b.ttoan co
           from p, bc_bp(0, b_ngay_c, b_dvi) b
           union all select t.ma_kh, t.ngay_ht, 0, t.tien from p, cpn_tt t
-          where p.l = 'K' and t.so_id_bp = 0 and t.ngay_ht <= b_ngay_c and t.ma_dvi = any(qf_ds_dvi(b_dvi))),
+          where p.l = 'K' and t.so_id_bp = 0 and t.pt_tt <> 'N' and t.ngay_ht <= b_ngay_c and t.ma_dvi = any(qf_ds_dvi(b_dvi))),
     s as (select g.ma, sum(case when ngay_ht < b_ngay_d then no - co else 0 end) dk, sum(case when ngay_ht >= b_ngay_d then no else 0 end) ps_no,
               sum(case when ngay_ht >= b_ngay_d then co else 0 end) ps_co
           from g, p where g.ma <> '' and (p.m = '' or g.ma = p.m) group by g.ma)
-    select (row_number() over (order by s.ma))::int, s.ma, coalesce((select ten from cpn_ma_cn_ct(p.l || s.ma) limit 1), ''), s.dk, s.ps_no, s.ps_co,
+    select (row_number() over (order by s.ma))::int, s.ma, coalesce((select ten from cpn_ma_cn_ct(p.l || s.ma) limit 1),
+        (select k.ten from bp_ma_kh k where p.l = 'K' and k.ma = s.ma and k.ma_dvi = any(qf_ds_dvi(b_dvi)) limit 1), ''), s.dk, s.ps_no, s.ps_co,
         s.dk + s.ps_no - s.ps_co
     from s, p where coalesce(b_cno, 'K') <> 'C' or s.dk + s.ps_no - s.ps_co > 0 $$;
 create or replace function bcn_thop_dk_ps_ton_kh(b_ngay_d int, b_ngay_c int, b_ma text, b_ma_nt text, b_so int, b_cno text)
@@ -283,7 +286,7 @@ begin
         where case left(b_ma, 1) when 'C' then b.nv_gn else b.ma_kh end = substr(b_ma, 2);
     return next c1;
     open c2 for select coalesce(sum(tien), 0) tien_ung from cpn_tt
-        where ma_dvi = qf_dvi() and ma_kh = substr(b_ma, 2) and so_id_bp = 0 and ngay_ht between b_ngay_d and b_ngay_c;
+        where ma_dvi = qf_dvi() and ma_kh = substr(b_ma, 2) and so_id_bp = 0 and pt_tt <> 'N' and ngay_ht between b_ngay_d and b_ngay_c;
     return next c2;
 end $$;
 -- 7.7 Debt by entry date: per customer ('' = all) and day; b_cno 'C' = only days still owing.

@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 using static QuameFen.Tests.Phien;
 
@@ -32,6 +33,8 @@ namespace QuameFen.Tests
                     ('100', 'RP0003', 20191103, 'RPK1', 'RPT', 3, 300, 30, 330, 'RPNV', 0, '', 0),
                     ('100', 'RP0004', 20191103, 'RPK2', 'RPH', 4, 400, 40, 440, '', 0, '4', 500);
                 insert into cpn_tt (ma_dvi, ngay_ht, ma_kh, tien) values ('100', 20191103, 'RPK1', 100);
+                insert into cpn_tt (ma_dvi, ngay_ht, ma_kh, so_id_bp, tien, pt_tt) select '100', 20191103, 'RPK9', so_id, 50, 'N'
+                    from bp where so_hieu in ('RP0001', 'RP0003') union all select '100', 20191103, 'RPK9', 0, 50, 'N';
                 insert into ac_cp (ma_dvi, ngay_ht, ma_kh, tu_so, den_so, tien_to) values ('100', 20191102, 'RPK1', 1, 6, 'RP000');
                 insert into cpn_cp (ma_dvi, ngay_ht, so_ct, nhom, noi_dung, tien, vat) values ('100', 20191103, 'RPCP1', 'VP', 'Thuê kho', 1000, 100);
                 insert into cpn_ctu (ma_dvi, loai, so_hieu, ngay_ht, ma_dtac, noi_den, tui_so) values ('100', 'DI', 'RPBK1', 20191102, 'RPDT', 'RPH', 'T1');
@@ -68,6 +71,13 @@ namespace QuameFen.Tests
             return dt.Select(loc).Sum(r => Convert.ToDecimal(r[cot]));
         }
 
+        /// <summary>The first cell (stt) of each record row of an Excel file written from a plain template.</summary>
+        static string[] Stt(string x)
+        {
+            return XDocument.Parse(x).Descendants().Where(e => e.Name.LocalName == "Row").Skip(1)
+                .Select(e => e.Descendants().First(d => d.Name.LocalName == "Data").Value).ToArray();
+        }
+
         [Fact]
         public void Doanh_thu_chi_tiet_theo_ngay_va_tong_hop()
         {
@@ -98,6 +108,12 @@ namespace QuameFen.Tests
             DataTable th = Bc().Tables["BK"];
             Assert.Equal(440m, Tong(th, "tong", "ma_kh = 'RPK1'"));
             Assert.Equal(660m, Tong(th, "tong", "ma_kh = 'RPK2'"));
+
+            Xem("CK_KH_TH", "btn_excel");
+            string x = Excel();
+            Assert.Contains(">RPK2<", x);
+            string[] stt = Stt(x);
+            Assert.Equal(Enumerable.Range(1, stt.Length).Select(i => i.ToString()), stt);
         }
 
         [Fact]
@@ -116,8 +132,10 @@ namespace QuameFen.Tests
         [Fact]
         public void Cong_no_tong_hop_va_chi_tiet()
         {
-            Xem("CN_KH_TH", "ultraButton1", "", "30/11/2019", "loai_dt", "K", "ma_dt", "RPK1");
-            DataRow r = Bc().Tables[0].Rows.Cast<DataRow>().Single();
+            Xem("CN_KH_TH", "ultraButton1", "", "30/11/2019", "loai_dt", "K");
+            DataTable dt = Bc().Tables[0];
+            Assert.Empty(dt.Select("ma = 'RPK9'"));
+            DataRow r = dt.Select("ma = 'RPK1'").Single();
             Assert.Equal(440m, r["ps_no"]);
             Assert.Equal(100m, r["ps_co"]);
             Assert.Equal(340m, r["no_ck"]);
@@ -162,6 +180,7 @@ namespace QuameFen.Tests
             Xem("CP_DTAC_CT", "btn_excel", "", "03/11/2019", "ma_dtac", "RPDT");
             string x = Excel();
             Assert.Contains(">RP0002<", x);
+            Assert.Equal(new[] { "1", "2" }, Stt(x));
 
             Xem("BKE_CP_CT");
             DataTable dt = Bc().Tables["BK"];
