@@ -163,6 +163,7 @@ namespace QuameFen.Forms
 			l_bc.Visible = m_visible15;
 
 			chk_kh_moi.Visible = m_visible16;
+			lbl5.BringToFront(); tui_so.BringToFront(); noi_den.BringToFront(); lbl19.BringToFront(); kvuc.BringToFront();
 			#region Form thay doi hien thi theo don vi xem
 			var mdvi = se.Fse_KTRA();
 			if (mdvi.ma_dvi == "370")

@@ -367,12 +367,12 @@ using transporter;
 
             /// <summary>
             /// The month's statements received (DEN), sent (DI), or sent by destination (BC 30), for the month typed
-            /// as MM/yyyy in tui_so or else the month of ngay_d.
+            /// in tui_so as MMyyyy (the box takes no '/') or else the month of ngay_d.
             /// </summary>
             private void BC_thang(string b_loai, string b_rpt)
             {
                 DataSet ds = new DataSet();
-                string thang = tui_so.Text.Trim() != "" ? tui_so.Text.Trim() : ngay_d.Text.Substring(3);
+                string thang = tui_so.Text.Trim() != "" ? tui_so.Text.Trim().Replace("/", "").PadLeft(6, '0').Insert(2, "/") : ngay_d.Text.Substring(3);
                 int so_ngay_d = chuyen.CNG_SO("01/" + thang);
                 int so_ngay_c = so_ngay_d + 30;
                 DataTable dt;
