@@ -91,6 +91,7 @@ alter table bp add column if not exists p_t text default '';
 alter table bp add column if not exists tien_tt numeric default 0;
 alter table bp add column if not exists giao_nhan text default '';
 alter table bp add column if not exists dvu_db numeric default 0;
+alter table bp add column if not exists quan_huyen text default '';
 
 -- Reports (issue 6): payments received from customers (against one bill, so_id_bp, or on account), cost vouchers,
 -- and bill-number ranges issued to customers; the debt, cost and bill-usage reports read them.

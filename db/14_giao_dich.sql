@@ -5,7 +5,7 @@
 create or replace function qf_gd_dong(b_xml text) returns table (stt int, so_id text, so_hieu text, bill_dtac text, loai_bp text,
     ma_kh text, ten_kh text, dien_thoai text, phong text, tinh text, dchi text, huyen text, kluong text, kluong_qd text, vung_sau text,
     cuoc_chinh text, cuoc_bs text, p_phi text, vat text, dthu text, cod text, cuoc_cod text, so_kien text, ghi_chu text, pt_tt text,
-    so_id_ctu text, ten_ctu text, ngay_ht text, so_bill text) language sql immutable as $$
+    so_id_ctu text, ten_ctu text, ngay_ht text, so_bill text, quan_huyen text) language sql immutable as $$
     select * from xmltable('/*/*' passing xmlparse(document b_xml) columns stt for ordinality, so_id text path 'so_id',
         so_hieu text path 'so_hieu', bill_dtac text path 'bill_dtac', loai_bp text path 'loai_bp', ma_kh text path 'ma_kh',
         ten_kh text path 'ten_kh', dien_thoai text path 'dien_thoai', phong text path 'phong', tinh text path 'tinh',
@@ -13,7 +13,7 @@ create or replace function qf_gd_dong(b_xml text) returns table (stt int, so_id 
         vung_sau text path 'vung_sau', cuoc_chinh text path 'cuoc_chinh', cuoc_bs text path 'cuoc_bs', p_phi text path 'p_phi',
         vat text path 'vat', dthu text path 'dthu', cod text path 'cod', cuoc_cod text path 'cuoc_cod', so_kien text path 'so_kien',
         ghi_chu text path 'ghi_chu', pt_tt text path 'pt_tt', so_id_ctu text path 'so_id_ctu', ten_ctu text path 'ten_ctu',
-        ngay_ht text path 'ngay_ht', so_bill text path 'so_bill') $$;
+        ngay_ht text path 'ngay_ht', so_bill text path 'so_bill', quan_huyen text path 'quan_huyen') $$;
 
 -- Saves the typed bills of a batch: a row whose so_id is a bill of the unit in the row's batch changes it (the temporary ids of
 -- imported rows are no bills), any other row adds a bill. Rows of no
@@ -37,7 +37,7 @@ begin
         delete from bp where bp.so_id::text = coalesce(r.so_id, '') and bp.ma_dvi = qf_dvi() and bp.so_id_ctu = qf_so(r.so_id_ctu);
         insert into bp (so_id, ma_dvi, so_hieu, ngay_ht, gio, nsd, ma_kh, ten_kh, nguoi_nhan, dthoai_nhan, dchi_nhan, phong, tinh, huyen,
             dvu, loai_bp, so_kien, kluong, kluong_qd, cuoc_chinh, cuoc_bs, phu_phi, vat, tong_tien, cod, tien_cod, ppnl, bill_dtac,
-            ghi_chu, so_id_ctu)
+            ghi_chu, so_id_ctu, quan_huyen)
         values (case when found then r.so_id::bigint else nextval('bp_so_id') end, qf_dvi(), upper(trim(r.so_hieu)), b_ngay,
             to_char(now(), 'HH24:MI'), qf_nsd(), coalesce(r.ma_kh, ''),
             coalesce((select k.ten from bp_ma_kh k where k.ma_dvi = qf_dvi() and k.ma = r.ma_kh), ''), coalesce(r.ten_kh, ''),
@@ -45,7 +45,8 @@ begin
             coalesce(r.vung_sau, ''), coalesce(r.loai_bp, ''), greatest(qf_so(r.so_kien), 1), qf_so(r.kluong),
             coalesce(nullif(qf_so(r.kluong_qd), 0), qf_so(r.kluong)), qf_so(r.cuoc_chinh), qf_so(r.cuoc_bs),
             qf_so(r.p_phi), qf_so(r.vat), qf_so(r.dthu), qf_so(r.cod), qf_so(r.cuoc_cod), coalesce(r.pt_tt, ''),
-            coalesce(r.bill_dtac, ''), coalesce(r.ghi_chu, ''), coalesce(nullif(qf_so(r.so_id_ctu)::bigint, 0), b_ctu));
+            coalesce(r.bill_dtac, ''), coalesce(r.ghi_chu, ''), coalesce(nullif(qf_so(r.so_id_ctu)::bigint, 0), b_ctu),
+            coalesce(r.quan_huyen, ''));
     end loop;
     return query select b_ctu;
 end $$;
@@ -63,7 +64,7 @@ create or replace view bp_gd_lke as
         b.nguoi_nhan ten_kh, b.dthoai_nhan dien_thoai, b.phong, b.tinh, b.dchi_nhan dchi, b.huyen, b.kluong, b.dvu vung_sau,
         b.cuoc_chinh, b.cuoc_bs, b.ppnl pt_tt, b.phu_phi p_phi, b.kluong_qd, b.cuoc_chinh + b.cuoc_bs + b.phu_phi tong_cuoc, b.vat,
         b.tong_tien dthu, b.cod, b.so_kien, b.ghi_chu, b.so_id, b.ma_dvi, c.ten_ctu, b.so_id_ctu, b.ngay_ht, b.nsd, b.tinh ma_tinh,
-        b.tong_tien dthu_qd, b.tien_cod cuoc_cod
+        b.tong_tien dthu_qd, b.tien_cod cuoc_cod, b.quan_huyen
     from bp b join cpn_ctu c on c.so_id_ctu = b.so_id_ctu;
 create or replace function cpn_ctu_chi_tiet_2_1(b_so_id_ctu bigint, b_so_id bigint) returns setof bp_gd_lke language sql stable as $$
     select * from bp_gd_lke where ma_dvi = qf_dvi()

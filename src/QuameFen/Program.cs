@@ -11,6 +11,9 @@ namespace QuameFen
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An error that a handler leaves shows its message and the program goes on, as the .NET Framework's dialog does.
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message);
             new Login().Show();
             Application.Run();
         }

@@ -55,12 +55,12 @@ namespace Infragistics.Win.UltraWinGrid
                 OnKeyDown(new KeyEventArgs(keyData));
                 return true;
             }
-            return base.ProcessDialogKey(keyData);
+            return (this as UltraGrid)?.TakesNewRow(keyData) == true || base.ProcessDialogKey(keyData);
         }
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
-            return e.KeyData == Keys.Enter || base.ProcessDataGridViewKey(e);
+            return e.KeyData == Keys.Enter || (this as UltraGrid)?.TakesNewRow(e.KeyData) == true || base.ProcessDataGridViewKey(e);
         }
 
         public UltraGridLayout DisplayLayout { get { return layout ?? (layout = new UltraGridLayout(this)); } }
@@ -280,15 +280,7 @@ namespace Infragistics.Win.UltraWinGrid
                 case UltraGridAction.FirstRowInBlock: return MoveTo(0, cur == null ? -1 : cur.ColumnIndex);
                 case UltraGridAction.NextCell:
                 case UltraGridAction.PrevCell: return NextCell(cur, action == UltraGridAction.NextCell ? 1 : -1);
-                case UltraGridAction.AddNew:
-                    {
-                        EndEdit();
-                        var data = ListRows.Table(DataSource);
-                        var table = data as DataTable ?? ((data as IListSource)?.GetList() as DataView)?.Table;
-                        if (table == null) return false;
-                        table.Rows.Add(table.NewRow());
-                        return MoveTo(Rows.Count - 1, cur == null ? -1 : cur.ColumnIndex);
-                    }
+                case UltraGridAction.AddNew: return AddRow() && MoveTo(Rows.Count - 1, cur == null ? -1 : cur.ColumnIndex);
                 case UltraGridAction.DeleteRows:
                     {
                         var rows = SelectedRows.Count > 0 ? SelectedRows.Cast<DataGridViewRow>().ToList() : CurrentRow != null ? new List<DataGridViewRow> { CurrentRow } : new List<DataGridViewRow>();
@@ -302,8 +294,40 @@ namespace Infragistics.Win.UltraWinGrid
             return false;
         }
 
+        private bool AddRow()
+        {
+            EndEdit();
+            var data = ListRows.Table(DataSource);
+            var table = data as DataTable ?? ((data as IListSource)?.GetList() as DataView)?.Table;
+            if (table == null) return false;
+            table.Rows.Add(table.NewRow());
+            return true;
+        }
+
+        /// <summary>The layout's AllowAddNew: moving on from the last row, once something is typed into it, goes into a
+        /// new row below it, as into the add-row of the grid this stands in for.</summary>
+        private bool TakesNew(int row)
+        {
+            var o = DisplayLayout.Override.AllowAddNew;
+            if (o == AllowAddNew.Default || o == AllowAddNew.No || row != Rows.Count || row == 0) return false;
+            EndEdit();
+            var last = ((DataGridView)this).Rows[row - 1].DataBoundItem as DataRowView;
+            return last != null && last.Row.ItemArray.Any(v => !(v is DBNull) && v.ToString() != "") && AddRow();
+        }
+
+        /// <summary>Tab on the last cell of the last row, or Down on that row, moves on as the actions do.</summary>
+        internal bool TakesNewRow(Keys key)
+        {
+            var cur = CurrentCell;
+            if (cur == null || cur.RowIndex != Rows.Count - 1) return false;
+            if (key == Keys.Down) return PerformAction(UltraGridAction.BelowRow);
+            var last = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).LastOrDefault();
+            return key == Keys.Tab && cur.OwningColumn == last && PerformAction(UltraGridAction.NextCell);
+        }
+
         private bool MoveTo(int row, int column)
         {
+            TakesNew(row);
             if (row < 0 || row >= Rows.Count) return false;
             if (column < 0 || !Columns[column].Visible) column = Columns.GetFirstColumn(DataGridViewElementStates.Visible)?.Index ?? -1;
             if (column < 0) return false;

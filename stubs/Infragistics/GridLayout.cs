@@ -36,6 +36,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum TipStyle { Default, Show, Hide }
     public enum AllowMultiCellOperation { Default, None, Copy, Cut, Delete, Paste, Undo, Redo, All }
     public enum ExcludeFromColumnChooser { Default, True, False }
+    public enum AllowAddNew { Default, No, TemplateOnBottom }
 
     /// <summary>What a grid, combo or drop-down lends its band: the keys of the columns it shows.</summary>
     internal interface IBandHost
@@ -300,6 +301,7 @@ namespace Infragistics.Win.UltraWinGrid
         public SelectType SelectTypeRow { get; set; }
         public SelectType SelectTypeCol { get; set; }
         public DefaultableBoolean AllowDelete { get; set; }
+        public AllowAddNew AllowAddNew { get; set; }
         public RowSelectorHeaderStyle RowSelectorHeaderStyle { get; set; }
         public RowSizing RowSizing { get; set; }
         public AllowColMoving AllowColMoving { get; set; }

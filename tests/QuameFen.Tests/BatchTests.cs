@@ -39,7 +39,8 @@ namespace QuameFen.Tests
             return Nhap_lo(Phien.Mo(Phien.Dang_nhap(), "GD_N"), dau, 3);
         }
 
-        /// <summary>Starts a new batch on the screen, types bills of 3, 5, 7... kg into its grid and saves them.</summary>
+        /// <summary>Starts a new batch on the screen, types bills of 3, 5, 7... kg into its grid, each row after the first
+        /// taken by Down on the last one, and saves them.</summary>
         private static Form Nhap_lo(Form f, string dau, int so_bill)
         {
             Tim<Button>(f, "btn_moi").PerformClick();
@@ -47,11 +48,13 @@ namespace QuameFen.Tests
             Tim<Control>(f, "ten_ctu").Text = "Lô " + dau;
             for (int i = 0; i < so_bill; i++)
             {
-                if (i > 0) gr.PerformAction(UltraGridAction.AddNew);
+                if (i > 0) typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(gr, new object[] { new KeyEventArgs(Keys.Down) });
                 Go(gr, i, "so_hieu", dau + i);
                 Go(gr, i, "ma_kh", "BATKH");
                 Go(gr, i, "loai_bp", "BATSP");
                 Go(gr, i, "tinh", "BATT");
+                Go(gr, i, "quan_huyen", "Huyện " + i);
                 Go(gr, i, "kluong", (3 + 2 * i).ToString());
             }
             Tim<Button>(f, "btn_bstt").PerformClick();
@@ -69,6 +72,7 @@ namespace QuameFen.Tests
             Assert.Equal(new[] { L + "A0", L + "A1", L + "A2" }, gr.Rows.Select(r => r.Cells["so_hieu"].Text));
             Assert.Equal(new[] { 20000m, 20000m, 30000m }, gr.Rows.Select(r => Convert.ToDecimal(r.Cells["cuoc_chinh"].Value)));
             Assert.Equal(new[] { 21600m, 21600m, 32400m }, gr.Rows.Select(r => Convert.ToDecimal(r.Cells["dthu"].Value)));
+            Assert.Equal(new[] { "Huyện 0", "Huyện 1", "Huyện 2" }, gr.Rows.Select(r => r.Cells["quan_huyen"].Text));
             Assert.Equal(3L, Phien.Gia_tri("select count(*) from bp where so_id_ctu = (select so_id_ctu from bp where so_hieu = @p0) and ten_kh = 'Khách lô BAT'", L + "A0"));
             Assert.Equal("Lô " + L + "A", Phien.Gia_tri("select ten_ctu from cpn_ctu where so_id_ctu = (select so_id_ctu from bp where so_hieu = @p0)", L + "A0"));
 
@@ -87,6 +91,22 @@ namespace QuameFen.Tests
             Nhap_lo(f, L + "G", 2);
 
             Assert.Equal("21600,21600", Phien.Gia_tri("select string_agg(tong_tien::text, ',' order by so_hieu) from bp where so_hieu like @p0", L + "G%"));
+            Assert.All(Tim<UltraGrid>(f, "gr_lke").Rows, r => Assert.NotEqual("", r.Cells["so_id"].Text));
+            Assert.False(Tim<Button>(f, "btn_in_nhieu").Visible);
+        }
+
+        [Fact]
+        public void So_bill_da_dung_bao_loi_va_chuong_trinh_chay_tiep()
+        {
+            giao_dich f = new giao_dich { MdiParent = Phien.Dang_nhap() };
+            f.Show();
+            Nhap_lo(f, L + "D", 1);
+            Phien.Thong_bao.Clear();
+            Nhap_lo(f, L + "D", 1);
+
+            Assert.Contains("loi:Số hiệu " + L + "D0 đã có:loi", Phien.Thong_bao);
+            Assert.False(f.IsDisposed);
+            Assert.Equal(1L, Phien.Gia_tri("select count(*) from bp where so_hieu = @p0", L + "D0"));
         }
 
         [Fact]

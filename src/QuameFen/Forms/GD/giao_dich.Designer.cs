@@ -90,6 +90,7 @@ namespace QuameFen.Forms.GD
             btnchon = P_TAO<UltraButton>("btnchon", "Bỏ dòng", 70);
             btn_in = P_TAO<UltraButton>("btn_in", "In", 50);
             btn_in_nhieu = P_TAO<UltraButton>("btn_in_nhieu", "In nhiều", 70);
+            btn_in_nhieu.Visible = false;
             btn_excel = P_TAO<UltraButton>("btn_excel", "Excel", 60);
             button3 = P_TAO<UltraButton>("button3", "Phân tích Excel", 110);
             button4 = P_TAO<UltraButton>("button4", "Nhập Excel", 90);
@@ -110,6 +111,7 @@ namespace QuameFen.Forms.GD
             pn_cot = new FlowLayoutPanel { Name = "pn_cot", Dock = DockStyle.Top, Height = 26 };
             pn_cot.Controls.AddRange(new Control[] { bill_dtac, loai_bp, ma_kh, ten, dien_thoai, phong, tinh, dchi, huyen, kluong, vung_sau, cuoc_chinh,
                 cuoc_bs, pt_tt, dthu, cod, so_kien, ghi_chu });
+            gr_lke.DisplayLayout.Override.AllowAddNew = AllowAddNew.TemplateOnBottom;
             gr_lke.DataSource = ultraDataSource1;
             gr_lke.DisplayLayout.Bands[0].Columns["tinh"].ValueList = dr_tinh;
             gr_lke.DisplayLayout.Bands[0].Columns["huyen"].ValueList = dr_huyen;
@@ -138,6 +140,7 @@ namespace QuameFen.Forms.GD
             btn_bstt.Click += btn_luu_Click;
             btn_xoa_bill.Click += btn_xoa_bill_Click;
             btn_in_nhieu.Click += (s, e) => bill_a5_ttiep("");
+            btn_in_nhieu.Visible = true;
         }
     }
 
@@ -246,6 +249,7 @@ namespace QuameFen.Forms.GD
             ghi_chu.CheckedChanged += ghi_chu_CheckedChanged;
             gr_lke.BeforeCellActivate += gr_lke_BeforeCellActivate;
             btn_in_nhieu.Click += btn_in_nhieu_Click;
+            btn_in_nhieu.Visible = true;
             trang_thai.TextChanged += trang_thai_TextChanged;
             chk_bill_td.CheckedChanged += chk_bill_td_CheckedChanged;
             ma_bcuoc.SelectedIndexChanged += ma_bcuoc_SelectedIndexChanged;

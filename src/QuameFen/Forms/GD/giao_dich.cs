@@ -34,7 +34,7 @@ namespace QuameFen.Forms.GD
         {
             InitializeComponent();
             btn_xoa_bill.Click += btn_xoa_bill_Click;
-            btn_bstt.Click += btn_bstt_Click;
+            btn_bstt.Click += btn_luu_Click;
             tn_qt.TextChanged += tn_qt_TextChanged;
             btnchon.Click += btnchon_Click;
             button3.Click += button3_Click;

@@ -14,6 +14,7 @@ namespace QuameFen.Forms.GD
             ghi_chu.CheckedChanged += ghi_chu_CheckedChanged;
             gr_lke.BeforeCellActivate += gr_lke_BeforeCellActivate;
             btn_in_nhieu.Click += btn_in_nhieu_Click;
+            btn_in_nhieu.Visible = true;
             trang_thai.TextChanged += trang_thai_TextChanged;
             chk_bill_td.CheckedChanged += chk_bill_td_CheckedChanged;
             ma_bcuoc.SelectedIndexChanged += ma_bcuoc_SelectedIndexChanged;
