@@ -163,7 +163,7 @@ namespace QuameFen.Forms
 			l_bc.Visible = m_visible15;
 
 			chk_kh_moi.Visible = m_visible16;
-			lbl5.BringToFront(); tui_so.BringToFront(); noi_den.BringToFront(); lbl19.BringToFront(); kvuc.BringToFront();
+			foreach (Control c in new System.Collections.ArrayList(Controls)) if (!(c is DataGridView || c is Panel) && c.Bounds.IntersectsWith(gr_xem.Bounds)) c.BringToFront();
 			#region Form thay doi hien thi theo don vi xem
 			var mdvi = se.Fse_KTRA();
 			if (mdvi.ma_dvi == "370")
