@@ -201,6 +201,38 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void GoodsLinesOfF1GiveTheAirScreenItsPiecesAndAmount()
+        {
+            Form f = Man(new QuameFen.Forms.GD.hang_khong_vsa(), "PC8" + so);
+            ((Button)C(f, "btn_moi")).PerformClick();
+            MethodInfo phim = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            phim.Invoke(C(f, "sokien"), new object[] { new KeyEventArgs(Keys.F1) });
+            Form kl = Cthuvien.form2.Ff_MO("khoi_luong_375");
+            DataGridView gr = kl.Controls.OfType<DataGridView>().Single();
+            string[] cot = { "so_luong", "kluong", "don_gia" };
+            string[][] dong = { new[] { "2", "1", "10000" }, new[] { "3", "2", "5000" } };
+            for (int i = 0; i < 2; i++)
+                for (int j = 0; j < 3; j++)
+                {
+                    gr.CurrentCell = gr.Rows[i].Cells[cot[j]];
+                    gr.BeginEdit(true);
+                    gr.EditingControl.Text = dong[i][j];
+                    if (i == 0 || j < 2) gr.EndEdit();
+                }
+            Assert.Equal(20000.0, gr.Rows[0].Cells["thanh_tien"].Value);
+
+            typeof(Cthuvien.fnhap).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(kl, new object[] { new Message(), Keys.Escape });
+            Assert.True(kl.IsDisposed);
+            Assert.Equal(new[] { 20000.0, 30000.0 }, Cthuvien.se.b_dt_sk.Rows.Cast<DataRow>().Select(r => (double)r["thanh_tien"]));
+
+            phim.Invoke(C(f, "sokien"), new object[] { new KeyEventArgs(Keys.Return) });
+            Assert.Equal(5.0, Convert.ToDouble(C(f, "sokien").Value));
+            Assert.Equal(50000.0, Convert.ToDouble(C(f, "cuoc_chinh").Value));
+            f.Dispose();
+        }
+
+        [Fact]
         public void RailAndRoadScreensPriceFromTheTariffAndTheRoadScreenSaves()
         {
             Form ds = Man(new QuameFen.Forms.GD.duong_sat(), "PC6" + so);
