@@ -34,11 +34,14 @@ end $$;
 -- not delivered, or any step typed (Đồng bộ định vị). Finding a bill (CPN_TRACKING_TC) shows them.
 create or replace view mh_buoc as
     select d.so_id, b.so_hieu, d.ten_tt, d.chi_tiet, d.ngay_ht, d.gio, d.ma_dvi, d.ngay_nh, d.stt from cpn_dinh_vi d join bp b on b.so_id = d.so_id;
-create or replace function qf_mh_buoc(b_so_id bigint, b_ten_tt text, b_chi_tiet text) returns void language sql as $$
+-- The day (dd/mm/yyyy) and hour typed, now when empty.
+create or replace function qf_mh_buoc(b_so_id bigint, b_ten_tt text, b_chi_tiet text, b_ngay text default '', b_gio text default '')
+returns void language sql as $$
     insert into cpn_dinh_vi (so_id, stt, gio, ngay_ht, den_di, ten_dvi, ten_tt, chi_tiet, ngay_nh, ma_dvi, nsd)
-    select b_so_id, coalesce((select max(stt) from cpn_dinh_vi where so_id = b_so_id), 0) + 1, to_char(now(), 'HH24:MI'),
-        to_char(current_date, 'DD/MM/YYYY'), '', coalesce((select ten from ht_ma_dvi where ma_dvi = qf_dvi()), qf_dvi()), b_ten_tt,
-        coalesce(b_chi_tiet, ''), to_char(current_date, 'YYYYMMDD')::int, qf_dvi(), qf_nsd() $$;
+    select b_so_id, coalesce((select max(stt) from cpn_dinh_vi where so_id = b_so_id), 0) + 1,
+        coalesce(nullif(trim(b_gio), ''), to_char(now(), 'HH24:MI')), qf_ngay(qf_mh_ngay(b_ngay)), '',
+        coalesce((select ten from ht_ma_dvi where ma_dvi = qf_dvi()), qf_dvi()), b_ten_tt,
+        coalesce(b_chi_tiet, ''), qf_mh_ngay(b_ngay), qf_dvi(), qf_nsd() $$;
 create or replace function qf_mh_buoc_lke(b_ten_tt text) returns setof mh_buoc language sql stable as $$
     select * from mh_buoc where ma_dvi = qf_dvi() and (b_ten_tt is null or ten_tt = b_ten_tt) order by ngay_nh desc, gio desc, so_hieu $$;
 -- The step of the row (its bill so_hieu, its detail chi_tiet; its kind ten_tt when b_ten_tt is null); returns the bill.
@@ -47,7 +50,7 @@ declare h jsonb := qf_ma_hang(b_xml); b_so_id bigint := qf_mh_bp(h->>'so_hieu');
 begin
     b_ten_tt := coalesce(b_ten_tt, nullif(h->>'ten_tt', ''));
     if b_ten_tt is null then raise exception 'loi:Chưa nhập trạng thái:loi'; end if;
-    perform qf_mh_buoc(b_so_id, b_ten_tt, h->>'chi_tiet');
+    perform qf_mh_buoc(b_so_id, b_ten_tt, h->>'chi_tiet', h->>'ngay_ht', h->>'gio');
     return b_so_id;
 end $$;
 create or replace function qf_mh_buoc_xoa(b_xml text, b_ten_tt text) returns bigint language plpgsql as $$

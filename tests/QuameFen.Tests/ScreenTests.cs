@@ -114,6 +114,32 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void Dong_bo_dinh_vi_ghi_ngay_gio_da_go_de_trong_la_bay_gio()
+        {
+            Bill("SC0010");
+            DateTime hom_qua = DateTime.Today.AddDays(-1);
+            Form f = Mo("TRACKING_UPDATE");
+            Go(f, "so_hieu", "SC0010");
+            Go(f, "ten_tt", "Đã qua kho");
+            Go(f, "ngay_ht", hom_qua.ToString("dd/MM/yyyy"));
+            Go(f, "gio", "09:15");
+            Bam(f, "nhap");
+            Bam(f, "moi");
+            Go(f, "so_hieu", "SC0010");
+            Go(f, "ten_tt", "Đang phát");
+            Bam(f, "nhap");
+            Assert.Empty(Phien.Thong_bao);
+            Assert.Equal(1L, Phien.Gia_tri("select count(*) from cpn_dinh_vi_tc_xem(@p0) where so_bill = 'SC0010'", int.Parse(hom_qua.ToString("yyyyMMdd"))));
+
+            Form tim = Phien.Mo((Form)f.MdiParent, "TIM_KIEM");
+            Go(tim, "so_hieu", "SC0010");
+            Bam(tim, "tim");
+            DataRow[] buoc = Luoi(tim, "gr_dinhvi").Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new[] { hom_qua.ToString("dd/MM/yyyy"), "09:15", "Đã qua kho" }, new[] { buoc[0]["ngay_ht"], buoc[0]["gio"], buoc[0]["ten_tt"] });
+            Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), buoc[1]["ngay_ht"]);
+        }
+
+        [Fact]
         public void Thanh_toan_lam_giam_cong_no_cua_khach_hang()
         {
             Bill("SC0005", "SC0006");
