@@ -139,6 +139,9 @@ begin
         ngay_phat = coalesce(to_char(to_date(nullif(trim(b_ngay_nhan), ''), 'DD/MM/YYYY'), 'YYYYMMDD')::int, 0)
     where so_id = b_so_id;
 end $$;
+-- The departments of a unit, offered as the step's centre (Trung tâm) once its unit (Đơn vị) is chosen.
+create or replace function cpn_phong_dvi_lke(b_ma_dvi text) returns table (ma text, ten text) language sql stable as $$
+    select ma, ten from ht_ma_phong where ma_dvi = b_ma_dvi order by ma $$;
 -- The bills whose steps were recorded on a day.
 create or replace function cpn_dinh_vi_tc_xem(b_ngay int) returns table (so_id bigint, so_bill text) language sql stable as $$
     select b.so_id, b.so_hieu from bp b

@@ -67,6 +67,8 @@ namespace QuameFen.Forms
             dtdvu.AcceptChanges();
             noidung.DataSource = dtdvu;
             noidung.DisplayLayout.Bands[0].Columns[0].Width = 320;
+            ten_dvi.DataSource = se.b_dt_dvi;
+            gr_dinhvi.DisplayLayout.Bands[0].Columns["ten_dvi"].ValueList = ten_dvi;
             P_LKE();
             #endregion
         }
