@@ -2,7 +2,8 @@
 
 -- The tariff. A bill is charged from the price list of its customer (bp_ma_kh.bang_cuoc), else of its partner,
 -- else the unit's own ('' ); the zone of the destination (bp_vung_tinh, the code itself when it has none);
--- the band of bp_cuoc_ct that holds the weight in kg, and above the last band cuoc_buoc for each buoc kg more.
+-- the band of bp_cuoc_ct that holds the weight in kg (a weight of 0 the lowest band), and above the last band cuoc_buoc
+-- for each buoc kg more.
 create or replace function qf_cuoc(b_ma_kh text, b_ma_dtac text, b_dvu text, b_tinh text, b_kl numeric) returns numeric
 language plpgsql stable as $$
 declare b_bang text; b_vung text; b_r bp_cuoc_ct;
@@ -15,7 +16,7 @@ begin
     select vung into b_vung from bp_vung_tinh where ma_dvi = qf_dvi() and tinh = b_tinh;
     b_vung := coalesce(b_vung, b_tinh);
     select * into b_r from bp_cuoc_ct where ma_dvi = qf_dvi() and bang_cuoc = b_bang and dvu = b_dvu and vung = b_vung
-        and b_kl > kl_tu and b_kl <= kl_den order by kl_tu desc limit 1;
+        and (b_kl > kl_tu or b_kl <= 0) and b_kl <= kl_den order by case when b_kl > 0 then -kl_tu else kl_tu end limit 1;
     if found then return b_r.cuoc; end if;
     select * into b_r from bp_cuoc_ct where ma_dvi = qf_dvi() and bang_cuoc = b_bang and dvu = b_dvu and vung = b_vung
         and b_kl > kl_den order by kl_den desc limit 1;
