@@ -29,9 +29,24 @@ namespace Infragistics.Win.Misc
         }
     }
 
+    /// <summary>A button that draws its caption itself: Mono's button drops it when the form's autoscaling leaves the
+    /// button lower than its font.</summary>
     public class UltraButton : Button
     {
         private Appearance appearance;
+        private bool painting;
+        public override string Text
+        {
+            get { return painting ? "" : base.Text; }
+            set { base.Text = value; }
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            painting = true;
+            try { base.OnPaint(e); } finally { painting = false; }
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoClipping);
+        }
         public UIElementButtonStyle ButtonStyle { get; set; }
         public string StyleLibraryName { get; set; }
         public Appearance HotTrackAppearance { get; set; }
