@@ -225,9 +225,16 @@ begin
     end if;
     update cpn_ctu set ngay_ht = b_ngay_ht, gio = coalesce(b_gio, ''), ten_ctu = b_ten_ctu, ma_nvgn = coalesce(b_ma_nvgn, '')
     where so_id_ctu = b_id and ma_dvi = qf_dvi() and loai = 'KH';
+    -- The partner's orders of the grid (so_id 0, read from its API) become the unit's customer-entered bills first, once a number.
+    insert into bp_kh_temp (ma_dvi, so_hieu, ngay_ht, gio, loai_bp, kvuc, kluong, tien_cod, ghi_chu, ma_tke, dchi_gui, dthoai_gui)
+    select distinct on (x.so_hieu) qf_dvi(), x.so_hieu, b_ngay_ht, x.gio, x.loai_bp, x.kvuc, qf_so(x.kluong), qf_so(x.tien_cod),
+        x.ghi_chu, x.ma_tke, x.dchi_gui, x.dthoai_gui
+    from xmltable('//bp' passing xmlparse(document b_xml) columns so_id text, so_hieu text, gio text, loai_bp text, kvuc text,
+        kluong text, tien_cod text, ghi_chu text, ma_tke text, dchi_gui text, dthoai_gui text) x
+    where qf_so(x.so_id) = 0 and not exists (select 1 from bp_kh_temp t where t.ma_dvi = qf_dvi() and t.so_hieu = x.so_hieu);
     insert into cpn_ctu_ct (so_id_ctu, so_id, xac_nhan, ghi_chu)
-    select b_id, t.so_id, 'X', t.ghi_chu from xmltable('//bp' passing xmlparse(document b_xml) columns so_id text) x
-        join bp_kh_temp t on t.so_id = qf_so(x.so_id) and t.ma_dvi = qf_dvi()
+    select b_id, t.so_id, 'X', t.ghi_chu from xmltable('//bp' passing xmlparse(document b_xml) columns so_id text, so_hieu text) x
+        join bp_kh_temp t on t.ma_dvi = qf_dvi() and (t.so_id = qf_so(x.so_id) or qf_so(x.so_id) = 0 and t.so_hieu = x.so_hieu)
     on conflict do nothing;
     insert into bp (so_id, ma_dvi, so_hieu, ngay_ht, gio, nsd, ma_kh, ten_kh, dchi_gui, dthoai_gui, nguoi_nhan, dchi_nhan, dthoai_nhan,
         tinh, loai_bp, so_kien, kluong, cod, tien_cod, ghi_chu, nv_gn)

@@ -146,6 +146,48 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void Don_doi_tac_xac_nhan_cung_bill_khach_thanh_bill_cua_bang_ke()
+        {
+            // Unit 680 reads the partner's orders from its API (the stand-in DoiTacApi on the port of the setting doitac_cydevo).
+            Phien.Don_vi("680", "mf680");
+            Phien.Sql(@"insert into ht_nsd_qu (ma_dvi, nsd, md, nv) values ('680', 'mf680', 'CPN', 'KTC') on conflict do nothing;
+                insert into bp_ma_kh (ma_dvi, ma, ten, ten_tat) values ('680', 'MFKH', 'Khách MF', 'KH MF') on conflict do nothing");
+            string so = Ma + "D";
+            Phien.Sql("insert into bp_kh_temp (ma_dvi, so_hieu, ngay_ht, ma_kh) values ('680', @p0, @p1, 'MFKH')", so, Hom_nay);
+            int don = int.Parse(DateTime.Now.ToString("ddHHmmss")) * 10;
+            string[] vnp = { "VNP" + (100000 + don + 1), "VNP" + (100000 + don + 2) };
+            string json = Path.Combine(Path.GetTempPath(), "mf_don.json");
+            File.WriteAllText(json, "[" + string.Join(",", new[] { 1, 2 }.Select(i => "{\"phone\":\"0901\",\"thoigianyc\":\""
+                + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "\",\"orderid\":" + (don + i) + ",\"status\":0,\"note\":\"Đơn " + i + "\"}")) + "]");
+            var api = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
+                "\"" + Path.Combine(Application.StartupPath, "DoiTacApi.exe") + "\" 8091 \"" + json + "\" YOUR_USERNAME YOUR_PASSWORD") { UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 50; i++)
+                    try { new System.Net.WebClient().DownloadString("http://127.0.0.1:8091/?json=neon/meltavo"); }
+                    catch (System.Net.WebException e) when (e.Response != null) { break; }
+                    catch (System.Net.WebException) { System.Threading.Thread.Sleep(200); }
+                Form f = Phien.Mo(Phien.Dang_nhap("mf680", "mw", "mw680"), "BILL_KH_TEMP");
+                F<Control>(f, "ngay_c").Text = DateTime.Now.ToString("dd/MM/yyyy");
+                F<Button>(f, "btn_tim").PerformClick();
+                foreach (UltraGridRow r in F<UltraGrid>(f, "gr_lke").Rows.Where(r => vnp.Concat(new[] { so }).Contains(Convert.ToString(r.Cells["so_hieu"].Value))))
+                    r.Cells["xac_nhan"].Value = "X";
+                F<Button>(f, "btnchon").PerformClick();
+                Assert.Equal(3, Cot(f, "gr_lke", "so_hieu").Length);
+                F<Control>(f, "ngay_ht").Text = DateTime.Now.ToString("dd/MM/yyyy");
+                F<Control>(f, "ten_ctu").Text = "Đơn " + so;
+                F<ComboBox>(f, "ma_nvgn").SelectedValue = "MFKH";
+                Phien.Thong_bao.Clear();
+                F<Button>(f, "btn_xn").PerformClick();
+
+                Assert.Contains("Xác nhận số liệu thành công", Phien.Thong_bao);
+                Assert.Equal(new[] { so, vnp[0], vnp[1] }.OrderBy(x => x), Phien.Sql(@"select b.so_hieu from cpn_ctu u join cpn_ctu_ct l on l.so_id_ctu = u.so_id_ctu
+                    join bp b on b.so_id = l.so_id where u.ten_ctu = @p0 and b.ma_dvi = '680' order by b.so_hieu", "Đơn " + so).Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]));
+            }
+            finally { api.Kill(); }
+        }
+
+        [Fact]
         public void Tra_loi_khach_trong_chat()
         {
             Phien.Sql("insert into cpn_chat (ma_dvi, ma_kh, nd) values ('100', 'MFKH', @p0)", "Hỏi " + Ma);

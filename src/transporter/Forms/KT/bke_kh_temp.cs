@@ -226,13 +226,12 @@ namespace transporter.Forms.KT
                                         dt.Columns.Add("dchi_gui");
                                         dt.Columns.Add("dthoai_gui");
                                         dt.AcceptChanges();
-                                        int so_max = 1000;
                                         for (int i = 1; i < collection1.Length; i++)
                                         {
                                             dt.Rows.Add();
                                             dt.Rows[i - 1]["stt"] = i;
                                             dt.Rows[i - 1]["ma_dvi"] = nsd.ma_dvi;
-                                            dt.Rows[i - 1]["so_id"] = so_max + i;
+                                            dt.Rows[i - 1]["so_id"] = 0; // not yet a bill here: CPN_KT_XN_BP_KH makes it one
                                             string[] collection11 = System.Text.RegularExpressions.Regex.Split(collection1[i], "thoigianyc\":\"");
                                             dt.Rows[i - 1]["ngay_ht"] = collection11[1].Substring(0, 10);
                                             dt.Rows[i - 1]["gio"] = collection11[1].Substring(10, 5);
