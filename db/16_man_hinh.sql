@@ -154,17 +154,19 @@ create or replace function cpn_chot_sl_xoa(b_xml text) returns void language sql
     delete from cpn_chot_sl where ma_dvi = qf_dvi() and ngay_ht = qf_mh_ngay(qf_ma_hang(b_xml)->>'ngay_ht') $$;
 
 -- Truyền / Lấy số liệu: the unit's bills of a period, and the bills sent from another server saved here (a bill of the unit of
--- the same number is replaced); the transfers are logged (Lịch sử truyền số liệu).
+-- the same number is replaced, keeping its id and batch, so its manifests and route steps stay; a new bill takes one id); the
+-- transfers are logged (Lịch sử truyền số liệu).
 create or replace function cpn_sl_lke(b_ngay_d int, b_ngay_c int) returns setof bp language sql stable as $$
     select * from bp where ma_dvi = qf_dvi() and ngay_ht between b_ngay_d and b_ngay_c order by so_id $$;
 create or replace function cpn_sl_nh(b_xml text) returns void language plpgsql as $$
-declare r jsonb;
+declare r jsonb; b_id bigint; b_ctu bigint;
 begin
     for r in select jsonb_object_agg(x.cot, x.gtri) from xmltable('/*/*' passing xmlparse(document b_xml) columns n for ordinality,
             d xml path '.') h, xmltable('/*/*' passing h.d columns cot text path 'local-name(.)', gtri text path 'string(.)') x group by h.n loop
+        select so_id, so_id_ctu into b_id, b_ctu from bp where ma_dvi = qf_dvi() and so_hieu = r->>'so_hieu' order by so_id limit 1;
         delete from bp where ma_dvi = qf_dvi() and so_hieu = r->>'so_hieu';
-        insert into bp select (jsonb_populate_record(null::bp,
-            r || jsonb_build_object('so_id', nextval('bp_so_id'), 'ma_dvi', qf_dvi(), 'so_id_ctu', 0))).*;
+        insert into bp select * from jsonb_populate_record(null::bp,
+            r || jsonb_build_object('so_id', coalesce(b_id, nextval('bp_so_id')), 'ma_dvi', qf_dvi(), 'so_id_ctu', coalesce(b_ctu, 0)));
     end loop;
 end $$;
 create or replace function cpn_ls_truyen_ghi(b_loai text, b_may_chu text, b_so_bill int) returns void language sql as $$

@@ -222,6 +222,8 @@ namespace QuameFen.Tests
             {
                 Bill("SC0008");
                 Phien.Sql_o("quamefen_sl", "delete from bp where so_hieu like 'SC0%'; insert into bp (ma_dvi, so_hieu, ngay_ht) values ('100', 'SC0009', 20260105)");
+                object id = Phien.Gia_tri("select so_id from bp where so_hieu = 'SC0008'");
+                long truoc = (long)Phien.Gia_tri("select last_value from bp_so_id");
                 Form main = Phien.Dang_nhap();
                 Phien.Thong_bao.Clear();
                 foreach (string muc in new[] { "truyềnSốLiệuToolStripMenuItem_Click", "lấySốLiệuToolStripMenuItem_Click" })
@@ -236,6 +238,9 @@ namespace QuameFen.Tests
                 Assert.Empty(Phien.Thong_bao);
                 Assert.Equal(500m, Phien.Sql_o("quamefen_sl", "select tong_tien from bp where so_hieu = 'SC0008' and ma_dvi = '100'").Rows[0][0]);
                 Assert.Equal(1L, Phien.Gia_tri("select count(*) from bp where so_hieu = 'SC0009' and ma_dvi = '100'"));
+                // The bill already here keeps its id, which its manifests and route steps name; each new bill takes one id.
+                Assert.Equal(id, Phien.Gia_tri("select so_id from bp where so_hieu = 'SC0008'"));
+                Assert.Equal(Phien.Gia_tri("select count(*) from bp where so_id > @p0", truoc), (long)Phien.Gia_tri("select last_value from bp_so_id") - truoc);
                 Assert.Equal("lay_sl", Phien.Gia_tri("select loai from cpn_ls_truyen where ma_dvi = '100' and may_chu = 'sl' order by so_id desc limit 1"));
             }
             finally { Cthuvien.lxml.P_MA_XOA(htdns, "dns", "sl"); }
