@@ -28,6 +28,7 @@ namespace Infragistics.Win.UltraWinGrid
             EditingControlShowing += (s, e) => { e.Control.KeyDown -= ForwardKeyDown; e.Control.KeyDown += ForwardKeyDown; };
             DataBindingComplete += Rebound;
             CellClick += RaiseClickCell;
+            MouseDown += (s, e) => { if (!ContainsFocus) Focus(); };
             CellEnter += RaiseBeforeCellActivate;
             CurrentCellChanged += RaiseAfterCellActivate;
             CellLeave += RaiseBeforeCellDeactivate;

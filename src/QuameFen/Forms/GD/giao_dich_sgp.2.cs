@@ -245,7 +245,7 @@ namespace QuameFen.Forms.GD
             string ma = Cthuvien.bang.bang_xml(kt);
 
             object[] pp = new object[] { ma };
-            Cthuvien.dbsql.P_GOIHAM(pp, "CPN_BSTT");
+            KTRA_BILL_SDBS(Cthuvien.dbsql.Fdt_LKE(pp, "CPN_BSTT").Rows[0]["so_id_ctu"].ToString(), "0");
 
         }
 
