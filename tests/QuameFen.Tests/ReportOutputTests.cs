@@ -55,9 +55,10 @@ namespace QuameFen.Tests
         public void PrintedExcelReportIsHandedToLpAsAFileItCanOpen()
         {
             // An lp of the test's own, first on PATH: it notes the file it is given when that file can be opened.
-            string bin = Path.Combine(Path.GetTempPath(), "qf_lp_" + System.Guid.NewGuid().ToString("N"));
+            string bin = Path.Combine(Application.StartupPath, "lp_test");
             Directory.CreateDirectory(bin);
             string log = Path.Combine(bin, "lp.log"), path = System.Environment.GetEnvironmentVariable("PATH");
+            File.Delete(log);
             File.WriteAllText(Path.Combine(bin, "lp"), "#!/bin/sh\nfor a; do f=$a; done\ntest -r \"$f\" && cat \"$f\" > " + log + "\n");
             System.Diagnostics.Process.Start("chmod", "+x " + bin + "/lp").WaitForExit();
             System.Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
