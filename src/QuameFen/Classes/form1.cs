@@ -1,4 +1,5 @@
 using Cthuvien;
+using System;
 using System.Data;
 using System.Windows.Forms;
 
@@ -37,12 +38,14 @@ namespace QuameFen.Classes
                 {
                     if (ctrl is TextBox)
                     {
-                        b_dr[b_ten_cot] = ctrl.Text;
+                        if (ctrl.Text == "" && b_dr.Table.Columns[b_ten_cot].DataType == typeof(double))
+                            b_dr[b_ten_cot] = 0; else
+                            b_dr[b_ten_cot] = ctrl.Text;
                     }
                     if (ctrl is ComboBox)
                     {
                         ComboBox cb = (ComboBox)ctrl;
-                        b_dr[b_ten_cot] = cb.SelectedValue;
+                        b_dr[b_ten_cot] = cb.SelectedValue ?? DBNull.Value;
                     }
                     if (ctrl is CheckBox)
                     {
