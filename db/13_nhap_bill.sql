@@ -186,10 +186,12 @@ language sql stable as $$
     from bp b where b.ma_dvi = qf_dvi() and b.so_hieu = b_so_hieu $$;
 
 -- Receipts: a receipt row of a bill; tien_chu carries the amount that the form or the layout puts in words.
-create or replace view bp_phieu_thu as
+-- No so_kien: unit 210's printing adds that column itself, from the bill's pieces (CPN_SK_XEM).
+drop view if exists bp_phieu_thu;
+create view bp_phieu_thu as
     select b.so_id, b.so_hieu, to_char(to_date(nullif(b.ngay_ht, 0)::text, 'YYYYMMDD'), 'DD/MM/YYYY') ngay_ht, b.gio, b.ma_kh,
         b.ten_kh, b.phong, b.kh_gui, b.dchi_gui, b.dthoai_gui, b.nguoi_nhan, b.dchi_nhan, b.dthoai_nhan,
-        coalesce(t.ten, b.tinh) tinh_nhan, b.dchi_nhan dchi, b.nd, b.dvu, b.so_kien, b.kluong, b.cuoc_chinh, b.cuoc_dv, b.phu_phi,
+        coalesce(t.ten, b.tinh) tinh_nhan, b.dchi_nhan dchi, b.nd, b.dvu, b.kluong, b.cuoc_chinh, b.cuoc_dv, b.phu_phi,
         b.vat, b.cod, b.tien_cod, b.tong_tien, b.tong_tien::text tien_chu, b.nv_gn, d.ten ten_dvi, d.dchi dchi_dvi, b.ma_dvi
     from bp b left join bp_ma_tinh t on t.ma_tinh = b.tinh left join ht_ma_dvi d on d.ma_dvi = b.ma_dvi;
 create or replace function cpn_phieu_thu(b_so_id bigint) returns setof bp_phieu_thu language sql stable as $$

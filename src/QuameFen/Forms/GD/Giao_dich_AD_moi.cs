@@ -107,6 +107,7 @@ namespace QuameFen.Forms.GD
                 {
                     cmd_print = printDocument1.PrinterSettings.PrinterName;
                 }
+                else return;
             }
             string m_dpi = System.DateTime.Now.ToString("HHmmss");
             DataTable m_gh = grid2.Fdt_CTRUC_BANG(gr_lke);
@@ -282,7 +283,7 @@ namespace QuameFen.Forms.GD
 
                                 try
                                 {
-                                    string idxem = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["so_id"].Value.ToString();
+                                    string idxem = ms_id;
                                     object[] obj7_hd = new object[] { idxem };
                                     DataTable dathd = Cthuvien.dbsql.Fdt_LKE(obj7_hd, "CPN_INVOICE");
                                     if (dathd.Rows.Count > 0)
@@ -343,7 +344,7 @@ namespace QuameFen.Forms.GD
                                 {
                                      try
                                     {
-                                        string idxem = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["so_id"].Value.ToString();
+                                        string idxem = ms_id;
                                         object[] obj7_sk = new object[] { idxem };
                                         DataTable danh1 = Cthuvien.dbsql.Fdt_LKE(obj7_sk, "CPN_SK_XEM");
                                         if (danh1.Rows.Count > 0)
@@ -359,9 +360,10 @@ namespace QuameFen.Forms.GD
                                                 mds.Tables[0].Columns.Add("so_kien");
                                                 mds.Tables[0].Rows[0]["so_kien"] = "";
                                             }   
+                                            BC_KT_printname xembc = new BC_KT_printname(mds, m_bcao + ".rpt", m_sl, cmd_print);
                                         }
                                     }
-                                    catch { }
+                                    catch (Exception e) { MessageBox.Show("Lỗi: " + e.Message); }
                                 }
                                 else
                                 {
@@ -391,6 +393,7 @@ namespace QuameFen.Forms.GD
                         }
                         catch (Exception e) // Loi o dong du lieu
                         {
+                            MessageBox.Show("Lỗi: " + e.Message);
                         }
 
                     }
@@ -513,6 +516,7 @@ namespace QuameFen.Forms.GD
                     }
                     catch (Exception e) // Loi o dong du lieu
                     {
+                        MessageBox.Show("Lỗi: " + e.Message);
                     }
 
                 }
@@ -607,6 +611,7 @@ namespace QuameFen.Forms.GD
                     }
                     catch (Exception e) // Loi o dong du lieu
                     {
+                        MessageBox.Show("Lỗi: " + e.Message);
                     }
 
                 }
@@ -721,6 +726,7 @@ namespace QuameFen.Forms.GD
                     }
                     catch (Exception e) // Loi o dong du lieu
                     {
+                        MessageBox.Show("Lỗi: " + e.Message);
                     }
 
                 }
@@ -776,6 +782,7 @@ namespace QuameFen.Forms.GD
             {
                 cmd_print = printDocument1.PrinterSettings.PrinterName;
             }
+            else return;
             DataTable m_gh = grid2.Fdt_CTRUC_BANG(gr_lke);
             grid2.P_THEM_CHON(ref m_gh, gr_lke);
             string m_sl = so_in.Value.ToString();
