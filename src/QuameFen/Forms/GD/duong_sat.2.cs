@@ -56,7 +56,7 @@ namespace QuameFen.Forms.GD
                 {
                     for (int di = 0; di < dt.Rows.Count; di++)
                     {
-                        dt.Rows[di]["ngay_thang"] = gio.Text + ", " + ngay_adung.Text.Substring(0, 2) + "/" + ngay_adung.Text.Substring(3, 2) + "/" + ngay_adung.Text.Substring(6, 4);
+                        dt.Rows[di]["ngay_thang"] = gio.Text + ", " + (ngay_adung.Text.Contains("/") ? ngay_adung.Text.Substring(0, 2) + "/" + ngay_adung.Text.Substring(3, 2) + "/" + ngay_adung.Text.Substring(6, 4) : ngay_adung.Text.Substring(0, 2) + "/" + ngay_adung.Text.Substring(2, 2) + "/" + ngay_adung.Text.Substring(4, 4));
                         dt.Rows[di]["ten_kh"] = Cthuvien.chuyen.CH_CSO(dt.Rows[di]["dthu_qd"].ToString(), 1);
                         dt.Rows[di]["dchi"] = Cthuvien.chuyen.CH_CSO(dt.Rows[di]["tien_tt"].ToString(), 1);
                         dt.Rows[di]["tien_chu"] = Cthuvien.chuyen.Fs_SO_CHU("VND", dt.Rows[di]["dthu_qd"].ToString(), "đồng");
