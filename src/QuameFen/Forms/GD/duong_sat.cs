@@ -383,7 +383,7 @@ namespace QuameFen.Forms.GD
                 if (pthuc.SelectedValue.ToString() != "T")
                 {
                     dthu.Value = tong_cuoc_kg;
-                    tien_tt.Value = dthu.Value;
+                    tien_tt.Value = chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value);
                 }
                 else
                 {
@@ -402,7 +402,7 @@ namespace QuameFen.Forms.GD
                 if (pthuc.SelectedValue.ToString() != "T")
                 {
                     dthu.Value = tong_cuoc21;
-                    tien_tt.Value = dthu.Value;
+                    tien_tt.Value = chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value);
                 }
                 else
                 {
@@ -562,7 +562,7 @@ namespace QuameFen.Forms.GD
         {
             if (pthuc.SelectedValue.ToString() == "P")
             {
-                tien_tt.Value = chuyen.OBJ_I(cuoc_chinh.Value) - chuyen.OBJ_I(giamgia.Value);
+                tien_tt.Value = chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value);
                 tien_tt.ReadOnly = true;
             }
         }
@@ -801,7 +801,7 @@ namespace QuameFen.Forms.GD
             DialogResult dr = MessageBox.Show("Bạn có muốn xóa bưu phẩm này không?", "Hủy bưu phẩm", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.No)
             {
-                this.Close();
+                return;
             }
             else
             {
