@@ -36,7 +36,7 @@ namespace QuameFen.Forms.GD
             List<string> sl = new List<string>();
             string m_name = "";
             string in_ghep = "K", in_4 = "K", in_5 = "K";
-            if (nsd.ma_dvi == "260")
+            if (nsd.ma_dvi == "260" || nsd.ma_dvi == "200" || nsd.ma_dvi == "330")
             {
                 in_ghep = "C";
                 in_4 = "C";
@@ -52,6 +52,7 @@ namespace QuameFen.Forms.GD
                 {
                     m_name = printDocument1.PrinterSettings.PrinterName;
                 }
+                else return;
             }
             DataTable dtlke = grid2.Fdt_CTRUC_BANG(gr_lke);
             grid2.P_THEM_CHON(ref dtlke, gr_lke);
@@ -445,6 +446,7 @@ namespace QuameFen.Forms.GD
                                 }
                                 catch (Exception)
                                 {
+                                    MessageBox.Show("Lỗi: báo cáo ");
                                 }
                             }
 
@@ -485,7 +487,7 @@ namespace QuameFen.Forms.GD
                                     {
                                         try
                                         {
-                                            string so_id_540 = gr_lke.ActiveRow.Cells["so_id"].Value.ToString();
+                                            string so_id_540 = so_id;
                                             DataTable dt_54011 = dbsql.Fdt_LKE(new object[] { so_id_540 }, "CPN_INVOICE");
                                             if (dt_54011.Rows.Count > 0)
                                             {
@@ -577,7 +579,7 @@ namespace QuameFen.Forms.GD
 
                                             try
                                             {
-                                                string so_id_bp_210 = gr_lke.ActiveRow.Cells["so_id"].Value.ToString();
+                                                string so_id_bp_210 = so_id;
                                                 DataTable dt_sk210 = dbsql.Fdt_LKE(new object[] { so_id_bp_210 }, "CPN_SK_XEM");
                                                 if (dt_sk210.Rows.Count > 0)
                                                 {
@@ -597,6 +599,7 @@ namespace QuameFen.Forms.GD
                                             }
                                             catch
                                             {
+                                                MessageBox.Show("Lỗi: báo cáo ");
                                             }
                                         }
                                         else
@@ -631,6 +634,7 @@ namespace QuameFen.Forms.GD
                                 }
                                 catch (Exception)
                                 {
+                                    MessageBox.Show("Lỗi: báo cáo ");
                                 }
 
                             }
@@ -814,6 +818,7 @@ namespace QuameFen.Forms.GD
                             }
                             catch (Exception)
                             {
+                                MessageBox.Show("Lỗi: báo cáo ");
                             }
                         }
 
@@ -947,6 +952,7 @@ namespace QuameFen.Forms.GD
                             }
                             catch (Exception)
                             {
+                                MessageBox.Show("Lỗi: báo cáo ");
                             }
                         }
                     }
@@ -1131,6 +1137,7 @@ namespace QuameFen.Forms.GD
                             }
                             catch (Exception)
                             {
+                                MessageBox.Show("Lỗi: báo cáo ");
                             }
                         }
 
@@ -1247,6 +1254,7 @@ namespace QuameFen.Forms.GD
                             }
                             catch (Exception)
                             {
+                                MessageBox.Show("Lỗi: báo cáo ");
                             }
                         }
                     }
