@@ -155,7 +155,7 @@ namespace QuameFen.Forms.GD
             try
             {
                 OleDbConnection cn = new OleDbConnection();
-                if (nameFile.Contains("xlsx"))
+                if (nameFile.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
                     cn.ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + nameFile + ";Extended Properties=\"Excel 12.0;IMEX=1\";";
                 else
                     cn.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + nameFile + ";Extended Properties=\"Excel 8.0;IMEX=1\";";
@@ -192,9 +192,9 @@ namespace QuameFen.Forms.GD
                 MessageBox.Show("Phân tích excel thành công!");
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                ;
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -256,6 +256,7 @@ namespace QuameFen.Forms.GD
 
         private void dr_kh_RowSelected(object sender, RowSelectedEventArgs e)
         {
+            if (dr_kh.SelectedRow == null) return;
             string s= dr_kh.SelectedRow.Cells["ma"].Value.ToString();
         }
 
