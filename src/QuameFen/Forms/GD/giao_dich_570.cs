@@ -43,7 +43,7 @@ namespace QuameFen.Forms.GD
             try
             {
                 OleDbConnection ocon = new OleDbConnection();
-                if (v_file.Contains("xlsx"))
+                if (v_file.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
                     ocon.ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + v_file + ";Extended Properties=\"Excel 12.0;IMEX=1;ImportMixedTypes=Text\";";
                 else
                     ocon.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + v_file + ";Extended Properties=\"Excel 8.0;IMEX=1;TypeGuessRows=100;TypeGuessRows=100;ImportMixedTypes=Text\";";
@@ -514,7 +514,11 @@ namespace QuameFen.Forms.GD
 
                                         }
                                     }
-                                    catch (Exception) { }
+                                    catch (Exception)
+                                    {
+                                        MessageBox.Show("loi:cuoc cod dong " + (i + 1).ToString() + ":loi");
+                                        return;
+                                    }
                                 }
 
                             }
@@ -544,7 +548,7 @@ namespace QuameFen.Forms.GD
                                 if (v_nu == "C")
                                     v_phi = Math.Round(v_tongtrunglap * b_phu_phi / 100, 0, MidpointRounding.AwayFromZero);
                                 else
-                                    v_phi = Math.Round(((v_tongtrunglap) - v_dthu) * b_phu_phi / 100, 0, MidpointRounding.AwayFromZero);
+                                    v_phi = Math.Round(((v_tongtrunglap) - chuyen_int(v_bang_ex.Rows[i]["cuoc_cod"].ToString())) * b_phu_phi / 100, 0, MidpointRounding.AwayFromZero);
                             }
                             else
                             {
@@ -662,6 +666,8 @@ namespace QuameFen.Forms.GD
                                         {
                                             v_tongtrunglap = Math.Round(v_dthu_cu / (1 + v_vat), 2);
                                             v_thue = v_dthu_cu - v_tongtrunglap;
+                                            v_bang_ex.Rows[i]["vat"] = v_thue;
+                                            v_bang_ex.Rows[i]["tong_cuoc"] = v_tongtrunglap;
 
                                         }
                                     }
