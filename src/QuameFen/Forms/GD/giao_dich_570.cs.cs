@@ -142,7 +142,7 @@ namespace QuameFen.Forms.GD
 			{
                 System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection();
 				//Nếu đuôi Excel file là .xlsx thì dùng các lệnh sau
-                if (path.Contains("xlsx"))
+                if (path.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
 				{ 
 					conn.ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;"
 						+ "Data Source=" + path + ";"
@@ -197,8 +197,9 @@ namespace QuameFen.Forms.GD
 
 				MessageBox.Show("Phân tích excel thành công!");
 			}
-			catch  
+			catch (Exception er)
 			{
+				MessageBox.Show(er.Message);
 			}
 		}
 
@@ -268,6 +269,7 @@ namespace QuameFen.Forms.GD
 
 		private void dr_kh_RowSelected(object sender, Infragistics.Win.UltraWinGrid.RowSelectedEventArgs e)
 		{
+            if (dr_kh.SelectedRow == null) return;
             string ma_kh = dr_kh.SelectedRow.Cells["ma"].Value.ToString();
 		}
 
