@@ -45,7 +45,7 @@ namespace QuameFen.Forms.GD
             {
                 OleDbConnection con = new OleDbConnection();
 
-                if (filePath.Contains("xlsx"))
+                if (filePath.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
                 {
                     con.ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePath + ";Extended Properties=\"Excel 12.0;IMEX=1;ImportMixedTypes=Text\";";
                 }
@@ -376,7 +376,7 @@ namespace QuameFen.Forms.GD
                             int ng_nhan = chuyen.CNG_SO(ngay_nh.Text);
 
                             DataTable dt_cuoc = P_CUOC_CHINH(1, ma_kh, hx_qd, loai_bp, kluong, tinh_den, huyen_den, tieu_chuan, noi_gui, ng_nhan);
-                            if (dt_full.Rows[0][0].ToString() == "0")
+                            if (dt_cuoc.Rows[0][0].ToString() == "0")
                             {
                                 MessageBox.Show("Lỗi: bưu phẩm " + dt_full.Rows[i]["so_hieu"].ToString() + " chưa khai báo cước");
                                 return;
@@ -479,7 +479,8 @@ namespace QuameFen.Forms.GD
                                     }
                                     catch (Exception)
                                     {
-
+                                        MessageBox.Show("loi:cuoc cod dong " + (i + 1).ToString() + ":loi");
+                                        return;
                                     }
                                 }
 
@@ -493,7 +494,7 @@ namespace QuameFen.Forms.GD
                             dt_full.Rows[i]["tong_cuoc"] = (bs + bv).ToString();
                             double p_phi = 0;
                             double vat = 0;
-                            double ktkb = 0;
+                            double ktkb = chuyen_int(dt_full.Rows[i]["cuoc_cod"].ToString());
                             double kcvv = 0;
                             double cuoc_chinh = bv + bs;
                             double hd_t = double.Parse(dt_full.Rows[i]["cuoc_phat"].ToString());
@@ -585,7 +586,7 @@ namespace QuameFen.Forms.GD
                                 dt_full.Rows[i]["cuoc_phat"] = "0";
                             if (dt_full.Rows[i]["cuoc_phat_bs"].ToString() == "")
                                 dt_full.Rows[i]["cuoc_phat_bs"] = "0";
-                            if (kieu_vhieu == "C")
+                            if (kieu_vhieu == "C" && dt_full.Columns.Contains("doanh_thu"))
                             {
                                 if (dt_full.Rows[i]["doanh_thu"].ToString() != "" & dt_full.Rows[i]["doanh_thu"].ToString() != "0")
                                 {
@@ -614,6 +615,7 @@ namespace QuameFen.Forms.GD
                                         else
                                         {
                                             vat = Math.Round(dvu / (10 + kcvv * 10), 2);
+                                            dt_full.Rows[i]["vat"] = vat;
                                         }
                                     }
                                 }
