@@ -34,7 +34,7 @@ namespace QuameFen.Forms.GD
 				else
 				{
 					int num2 = bang.Fi_TIM_ROW(se.b_dt_ma_kh, "ma", text);
-					if (num2 > 0)
+					if (num2 >= 0)
 					{
 						MessageBox.Show("loi: Mã khách hàng cũ không sử dụng. Đổi sang mã mới 6 ký tự:" + se.b_dt_ma_kh.Rows[num2]["mo_ta"].ToString());
 						return;
@@ -63,7 +63,10 @@ namespace QuameFen.Forms.GD
 				if (b_so_id_sdbs != "0")
 				{
 					int num2 = bang.Fi_TIM_ROW(se.b_dt_ma_kh, "ma", text);
-					ten_ctu.Text = se.b_dt_ma_kh.Rows[num2]["ten_tat"].ToString();
+					if (num2 >= 0)
+					{
+						ten_ctu.Text = se.b_dt_ma_kh.Rows[num2]["ten_tat"].ToString();
+					}
 				}
 			}
 			if (nsd.ma_dvi != "520")
