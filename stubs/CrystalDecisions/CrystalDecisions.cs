@@ -64,6 +64,9 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public void Load(string filename) { FileName = filename; }
 
+        /// <summary>The engine's report job is let go; the stand-in holds none, so what it kept stays readable.</summary>
+        public void Close() { }
+
         public void SetDataSource(DataTable dataTable)
         {
             tables.Clear();

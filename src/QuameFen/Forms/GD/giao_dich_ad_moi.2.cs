@@ -181,7 +181,7 @@ namespace QuameFen.Forms.GD
 
             string b_ngay = "";
         
-            b_ngay = DateTime.Now.ToString("HHMMss");
+            b_ngay = DateTime.Now.ToString("HHmmss");
             ReportDocument cryRpt = new ReportDocument();
             for (int i = 0; i < tong_table.Rows.Count; i++)
             {
@@ -204,7 +204,9 @@ namespace QuameFen.Forms.GD
 
             progressBar1.Visible = false;
             progressBar1.Value = 0;
-            if (MauKG == "C" & b_kieu == "X")
+            cryRpt.Close();
+            cryRpt.Dispose();
+            if (MauKG == "C")
             {
                 if (MatKG == "C")
                 {
@@ -476,6 +478,7 @@ namespace QuameFen.Forms.GD
             chon_cot(dchi, gr_lke);
             chon_cot(huyen, gr_lke);
             chon_cot(kluong, gr_lke);
+            chon_cot(vung_sau, gr_lke);
             chon_cot(ghi_chu, gr_lke);
             chon_cot(pt_tt, gr_lke);
             chon_cot(cuoc_chinh, gr_lke);
