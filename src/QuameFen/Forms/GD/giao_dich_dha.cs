@@ -116,7 +116,7 @@ namespace QuameFen.Forms.GD
                 }
                 catch (Exception e)
                 {
-
+                    MessageBox.Show(e.Message);
                 }
             }
         }
@@ -266,7 +266,10 @@ namespace QuameFen.Forms.GD
             String sokq = so_in.Value.ToString();
 
             if (dtgias.Rows.Count == 0)
+            {
                 MessageBox.Show("Chưa chọn bưu phẩm!");
+                return;
+            }
             DataTable dt_input = dtgias.Copy();
             bang.P_BO_COT(ref dt_input, new String[] { "so_id" }, 1);
             dt_input.TableName = "bp";
@@ -288,7 +291,7 @@ namespace QuameFen.Forms.GD
             {
 
             }
-            string time = DateTime.Now.ToString("HHMMss");
+            string time = DateTime.Now.ToString("HHmmss");
             var rpt = new ReportDocument();
             for (int i = 0; i <dt5.Rows.Count; i++)
             {
@@ -311,7 +314,7 @@ namespace QuameFen.Forms.GD
             }
                     progressBar1.Visible = false;
                     progressBar1.Value = 0;
-                    if (A4 == "C" & b_kieu == "X")
+                    if (A4 == "C")
                     {
                  
                         if (A3 == "C")
@@ -611,6 +614,7 @@ namespace QuameFen.Forms.GD
             this.chon_cot(dchi, gr_lke);
             this.chon_cot(huyen, gr_lke);
             this.chon_cot(kluong, gr_lke);
+            this.chon_cot(vung_sau, gr_lke);
             this.chon_cot(ghi_chu, gr_lke);
             this.chon_cot(pt_tt, gr_lke);
             this.chon_cot(cuoc_chinh, gr_lke);
