@@ -134,7 +134,9 @@ namespace QuameFen.Tests
             string output = System.IO.Path.Combine(Application.StartupPath, "output");
             foreach (string cu in System.IO.Directory.GetFiles(output, "in_*phieu_thu_*")) System.IO.File.Delete(cu);
 
-            Tim<Button>(f, "btn_in_nhieu").PerformClick();
+            Phien.Tra_loi = DialogResult.OK;
+            try { Tim<Button>(f, "btn_in_nhieu").PerformClick(); }
+            finally { Phien.Tra_loi = DialogResult.None; }
 
             string[] in_ra = System.IO.Directory.GetFiles(output, "in_*phieu_thu_*").Select(System.IO.File.ReadAllText).ToArray();
             Assert.Equal(2, in_ra.Length);

@@ -17,7 +17,7 @@ namespace QuameFen.Tests
     public static class Phien
     {
         public static readonly List<string> Thong_bao = new List<string>();
-        /// <summary>The button a question box is answered with (Yes, No); None closes it.</summary>
+        /// <summary>The button a question box is answered with (Yes, No); None closes it. OK also accepts a print dialog.</summary>
         public static DialogResult Tra_loi = DialogResult.None;
         private static Timer dong;
 
@@ -123,14 +123,15 @@ namespace QuameFen.Tests
         }
 
         /// <summary>From now on every message box is closed as soon as it shows; its text goes into Thong_bao. A print or file
-        /// dialog is closed too (cancelled).</summary>
+        /// dialog is closed too (cancelled), unless Tra_loi is OK.</summary>
         public static void Bat_thong_bao()
         {
             if (dong != null) return;
             dong = new Timer { Interval = 50 };
             dong.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToArray()) f.Close();
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToArray())
+                    if (Tra_loi == DialogResult.OK) f.AcceptButton.PerformClick(); else f.Close();
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
                 {
                     FieldInfo t = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);

@@ -280,6 +280,7 @@ namespace QuameFen.Forms.GD
                 {
                     kq_gop_file1 = printDocument1.PrinterSettings.PrinterName;
                 }
+                else return;
             }
 
             string b_time = DateTime.Now.ToString("HHmmss");
@@ -293,6 +294,7 @@ namespace QuameFen.Forms.GD
             if(dt_load_grid_total.Rows.Count == 0)
             {
                 MessageBox.Show("Chưa chọn bưu phẩm!");
+                return;
             }
 
             if(t_lity.ma_dvi =="300" & ((UltraComboEditor)mau_in).SelectedIndex == 0) b_A5_chan_le = "C";
@@ -317,6 +319,7 @@ namespace QuameFen.Forms.GD
                     progressBar1.Maximum = dt_load_grid_total.Rows.Count;
                     progressBar1.Step = 1;
                     progressBar1.Value = i;
+                    int b_so_file = filePaths.Count;
                     try
                     {
 
@@ -363,7 +366,7 @@ namespace QuameFen.Forms.GD
                         {
                             try
                             {
-                                string b_so_id_x = ((UltraGridRow)gr_lke.ActiveRow).Cells["so_id"].Value.ToString();
+                                string b_so_id_x = b_so_id;
 
                                 object[] arr_loc_vat_tu = new object[]
                                 {
@@ -458,7 +461,7 @@ namespace QuameFen.Forms.GD
                             {
                                 try
                                 {
-                                    string b_so_id_x = ((UltraGridRow)gr_lke.ActiveRow).Cells["so_id"].Value.ToString();
+                                    string b_so_id_x = b_so_id;
 
                                     object[] arr_sk_1 = new object[]
                                     {
@@ -480,9 +483,10 @@ namespace QuameFen.Forms.GD
                                             m_dts.Tables[0].Columns.Add("so_kien");
                                             m_dts.Tables[0].Rows[0]["so_kien"] = "";
                                         }
+                                        BC_KT_printname baocao = new BC_KT_printname(m_dts, nametable + ".rpt", b_so_in, kq_gop_file1);
                                     }
                                 }
-                                catch { }
+                                catch (Exception ex) { MessageBox.Show("loi: " + ex.Message + " :loi"); }
                             }
                             else
                             {
@@ -511,7 +515,10 @@ namespace QuameFen.Forms.GD
                         #endregion
                     }
                     catch (Exception ex)
-                    { }
+                    {
+                        if (filePaths.Count > b_so_file) filePaths.RemoveAt(filePaths.Count - 1);
+                        MessageBox.Show("loi: " + ex.Message + " :loi");
+                    }
                 }
 
                 progressBar1.Visible = false;
@@ -633,6 +640,7 @@ namespace QuameFen.Forms.GD
                     }
                     catch (Exception ex)
                     {
+                        MessageBox.Show("loi: " + ex.Message + " :loi");
                     }
 
                     i++;
@@ -647,6 +655,7 @@ namespace QuameFen.Forms.GD
                 int i = 0;
                 while (i < dt_load_grid_total.Rows.Count)
                 {
+                    int b_so_file = filePaths.Count;
                     try
                     {
                         string b_so_id = dt_load_grid_total.Rows[i]["so_id"].ToString();
@@ -806,6 +815,8 @@ namespace QuameFen.Forms.GD
                     }
                     catch (Exception ex)
                     {
+                        if (filePaths.Count > b_so_file) filePaths.RemoveAt(filePaths.Count - 1);
+                        MessageBox.Show("loi: " + ex.Message + " :loi");
                     }
 
                     i++;
@@ -818,6 +829,7 @@ namespace QuameFen.Forms.GD
                 int i = 0;
                 while (i < dt_load_grid_total.Rows.Count)
                 {
+                    int b_so_file = filePaths.Count;
                     try
                     {
                         string b_so_id = dt_load_grid_total.Rows[i]["so_id"].ToString();
@@ -976,7 +988,8 @@ namespace QuameFen.Forms.GD
                     }
                     catch (Exception ex)
                     {
-                        
+                        if (filePaths.Count > b_so_file) filePaths.RemoveAt(filePaths.Count - 1);
+                        MessageBox.Show("loi: " + ex.Message + " :loi");
                     }
 
                     i++;
@@ -986,6 +999,8 @@ namespace QuameFen.Forms.GD
 
 
             #endregion inbill
+            rptA4.Close();
+            rptA4.Dispose();
 
             if (b_A5 == "C" & b_kieu == "X")
             {
