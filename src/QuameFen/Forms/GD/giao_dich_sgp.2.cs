@@ -94,7 +94,7 @@ namespace QuameFen.Forms.GD
                 OleDbConnection objConn = new OleDbConnection();
 
 
-                if (strFileName.Contains("xlsx"))
+                if (strFileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
                 {
                     objConn.ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + strFileName + ";Extended Properties=\"Excel 12.0;IMEX=1\";";
                 }
@@ -155,8 +155,9 @@ namespace QuameFen.Forms.GD
                 MessageBox.Show("Phân tích excel thành công!");
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -219,6 +220,7 @@ namespace QuameFen.Forms.GD
 
         private void dr_kh_RowSelected(object sender, Infragistics.Win.UltraWinGrid.RowSelectedEventArgs e)
         {
+            if (dr_kh.SelectedRow == null) return;
             string ma = dr_kh.SelectedRow.Cells["ma"].Value.ToString();
 
         }
