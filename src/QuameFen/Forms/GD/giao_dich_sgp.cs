@@ -42,13 +42,13 @@ namespace QuameFen.Forms.GD
 
                     var Connection = new System.Data.OleDb.OleDbConnection();
 
-                    if (FilePath.Contains("xlsx"))
+                    if (FilePath.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
                         Connection.ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + FilePath + ";Extended Properties=\"Excel 12.0;IMEX=1;ImportMixedTypes=Text\";";
                     else
                         Connection.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + FilePath + ";Extended Properties=" + "\"Excel 8.0;IMEX=1;TypeGuessRows=100;ImportMixedTypes=Text\"" + ";";
 
                     System.Data.OleDb.OleDbDataAdapter excelAdapter = new System.Data.OleDb.OleDbDataAdapter();
-                    if (u.ma_dvi == "740" || u.ma_dvi == "741" || u.ma_dvi == "730" || u.ma_dvi == "690" || u.ma_dvi == "691" || u.ma_dvi == "170" || u.ma_dvi == "171" || u.ma_dvi == "760" || u.ma_dvi == "110" || u.ma_dvi == "120" || u.ma_dvi == "280" || u.ma_dvi == "300" || u.ma_dvi == "260" || u.ma_dvi == "320" || u.ma_dvi == "350" || u.ma_dvi == "642" || u.ma_dvi == "380" || u.ma_dvi == "390" || u.ma_dvi == "400" || u.ma_dvi == "290" || u.ma_dvi == "420" || u.ma_dvi == "430" || u.ma_dvi == "440" || u.ma_dvi == "460" || u.ma_dvi == "500" || u.ma_dvi == "220" || u.ma_dvi == "340" || u.ma_dvi == "660" || u.ma_dvi == "550" || u.ma_dvi == "510" || u.ma_dvi == "580" || u.ma_dvi == "240" || u.ma_dvi == "590" || u.ma_dvi=="100" || u.ma_dvi=="820")
+                    if (u.ma_dvi == "740" || u.ma_dvi == "741" || u.ma_dvi == "730" || u.ma_dvi == "170" || u.ma_dvi == "171" || u.ma_dvi == "760" || u.ma_dvi == "110" || u.ma_dvi == "120" || u.ma_dvi == "280" || u.ma_dvi == "300" || u.ma_dvi == "260" || u.ma_dvi == "320" || u.ma_dvi == "350" || u.ma_dvi == "642" || u.ma_dvi == "380" || u.ma_dvi == "390" || u.ma_dvi == "400" || u.ma_dvi == "290" || u.ma_dvi == "420" || u.ma_dvi == "430" || u.ma_dvi == "440" || u.ma_dvi == "460" || u.ma_dvi == "500" || u.ma_dvi == "220" || u.ma_dvi == "340" || u.ma_dvi == "660" || u.ma_dvi == "550" || u.ma_dvi == "510" || u.ma_dvi == "580" || u.ma_dvi == "240" || u.ma_dvi == "590" || u.ma_dvi=="100" || u.ma_dvi=="820")
                     {
                         excelAdapter = new System.Data.OleDb.OleDbDataAdapter("select stt, so_bill, bill_dtac,loai_bp, ma_kh, ten_nn as ten_kh,dt_nn as dien_thoai,phong, tinh, dchi, huyen, kluong, dv, cod, ghi_chu,pt_tt, kluong_qd,ng_nhan, ng_phat, khai_gia from  [Sheet1$]", Connection);
                     }else if (u.ma_dvi == "680" || u.ma_dvi == "681" || u.ma_dvi == "682" || u.ma_dvi == "683" || u.ma_dvi == "684" || u.ma_dvi == "685" || u.ma_dvi == "686" || u.ma_dvi == "687" || u.ma_dvi == "688" || u.ma_dvi == "689" || u.ma_dvi == "690" || u.ma_dvi == "691" || u.ma_dvi == "692" || u.ma_dvi == "693" || u.ma_dvi == "694")
@@ -332,7 +332,7 @@ namespace QuameFen.Forms.GD
                                     cgui = 1;
                                 int ngay_chung_tu = chuyen.CNG_SO(ngay_nh.Text);
                                 DataTable dt_cuoc = P_CUOC_CHINH(1, ma_kh, bcuoc, loai_bp, kluong, phu, huyen, cgui, ghi_chu, ngay_chung_tu);
-                                if (dt.Rows[0][0].ToString() == "0")
+                                if (dt_cuoc.Rows.Count == 0 || dt_cuoc.Rows[0][0].ToString() == "0")
                                 {
                                     MessageBox.Show("Lỗi: bưu phẩm " + dt.Rows[i]["so_hieu"].ToString() + " chưa khai báo cước");
                                     return;
@@ -437,13 +437,15 @@ namespace QuameFen.Forms.GD
 
                                         }catch(Exception)
                                         {
-
+                                            MessageBox.Show("loi:cuoc cod dong " + (i + 1).ToString() + ":loi");
+                                            return;
                                         }
                                     }
 
                                 }
                                 cuoc_chinh = chuyen_int(dt.Rows[i]["cuoc_chinh"].ToString());
                                 cuoc_bs = chuyen_int(dt.Rows[i]["cuoc_bs"].ToString());
+                                cuoc_cod = chuyen_int(dt.Rows[i]["cuoc_cod"].ToString());
                                 dt.Rows[i]["tong_cuoc"] = (cuoc_bs + cuoc_chinh).ToString();
                                 vat = 0.0;
                                 p_phi = 0.0;
@@ -564,6 +566,8 @@ namespace QuameFen.Forms.GD
                                             else
                                             {
                                                 vat = Math.Round(sodaurong / (10 + tendv * 10), 2);
+                                                dt.Rows[i]["vat"] = vat;
+                                                dt.Rows[i]["tong_cuoc"] = sodaurong - vat;
                                             }
                                         }
 
