@@ -84,7 +84,7 @@ namespace QuameFen.Forms.GD
             try
             {
                 OleDbConnection connection = new OleDbConnection();
-                if (fileName.Contains("xlsx"))
+                if (fileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
                 {
                     connection.ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + fileName + ";Extended Properties=\"Excel 12.0;IMEX=1\";";
                 }
@@ -120,8 +120,9 @@ namespace QuameFen.Forms.GD
                 this.Excel_FromDataTable(unusedBills);
                 MessageBox.Show("Phân tích excel thành công!");
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                MessageBox.Show("loi: " + exception.Message);
             }
         }
 
