@@ -71,7 +71,7 @@ namespace QuameFen.Forms.GD
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        dt.Rows[i]["ngay_thang"] = gio.Text+", "+((ngay)ngay_adung).Text.Substring(0, 2) + "/" + ((ngay)ngay_adung).Text.Substring(3, 2) + "/" + ((ngay)ngay_adung).Text.Substring(6, 4);
+                        dt.Rows[i]["ngay_thang"] = gio.Text+", "+(((ngay)ngay_adung).Text.Contains("/") ? ((ngay)ngay_adung).Text.Substring(0, 2) + "/" + ((ngay)ngay_adung).Text.Substring(3, 2) + "/" + ((ngay)ngay_adung).Text.Substring(6, 4) : ((ngay)ngay_adung).Text.Substring(0, 2) + "/" + ((ngay)ngay_adung).Text.Substring(2, 2) + "/" + ((ngay)ngay_adung).Text.Substring(4, 4));
                         dt.Rows[i]["ten_kh"] = chuyen.CH_CSO(dt.Rows[i]["dthu_qd"].ToString(), 1);
                         dt.Rows[i]["dchi"] = chuyen.CH_CSO(dt.Rows[i]["tien_tt"].ToString(), 1);
                         dt.Rows[i]["tien_chu"] = chuyen.Fs_SO_CHU("VND", dt.Rows[i]["dthu_qd"].ToString(), "đồng");
