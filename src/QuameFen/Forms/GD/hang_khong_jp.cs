@@ -379,7 +379,7 @@ namespace QuameFen.Forms.GD
                     if (pthuc.SelectedValue.ToString() != "T")
                     {
                         dthu.Value = b_phai_thu;
-                        tien_tt.Value = dthu.Value;
+                        tien_tt.Value = chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value);
                     }
                     else
                     {
@@ -791,7 +791,7 @@ namespace QuameFen.Forms.GD
             DialogResult dr = MessageBox.Show("Bạn có muốn xóa bưu phẩm này không?", "Hủy bưu phẩm", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.No)
             {
-                this.Close();
+                return;
             }
             else
             {
