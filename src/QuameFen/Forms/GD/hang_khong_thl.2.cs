@@ -269,7 +269,7 @@ namespace QuameFen.Forms.GD
                     {
                         for (int i = 0; i < dt_t.Rows.Count; i++)
                         {
-                            dt_t.Rows[i]["ngay_thang"] = this.gio.Text + ", " + this.ngay_adung.Text.Substring(0, 2) + "/" + this.ngay_adung.Text.Substring(3, 2) + "/" + this.ngay_adung.Text.Substring(6, 4);
+                            dt_t.Rows[i]["ngay_thang"] = this.gio.Text + ", " + (this.ngay_adung.Text.Contains("/") ? this.ngay_adung.Text.Substring(0, 2) + "/" + this.ngay_adung.Text.Substring(3, 2) + "/" + this.ngay_adung.Text.Substring(6, 4) : this.ngay_adung.Text.Substring(0, 2) + "/" + this.ngay_adung.Text.Substring(2, 2) + "/" + this.ngay_adung.Text.Substring(4, 4));
                             dt_t.Rows[i]["ten_kh"] = chuyen.CH_CSO(dt_t.Rows[i]["dthu_qd"].ToString(), 1);
                             dt_t.Rows[i]["dchi"] = chuyen.CH_CSO(dt_t.Rows[i]["tien_tt"].ToString(), 1);
                             dt_t.Rows[i]["tien_chu"] = chuyen.Fs_SO_CHU("VND", dt_t.Rows[i]["dthu_qd"].ToString(), "đồng");
@@ -307,7 +307,7 @@ namespace QuameFen.Forms.GD
                 string sql = "CPN_PHIEU_THU_SK_375";
                 dt_tso = new System.Data.DataTable();
                 dt_tso = dbsql.Fdt_LKE(ps_tso, sql);
-                if (dt_tso.Rows.Count == 0)
+                if (dt_tso.Rows.Count == 0 && dt_t.Rows.Count > 0)
                 {
                     System.Data.DataRow r = dt_tso.NewRow();
                     r[0] = "1";
