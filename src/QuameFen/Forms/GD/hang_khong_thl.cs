@@ -70,7 +70,7 @@ namespace QuameFen.Forms.GD
                 if (d0 == 1)
                 {
                     if (d1 > 1)
-                        kq = "một " + kq;
+                        kq = "mốt " + kq;
                     else
                         kq = "một " + kq;
                 }
@@ -128,7 +128,7 @@ namespace QuameFen.Forms.GD
             System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Bạn có muốn xóa bưu phẩm này không?", "Hủy bưu phẩm", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
             if (dr == System.Windows.Forms.DialogResult.No)
             {
-                this.Close();
+                return;
             }
             else
             {
@@ -162,6 +162,7 @@ namespace QuameFen.Forms.GD
                 ngay1 = chuyen.CNG_SO(ngay_adung.Text.ToString().Substring(0, 10));
             }
             else {
+                if (ngay_adung.Text.Length < 8) return;
                 ngay1 = int.Parse(ngay_adung.Text.Substring(4, 4) + ngay_adung.Text.Substring(2, 2) + ngay_adung.Text.Substring(0, 2));
             }
             Cthuvien.se.se_nsd v_se = new Cthuvien.se.se_nsd();
@@ -458,7 +459,7 @@ namespace QuameFen.Forms.GD
                     if (pthuc.SelectedValue.ToString() != "T")
                     {
                         dthu.Value = v_lam_tron;
-                        tien_tt.Value = dthu.Value;
+                        tien_tt.Value = chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value);
                     }
                     else 
                     {
