@@ -121,7 +121,7 @@ namespace QuameFen.Forms.GD
             dthu.Value = chuyen.OBJ_I(cuoc_chinh.Value) + chuyen.OBJ_I(dvu_db.Value)
                                 + chuyen.OBJ_I(vat.Value);
             // tinh tien tt
-            tien_tt.Value = chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value);
+            tien_tt.Value = pthuc.SelectedValue.ToString() == "T" ? 0 : chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value);
 
 
         }
@@ -437,7 +437,7 @@ namespace QuameFen.Forms.GD
             string ten_bc = "CPN_PHIEU_THU_SK_375";
             DataTable dt = new DataTable();
             dt = dbsql.Fdt_LKE(_value1, ten_bc);
-            if (dt.Rows.Count == 0)
+            if (dt.Rows.Count == 0 && dt_CH.Rows.Count > 0)
             {
                 DataRow hang = dt.NewRow();
                 hang[0] = "1";
@@ -575,7 +575,7 @@ namespace QuameFen.Forms.GD
         {
             try
             {
-                dthu.Value = chuyen.OBJ_I(cuoc_chinh.Value) + chuyen.OBJ_I(vat.Value);
+                dthu.Value = chuyen.OBJ_I(cuoc_chinh.Value) + chuyen.OBJ_I(dvu_db.Value) + chuyen.OBJ_I(vat.Value);
                 tien_tt.Value = chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value);
             }
             catch
