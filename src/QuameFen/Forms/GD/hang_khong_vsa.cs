@@ -102,7 +102,7 @@ namespace QuameFen.Forms.GD
                     i++;
                     if (i > 3) i = 1;
                     if ((donvi == 1) && (chuc > 1))
-                        tien = "một " + tien;
+                        tien = "mốt " + tien;
                     else
                     {
                         if ((donvi == 5) && (chuc > 0))
@@ -149,7 +149,6 @@ namespace QuameFen.Forms.GD
             cau_hoi = MessageBox.Show("Bạn có muốn xóa bưu phẩm này không?", "Hủy bưu phẩm", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (cau_hoi == DialogResult.No)
             {
-                this.Close();
                 return;
             }
 
@@ -176,6 +175,7 @@ namespace QuameFen.Forms.GD
             }
             else
             {
+                if (ngay_adung.Text.Length < 8) return;
                 id_cha = int.Parse(ngay_adung.Text.Substring(4, 4) + ngay_adung.Text.Substring(2, 2) + ngay_adung.Text.Substring(0, 2));
             }
             se.se_nsd nsdlctbc = new se.se_nsd();
