@@ -101,7 +101,10 @@ namespace QuameFen.Forms.GD
 
             vat.Value = ((chuyen.OBJ_I(cuoc_chinh.Value) + chuyen.OBJ_I(dvu_db.Value)) * chuyen.OBJ_I(thue_suat.Value) / 100);
             dthu.Value = (chuyen.OBJ_I(cuoc_chinh.Value) + chuyen.OBJ_I(dvu_db.Value) + chuyen.OBJ_I(vat.Value));
-            tien_tt.Value = chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value);
+            if (this.pthuc.SelectedValue.ToString() != "T")
+                tien_tt.Value = chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value);
+            else
+                tien_tt.Value = 0;
         }
         private void dr_dichvu_Leave(object sender, EventArgs e)
         {
@@ -450,7 +453,7 @@ namespace QuameFen.Forms.GD
          
            dt_kl = dbsql.Fdt_LKE(a_pasc, b_sql);
 
-           if (dt_kl.Rows.Count == 0)
+           if (dt_kl.Rows.Count == 0 && b.Rows.Count > 0)
            {
                DataRow row = dt_kl.NewRow();
 
@@ -623,7 +626,7 @@ namespace QuameFen.Forms.GD
        {
            try
            {
-               dthu.Value = chuyen.OBJ_I(cuoc_chinh.Value) + chuyen.OBJ_I(vat.Value);
+               dthu.Value = chuyen.OBJ_I(cuoc_chinh.Value) + chuyen.OBJ_I(dvu_db.Value) + chuyen.OBJ_I(vat.Value);
                tien_tt.Value = chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value);
            }
            catch { }
