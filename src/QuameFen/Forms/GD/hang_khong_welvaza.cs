@@ -234,7 +234,7 @@ namespace QuameFen.Forms.GD
                     if (nCap > 3)
                         nCap = 1;
                     if ((n1 == 1) && (n2 > 1))
-                        cChu = "một " + cChu;
+                        cChu = "mốt " + cChu;
                     else
                     {
                         if ((n1 == 5) && (n2 > 0))   //5 đổi thành lăm
@@ -289,7 +289,7 @@ namespace QuameFen.Forms.GD
 
                 if (xoa == DialogResult.No)
                 {
-                    this.Close();
+                    return;
                 }
                 else
                 {
@@ -322,6 +322,7 @@ namespace QuameFen.Forms.GD
             }
             else
             {
+                if (ngay_adung.Text.Length < 8) return;
                 sngay = int.Parse(ngay_adung.Text.Substring(4, 4) + ngay_adung.Text.Substring(2, 2) + ngay_adung.Text.Substring(0, 2));
             }
 
