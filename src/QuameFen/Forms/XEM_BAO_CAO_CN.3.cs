@@ -541,10 +541,10 @@ namespace QuameFen.Forms
                     {
                         // Uses the template lten_file + ".xml" and writes into "output/"; the
                         // produced file name comes back through lten_f. An error inside InputExcel
-                        // is caught by this inner catch, so the user sees no message.
+                        // is caught by this inner catch and its message is shown to the user.
                         c_excelmau.InputExcel(mds, lten_file + ".xml", "output/", ref lten_f, nsd1.ten_sv, lO, lD, lIP, lP);
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
@@ -669,7 +669,7 @@ namespace QuameFen.Forms
             catch { }
             string lten_f = "";
             // Export and viewer paths are the same as in tt_th_ngay: "E" exports through
-            // InputExcel, with its errors swallowed, and anything else opens the .rpt in BC_KT.
+            // InputExcel, with its errors shown in a message, and anything else opens the .rpt in BC_KT.
             if (b_kieu == "E")
             {
                 try
@@ -690,8 +690,9 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(mds, lten_file + ".xml", "output/", ref lten_f, nsd1.ten_sv, lO, lD, lIP, lP);
                     }
-                    catch (Exception)
-                    {                        
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
                     }
                 }
                 catch (Exception e) { MessageBox.Show(e.Message); }
