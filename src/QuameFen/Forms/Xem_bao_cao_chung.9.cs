@@ -678,9 +678,9 @@ namespace QuameFen.Forms
 			DataTable dt = new DataTable();
 			DataTable dt_print = new DataTable();
 			
-			// The header's third field takes the ma_kh text, while the procedure is filtered by
-			// ma_dtac.
-			string ldr=ma_kh.Text;
+			// The header's third field takes the ma_dtac text, the same code the procedure is
+			// filtered by.
+			string ldr=ma_dtac.Text;
 			object[] p_arr ={chuyen.CNG_SO(ngay_d.Text),chuyen.CNG_SO(ngay_c.Text),ma_dtac.Text};
 
 			ld_bg=dbsql.Fds_LKE(p_arr,"CPN_BC_DTAC_TDO_PHAT_TH");
@@ -920,19 +920,20 @@ namespace QuameFen.Forms
 				}
 				object[] p_arr ={ngay, ld_ma_kh};
 				DataTable bang_tk=dbsql.Fdt_LKE(p_arr, "CPN_BP_THEO_DOI_CHUYEN_THU_GIAO");
-				// The grid is rebound only when rows come back, so an empty result leaves the
-				// previous data on screen.
+				// The grid is rebound on every search, so an empty result clears the previous
+				// data from the screen.
 				if (bang_tk.Rows.Count > 0)
 				{
 					gr_bc37.DataSource=bang_tk;
 				}
 				else
 				{
-				
+					gr_bc37.DataSource=bang_tk;
 				}
 			}
-			catch(Exception)
+			catch(Exception loi)
 			{
+				MessageBox.Show("Lỗi: "+loi.Message);
 			}
 		}
 		}
