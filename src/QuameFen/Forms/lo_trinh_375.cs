@@ -134,6 +134,7 @@ namespace QuameFen.Forms
         #endregion
         private void gr_dinhvi_KeyDown(object sender, KeyEventArgs e)
         {
+            if (gr_dinhvi.ActiveCell == null) return;
             string key = gr_dinhvi.ActiveCell.Column.Key;
 
             if (e.KeyCode == Keys.Return)
@@ -183,8 +184,9 @@ namespace QuameFen.Forms
                 dbsql.P_GOIHAM(pas, "CPN_DINH_VI_TC_NH");
                 P_LKE();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
 
             }
          
@@ -199,7 +201,7 @@ namespace QuameFen.Forms
                     gr_dinhvi.Rows[index].Cells["gio"].Activate();
                     gr_dinhvi.PerformAction(UltraGridAction.EnterEditMode, false, false);
                 }
-                else
+                else if (gr_dinhvi.Rows.Count > 0)
                 {
                     gr_dinhvi.Rows[0].Cells["gio"].Activate(); 
                     gr_dinhvi.PerformAction(UltraGridAction.EnterEditMode, false, false);
@@ -221,6 +223,7 @@ namespace QuameFen.Forms
             }
             else
             {
+                if (ngay_ht.Text.Length < 8) return;
                 ngay_ht1 = int.Parse(ngay_ht.Text.Substring(4, 4) + ngay_ht.Text.Substring(2, 2) + ngay_ht.Text.Substring(0, 2));
             }
             object[] par = { ngay_ht1.ToString() };
@@ -259,6 +262,10 @@ namespace QuameFen.Forms
                     noi_den.Text = dt_tt.Rows[0]["noi_den"].ToString();
                     ngay_nhan.Text = dt_tt.Rows[0]["ngay_nhan"].ToString();
                     nguoi_nhan.Text = dt_tt.Rows[0]["nguoi_nhan"].ToString();
+                }
+                else
+                {
+                    b_so_id = "0";
                 }
                 if (dt_bang.Rows.Count == 0) dt_bang.Rows.Add();
                 bang.bang_ultra(ref  ultraDataSource1, dt_bang);
