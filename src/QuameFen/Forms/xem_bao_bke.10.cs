@@ -10,6 +10,7 @@
  */
 using System;
 using System.Data;
+using System.Security;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -352,7 +353,7 @@ namespace QuameFen.Forms
             DataSet b_ds = new DataSet();
             DataSet b = new DataSet();
             DataTable b_dt = new DataTable(), dt = new DataTable();
-            string b_kh = ma_kh.Text;
+            string b_kh = ma_dtac.Text;
             object[] b_mang = new object[] { Cthuvien.chuyen.CNG_SO(ngay_d.Text), Cthuvien.chuyen.CNG_SO(ngay_c.Text), ma_dtac.Text };
             b = Cthuvien.dbsql.Fds_LKE(b_mang, "CPN_BC_DTAC_TDO_PHAT_TH");
             b_dt = b.Tables[0]; dt = b_dt.Copy();
@@ -587,7 +588,7 @@ namespace QuameFen.Forms
         }
         /// <summary>
         /// Loads handover rows for one day and customer from CPN_BP_THEO_DOI_CHUYEN_THU_GIAO into
-        /// gr_bc37. Exceptions are swallowed without a message.
+        /// gr_bc37. Exceptions are shown in a message.
         /// </summary>
         private void Xem_tt_ct()
         {
@@ -607,19 +608,20 @@ namespace QuameFen.Forms
                 }
                 object[] b_mang = new object[] { ngay, ma_kh1 };
                 DataTable dt = Cthuvien.dbsql.Fdt_LKE(b_mang, "CPN_BP_THEO_DOI_CHUYEN_THU_GIAO");
-                // The grid is rebound only when rows come back. A query with no rows leaves the
-                // previous rows on screen.
+                // The grid is rebound on every search, so a query with no rows clears the
+                // previous rows from the screen.
                 if (dt.Rows.Count > 0)
                 {
                     gr_bc37.DataSource = dt;
                 }
                 else
                 {
-
+                    gr_bc37.DataSource = dt;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Lỗi: " + ex.Message);
 
             }
         }
@@ -640,7 +642,7 @@ namespace QuameFen.Forms
                 // <sochuyen>…</sochuyen></chuyenthu>".
                 for (int i = 0; i < gr_bc37.Rows.Count; i++)
                 {
-                    gia_tri += " <sochuyen><tinh>" + gr_bc37.Rows[i].Cells[1].Value?.ToString() + "</tinh><ten_dvi>" + gr_bc37.Rows[i].Cells[2].Value?.ToString() + "</ten_dvi><ngay_ht>" + gr_bc37.Rows[i].Cells[3].Value?.ToString() + "</ngay_ht><chuyen_thu>" + gr_bc37.Rows[i].Cells[4].Value?.ToString() + "</chuyen_thu><tui_so>" + gr_bc37.Rows[i].Cells[5].Value?.ToString() + "</tui_so><kluong>" + gr_bc37.Rows[i].Cells[6].Value?.ToString() + "</kluong><tui_f>" + gr_bc37.Rows[i].Cells[7].Value?.ToString() + "</tui_f><ghi_chu>" + gr_bc37.Rows[i].Cells[8].Value?.ToString() + "</ghi_chu></sochuyen>";
+                    gia_tri += " <sochuyen><tinh>" + SecurityElement.Escape(gr_bc37.Rows[i].Cells[1].Value?.ToString()) + "</tinh><ten_dvi>" + SecurityElement.Escape(gr_bc37.Rows[i].Cells[2].Value?.ToString()) + "</ten_dvi><ngay_ht>" + SecurityElement.Escape(gr_bc37.Rows[i].Cells[3].Value?.ToString()) + "</ngay_ht><chuyen_thu>" + SecurityElement.Escape(gr_bc37.Rows[i].Cells[4].Value?.ToString()) + "</chuyen_thu><tui_so>" + SecurityElement.Escape(gr_bc37.Rows[i].Cells[5].Value?.ToString()) + "</tui_so><kluong>" + SecurityElement.Escape(gr_bc37.Rows[i].Cells[6].Value?.ToString()) + "</kluong><tui_f>" + SecurityElement.Escape(gr_bc37.Rows[i].Cells[7].Value?.ToString()) + "</tui_f><ghi_chu>" + SecurityElement.Escape(gr_bc37.Rows[i].Cells[8].Value?.ToString()) + "</ghi_chu></sochuyen>";
                 }
                 gia_tri += "</chuyenthu>";
                 object[] b_mang = new object[] { gia_tri };
@@ -648,12 +650,16 @@ namespace QuameFen.Forms
                 {
                     DataTable dt = Cthuvien.dbsql.Fdt_LKE(b_mang, "CPN_BP_UPDATE_THEO_DOI_CHUYEN_THU_GIAO");
                     // Success is reported only when the first cell of the first returned row is
-                    // "1". Any other value, an empty result or an exception ends with no message.
+                    // "1". Any other value, an empty result or an exception shows a failure message.
                     if (dt.Rows[0][0].ToString() == "1")
                     {
                         MessageBox.Show("Cập nhật BC37 thành công!");
                     }
-                }catch { }            
+                    else
+                    {
+                        MessageBox.Show("Cập nhật BC37 không thành công!");
+                    }
+                }catch (Exception ex) { MessageBox.Show("Lỗi: " + ex.Message); }
             }
         }
         /// <summary>
@@ -824,11 +830,11 @@ namespace QuameFen.Forms
             }
             else if (loai_dt.Text == "D")
             {
-                DataTable mdata_dvi = Cthuvien.se.b_dt_dvi;
+                DataTable mdata_dvi = Cthuvien.se.b_dt_dvi.Copy();
                 Cthuvien.bang.P_DOI_VTRI(ref mdata_dvi, "ma", "ten");
                 // Customer rows are filtered with P_BO_HANG on loai "1" and then "3", and their
-                // extra columns are trimmed. P_THEM_HANG then adds them to the unit table, which
-                // becomes the list source.
+                // extra columns are trimmed. P_THEM_HANG then adds them to a copy of the unit
+                // table, which becomes the list source.
                 DataTable mdata = Cthuvien.se.b_dt_ma_kh.Copy();
                 Cthuvien.bang.P_BO_HANG(ref mdata, "loai", "1");
                 Cthuvien.bang.P_BO_HANG(ref mdata, "loai", "3");
