@@ -431,6 +431,7 @@ namespace QuameFen.Forms
                 dt.Rows[5]["ma"] = "5";
                 dt.Rows[5]["ten"] = "Bảng kê địa chỉ";
                 dt.Rows.Add();
+                dt.Rows[6]["ma"] = "6";
                 dt.Rows[6]["ten"] = "Bảng kê tách huyện xã";
                 dt.Rows.Add();
                 dt.Rows[7]["ma"] = "7";
@@ -447,7 +448,7 @@ namespace QuameFen.Forms
                 dt.Rows[3]["ma"] = "3";
                 dt.Rows[3]["ten"] = "Bảng kê tách VAT";
             }
-            if (nsd.ma_dvi == "530" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535" && (m_ten_bao_cao == "cong_no" || m_ten_bao_cao == "cong_no_ps" || m_ten_bao_cao == "cong_no_treo"))
+            if ((nsd.ma_dvi == "530" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535") && (m_ten_bao_cao == "cong_no" || m_ten_bao_cao == "cong_no_ps" || m_ten_bao_cao == "cong_no_treo"))
             {
                 dt.Rows[0]["ten"] = "Bảng kê";
                 dt.Rows[1]["ten"] = "bảng kê địa chỉ";
@@ -498,6 +499,7 @@ namespace QuameFen.Forms
                 dt.Rows[0]["ten"] = "Bảng kê";
                 dt.Rows[1]["ten"] = "Bảng kê địa chỉ";
                 dt.Rows.Add();
+                dt.Rows[2]["ma"] = "2";
                 dt.Rows[2]["ten"] = "Bảng kê dịch vụ";
             }
             if (nsd.ma_dvi == "610" && (m_ten_bao_cao == "cong_no" || m_ten_bao_cao == "cong_no_ps" || m_ten_bao_cao == "cong_no_treo"))
@@ -592,7 +594,7 @@ namespace QuameFen.Forms
             {
                 dt.Rows[0]["ten"] = "Bảng kê";
                 dt.Rows[1]["ten"] = "Bảng kê người nhận, COD";
-                dt.Rows.Add();
+                if (dt.Rows.Count < 3) dt.Rows.Add();
                 dt.Rows[2]["ma"] = "2";
                 dt.Rows[2]["ten"] = "Bảng kê quận/huyện";
             }
@@ -638,8 +640,8 @@ namespace QuameFen.Forms
             dr_mau.SelectedIndex = 0;
 
             // gán ngày
-            ngay_d.Text = "01/" + DateTime.Now.ToString("MM/yyyy");
-            ngay_c.Text = DateTime.Now.ToString("dd/MM/yyyy");
+            if (string.IsNullOrEmpty(m_ngay_d)) ngay_d.Text = "01/" + DateTime.Now.ToString("MM/yyyy");
+            if (string.IsNullOrEmpty(m_ngay_c)) ngay_c.Text = DateTime.Now.ToString("dd/MM/yyyy");
             // form nhập hướng
             trang_thai.SelectedIndex = 0;
             // dvi nhan
