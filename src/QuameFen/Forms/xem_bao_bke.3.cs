@@ -609,12 +609,12 @@ namespace QuameFen.Forms
                 try
                 {
                     // The workbook goes under "output/", and fn is filled by reference. Any
-                    // exception here is swallowed by the inner catch, so the outer MessageBox
-                    // never shows export errors.
+                    // exception here is passed on by the inner catch, so the outer MessageBox
+                    // shows export errors.
                     c_excelmau.InputExcel(dt, tenbc + ".xml", "output/", ref fn, c_nsd.ten_sv, hs, hs_goc, hs_ip, hs_ngang);
 
                 }
-                catch { }
+                catch { throw; }
             }
             catch (Exception vv)
             {
@@ -752,7 +752,7 @@ namespace QuameFen.Forms
         string fn = "";
 
         // The Excel branch works as in tt_th_ngay: partial parse results are kept, hs_ngang is 0,
-        // and export exceptions are swallowed before reaching the message box.
+        // and export exceptions are passed on to the message box.
         if (b_kieu == "E")
         {
            
@@ -776,8 +776,8 @@ namespace QuameFen.Forms
 
                     }
                     catch (Exception)
-                    { 
-                        
+                    {
+                        throw;
                     }
                 }
                 catch (Exception vv)
