@@ -173,11 +173,12 @@ namespace QuameFen.Forms
                     {
                         // Writes g_ds into the template l_rpt + .xml with output folder output/,
                         // and passes p_output by reference for InputExcel to set. Exceptions from
-                        // this call end in the empty handler right below, not in the message box.
+                        // this call are shown in a message box by the handler right below.
                         c_excelmau.InputExcel(g_ds, l_rpt + ".xml", "output/", ref p_output, l_nsd.ten_sv, tdb, tdbo, a_ip, giacatd);                        
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     };
                 }
                 catch (Exception ex)
@@ -318,8 +319,9 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(g_ds, l_rpt + ".xml", "output/", ref p_output, l_nsd.ten_sv, tdb, tdbo, a_ip, giacatd);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     };
                 }
                 catch (Exception ex)
@@ -685,8 +687,9 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(g_ds, l_rpt + ".xml", "output/", ref p_output, l_nsd.ten_sv, tdb, tdbo, a_ip, giacatd);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     };
                 }
                 catch (Exception ex)
@@ -820,7 +823,10 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(g_ds, l_rpt + ".xml", "output/", ref p_output, l_nsd.ten_sv, tdb, tdbo, a_ip, giacatd);
                     }
-                    catch { };
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    };
                 }
                 catch (Exception ex)
                 {
@@ -981,7 +987,10 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(g_ds, l_rpt + ".xml", "output/", ref p_output, l_nsd.ten_sv, tdb, tdbo, a_ip, giacatd);
                     }
-                    catch { };
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    };
                 }
                 catch (Exception ex)
                 {
