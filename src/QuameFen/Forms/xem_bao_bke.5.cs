@@ -105,7 +105,7 @@ namespace QuameFen.Forms {
 
 						c_excelmau.InputExcel(oBd, l_bc_type + ".xml", "output/", ref l_xmlout, ceT.ten_sv, f_db, f_dbo, f_ip, f_htoan);
 					}
-					catch { }
+					catch { throw; }
 				}
 				catch(Exception l_loi) {
 					System.Windows.Forms.MessageBox.Show(l_loi.Message);
@@ -222,7 +222,7 @@ namespace QuameFen.Forms {
 
 						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_ceT.ten_sv, f_db, f_dbo, f_ip, f_htoan);
 					}
-					catch { }
+					catch { throw; }
 				}
 				catch(Exception l_loi) {
 					MessageBox.Show(l_loi.Message);
@@ -381,7 +381,7 @@ namespace QuameFen.Forms {
 
 						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_ceT.ten_sv, f_db, f_dbo, f_ip, f_htoan);
 					}
-					catch { }
+					catch { throw; }
 				}
 				catch(Exception l_loi) {
 					MessageBox.Show(l_loi.Message);
@@ -455,7 +455,7 @@ namespace QuameFen.Forms {
 
 						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_ceT.ten_sv, f_db, f_dbo, f_ip, f_htoan);
 					}
-					catch { }
+					catch { throw; }
 				}
 				catch(Exception l_loi) {
 					MessageBox.Show(l_loi.Message);
@@ -538,7 +538,7 @@ namespace QuameFen.Forms {
 
 						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_ceT.ten_sv, f_db, f_dbo, f_ip, f_htoan);
 					}
-					catch { }
+					catch { throw; }
 				}
 				catch(Exception l_loi) {
 					MessageBox.Show(l_loi.Message);
@@ -603,9 +603,9 @@ namespace QuameFen.Forms {
 				ods1.Rows[0][6] = bang.Fn_TIM_TONG(odas, "cuoc_qt");
 			}
 			catch {
-				ods1.Rows[0][7] = bang.Fn_TIM_TONG(odas, "so_kien");
-				ods1.Rows[0][8] = bang.Fn_TIM_TONG(odas, "kluong");
 			}
+			ods1.Rows[0][7] = bang.Fn_TIM_TONG(odas, "so_kien");
+			ods1.Rows[0][8] = bang.Fn_TIM_TONG(odas, "kluong");
 
 			ods1.AcceptChanges();
 			oDS.Tables.Add(ods1);
@@ -632,7 +632,7 @@ namespace QuameFen.Forms {
 
 						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_ceT.ten_sv, f_db, f_dbo, f_ip, f_htoan);
 					}
-					catch { }
+					catch { throw; }
 				}
 				catch(Exception l_loi) {
 					MessageBox.Show(l_loi.Message);
