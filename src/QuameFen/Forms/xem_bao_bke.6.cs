@@ -155,6 +155,7 @@ namespace QuameFen.Forms
                 if (dlt.ma_dvi == "100")
                 {
                     phi_lam_tron = Math.Round(vat);
+                    vat_lam_tron = dthu - phi_lam_tron;
 
                 }
 
@@ -164,15 +165,15 @@ namespace QuameFen.Forms
                 {
                     if (tong < vat_lam_tron)
                     {
-                        int sotk = int.Parse((vat_lam_tron - Math.Round(tong)).ToString());
+                        int sotk = (int)Math.Round(vat_lam_tron - Math.Round(tong));
                         if (sotk < dt.Rows.Count)
                         {
                             for (int i = 0; i < sotk; i++)
                             {
                                 if (i < dt.Rows.Count)
                                 {
-                                    dt.Rows[i]["tong"] = int.Parse(dt.Rows[i]["tong"].ToString()) + 1;
-                                    dt.Rows[i]["cuoc_chinh"] = int.Parse(dt.Rows[i]["cuoc_chinh"].ToString()) + 1;
+                                    dt.Rows[i]["tong"] = int.Parse(Math.Round(double.Parse(dt.Rows[i]["tong"].ToString())).ToString()) + 1;
+                                    dt.Rows[i]["cuoc_chinh"] = int.Parse(Math.Round(double.Parse(dt.Rows[i]["cuoc_chinh"].ToString())).ToString()) + 1;
 
                                 }
                                 else
@@ -186,7 +187,7 @@ namespace QuameFen.Forms
                     if (tong > vat_lam_tron)
                     {
 
-                        int sotk = int.Parse((Math.Round(tong) - vat_lam_tron).ToString());
+                        int sotk = (int)Math.Round(Math.Round(tong) - vat_lam_tron);
                         if (sotk < dt.Rows.Count)
                         {
                             for (int i = 0; i < sotk; i++)
@@ -236,7 +237,7 @@ namespace QuameFen.Forms
                 {
                     if (vat < phi_lam_tron)
                     {
-                        int sotk_ppnl = int.Parse((phi_lam_tron - vat).ToString());
+                        int sotk_ppnl = (int)Math.Round(phi_lam_tron - vat);
                         if (sotk_ppnl < dt.Rows.Count)
                         {
 
@@ -256,7 +257,7 @@ namespace QuameFen.Forms
                     }
                     if (vat > phi_lam_tron)
                     {
-                        int sotk_ppnl = int.Parse((vat - phi_lam_tron).ToString());
+                        int sotk_ppnl = (int)Math.Round(vat - phi_lam_tron);
                         if (sotk_ppnl < dt.Rows.Count)
                         {
 
@@ -310,7 +311,7 @@ namespace QuameFen.Forms
                     dt3.Columns.Add("ngaybc", typeof(string));
                     dt3.Columns.Add("ten_tat", typeof(string));
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); return; }
 
                 if (b_kieu == "E")
                 {
@@ -391,9 +392,9 @@ namespace QuameFen.Forms
                     catch { }
                     try
                     {
-                        dt3.Rows[0][17] = dt2.Rows[0]["mst"].ToString();
+                        dt3.Rows[0][17] = dt2.Rows.Count > 0 ? dt2.Rows[0]["mst"].ToString() : "";
                         dt3.Rows[0][18] = chuyen.SO_CSO(tong_phi, 1);
-                        dt3.Rows[0][19] = dt2.Rows[0]["so_dt"].ToString();
+                        dt3.Rows[0][19] = dt2.Rows.Count > 0 ? dt2.Rows[0]["so_dt"].ToString() : "";
                         dt3.Rows[0][20] = chuyen.SO_CSO(tong_cc_pp, 1);
                         dt3.Rows[0][21] = chuyen.SO_CSO(ppnl_tn, 1);
                         dt3.Rows[0][22] = chuyen.SO_CSO(ppnl_qt, 1);
@@ -425,9 +426,10 @@ namespace QuameFen.Forms
                         {
                             dthu_lam_tron = tong + Math.Round(tong * 0.1);
                         }
+                        dt3.Rows[0][35] = chuyen.SO_CSO(dthu_lam_tron, 1);
                         dt3.Rows[0][38] = chuyen.Fs_SO_CHU("VND", dthu_lam_tron.ToString(), "đồng");
                         dt3.Rows[0][39] = chuyen.SO_CSO(cc_pp_sum, 1);
-                        dt3.Rows[0][40] = dt2.Rows[0]["lien_he"].ToString();
+                        dt3.Rows[0][40] = dt2.Rows.Count > 0 ? dt2.Rows[0]["lien_he"].ToString() : "";
                         dt3.Rows[0][41] = cod;
                         dt3.Rows[0][42] = phi;
 
@@ -436,7 +438,7 @@ namespace QuameFen.Forms
 
                     try
                     {
-                        dt3.Rows[0][43] = dt2.Rows[0]["dchi_lh"].ToString();
+                        dt3.Rows[0][43] = dt2.Rows.Count > 0 ? dt2.Rows[0]["dchi_lh"].ToString() : "";
                         dt3.Rows[0][44] = chuyen.SO_CSO(dthu - cod, 1);
                         dt3.Rows[0][45] = chuyen.Fs_SO_CHU("VND", (dthu - cod).ToString(), "đồng");
 
@@ -449,8 +451,8 @@ namespace QuameFen.Forms
                 }
                 else
                 {
-                    dt3.Rows[0][10] = dt2.Rows[0]["so_dt"].ToString();
-                    dt3.Rows[0][11] = dt2.Rows[0]["mst"].ToString();
+                    dt3.Rows[0][10] = dt2.Rows[0]["mst"].ToString();
+                    dt3.Rows[0][11] = dt2.Rows[0]["so_dt"].ToString();
                     dt3.Rows[0][12] = dt2.Rows[0]["lien_he"].ToString();
                     dt3.Rows[0][13] = chuyen.SO_CSO(tong_vat_xl, 1);
                     dt3.Rows[0][14] = chuyen.SO_CSO(tong_dt_xl, 1);
@@ -585,8 +587,9 @@ namespace QuameFen.Forms
 
 
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                MessageBox.Show(ex.Message);
                             }
 
                         }
