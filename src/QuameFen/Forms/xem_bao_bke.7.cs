@@ -143,21 +143,22 @@ namespace QuameFen.Forms
 				if (se.ma_dvi=="100")
 				{
 					r_dt_lam_tron=Math.Round(r_vat);
+					r_tong_cc_pp=r_dthu-r_dt_lam_tron;
 				}
 
 				if (se.ma_dvi=="689")
 				{
 					if (r_tong<r_tong_cc_pp)
 					{
-						int dem=int.Parse((r_tong_cc_pp-Math.Round(r_tong)).ToString());
+						int dem=(int)Math.Round(r_tong_cc_pp-Math.Round(r_tong));
 						if (dem<d_table.Rows.Count)
 						{
 							for (int j=0;j<dem;j++)
 							{
 								if (j<d_table.Rows.Count)
 								{
-									d_table.Rows[j]["tong"]=int.Parse(d_table.Rows[j]["tong"].ToString())+1;
-									d_table.Rows[j]["cuoc_chinh"]=int.Parse(d_table.Rows[j]["cuoc_chinh"].ToString())+1;
+									d_table.Rows[j]["tong"]=int.Parse(Math.Round(double.Parse(d_table.Rows[j]["tong"].ToString())).ToString())+1;
+									d_table.Rows[j]["cuoc_chinh"]=int.Parse(Math.Round(double.Parse(d_table.Rows[j]["cuoc_chinh"].ToString())).ToString())+1;
 								}
 								else
 								{
@@ -168,7 +169,7 @@ namespace QuameFen.Forms
 					}
 					if (r_tong>r_tong_cc_pp)
 					{
-						int dem=int.Parse((Math.Round(r_tong)-r_tong_cc_pp).ToString());
+						int dem=(int)Math.Round(Math.Round(r_tong)-r_tong_cc_pp);
 						if (dem<d_table.Rows.Count)
 						{
 							for (int j=0;j<dem;j++)
@@ -212,7 +213,7 @@ namespace QuameFen.Forms
 				{
 					if (r_vat<r_dt_lam_tron)
 					{
-						int dem=int.Parse((r_dt_lam_tron-r_vat).ToString());
+						int dem=(int)Math.Round(r_dt_lam_tron-r_vat);
 						if (dem<d_table.Rows.Count)
 						{
 							for (int j=0;j<dem;j++)
@@ -231,7 +232,7 @@ namespace QuameFen.Forms
 					}
 					if (r_vat>r_dt_lam_tron)
 					{
-						int dem=int.Parse((r_vat-r_dt_lam_tron).ToString());
+						int dem=(int)Math.Round(r_vat-r_dt_lam_tron);
 						if (dem<d_table.Rows.Count)
 						{
 							for (int j=0;j<dem;j++)
@@ -281,9 +282,9 @@ namespace QuameFen.Forms
 					dt_chcai.Columns.Add("ngaybc",typeof(string));
 					dt_chcai.Columns.Add("ten_tat",typeof(string));
 				}
-				catch
+				catch(Exception ex)
 				{
-
+					MessageBox.Show(ex.Message); return;
 				}
 
 				if (b_kieu=="E")
@@ -354,9 +355,9 @@ namespace QuameFen.Forms
 					catch {}
 					try
 					{
-						dt_chcai.Rows[0][17]=d_kh.Rows[0]["mst"].ToString();
+						dt_chcai.Rows[0][17]=d_kh.Rows.Count>0 ? d_kh.Rows[0]["mst"].ToString() : "";
 						dt_chcai.Rows[0][18]=chuyen.SO_CSO(r_ppnl,1);
-						dt_chcai.Rows[0][19]=d_kh.Rows[0]["so_dt"].ToString();
+						dt_chcai.Rows[0][19]=d_kh.Rows.Count>0 ? d_kh.Rows[0]["so_dt"].ToString() : "";
 						dt_chcai.Rows[0][20]=chuyen.SO_CSO(r_cuoc_phu_phi,1);
 						dt_chcai.Rows[0][21]=chuyen.SO_CSO(r_ppnl_tn,1);
 						dt_chcai.Rows[0][22]=chuyen.SO_CSO(r_ppnl_qt,1);
@@ -388,16 +389,17 @@ namespace QuameFen.Forms
 						{
 							r_dthu_tt=r_tong+Math.Round(r_tong*0.1);
 						}
+						dt_chcai.Rows[0][35]=chuyen.SO_CSO(r_dthu_tt,1);
 						dt_chcai.Rows[0][38]=chuyen.Fs_SO_CHU("VND",r_dthu_tt.ToString(),"đồng");
 						dt_chcai.Rows[0][39]=chuyen.SO_CSO(r_cc_pp,1);
-						dt_chcai.Rows[0][40]=d_kh.Rows[0]["lien_he"].ToString();
+						dt_chcai.Rows[0][40]=d_kh.Rows.Count>0 ? d_kh.Rows[0]["lien_he"].ToString() : "";
 						dt_chcai.Rows[0][41]=r_cod;
 						dt_chcai.Rows[0][42]=r_phi;
 					}
 					catch{}
 					try
 					{
-						dt_chcai.Rows[0][43]=d_kh.Rows[0]["dchi_lh"].ToString();
+						dt_chcai.Rows[0][43]=d_kh.Rows.Count>0 ? d_kh.Rows[0]["dchi_lh"].ToString() : "";
 						dt_chcai.Rows[0][44]=chuyen.SO_CSO(r_dthu-r_cod,1);
 						dt_chcai.Rows[0][45]=chuyen.Fs_SO_CHU("VND",(r_dthu-r_cod).ToString(),"đồng");
 						dt_chcai.Rows[0][46]=chuyen.Fs_SO_CHU("VND",(r_ppnl+r_ppnl*0.1).ToString(),"đồng");
@@ -406,8 +408,8 @@ namespace QuameFen.Forms
                 }
 				else
 				{
-					dt_chcai.Rows[0][10]=d_kh.Rows[0]["so_dt"].ToString();
-					dt_chcai.Rows[0][11]=d_kh.Rows[0]["mst"].ToString();
+					dt_chcai.Rows[0][10]=d_kh.Rows[0]["mst"].ToString();
+					dt_chcai.Rows[0][11]=d_kh.Rows[0]["so_dt"].ToString();
 					dt_chcai.Rows[0][12]=d_kh.Rows[0]["lien_he"].ToString();
 					dt_chcai.Rows[0][13]=chuyen.SO_CSO(r_tong_vat_xl,1);
 					dt_chcai.Rows[0][14]=chuyen.SO_CSO(r_tong_dt_xl,1);
@@ -523,7 +525,10 @@ namespace QuameFen.Forms
 								c_excelmau.InputExcel(d_taso,ten_rpt+".xml","output/",ref ketqua,bien_khoi_tao,x,y,tra_loi,xoay);
 							
 						}
-						catch(Exception){}
+						catch(Exception ex)
+						{
+							MessageBox.Show(ex.Message);
+						}
 					}
 					catch(Exception ex)
 					{
@@ -646,8 +651,9 @@ namespace QuameFen.Forms
 						frm.Show();
 					}
 				}
-				catch  
+				catch (Exception ex)
 				{
+					MessageBox.Show(ex.Message);
 				}
 			}
 		}
