@@ -227,7 +227,8 @@ namespace QuameFen.Forms
             string so_kg = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt, "kluong"), 0);
             string qd_kg = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt, "kluong_qd"), 0);
 
-            dtc.Rows[0][0] = dtk.Rows[0][0].ToString(); dtc.Rows[0][1] = so_kg; dtc.Rows[0][2] = ngay_d.Text; dtc.Rows[0][3] = ttin.ten_dvi;
+            try { dtc.Rows[0][0] = dtk.Rows[0][0].ToString(); } catch { dtc.Rows[0][0] = ""; }
+            dtc.Rows[0][1] = so_kg; dtc.Rows[0][2] = ngay_d.Text; dtc.Rows[0][3] = ttin.ten_dvi;
             dtc.Rows[0][4] = "BẢNG KÊ HÀNG KHÔNG"; dtc.Rows[0][5] = this.gio.Text;
             dtc.Rows[0][6] = so_kien; dtc.Rows[0][7] = "Tổng " + so_kien + " kiện, khối lượng " + so_kg + " kg, quy đổi " + qd_kg + " kg";
             dtc.TableName = "CH"; ds.Tables.Add(dtc);
