@@ -57,14 +57,14 @@ namespace QuameFen.Forms
 
                     string nam_hte = DateTime.Now.ToString("yyyy");
                     // Text that starts with the current year is split by position: the partner
-                    // code is everything from the ninth character on. Text shorter than 12
+                    // code is everything from the thirteenth character on. Text shorter than 12
                     // characters makes a Substring call throw, and the catch then treats the whole
                     // text as an existing list number.
                     if (so_bke.Text.Trim().Substring(0, 4) == nam_hte)
                     {
-                        so_bke_d = DateTime.Now.ToString("yyyy") + so_bke.Text.Substring(0, 4);
+                        so_bke_d = DateTime.Now.ToString("yyyy") + so_bke.Text.Substring(4, 4);
                         so_bke_c = DateTime.Now.ToString("yyyy") + so_bke.Text.Substring(8, 4);
-                        ma_doi_tac = so_bke.Text.Substring(8);
+                        ma_doi_tac = so_bke.Text.Substring(12);
                     }
                     else if (so_bke.Text.Trim() != "")
                     {
@@ -221,13 +221,6 @@ namespace QuameFen.Forms
                     da.Columns.Add("mo_ta", typeof(string));
                 }
             }
-            // These two columns land at indexes 24 and 25 in single-column mode, matching r[24]
-            // and r[25] in the fill loop.
-            if (nsd.ma_dvi == "141" || nsd.ma_dvi == "148" || nsd.ma_dvi == "142")
-            {
-                da.Columns.Add("ten_nnhan", typeof(string));
-                da.Columns.Add("dt_nnhan", typeof(string));
-            }
             // The right-hand half mirrors the first six columns and takes indexes 6 to 11.
             if (b_so_cot==2)
             {
@@ -237,6 +230,13 @@ namespace QuameFen.Forms
                 da.Columns.Add("kluong_1", typeof(string));
                 da.Columns.Add("tinh_1", typeof(string));
                 da.Columns.Add("ghi_chu_1", typeof(string));
+            }
+            // These two columns land at indexes 24 and 25 in single-column mode, matching r[24]
+            // and r[25] in the fill loop.
+            if (nsd.ma_dvi == "141" || nsd.ma_dvi == "148" || nsd.ma_dvi == "142")
+            {
+                da.Columns.Add("ten_nnhan", typeof(string));
+                da.Columns.Add("dt_nnhan", typeof(string));
             }
             if (b_so_cot ==2)
             {
@@ -300,7 +300,8 @@ namespace QuameFen.Forms
                         nsd.ma_dvi == "148" || nsd.ma_dvi == "250"||
                         nsd.ma_dvi == "251" || nsd.ma_dvi == "490" || nsd.ma_dvi == "610"||
                         nsd.ma_dvi == "630" || nsd.ma_dvi == "631" || nsd.ma_dvi == "101" || nsd.ma_dvi == "590" ||
-                        nsd.ma_dvi == "102" || nsd.ma_dvi == "640"
+                        nsd.ma_dvi == "102" || nsd.ma_dvi == "640"|| nsd.ma_dvi == "530"||
+                        nsd.ma_dvi == "533"||nsd.ma_dvi == "534"||nsd.ma_dvi == "535"
                         || nsd.ma_dvi == "160" ||
                         nsd.ma_dvi == "260" || nsd.ma_dvi == "261" || nsd.ma_dvi == "262" ||
                         nsd.ma_dvi == "540")
@@ -414,7 +415,7 @@ namespace QuameFen.Forms
             // Added last, so it is always read and written by name rather than index.
             dt35.Columns.Add("barcode", typeof(string));
             dt35.Rows.Add();
-            dt35.Rows[0][0] = dt1_ttin.Rows[0][0].ToString();
+            try { dt35.Rows[0][0] = dt1_ttin.Rows[0][0].ToString(); } catch { dt35.Rows[0][0] = ""; }
             // "tong" is the number of source rows, not the number of body rows; with 5 waybills in
             // two columns it is 5, though only 3 body rows exist.
             dt35.Rows[0][1] = dt.Rows.Count;
@@ -423,7 +424,7 @@ namespace QuameFen.Forms
             dt35.Rows[0][4] = "BẢN KÊ ĐỐI TÁC";
             // Fills the employee line and the partner's branch name; an empty employee box leaves
             // the line blank.
-            if (nsd.ma_dvi == "200" || nsd.ma_dvi == "200")
+            if (nsd.ma_dvi == "200" || nsd.ma_dvi == "210")
             {
                 if (ma_nv.Text != "")
                 {
