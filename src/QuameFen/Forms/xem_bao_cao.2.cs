@@ -27,7 +27,7 @@ namespace QuameFen.Forms
 
 				if (gr_xem.Width > Screen.PrimaryScreen.Bounds.Width - 5)
 				{
-					form_w = float.Parse("1142") / float.Parse("1280.000") * float.Parse(Screen.PrimaryScreen.Bounds.Width.ToString()) / float.Parse(gr_xem.Width.ToString());
+					form_w = float.Parse("1142") / float.Parse("1280.000", System.Globalization.CultureInfo.InvariantCulture) * float.Parse(Screen.PrimaryScreen.Bounds.Width.ToString()) / float.Parse(gr_xem.Width.ToString());
 
 					gr_xem.Width = int.Parse(Math.Floor((double)gr_xem.Width * form_w).ToString());
 				}
@@ -583,7 +583,7 @@ namespace QuameFen.Forms
 				dt_loai_dr_mau.Rows[0]["ten"] = "Bảng kê";
 				dt_loai_dr_mau.Rows[1]["ten"] = "Bảng kê nhân viên nhận";
 			}
-			if ((mdvi.ma_dvi == "141" || mdvi.ma_dvi == "230" || mdvi.ma_dvi == "560") && (m_ten_bao_cao == "bd3_doitac"))
+			if ((mdvi.ma_dvi == "141" || mdvi.ma_dvi == "230" || mdvi.ma_dvi == "560" || mdvi.ma_dvi == "490" || mdvi.ma_dvi == "210" || mdvi.ma_dvi == "610" || mdvi.ma_dvi == "611" || mdvi.ma_dvi == "640") && (m_ten_bao_cao == "bd3_doitac"))
 			{
 				dt_loai_dr_mau.Rows[0]["ten"] = "Bảng kê";
 				dt_loai_dr_mau.Rows[1]["ten"] = "Bảng kê địa chỉ ";
@@ -610,8 +610,8 @@ namespace QuameFen.Forms
 			dr_mau.DisplayMember = "ten";
 			dr_mau.ValueMember = "ma";
 			dr_mau.SelectedIndex = 0;
-			ngay_d.Text = "01/" + DateTime.Now.ToString("MM/yyyy");
-			ngay_c.Text = DateTime.Now.ToString("dd/MM/yyyy");
+			if (string.IsNullOrEmpty(m_ngay_d)) ngay_d.Text = "01/" + DateTime.Now.ToString("MM/yyyy");
+			if (string.IsNullOrEmpty(m_ngay_c)) ngay_c.Text = DateTime.Now.ToString("dd/MM/yyyy");
 
 			/*---Gan mac dinh cho trang thai don tren form */
 			trang_thai.SelectedIndex = 0;
