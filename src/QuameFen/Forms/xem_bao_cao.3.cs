@@ -617,10 +617,10 @@ namespace QuameFen.Forms
                     try
                     {
                         // Fills the .xml template from the DataSet under "output/". Any exception
-                        // from this call is caught by its own empty catch and shows no message.
+                        // from this call is passed on to the outer catch, which shows its message.
                         c_excelmau.InputExcel(ds, v_file + ".xml", "output/", ref v_file_ex, v_se.ten_sv, db1, db0, ip, port_db);
                     }
-                    catch { }
+                    catch { throw; }
                 }
                 catch (Exception ex) {
                     MessageBox.Show(ex.Message);
@@ -767,11 +767,12 @@ namespace QuameFen.Forms
                     try
                     {
                         // Takes the same arguments as the daily export. A failure inside it is
-                        // dropped by the empty catch and shows no message.
+                        // passed on to the outer catch, which shows its message.
                         c_excelmau.InputExcel(ds, v_file + ".xml", "output/", ref v_file_ex, v_se.ten_sv, db1, db0, ip, port_db);
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
                 catch (Exception ex)
