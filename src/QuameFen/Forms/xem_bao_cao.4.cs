@@ -118,7 +118,7 @@ using transporter;
                         {
                             c_excelmau.InputExcel(ds, ten_bc + ".xml", @"output/", ref tvao, user_info.ten_sv, db, dbo, ip, DIADIEM_XUATFILE);
                         }
-                        catch (Exception) { }
+                        catch (Exception) { throw; }
                     }
 
                     catch (Exception ex)
@@ -229,7 +229,7 @@ using transporter;
                         {
                             c_excelmau.InputExcel(ds, ten_bc + ".xml", @"output/", ref tvao, user_info.ten_sv, db, dbo, ip, DIADIEM_XUATFILE);
                         }
-                        catch (Exception) { }
+                        catch (Exception) { throw; }
                     }
 
                     catch (Exception ex)
@@ -554,7 +554,7 @@ using transporter;
                         {
                             c_excelmau.InputExcel(ds, ten_bc + ".xml", @"output/", ref tvao, user_info.ten_sv, db, dbo, ip, DIADIEM_XUATFILE);
                         }
-                        catch (Exception) { }
+                        catch (Exception) { throw; }
                     }
 
                     catch (Exception ex)
@@ -687,7 +687,7 @@ using transporter;
                         {
                             c_excelmau.InputExcel(ds, ten_bc + ".xml", @"output/", ref tvao, user_info.ten_sv, db, dbo, ip, DIADIEM_XUATFILE);
                         }
-                        catch { }
+                        catch { throw; }
                     }
                     catch (Exception ex)
                     {
