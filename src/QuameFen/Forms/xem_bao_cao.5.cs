@@ -147,7 +147,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(dts, ten_bc + ".xml", "output/", ref file_p, se.ten_sv, port, line_l, set_t, letrai);
                     }
-                    catch { }
+                    catch { throw; }
 
                 }
                 catch (Exception msg)
@@ -287,7 +287,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(dts, ten_bc + ".xml", "output/", ref file_p, se.ten_sv, port, line_l, set_t, letrai);
                     }
-                    catch { }
+                    catch { throw; }
 
                 }
                 catch (Exception msg)
@@ -424,7 +424,7 @@ namespace QuameFen.Forms
                         c_excelmau.InputExcel(dts, ten_bc + ".xml", "output/", ref file_p, se.ten_sv, port, line_l, set_t, letrai);
 
                     }
-                    catch { }
+                    catch { throw; }
 
                 }
                 catch (Exception msg)
@@ -615,7 +615,7 @@ namespace QuameFen.Forms
                         c_excelmau.InputExcel(dts, ten_bc + ".xml", "output/", ref file_p, se.ten_sv, port, line_l, set_t, letrai);
 
                     }
-                    catch { }
+                    catch { throw; }
 
                 }
                 catch (Exception msg)
@@ -704,7 +704,7 @@ namespace QuameFen.Forms
                         c_excelmau.InputExcel(dts, ten_bc + ".xml", "output/", ref file_p, se.ten_sv, port, line_l, set_t, letrai);
 
                     }
-                    catch { }
+                    catch { throw; }
 
                 }
                 catch (Exception msg)
@@ -806,7 +806,7 @@ namespace QuameFen.Forms
                         c_excelmau.InputExcel(dts, ten_bc + ".xml", "output/", ref file_p, se.ten_sv, port, line_l, set_t, letrai);
 
                     }
-                    catch { }
+                    catch { throw; }
 
                 }
                 catch (Exception msg)
@@ -888,9 +888,9 @@ namespace QuameFen.Forms
             }
             catch
             {
-                dt2.Rows[0][7] = bang.Fn_TIM_TONG(dt, "so_kien");
-                dt2.Rows[0][8] = bang.Fn_TIM_TONG(dt, "kluong");
             }
+            dt2.Rows[0][7] = bang.Fn_TIM_TONG(dt, "so_kien");
+            dt2.Rows[0][8] = bang.Fn_TIM_TONG(dt, "kluong");
 
 
             dt2.AcceptChanges();
@@ -928,7 +928,7 @@ namespace QuameFen.Forms
                         c_excelmau.InputExcel(dts, ten_bc + ".xml", "output/", ref file_p, se.ten_sv, port, line_l, set_t, letrai);
 
                     }
-                    catch { }
+                    catch { throw; }
 
                 }
                 catch (Exception msg)
