@@ -118,6 +118,7 @@ namespace QuameFen.Forms
                 if (m_nsd.ma_dvi == "100" || m_nsd.ma_dvi == "101" || m_nsd.ma_dvi == "102")
                 {
                     thueXL = Math.Round(tvat);
+                    tt_tPhiQD = tdt - thueXL;
                 }
 
                 if (m_nsd.ma_dvi == "689")
@@ -126,15 +127,15 @@ namespace QuameFen.Forms
                     if (t_tong < tt_tPhiQD)
                     {
 
-                        int tt_Lech = int.Parse((tt_tPhiQD - Math.Round(t_tong)).ToString());
+                        int tt_Lech = (int)Math.Round(tt_tPhiQD - Math.Round(t_tong));
                         if (tt_Lech < dt.Rows.Count)
                         {
                             for (int i = 0; i < tt_Lech; i++)
                             {
                                 if (i < dt.Rows.Count)
                                 {
-                                    dt.Rows[i]["tong"] = int.Parse(dt.Rows[i]["tong"].ToString()) + 1;
-                                    dt.Rows[i]["cuoc_chinh"] = int.Parse(dt.Rows[i]["cuoc_chinh"].ToString()) + 1;
+                                    dt.Rows[i]["tong"] = int.Parse(Math.Round(double.Parse(dt.Rows[i]["tong"].ToString())).ToString()) + 1;
+                                    dt.Rows[i]["cuoc_chinh"] = int.Parse(Math.Round(double.Parse(dt.Rows[i]["cuoc_chinh"].ToString())).ToString()) + 1;
                                 }
                                 else { i = tt_Lech; }
                             }
@@ -144,7 +145,7 @@ namespace QuameFen.Forms
                     if (t_tong > tt_tPhiQD)
                     {
 
-                        int tt_Lech = int.Parse((Math.Round(t_tong) - tt_tPhiQD).ToString());
+                        int tt_Lech = (int)Math.Round(Math.Round(t_tong) - tt_tPhiQD);
 
                         if (tt_Lech < dt.Rows.Count)
                         {
@@ -170,7 +171,7 @@ namespace QuameFen.Forms
                 {
                     if (tvat < thueXL)
                     {
-                        int tt_Lech = int.Parse((thueXL - tvat).ToString());
+                        int tt_Lech = (int)Math.Round(thueXL - tvat);
 
                         if (tt_Lech < dt.Rows.Count)
                         {
@@ -188,7 +189,7 @@ namespace QuameFen.Forms
 
                     if (tvat > thueXL)
                     {
-                        int tt_Lech = int.Parse((tvat - thueXL).ToString());
+                        int tt_Lech = (int)Math.Round(tvat - thueXL);
 
                         if (tt_Lech < dt.Rows.Count)
                         {
@@ -220,8 +221,8 @@ namespace QuameFen.Forms
                 object[] obj2 = { ma_kh.Text};
                 DataTable tb_ttk = new DataTable();
                 DataTable tb_bc = new DataTable();
+                try { tb_ttk = Cthuvien.dbsql.Fdt_LKE(obj2, "CPN_MA_KH_CT"); } catch { }
                 try {
-                    tb_ttk = Cthuvien.dbsql.Fdt_LKE(obj2, "CPN_MA_KH_CT");
 
                     tb_bc.TableName = "CH";
                     tb_bc.Columns.Add("ngay_d", typeof(string));
@@ -307,15 +308,15 @@ namespace QuameFen.Forms
                     try
                     {
 
-                        tb_bc.Rows[0][17] = tb_ttk.Rows[0]["mst"].ToString();
                         tb_bc.Rows[0][18] = Cthuvien.chuyen.SO_CSO(td_thu, 1);
-                        tb_bc.Rows[0][19] = tb_ttk.Rows[0]["so_dt"].ToString();
                         tb_bc.Rows[0][20] = Cthuvien.chuyen.SO_CSO(tt_cuoc_pp, 1);
                         tb_bc.Rows[0][21] = Cthuvien.chuyen.SO_CSO(tt_dao, 1);
                         tb_bc.Rows[0][22] = Cthuvien.chuyen.SO_CSO(ttg_ppdi, 1);
                         tb_bc.Rows[0][23] = Cthuvien.chuyen.SO_CSO(tt_cppn, 1);
                         tb_bc.Rows[0][24] = Cthuvien.chuyen.SO_CSO(tt_ppdi, 1);
                         tb_bc.Rows[0][25] = Cthuvien.chuyen.Fs_SO_CHU("VND", tdt.ToString(), "đồng");
+                        tb_bc.Rows[0][17] = tb_ttk.Rows[0]["mst"].ToString();
+                        tb_bc.Rows[0][19] = tb_ttk.Rows[0]["so_dt"].ToString();
                     }
                     catch
                     { };
@@ -342,29 +343,30 @@ namespace QuameFen.Forms
                         {
                             ttg_dtXL = t_tong + Math.Round(t_tong * 0.1);
                         }
+                        tb_bc.Rows[0][35] = Cthuvien.chuyen.SO_CSO(ttg_dtXL, 1);
                         tb_bc.Rows[0][38] = Cthuvien.chuyen.Fs_SO_CHU("VND", ttg_dtXL.ToString(), "đồng");
                         tb_bc.Rows[0][39] = Cthuvien.chuyen.SO_CSO(tt_cc_ppnl, 1);
-                        tb_bc.Rows[0][40] = tb_ttk.Rows[0]["lien_he"].ToString();
 
                         tb_bc.Rows[0][41] = ttg_cod;
                         tb_bc.Rows[0][42] = tt_phi;
+                        tb_bc.Rows[0][40] = tb_ttk.Rows[0]["lien_he"].ToString();
                     }
                     catch
                     { };
                     try
                     {
-                        tb_bc.Rows[0][43] = tb_ttk.Rows[0]["dchi_lh"].ToString();
                         tb_bc.Rows[0][44] = Cthuvien.chuyen.SO_CSO((tdt - ttg_cod), 1);
                         tb_bc.Rows[0][45] = Cthuvien.chuyen.Fs_SO_CHU("VND", (tdt - ttg_cod).ToString(), "đồng");
                         tb_bc.Rows[0][46] = Cthuvien.chuyen.Fs_SO_CHU("VND", (td_thu + td_thu * 0.1).ToString(), "đồng");
+                        tb_bc.Rows[0][43] = tb_ttk.Rows[0]["dchi_lh"].ToString();
                     }
                     catch
                     { };
                 }
                 else
                 {
-                    tb_bc.Rows[0][10] = tb_ttk.Rows[0]["so_dt"].ToString();
-                    tb_bc.Rows[0][11] = tb_ttk.Rows[0]["mst"].ToString();
+                    tb_bc.Rows[0][10] = tb_ttk.Rows[0]["mst"].ToString();
+                    tb_bc.Rows[0][11] = tb_ttk.Rows[0]["so_dt"].ToString();
                     tb_bc.Rows[0][12] = tb_ttk.Rows[0]["lien_he"].ToString();
                     tb_bc.Rows[0][13] = Cthuvien.chuyen.SO_CSO(m_cpphi, 1);
                     tb_bc.Rows[0][14] = Cthuvien.chuyen.SO_CSO(thphi, 1);
@@ -470,7 +472,7 @@ namespace QuameFen.Forms
                             else
                                 c_excelmau.InputExcel(ds, m_ten_excel_goc + ".xml", "output/", ref output_excel, m_duong_dan_logo, chieu_x_max, chieu_y_max, chieu_x, chieu_h);
 
-                        }catch (Exception) { }
+                        }catch (Exception) { throw; }
                     }catch (Exception e) { MessageBox.Show(e.Message); }
                 }
                 else
@@ -503,7 +505,6 @@ namespace QuameFen.Forms
                 MessageBox.Show(e.Message);
                 return;
             }
-            tb_temp = dt.Copy();
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 dt.Rows[i]["stt"] = (i + 1);
@@ -511,6 +512,7 @@ namespace QuameFen.Forms
 
                 dt.Rows[i]["ngay_ht"] = ngay_ht.Substring(6, 2) + "/" + ngay_ht.Substring(4, 2) + "/" + ngay_ht.Substring(0, 4);
             }
+            tb_temp = dt.Copy();
             tb_temp.TableName = "BK";
             ds.Tables.Add(tb_temp);
             #region INFOR
@@ -587,7 +589,7 @@ namespace QuameFen.Forms
                     }
                     #endregion
                 }
-                catch { };
+                catch (Exception e) { MessageBox.Show(e.Message); };
             }
         }
     }
