@@ -366,7 +366,7 @@ namespace QuameFen.Forms
             string tong_kl = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt_dl,"kluong"),0);
             string tong_kl_qd = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt_dl, "kluong_qd"), 0);
 
-            dt1.Rows[0][0] = dttt.Rows[0][0].ToString();
+            dt1.Rows[0][0] = dttt.Rows.Count > 0 ? dttt.Rows[0][0].ToString() : "";
             dt1.Rows[0][1] = tong_kl;
             dt1.Rows[0][2] = ngay_d.Text;
             dt1.Rows[0][3] = d_nsd.ten_dvi;
@@ -438,9 +438,9 @@ namespace QuameFen.Forms
                     string Nam = System.DateTime.Now.ToString("yyyy");
                     if (this.so_bke.Text.Trim().Substring(0, 4) == Nam)
                     {
-                        ma_khd1 = System.DateTime.Now.ToString("yyyy") + this.so_bke.Text.Substring(0, 4);
+                        ma_khd1 = System.DateTime.Now.ToString("yyyy") + this.so_bke.Text.Substring(4, 4);
                         ma_khd2 = System.DateTime.Now.ToString("yyyy") + this.so_bke.Text.Substring(8, 4);
-                        ma_dt = this.so_bke.Text.Substring(8);
+                        ma_dt = this.so_bke.Text.Substring(12);
                     }
                     else if (this.so_bke.Text.Trim() != "")
                     {
@@ -639,7 +639,8 @@ namespace QuameFen.Forms
                     row1[5] = dt_dl.Rows[jj][5].ToString();
                     if (d_nsd.ma_dvi == "200" || d_nsd.ma_dvi == "210" || d_nsd.ma_dvi == "230" || d_nsd.ma_dvi == "141" || d_nsd.ma_dvi == "148" || d_nsd.ma_dvi == "250" || d_nsd.ma_dvi == "251"
                         || d_nsd.ma_dvi == "490" || d_nsd.ma_dvi == "610" || d_nsd.ma_dvi == "630" || d_nsd.ma_dvi == "631" || d_nsd.ma_dvi == "101" || d_nsd.ma_dvi == "102"
-                        || d_nsd.ma_dvi == "590" || d_nsd.ma_dvi == "640" || d_nsd.ma_dvi == "160" || d_nsd.ma_dvi == "260" || d_nsd.ma_dvi == "261" || d_nsd.ma_dvi == "262" || d_nsd.ma_dvi == "540")
+                        || d_nsd.ma_dvi == "590" || d_nsd.ma_dvi == "640" || d_nsd.ma_dvi == "530" || d_nsd.ma_dvi == "533" || d_nsd.ma_dvi == "534" || d_nsd.ma_dvi == "535"
+                        || d_nsd.ma_dvi == "160" || d_nsd.ma_dvi == "260" || d_nsd.ma_dvi == "261" || d_nsd.ma_dvi == "262" || d_nsd.ma_dvi == "540")
                     {
                         row1[6] = dt_dl.Rows[jj][6].ToString();
                         row1[7] = dt_dl.Rows[jj][7].ToString();
@@ -720,7 +721,14 @@ namespace QuameFen.Forms
             
             dt1.Columns.Add("barcode", typeof(string));
             dt1.Rows.Add();
-            dt1.Rows[0][0] = dttt.Rows[0][0].ToString();
+            try
+            {
+                dt1.Rows[0][0] = dttt.Rows[0][0].ToString();
+            }
+            catch
+            {
+                dt1.Rows[0][0] = "";
+            }
             dt1.Rows[0][1] = dt_dl.Rows.Count;
             dt1.Rows[0][2] = ngay_d.Text;
             dt1.Rows[0][3] = d_nsd.ten_dvi;
