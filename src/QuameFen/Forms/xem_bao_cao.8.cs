@@ -724,7 +724,7 @@ namespace QuameFen.Forms
             se_nsd nsd = Cthuvien.se.Fse_KTRA();
             dt1.Rows[0][0] = ngay_d.Text;
             dt1.Rows[0][1] = ngay_c.Text;
-            dt1.Rows[0][2] = Ma_kh;
+            dt1.Rows[0][2] = ma_dtac.Text;
             dt1.Rows[0][3] = nsd.ten_dvi;
             dt1.AcceptChanges();
             ds.Tables.Add(dt1);
