@@ -45,13 +45,20 @@ namespace QuameFen.Forms
                 {
                     System.Data.DataTable dtKq = dbsql.Fdt_LKE(arr, "CPN_BP_UPDATE_THEO_DOI_CHUYEN_THU_GIAO");
                     // Success is reported only when the first cell of the first result row reads
-                    // "1". Any other value shows nothing. An empty result throws at Rows[0], and
-                    // the surrounding catch ends the handler silently.
+                    // "1". Any other value shows a failure message. An empty result throws at
+                    // Rows[0], and the surrounding catch shows the failure message.
                     if (dtKq.Rows[0][0].ToString() == "1")
                     {
                         System.Windows.Forms.MessageBox.Show("Cập nhật BC37 thành công!");
                     }
-                }catch{}
+                    else
+                    {
+                        System.Windows.Forms.MessageBox.Show("Cập nhật BC37 không thành công!");
+                    }
+                }catch (Exception ex)
+                {
+                    System.Windows.Forms.MessageBox.Show("Cập nhật BC37 không thành công!\n" + ex.Message);
+                }
             }
         }
 
@@ -234,7 +241,7 @@ namespace QuameFen.Forms
             }
             else if (loai_dt.Text == "D")
             {
-                System.Data.DataTable dt = se.b_dt_dvi;
+                System.Data.DataTable dt = se.b_dt_dvi.Copy();
                 bang.P_DOI_VTRI(ref dt, "ma", "ten");
                 // The customer rows are copied before P_BO_HANG runs with loai values 1 and 3, and
                 // P_BO_COT runs with a longer column list than in the K branch.
