@@ -55,7 +55,7 @@ public partial class xem_bao_cao_chung : Cthuvien.fnhap
             form.P_KTHUOC(this, 1364, 603);
             if (gr_xem.Width > Screen.PrimaryScreen.Bounds.Width - 5)
             {
-                wtyle = float.Parse("1142") / float.Parse("1280.000") * float.Parse(Screen.PrimaryScreen.Bounds.Width.ToString()) / float.Parse(gr_xem.Width.ToString());
+                wtyle = float.Parse("1142") / float.Parse("1280.000", System.Globalization.CultureInfo.InvariantCulture) * float.Parse(Screen.PrimaryScreen.Bounds.Width.ToString()) / float.Parse(gr_xem.Width.ToString());
                 gr_xem.Width = int.Parse(Math.Floor((double)(gr_xem.Width * wtyle)).ToString());
             }
         }
@@ -404,7 +404,7 @@ public partial class xem_bao_cao_chung : Cthuvien.fnhap
             lt_chon.Rows[0]["ten"] = "Bảng kê";
             lt_chon.Rows[1]["ten"] = "Bảng kê nhân viên nhận";
         }
-        if ((_nsd.ma_dvi == "141" || _nsd.ma_dvi == "230" || _nsd.ma_dvi == "560") & m_ten_bao_cao == "bd3_doitac")
+        if ((_nsd.ma_dvi == "141" || _nsd.ma_dvi == "230" || _nsd.ma_dvi == "560" || _nsd.ma_dvi == "490" || _nsd.ma_dvi == "210" || _nsd.ma_dvi == "610" || _nsd.ma_dvi == "611" || _nsd.ma_dvi == "640") & m_ten_bao_cao == "bd3_doitac")
         {
             lt_chon.Rows[0]["ten"] = "Bảng kê";
             lt_chon.Rows[1]["ten"] = "Bảng kê địa chỉ ";
@@ -427,8 +427,8 @@ public partial class xem_bao_cao_chung : Cthuvien.fnhap
         dr_mau.DisplayMember = "ten";
         dr_mau.ValueMember = "ma";
         dr_mau.SelectedIndex = 0;
-        ngay_d.Text = "01/" + DateTime.Now.ToString("MM/yyyy");
-        ngay_c.Text = DateTime.Now.ToString("dd/MM/yyyy");
+        if (string.IsNullOrEmpty(m_ngay_d)) ngay_d.Text = "01/" + DateTime.Now.ToString("MM/yyyy");
+        if (string.IsNullOrEmpty(m_ngay_c)) ngay_c.Text = DateTime.Now.ToString("dd/MM/yyyy");
         trang_thai.SelectedIndex = 0;
 
         if (_nsd.ma_dvi == "530")
