@@ -504,12 +504,13 @@ namespace QuameFen.Forms
                     {
                         // Fills the template with the DataSet and writes under "output/", with
                         // file_out passed by ref. Any exception from the export is caught here and
-                        // shown to no one.
+                        // its message is shown to the user.
                         c_excelmau.InputExcel(m_dsS, m_xem + ".xml", "output/", ref file_out, m_kes.ten_sv, m_port, m_port_dbo, m_port_ip, m_port_xml);
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
 
                     }
 
@@ -657,7 +658,7 @@ namespace QuameFen.Forms
 
             string file_out = "";
             // The export and viewer paths below work exactly as in tt_th_ngay, including the port
-            // parsing and the silent catch around InputExcel.
+            // parsing and the message shown when InputExcel fails.
             if (b_kieu == "E")
             {
                 try
@@ -682,8 +683,9 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(m_dsS, m_xem + ".xml", "output/", ref file_out, m_kes.ten_sv, m_port, m_port_dbo, m_port_ip, m_port_xml);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
 
                     }
                 }
