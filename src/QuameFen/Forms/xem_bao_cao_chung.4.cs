@@ -160,12 +160,13 @@ namespace QuameFen.Forms
                     try
                     {
                         // The template is looked up as name plus ".xml" with "output/" as the
-                        // folder argument; any exception from the export is swallowed here, so a
-                        // failed export shows nothing to the user.
+                        // folder argument; any exception from the export is passed on to the
+                        // outer handler, which shows its message to the user.
                         c_excelmau.InputExcel(dts, ten_file_mau + ".xml", "output/", ref tm, se_1.ten_sv, fse, fsei, fseo, fes);
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
                 catch (Exception ex1)
@@ -299,12 +300,13 @@ namespace QuameFen.Forms
                     }
                     try
                     {
-                        // Same export call as in cn_kh_ct: any failure is swallowed and nothing is
-                        // shown to the user.
+                        // Same export call as in cn_kh_ct: any failure is passed on and its message
+                        // is shown to the user.
                         c_excelmau.InputExcel(dts, ten_file_mau + ".xml", "output/", ref tm, se_1.ten_sv, fse, fsei, fseo, fes);
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
                 catch (Exception ex1)
@@ -677,6 +679,7 @@ namespace QuameFen.Forms
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
                 catch (Exception ex1)
@@ -802,8 +805,8 @@ namespace QuameFen.Forms
             }
             //
             string tm = "";
-            // The Excel path swallows every export exception, so a failed export shows nothing to
-            // the user.
+            // The Excel path passes every export exception on, so a failed export shows its
+            // message to the user.
             if (b_kieu == "E")
             {
                 try
@@ -825,6 +828,7 @@ namespace QuameFen.Forms
                     }
                     catch
                     {
+                        throw;
                     }
                 }
                 catch (Exception ex1)
@@ -969,8 +973,8 @@ namespace QuameFen.Forms
             }
             //
             string tm = "";
-            // The Excel path swallows export failures; any other print kind opens the on-screen
-            // report.
+            // The Excel path shows export failures in a message; any other print kind opens the
+            // on-screen report.
             if (b_kieu == "E")
             {
                 try
@@ -992,6 +996,7 @@ namespace QuameFen.Forms
                     }
                     catch
                     {
+                        throw;
                     }
                 }
                 catch (Exception ex1)
