@@ -121,7 +121,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(v_ds, v_ten_bao_cao + ".xml", "output/", ref v_paths, p_se.ten_sv, v_db, v_dbo, v_ip, v_ichon);
                     }
-                    catch { }
+                    catch (Exception Err) { MessageBox.Show(Err.Message); }
                 }
                 catch (Exception Err) { MessageBox.Show(Err.Message); }
                 return; 
@@ -239,7 +239,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(v_ds, v_ten_bao_cao + ".xml", "output/", ref v_paths, p_se.ten_sv, v_db, v_dbo, v_ip, v_ichon);
                     }
-                    catch { }
+                    catch (Exception Err) { MessageBox.Show(Err.Message); }
                 }
                 catch (Exception Err) { MessageBox.Show(Err.Message); }
                 return;
@@ -400,7 +400,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(v_ds, v_ten_bao_cao + ".xml", "output/", ref v_paths, p_se.ten_sv, v_db, v_dbo, v_ip, v_ichon);
                     }
-                    catch { }
+                    catch (Exception Err) { MessageBox.Show(Err.Message); }
                 }
                 catch (Exception Err) { MessageBox.Show(Err.Message); }
                 return;
@@ -476,7 +476,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(v_ds, v_ten_bao_cao + ".xml", "output/", ref v_paths, p_se.ten_sv, v_db, v_dbo, v_ip, v_ichon);
                     }
-                    catch { }
+                    catch (Exception Err) { MessageBox.Show(Err.Message); }
                 }
                 catch (Exception Err) { MessageBox.Show(Err.Message); }
                 return;
@@ -558,7 +558,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(v_ds, v_ten_bao_cao + ".xml", "output/", ref v_paths, p_se.ten_sv, v_db, v_dbo, v_ip, v_ichon);
                     }
-                    catch { }
+                    catch (Exception Err) { MessageBox.Show(Err.Message); }
                 }
                 catch (Exception Err) { MessageBox.Show(Err.Message); }
                 return;
@@ -617,9 +617,9 @@ namespace QuameFen.Forms
             }
             catch
             {
-                v_dtCH.Rows[0][7] = bang.Fn_TIM_TONG(v_dt, "so_kien");
-                v_dtCH.Rows[0][8] = bang.Fn_TIM_TONG(v_dt, "kluong");
             }
+            v_dtCH.Rows[0][7] = bang.Fn_TIM_TONG(v_dt, "so_kien");
+            v_dtCH.Rows[0][8] = bang.Fn_TIM_TONG(v_dt, "kluong");
 
             v_dtCH.AcceptChanges();
             v_ds.Tables.Add(v_dtCH);
@@ -652,7 +652,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(v_ds, v_ten_bao_cao + ".xml", "output/", ref v_paths, p_se.ten_sv, v_db, v_dbo, v_ip, v_ichon);
                     }
-                    catch { }
+                    catch (Exception Err) { MessageBox.Show(Err.Message); }
                 }
                 catch (Exception Err) { MessageBox.Show(Err.Message); }
                 return;
