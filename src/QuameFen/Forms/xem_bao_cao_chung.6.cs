@@ -116,13 +116,14 @@ namespace QuameFen.Forms
                 if (np.ma_dvi == "100")
                 {
                     m_vat_cc = Math.Round(m_vat);
+                    m_vat_cc_mo = m_dt - m_vat_cc;
                 }
 
                 if (np.ma_dvi == "689")
                 {
                     if (m_tong < m_vat_cc_mo)
                     {
-                        int i = int.Parse((m_vat_cc_mo - (Math.Round(m_tong))).ToString());
+                        int i = (int)Math.Round(m_vat_cc_mo - (Math.Round(m_tong)));
                         if (i < dt.Rows.Count)
                         {
                             for (int k = 0; k < i; k =k+1)
@@ -130,8 +131,8 @@ namespace QuameFen.Forms
                                 if(k< dt.Rows.Count)
                                 {
 
-                                    dt.Rows[k]["tong"] = int.Parse(dt.Rows[k]["tong"].ToString()) + 1;
-                                    dt.Rows[k]["cuoc_chinh"] = int.Parse(dt.Rows[k]["cuoc_chinh"].ToString()) + 1;
+                                    dt.Rows[k]["tong"] = int.Parse(Math.Round(double.Parse(dt.Rows[k]["tong"].ToString())).ToString()) + 1;
+                                    dt.Rows[k]["cuoc_chinh"] = int.Parse(Math.Round(double.Parse(dt.Rows[k]["cuoc_chinh"].ToString())).ToString()) + 1;
                                 }else
                                 {
                                     k = i;
@@ -142,7 +143,7 @@ namespace QuameFen.Forms
                     }
                     if (m_tong > m_vat_cc_mo)
                     {
-                        int i = int.Parse(((Math.Round(m_tong)) - m_vat_cc_mo).ToString());
+                        int i = (int)Math.Round((Math.Round(m_tong)) - m_vat_cc_mo);
                         if (i < dt.Rows.Count)
                         {
                             for (int k = 0; k < i; k = k + 1)
@@ -166,7 +167,7 @@ namespace QuameFen.Forms
                 {
                     if (m_vat < m_vat_cc)
                     {
-                        int i= int.Parse((m_vat_cc - m_vat).ToString());
+                        int i= (int)Math.Round(m_vat_cc - m_vat);
                         if (i < dt.Rows.Count)
                         {
                             for (int k = 0; k < i; k =k+1)
@@ -187,7 +188,7 @@ namespace QuameFen.Forms
                     }
                     if (m_vat > m_vat_cc)
                     {
-                        int i = int.Parse((m_vat-m_vat_cc).ToString());
+                        int i = (int)Math.Round(m_vat-m_vat_cc);
                         if (i < dt.Rows.Count)
                         {
                             for (int k = 0; k < i; k =k+1)
@@ -220,9 +221,9 @@ namespace QuameFen.Forms
                 object[] a = new object[] { ma_kh.Text };
                 DataTable ip1 = new DataTable();
                 DataTable ip2 = new DataTable();
+                try { ip1 = dbsql.Fdt_LKE(a, "CPN_MA_KH_CT"); } catch { }
                 try
                 {
-                    ip1 = dbsql.Fdt_LKE(a, "CPN_MA_KH_CT");
                     ip2.TableName = "CH";
                     ip2.Columns.Add("ngay_d", typeof(String));
                     ip2.Columns.Add("ngay_c", typeof(String));
@@ -310,10 +311,10 @@ namespace QuameFen.Forms
                     catch { }
                     try
                     {
-                        ip2.Rows[0][17] = ip1.Rows[0]["mst"].ToString();
+                        try { ip2.Rows[0][17] = ip1.Rows[0]["mst"].ToString(); } catch { }
 
                         ip2.Rows[0][18] = Cthuvien.chuyen.SO_CSO(m_ttoan, 1);
-                        ip2.Rows[0][19] = ip1.Rows[0]["so_dt"].ToString();
+                        try { ip2.Rows[0][19] = ip1.Rows[0]["so_dt"].ToString(); } catch { }
                         ip2.Rows[0][20] = Cthuvien.chuyen.SO_CSO(m_dtung, 1);
                         ip2.Rows[0][21] = Cthuvien.chuyen.SO_CSO(m_ppnl_tt, 1);
                         ip2.Rows[0][22] = Cthuvien.chuyen.SO_CSO(m_ppnl_qt, 1);
@@ -348,27 +349,28 @@ namespace QuameFen.Forms
                             m_tcong = m_tong + Math.Round(m_tong * 0.1);
                           
                         }
+                        ip2.Rows[0][35] = Cthuvien.chuyen.SO_CSO(m_tcong, 1);
                         ip2.Rows[0][38] = Cthuvien.chuyen.Fs_SO_CHU("VND", m_tcong.ToString(), "đồng");
 
                         ip2.Rows[0][39] = Cthuvien.chuyen.SO_CSO(m_cc_ppnl, 1);
-                        ip2.Rows[0][40] = ip1.Rows[0]["lien_he"].ToString();
                         ip2.Rows[0][41] = m_tphi_qt_cod;
                         ip2.Rows[0][42] = m_tphi;
+                        ip2.Rows[0][40] = ip1.Rows[0]["lien_he"].ToString();
                     }
                     catch { }
                     try
                     {
-                        ip2.Rows[0][43] = ip1.Rows[0]["dchi_lh"].ToString();
                         ip2.Rows[0][44] = Cthuvien.chuyen.SO_CSO((m_dt-m_tphi_qt_cod),1);
                         ip2.Rows[0][45] = Cthuvien.chuyen.Fs_SO_CHU("VND", (m_dt - m_tphi_qt_cod).ToString(), "đồng");
                         ip2.Rows[0][46] = Cthuvien.chuyen.Fs_SO_CHU("VND", (m_ttoan + m_ttoan * 0.1).ToString(), "đồng");
+                        ip2.Rows[0][43] = ip1.Rows[0]["dchi_lh"].ToString();
                     }
                     catch { }
                 }
                 else
                 {
-                    ip2.Rows[0][10] = ip1.Rows[0]["so_dt"].ToString();
-                    ip2.Rows[0][11] = ip1.Rows[0]["mst"].ToString();
+                    ip2.Rows[0][10] = ip1.Rows[0]["mst"].ToString();
+                    ip2.Rows[0][11] = ip1.Rows[0]["so_dt"].ToString();
                     ip2.Rows[0][12] = ip1.Rows[0]["lien_he"].ToString();
                     ip2.Rows[0][13] = Cthuvien.chuyen.SO_CSO(m_vatxl, 1);
                     ip2.Rows[0][14] = Cthuvien.chuyen.SO_CSO(m_tdtxl, 1);
@@ -487,6 +489,7 @@ namespace QuameFen.Forms
                         }
                         catch (System.Exception)
                         {
+                            throw;
                         }
                     }
                     catch (System.Exception ex)
