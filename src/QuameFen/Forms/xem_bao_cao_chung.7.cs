@@ -102,6 +102,7 @@ namespace QuameFen.Forms
                 if (se.ma_dvi == "100")
                 {
                     du_vat_lam_tron = Math.Round(dk_vat);
+                    du_dt_thuc = dk_dthu - du_vat_lam_tron;
                 }
                 
                
@@ -110,15 +111,15 @@ namespace QuameFen.Forms
                 {
                     if (dk_tong < du_dt_thuc)
                     {
-                        int so = int.Parse((du_dt_thuc - Math.Round(dk_tong)).ToString());
+                        int so = (int)Math.Round(du_dt_thuc - Math.Round(dk_tong));
                         if (so < dt_tam_c.Rows.Count)
                         {
                             for (int i = 0; i < so; i++)
                             {
                                 if (i < dt_tam_c.Rows.Count)
                                 {
-                                    dt_tam_c.Rows[i]["tong"] = int.Parse(dt_tam_c.Rows[i]["tong"].ToString()) + 1;
-                                    dt_tam_c.Rows[i]["cuoc_chinh"] = int.Parse(dt_tam_c.Rows[i]["cuoc_chinh"].ToString()) + 1;
+                                    dt_tam_c.Rows[i]["tong"] = int.Parse(Math.Round(double.Parse(dt_tam_c.Rows[i]["tong"].ToString())).ToString()) + 1;
+                                    dt_tam_c.Rows[i]["cuoc_chinh"] = int.Parse(Math.Round(double.Parse(dt_tam_c.Rows[i]["cuoc_chinh"].ToString())).ToString()) + 1;
                                 }
                                 else
                                 {
@@ -129,7 +130,7 @@ namespace QuameFen.Forms
                     }
                     if (dk_tong > du_dt_thuc)
                     {
-                        int so = int.Parse((Math.Round(dk_tong) - du_dt_thuc).ToString());
+                        int so = (int)Math.Round(Math.Round(dk_tong) - du_dt_thuc);
                         if (so < dt_tam_c.Rows.Count)
                         {
                             for (int i = 0; i < so; i++)
@@ -178,7 +179,7 @@ namespace QuameFen.Forms
                     if (dk_vat < du_vat_lam_tron)
                     {
 
-                        int so = int.Parse((du_vat_lam_tron - dk_vat).ToString());
+                        int so = (int)Math.Round(du_vat_lam_tron - dk_vat);
                         if (so < dt_tam_c.Rows.Count)
                         {
                             for (int i = 0; i < so; i++)
@@ -197,7 +198,7 @@ namespace QuameFen.Forms
                     }
                     if (dk_vat > du_vat_lam_tron)
                     {
-                        int so = int.Parse((dk_vat - du_vat_lam_tron).ToString());
+                        int so = (int)Math.Round(dk_vat - du_vat_lam_tron);
                         if (so < dt_tam_c.Rows.Count)
                         {
                             for (int i = 0; i < so; i++)
@@ -235,6 +236,10 @@ namespace QuameFen.Forms
                 try
                 {
                     dt_s1 = dbsql.Fdt_LKE(pas2, "CPN_MA_KH_CT");
+                }
+                catch { }
+                try
+                {
                     dt_s2.TableName = "CH";
                     dt_s2.Columns.Add("ngay_d", typeof(string));
                     dt_s2.Columns.Add("ngay_c", typeof(string));
@@ -318,9 +323,7 @@ namespace QuameFen.Forms
                     catch { }
                     try
                     {
-                        dt_s2.Rows[0][17] = dt_s1.Rows[0]["mst"].ToString();
                         dt_s2.Rows[0][18] = chuyen.SO_CSO(du_tong_phi, 1);
-                        dt_s2.Rows[0][19] = dt_s1.Rows[0]["so_dt"].ToString(); //so dien thoai
                         dt_s2.Rows[0][20] = chuyen.SO_CSO(du_tong_cc_pp, 1);
                         dt_s2.Rows[0][21] = chuyen.SO_CSO(dk_ppnl_tn, 1);
                         dt_s2.Rows[0][22] = chuyen.SO_CSO(dk_ppnl_qt, 1);
@@ -329,6 +332,8 @@ namespace QuameFen.Forms
 
                         dt_s2.Rows[0][24] = chuyen.SO_CSO(dk_cuoc_hx, 1);
                         dt_s2.Rows[0][25] = chuyen.Fs_SO_CHU("VND", dk_dthu.ToString(), "đồng");
+                        dt_s2.Rows[0][17] = dt_s1.Rows[0]["mst"].ToString();
+                        dt_s2.Rows[0][19] = dt_s1.Rows[0]["so_dt"].ToString(); //so dien thoai
                     }catch { }
                     try
                     {
@@ -357,26 +362,27 @@ namespace QuameFen.Forms
 
                         }
 
+                        dt_s2.Rows[0][35] = chuyen.SO_CSO(du_tong_dt, 1);
                         dt_s2.Rows[0][38] = chuyen.Fs_SO_CHU("VND", du_tong_dt.ToString(), "đồng");
                         dt_s2.Rows[0][39] = chuyen.SO_CSO(ng_tong_cc_ppnl, 1);
-                        dt_s2.Rows[0][40] = dt_s1.Rows[0]["lien_he"].ToString();
                         dt_s2.Rows[0][41] = dt_cod;
                         dt_s2.Rows[0][42] = dk_phi;
+                        dt_s2.Rows[0][40] = dt_s1.Rows[0]["lien_he"].ToString();
                     }
                     catch { }
                     try
                     {
-                        dt_s2.Rows[0][43] = dt_s1.Rows[0]["dchi_lh"].ToString();
                         dt_s2.Rows[0][44] = chuyen.SO_CSO((dk_dthu) - dt_cod, 1);
                         dt_s2.Rows[0][45] = chuyen.Fs_SO_CHU("VND", (dk_dthu - dt_cod).ToString(), "đồng");
                         dt_s2.Rows[0][46] = chuyen.Fs_SO_CHU("VND", (du_tong_phi + du_tong_phi * 0.1).ToString(), "đồng");
+                        dt_s2.Rows[0][43] = dt_s1.Rows[0]["dchi_lh"].ToString();
                     }
                     catch { }
                 }
                 else
                 {
-                    dt_s2.Rows[0][10] =  dt_s1.Rows[0]["so_dt"].ToString();
-                    dt_s2.Rows[0][11] =  dt_s1.Rows[0]["mst"].ToString();
+                    dt_s2.Rows[0][11] =  dt_s1.Rows[0]["so_dt"].ToString();
+                    dt_s2.Rows[0][10] =  dt_s1.Rows[0]["mst"].ToString();
                     dt_s2.Rows[0][12] =  dt_s1.Rows[0]["lien_he"].ToString();
                     dt_s2.Rows[0][13] = chuyen.SO_CSO(du_vat, 1);
                     dt_s2.Rows[0][14] = chuyen.SO_CSO(du_dthu, 1);
@@ -501,6 +507,7 @@ namespace QuameFen.Forms
                         }
                         catch (Exception)
                         {
+                            throw;
                         }
 
                     }
@@ -624,7 +631,10 @@ namespace QuameFen.Forms
                         f_bk.Show();
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 
