@@ -389,7 +389,7 @@ namespace QuameFen.Forms
             string so_kien = chuyen.SO_CSO(Cthuvien.bang.Fn_TIM_TONG(myData, "so_kien"), 0);
             string kluong = chuyen.SO_CSO(Cthuvien.bang.Fn_TIM_TONG(myData, "kluong"), 0);
             string kluong_qd = chuyen.SO_CSO(Cthuvien.bang.Fn_TIM_TONG(myData, "kluong_qd"), 0);
-            myData_1.Rows[0][0] = myData_ten.Rows[0][0].ToString();
+            myData_1.Rows[0][0] = myData_ten.Rows.Count > 0 ? myData_ten.Rows[0][0].ToString() : "";
             myData_1.Rows[0][1] = kluong;
             myData_1.Rows[0][2] = ngay_d.Text;
             myData_1.Rows[0][3] = oso.ten_dvi;
@@ -457,9 +457,9 @@ namespace QuameFen.Forms
                     String nam = DateTime.Now.ToString("yyyy");
                     if (so_bke.Text.Trim().Substring(0, 4) == nam)
                     {
-                        b_so_bk_1 = DateTime.Now.ToString("yyyy") + so_bke.Text.Substring(0, 4);
+                        b_so_bk_1 = DateTime.Now.ToString("yyyy") + so_bke.Text.Substring(4, 4);
                         b_so_bk_2 = DateTime.Now.ToString("yyyy") + so_bke.Text.Substring(8, 4);
-                        b_doi_tac = so_bke.Text.Substring(8);
+                        b_doi_tac = so_bke.Text.Substring(12);
                     }
                     else
                         if (so_bke.Text.Trim() != "")
@@ -693,6 +693,10 @@ namespace QuameFen.Forms
                         (oso.ma_dvi == "102") ||
                         (oso.ma_dvi == "590") ||
                         (oso.ma_dvi == "640") ||
+                        (oso.ma_dvi == "530") ||
+                        (oso.ma_dvi == "533") ||
+                        (oso.ma_dvi == "534") ||
+                        (oso.ma_dvi == "535") ||
                         (oso.ma_dvi == "160") ||
                         (oso.ma_dvi == "260") ||
                         (oso.ma_dvi == "261") ||
@@ -801,7 +805,7 @@ namespace QuameFen.Forms
             myData_1.Columns.Add("barcode", typeof(string));
 
             myData_1.Rows.Add();
-            myData_1.Rows[0][0] = myData_ten.Rows[0][0].ToString();
+            myData_1.Rows[0][0] = myData_ten.Rows.Count > 0 ? myData_ten.Rows[0][0].ToString() : "";
             myData_1.Rows[0][1] = myData.Rows.Count;
             myData_1.Rows[0][2] = ngay_d.Text;
             myData_1.Rows[0][3] = oso.ten_dvi;
