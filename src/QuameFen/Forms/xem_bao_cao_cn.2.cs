@@ -399,6 +399,7 @@ namespace QuameFen.Forms
                 dttmau.Rows[5]["ma"] = "5";
                 dttmau.Rows[5]["ten"] = "Bảng kê địa chỉ";
                 dttmau.Rows.Add();
+                dttmau.Rows[6]["ma"] = "6";
                 dttmau.Rows[6]["ten"] = "Bảng kê tách huyện xã";
                 dttmau.Rows.Add();
                 dttmau.Rows[7]["ma"] = "7";
@@ -466,6 +467,7 @@ namespace QuameFen.Forms
                 dttmau.Rows[0]["ten"] = "Bảng kê";
                 dttmau.Rows[1]["ten"] = "Bảng kê địa chỉ";
                 dttmau.Rows.Add();
+                dttmau.Rows[2]["ma"] = "2";
                 dttmau.Rows[2]["ten"] = "Bảng kê dịch vụ";
             }
             if (nsd.ma_dvi == "610" && (m_ten_bao_cao == "cong_no" || m_ten_bao_cao == "cong_no_ps" || m_ten_bao_cao == "cong_no_treo"))
@@ -558,7 +560,8 @@ namespace QuameFen.Forms
             {
                 dttmau.Rows[0]["ten"] = "Bảng kê";
                 dttmau.Rows[1]["ten"] = "Bảng kê người nhận, COD";
-                dttmau.Rows.Add();
+                if (dttmau.Rows.Count < 3)
+                    dttmau.Rows.Add();
                 dttmau.Rows[2]["ma"] = "2";
                 dttmau.Rows[2]["ten"] = "Bảng kê quận/huyện";
             }
