@@ -163,12 +163,13 @@ namespace QuameFen.Forms
 
 					try
 					{
-						// Exceptions from filling the template are caught here and show no
-						// message; the outer MessageBox only sees errors raised outside this call.
+						// Exceptions from filling the template are caught here and their message
+						// is shown; the outer MessageBox only sees errors raised outside this call.
 						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref str_klq11, nsd.ten_sv, db, dbo, ip, port);
 					}
-					catch (Exception )
+					catch (Exception ex)
 					{
+						System.Windows.Forms.MessageBox.Show(ex.Message);
 					}
 				}
 				catch (Exception er)
@@ -312,8 +313,9 @@ namespace QuameFen.Forms
 					{
 						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref str_klq11, nsd.ten_sv, db, dbo, ip, port);
 					}
-					catch (Exception )
+					catch (Exception ex)
 					{
+						System.Windows.Forms.MessageBox.Show(ex.Message);
 					}
 				}
 				catch (Exception er)
@@ -665,8 +667,9 @@ namespace QuameFen.Forms
 					{
 						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref str_klq2, nsd.ten_sv, db, dbo, ip, port);
 					}
-					catch (Exception )
+					catch (Exception ex)
 					{
+						System.Windows.Forms.MessageBox.Show(ex.Message);
 					}
 				}
 				catch (Exception er)
@@ -817,8 +820,9 @@ namespace QuameFen.Forms
 					{
 						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref str_klq2, nsd.ten_sv, db, dbo, ip, port);
 					}
-					catch
+					catch (Exception ex)
 					{
+						System.Windows.Forms.MessageBox.Show(ex.Message);
 					}
 				}
 				catch (Exception er)
@@ -966,8 +970,9 @@ namespace QuameFen.Forms
 					{
 						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref str_klq2, nsd.ten_sv, db, dbo, ip, port);
 					}
-					catch
+					catch (Exception ex)
 					{
+						System.Windows.Forms.MessageBox.Show(ex.Message);
 					}
 				}
 				catch (Exception er)
