@@ -109,7 +109,7 @@ namespace QuameFen.Forms
                     float fport = 0, fPort = 0, fip_sv = 0, fip_kvuc = 0;
                     try { fport = float.Parse(user.ten_db); fPort = float.Parse(user.ten_dbo); fip_sv = float.Parse(user.ip); } catch { }
                     try { c_excelmau.InputExcel(my_ds, ten_bc + ".xml", "output/", ref tep_tin, user.ten_sv, fport, fPort, fip_sv, fip_kvuc); }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
@@ -207,7 +207,7 @@ namespace QuameFen.Forms
                     float fport = 0, fPort = 0, fip_sv = 0, fip_kvuc = 0;
                     try { fport = float.Parse(user.ten_db); fPort = float.Parse(user.ten_dbo); fip_sv = float.Parse(user.ip); } catch { }
                     try { c_excelmau.InputExcel(my_ds, ten_bc + ".xml", "output/", ref tep_tin, user.ten_sv, fport, fPort, fip_sv, fip_kvuc); }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
@@ -367,7 +367,7 @@ namespace QuameFen.Forms
                     float fport = 0, fPort = 0, fip_sv = 0, fip_kvuc = 0;
                     try { fport = float.Parse(user.ten_db); fPort = float.Parse(user.ten_dbo); fip_sv = float.Parse(user.ip); } catch { }
                     try { c_excelmau.InputExcel(my_ds, ten_bc + ".xml", "output/", ref tep_tin, user.ten_sv, fport, fPort, fip_sv, fip_kvuc); }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
@@ -432,7 +432,7 @@ namespace QuameFen.Forms
                     float fport = 0, fPort = 0, fip_sv = 0, fip_kvuc = 0;
                     try { fport = float.Parse(user.ten_db); fPort = float.Parse(user.ten_dbo); fip_sv = float.Parse(user.ip); } catch { }
                     try { c_excelmau.InputExcel(my_ds, ten_bc + ".xml", "output/", ref tep_tin, user.ten_sv, fport, fPort, fip_sv, fip_kvuc); }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
@@ -510,7 +510,7 @@ namespace QuameFen.Forms
                     float fport = 0, fPort = 0, fip_sv = 0, fip_kvuc = 0;
                     try { fport = float.Parse(user.ten_db); fPort = float.Parse(user.ten_dbo); fip_sv = float.Parse(user.ip); } catch { }
                     try { c_excelmau.InputExcel(my_ds, ten_bc + ".xml", "output/", ref tep_tin, user.ten_sv, fport, fPort, fip_sv, fip_kvuc); }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
@@ -575,9 +575,9 @@ namespace QuameFen.Forms
                 my_dt_rpt.Rows[0][6] = bang.Fn_TIM_TONG(my_dt, "cuoc_qt");
             }
             catch {
-                my_dt_rpt.Rows[0][7] = bang.Fn_TIM_TONG(my_dt, "so_kien");
-                my_dt_rpt.Rows[0][8] = bang.Fn_TIM_TONG(my_dt, "kluong");
             }
+            my_dt_rpt.Rows[0][7] = bang.Fn_TIM_TONG(my_dt, "so_kien");
+            my_dt_rpt.Rows[0][8] = bang.Fn_TIM_TONG(my_dt, "kluong");
             my_dt_rpt.AcceptChanges();
             my_ds.Tables.Add(my_dt_rpt);
             ////----------
@@ -596,7 +596,7 @@ namespace QuameFen.Forms
                     float fport = 0, fPort = 0, fip_sv = 0, fip_kvuc = 0;
                     try { fport = float.Parse(user.ten_db); fPort = float.Parse(user.ten_dbo); fip_sv = float.Parse(user.ip); } catch { }
                     try { c_excelmau.InputExcel(my_ds, ten_bc + ".xml", "output/", ref tep_tin, user.ten_sv, fport, fPort, fip_sv, fip_kvuc); }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
