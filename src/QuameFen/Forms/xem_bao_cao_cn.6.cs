@@ -128,13 +128,14 @@ namespace QuameFen.Forms
                 if (a.ma_dvi == "100")
                 {
                     tongle =  Math.Round(tong_vat);
+                    phi_lam_tron = tong_dthu - tongle;
                 }
 
                 if (a.ma_dvi == "689" )
                 {
                     if (tong_tien < phi_lam_tron)
                     {
-                        int sl = int.Parse((phi_lam_tron - Math.Round(tong_tien)).ToString());
+                        int sl = (int)Math.Round(phi_lam_tron - Math.Round(tong_tien));
 
                         if (sl < ds_kcao.Rows.Count)
                         {
@@ -142,8 +143,8 @@ namespace QuameFen.Forms
                             {
                                 if (i < ds_kcao.Rows.Count)
                                 {
-                                    ds_kcao.Rows[i]["tong"] = int.Parse(ds_kcao.Rows[i]["tong"].ToString()) + 1;
-                                    ds_kcao.Rows[i]["cuoc_chinh"] = int.Parse(ds_kcao.Rows[i]["cuoc_chinh"].ToString()) + 1;
+                                    ds_kcao.Rows[i]["tong"] = int.Parse(Math.Round(double.Parse(ds_kcao.Rows[i]["tong"].ToString())).ToString()) + 1;
+                                    ds_kcao.Rows[i]["cuoc_chinh"] = int.Parse(Math.Round(double.Parse(ds_kcao.Rows[i]["cuoc_chinh"].ToString())).ToString()) + 1;
 
                                 }
                                 else
@@ -155,7 +156,7 @@ namespace QuameFen.Forms
                     }
                     if (tong_tien > phi_lam_tron)
                     {
-                        int sl = int.Parse((Math.Round(tong_tien) - phi_lam_tron).ToString());
+                        int sl = (int)Math.Round(Math.Round(tong_tien) - phi_lam_tron);
                         if (sl < ds_kcao.Rows.Count)
                         {
                             for (int i = 0; i < sl; i++)
@@ -177,7 +178,7 @@ namespace QuameFen.Forms
                 {
                     if (tong_vat < tongle)
                     {
-                        int sl = int.Parse((tongle - tong_vat).ToString());
+                        int sl = (int)Math.Round(tongle - tong_vat);
 
                         if (sl < ds_kcao.Rows.Count)
                         {
@@ -198,7 +199,7 @@ namespace QuameFen.Forms
                     }
                     if (tong_vat > tongle)
                     {
-                        int sl = int.Parse((tong_vat - tongle).ToString());
+                        int sl = (int)Math.Round(tong_vat - tongle);
                         if (sl < ds_kcao.Rows.Count)
                         {
                             for (int i = 0; i < sl; i++)
@@ -252,8 +253,9 @@ namespace QuameFen.Forms
                         
                 dt_khcu.Columns.Add("ten_tat", typeof(string));
                     }
-                    catch
-                    { 
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message); return;
                     }
                     if (b_kieu == "E")
                     {
@@ -329,9 +331,9 @@ namespace QuameFen.Forms
 
                         try
                         {
-                        dt_khcu.Rows[0][17] = dt_kh.Rows[0]["mst"].ToString();
+                        dt_khcu.Rows[0][17] = dt_kh.Rows.Count > 0 ? dt_kh.Rows[0]["mst"].ToString() : "";
                         dt_khcu.Rows[0][18] = chuyen.SO_CSO(tong_tien_inbt, 1);
-                        dt_khcu.Rows[0][19] = dt_kh.Rows[0]["so_dt"].ToString();
+                        dt_khcu.Rows[0][19] = dt_kh.Rows.Count > 0 ? dt_kh.Rows[0]["so_dt"].ToString() : "";
                         dt_khcu.Rows[0][20] = chuyen.SO_CSO(tong_tienbt, 1);
                         dt_khcu.Rows[0][21] = chuyen.SO_CSO(tong_ppnl_tn, 1);
                         dt_khcu.Rows[0][22] = chuyen.SO_CSO(tong_ppnl_qt, 1);
@@ -366,10 +368,11 @@ namespace QuameFen.Forms
                                 dt_thutucoc = tong_tien + Math.Round(tong_tien * 0.1);
                             }
 
+                            dt_khcu.Rows[0][35] = chuyen.SO_CSO(dt_thutucoc, 1);
                             dt_khcu.Rows[0][38] = chuyen.Fs_SO_CHU("VND", dt_thutucoc.ToString(), "đồng");
 
                             dt_khcu.Rows[0][39] = chuyen.SO_CSO(phi_ppnl_tong, 1);
-                            dt_khcu.Rows[0][40] = dt_kh.Rows[0]["lien_he"].ToString();
+                            dt_khcu.Rows[0][40] = dt_kh.Rows.Count > 0 ? dt_kh.Rows[0]["lien_he"].ToString() : "";
                             dt_khcu.Rows[0][41] = tong_cod;
                             dt_khcu.Rows[0][42] = vat_inbt;
                         }
@@ -381,7 +384,7 @@ namespace QuameFen.Forms
 
                         try
                         {
-                            dt_khcu.Rows[0][43] = dt_kh.Rows[0]["dchi_lh"].ToString();
+                            dt_khcu.Rows[0][43] = dt_kh.Rows.Count > 0 ? dt_kh.Rows[0]["dchi_lh"].ToString() : "";
                             dt_khcu.Rows[0][44] = chuyen.SO_CSO(tong_dthu - tong_cod, 1);
                             dt_khcu.Rows[0][45] = chuyen.Fs_SO_CHU("VND", (tong_dthu - tong_cod).ToString(), "đồng");
                             dt_khcu.Rows[0][46] = chuyen.Fs_SO_CHU("VND", (tong_tien_inbt + tong_tien_inbt * 0.1).ToString(), "đồng");
@@ -392,8 +395,8 @@ namespace QuameFen.Forms
                     }
                     else
                     {
-                        dt_khcu.Rows[0][10] = dt_kh.Rows[0]["so_dt"].ToString();
-                        dt_khcu.Rows[0][11] = dt_kh.Rows[0]["mst"].ToString();
+                        dt_khcu.Rows[0][10] = dt_kh.Rows[0]["mst"].ToString();
+                        dt_khcu.Rows[0][11] = dt_kh.Rows[0]["so_dt"].ToString();
                         dt_khcu.Rows[0][12] = dt_kh.Rows[0]["lien_he"].ToString();
                         dt_khcu.Rows[0][13] = chuyen.SO_CSO(tong_vat_bs, 1);
                         dt_khcu.Rows[0][14] = chuyen.SO_CSO(tong_cuoc_sau_thue, 1);
@@ -513,8 +516,9 @@ namespace QuameFen.Forms
                                         c_excelmau.InputExcel(ds, tenphieu_cu + ".xml", @"output/", ref path, sSoret, sPortDb, sPortDo, sPortReport, sPageBreak);
                                     }
                                 }
-                                catch (Exception)
+                                catch (Exception ex)
                                 {
+                                    MessageBox.Show(ex.Message);
                                 }
                         
                         }
