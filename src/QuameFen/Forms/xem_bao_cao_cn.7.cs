@@ -104,20 +104,21 @@ namespace QuameFen.Forms
                 if (nsd.ma_dvi == "100")
                 {
                     dppnl_t = Math.Round(dvat);
+                    ddt_tren = ddthu - dppnl_t;
                 }
                 if (nsd.ma_dvi == "689")
                 {
                     if (dcuoc_chinh < ddt_tren)
                     {
-                        int bu = int.Parse((ddt_tren - Math.Round(dcuoc_chinh)).ToString());
+                        int bu = (int)Math.Round(ddt_tren - Math.Round(dcuoc_chinh));
                         if (bu < dt.Rows.Count)
                         {
                             for (int i = 0; i < bu; i++)
                             {
                                 if (i < dt.Rows.Count)
                                 {
-                                    dt.Rows[i]["tong"] = int.Parse(dt.Rows[i]["tong"].ToString()) + 1;
-                                    dt.Rows[i]["cuoc_chinh"] = int.Parse(dt.Rows[i]["cuoc_chinh"].ToString()) + 1;
+                                    dt.Rows[i]["tong"] = int.Parse(Math.Round(double.Parse(dt.Rows[i]["tong"].ToString())).ToString()) + 1;
+                                    dt.Rows[i]["cuoc_chinh"] = int.Parse(Math.Round(double.Parse(dt.Rows[i]["cuoc_chinh"].ToString())).ToString()) + 1;
                                 }
                                 else
                                 {
@@ -128,7 +129,7 @@ namespace QuameFen.Forms
                     }
                     if (dcuoc_chinh > ddt_tren)
                     {
-                        int bu = int.Parse((Math.Round(dcuoc_chinh) - ddt_tren).ToString());
+                        int bu = (int)Math.Round(Math.Round(dcuoc_chinh) - ddt_tren);
                         if (bu < dt.Rows.Count)
                         {
                             for (int i = 0; i < bu; i++)
@@ -150,7 +151,7 @@ namespace QuameFen.Forms
                 {
                     if (dvat < dppnl_t)
                     {
-                        int bu = int.Parse((dppnl_t - dvat).ToString());
+                        int bu = (int)Math.Round(dppnl_t - dvat);
                         if (bu < dt.Rows.Count)
                         {
                             for (int i = 0; i < bu; i++)
@@ -170,7 +171,7 @@ namespace QuameFen.Forms
                     }
                     if (dvat > dppnl_t)
                     {
-                        int bu = int.Parse((dvat - dppnl_t).ToString());
+                        int bu = (int)Math.Round(dvat - dppnl_t);
                         if (bu < dt.Rows.Count)
                         {
                             for (int i = 0; i < bu; i++)
@@ -220,7 +221,7 @@ namespace QuameFen.Forms
 
                     dtc.Columns.Add("ten_tat", Type.GetType("System.String"));
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); return; }
                 if (b_kieu == "E")
                 {
                     dtc.Columns.Add("kluong", Type.GetType("System.String"));
@@ -289,9 +290,9 @@ namespace QuameFen.Forms
                     catch { }
                     try
                     {
-                        dtc.Rows[0][17] = dta.Rows[0]["mst"].ToString();
+                        dtc.Rows[0][17] = dta.Rows.Count > 0 ? dta.Rows[0]["mst"].ToString() : "";
                         dtc.Rows[0][18] = chuyen.SO_CSO(dc_chinh2, 1);
-                        dtc.Rows[0][19] = dta.Rows[0]["so_dt"].ToString();
+                        dtc.Rows[0][19] = dta.Rows.Count > 0 ? dta.Rows[0]["so_dt"].ToString() : "";
                         dtc.Rows[0][20] = chuyen.SO_CSO(dphu_phi2, 1);
                         dtc.Rows[0][21] = chuyen.SO_CSO(dppnl_tn, 1);
                         dtc.Rows[0][22] = chuyen.SO_CSO(dppnl_qt, 1);
@@ -324,16 +325,17 @@ namespace QuameFen.Forms
                             ddtngoai = dcuoc_chinh + Math.Round(dcuoc_chinh * 0.1);
                         }
                         
+                        dtc.Rows[0][35] = chuyen.SO_CSO(ddtngoai, 1);
                         dtc.Rows[0][38] = chuyen.Fs_SO_CHU("VND", ddtngoai.ToString(), "đồng");
                         dtc.Rows[0][39] = chuyen.SO_CSO(db, 1);
-                        dtc.Rows[0][40] = dta.Rows[0]["lien_he"].ToString();
+                        dtc.Rows[0][40] = dta.Rows.Count > 0 ? dta.Rows[0]["lien_he"].ToString() : "";
                         dtc.Rows[0][41] = dcod;
                         dtc.Rows[0][42] = dphi;
                     }
                     catch { }
                     try
                     {
-                        dtc.Rows[0][43] = dta.Rows[0]["dchi_lh"].ToString();
+                        dtc.Rows[0][43] = dta.Rows.Count > 0 ? dta.Rows[0]["dchi_lh"].ToString() : "";
                         dtc.Rows[0][44] = chuyen.SO_CSO(ddthu - dcod, 1);
                         dtc.Rows[0][45] = chuyen.Fs_SO_CHU("VND", (ddthu - dcod).ToString(), "đồng");
                         dtc.Rows[0][46] = chuyen.Fs_SO_CHU("VND", (dc_chinh2 + dc_chinh2 * 0.1).ToString(), "đồng");
@@ -342,8 +344,8 @@ namespace QuameFen.Forms
                 }
                 else //ecxel không sử dụng 
                 {
-                    dtc.Rows[0][10] = dta.Rows[0]["so_dt"].ToString();
-                    dtc.Rows[0][11] = dta.Rows[0]["mst"].ToString();
+                    dtc.Rows[0][10] = dta.Rows[0]["mst"].ToString();
+                    dtc.Rows[0][11] = dta.Rows[0]["so_dt"].ToString();
                     dtc.Rows[0][12] = dta.Rows[0]["lien_he"].ToString();
 
                     dtc.Rows[0][13] = chuyen.SO_CSO(dphi_qd10, 1);
@@ -460,8 +462,9 @@ namespace QuameFen.Forms
                             else
                                 c_excelmau.InputExcel(ds, st_bc + ".xml", "output/", ref fileName, ten_logo, paper_width, top_margin, left_margin, crs_rows);
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message);
 
                         }
                     }
@@ -593,7 +596,10 @@ namespace QuameFen.Forms
 
 
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
     }
