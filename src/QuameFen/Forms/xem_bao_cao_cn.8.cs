@@ -350,7 +350,7 @@ namespace QuameFen.Forms
             string p_sokien = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt_1, "so_kien"), 0);
             string p_kluong = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt_1, "kluong"), 0);
             string p_kluongqd = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt_1, "kluong_qd"), 0);
-            dt_ch.Rows[0][0] = dt_ch_1.Rows[0][0].ToString();
+            try { dt_ch.Rows[0][0] = dt_ch_1.Rows[0][0].ToString(); } catch { dt_ch.Rows[0][0] = ""; }
             dt_ch.Rows[0][1] = p_kluong;
             dt_ch.Rows[0][2] = ngay_d.Text;
             dt_ch.Rows[0][3] = se_nsd1.ten_dvi;
@@ -415,9 +415,9 @@ namespace QuameFen.Forms
                     string p_nam = System.DateTime.Now.ToString("yyyy");
                     if (so_bke.Text.Trim().Substring(0, 4) == p_nam )
                     {
-                        ngay_d2 = System.DateTime.Now.ToString("yyyy") + so_bke.Text.Substring(0, 4);
+                        ngay_d2 = System.DateTime.Now.ToString("yyyy") + so_bke.Text.Substring(4, 4);
                         ngay_c2 = System.DateTime.Now.ToString("yyyy") + so_bke.Text.Substring(8, 4);
-                        ma_dtac2 = so_bke.Text.Substring(8);
+                        ma_dtac2 = so_bke.Text.Substring(12);
                     }
                     else if (so_bke.Text.Trim() != "")// truong hop xem bill
                     {
@@ -604,6 +604,7 @@ namespace QuameFen.Forms
                     if (se_nsd1.ma_dvi == "200" || se_nsd1.ma_dvi == "210" || se_nsd1.ma_dvi == "230" || se_nsd1.ma_dvi == "141" || se_nsd1.ma_dvi == "148"
                     || se_nsd1.ma_dvi == "250" || se_nsd1.ma_dvi == "251" || se_nsd1.ma_dvi == "490" || se_nsd1.ma_dvi == "610" || se_nsd1.ma_dvi == "630" 
                     || se_nsd1.ma_dvi == "631" || se_nsd1.ma_dvi == "101" || se_nsd1.ma_dvi == "102" || se_nsd1.ma_dvi == "590" || se_nsd1.ma_dvi == "640" 
+                    || se_nsd1.ma_dvi == "530" || se_nsd1.ma_dvi == "533" || se_nsd1.ma_dvi == "534" || se_nsd1.ma_dvi == "535"
                     || se_nsd1.ma_dvi == "160" || se_nsd1.ma_dvi == "260" || se_nsd1.ma_dvi == "261" || se_nsd1.ma_dvi == "262" || se_nsd1.ma_dvi == "540")
                     {
                         ldr[6] = dt_1.Rows[i][6].ToString();
@@ -677,13 +678,13 @@ namespace QuameFen.Forms
             dt_ch.Columns.Add("barcode", typeof(string));
 
             dt_ch.Rows.Add();
-            dt_ch.Rows[0][0] = dt_ch_1.Rows[0][0].ToString();
+            try { dt_ch.Rows[0][0] = dt_ch_1.Rows[0][0].ToString(); } catch { dt_ch.Rows[0][0] = ""; }
             dt_ch.Rows[0][1] = dt_1.Rows.Count;
             dt_ch.Rows[0][2] = ngay_d.Text;
             dt_ch.Rows[0][3] = se_nsd1.ten_dvi;
             dt_ch.Rows[0][4] = "BẢN KÊ ĐỐI TÁC";
 
-            if (se_nsd1.ma_dvi == "200" || se_nsd1.ma_dvi == "200")
+            if (se_nsd1.ma_dvi == "200" || se_nsd1.ma_dvi == "210")
             {
                 if (ma_nv.Text != "")
                 {
