@@ -717,7 +717,7 @@ namespace QuameFen.Forms
             DataSet ds_1 = new DataSet();
             DataTable dt_1 = new DataTable();
             DataTable dt_2 = new DataTable();
-            string nguong_d = ma_kh.Text;
+            string nguong_d = ma_dtac.Text;
 
             string nguong = nguong_d;
 
@@ -1001,17 +1001,18 @@ namespace QuameFen.Forms
                 Object[] parms = { ngay, makh };
                 System.Data.DataTable data1 = dbsql.Fdt_LKE(parms, "CPN_BP_THEO_DOI_CHUYEN_THU_GIAO");
 
-                // The grid is rebound only when rows come back. An empty result leaves the
-                // previous rows on screen, and any exception is swallowed with no message, so the
-                // grid also stays as it was.
+                // The grid is rebound on every search, so an empty result clears the previous
+                // rows; any exception shows a message and leaves the grid as it was.
                 if (data1.Rows.Count > 0)
                     gr_bc37.DataSource = data1;
                 else
                 {
+                    gr_bc37.DataSource = data1;
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                MessageBox.Show("Lỗi: " + ex.Message);
             }
         }
     }
