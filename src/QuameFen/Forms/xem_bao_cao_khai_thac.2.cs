@@ -415,7 +415,7 @@ namespace QuameFen.Forms
             }
             else
             {
-                BC_KT frm_in = new BC_KT(ds_thc_hien, "tien_do_bao_phat_dtac.rpt","");
+                BC_KT frm_in = new BC_KT(ds_thc_hien, tt_ten_bc+".rpt","");
                     frm_in.Show();
 				
 			
