@@ -51,15 +51,19 @@ namespace QuameFen.Forms
                     ds_khai_thac = dbsql.Fds_LKE(hthi_thai, "CPN_BP_TT_BILL_DLAY_XEM_TRAN_1");
                 }
             }
-            catch { }            
+            catch (Exception ex)
+            {
+                MessageBox.Show("Lỗi: " + ex.Message);
+                return;
+            }
             try
             {
                 dt_khai_thac = ds_khai_thac.Tables[0];
                 if (dt_khai_thac.Rows.Count > 0)
                 {
                     float sl_bill = dt_khai_thac.Rows.Count;
-                    float cuoc_tong = float.Parse(bang.Fn_TIM_TONG(dt_khai_thac, "dthu").ToString());
-                    float cod_tong = Single.Parse(bang.Fn_TIM_TONG(dt_khai_thac, "cod").ToString());
+                    double cuoc_tong = double.Parse(bang.Fn_TIM_TONG(dt_khai_thac, "dthu").ToString());
+                    double cod_tong = Double.Parse(bang.Fn_TIM_TONG(dt_khai_thac, "cod").ToString());
                     this.lbltong.Text = "Tổng bill: " + String.Format("{0:0,0}", sl_bill) + "   -   Tổng cước: " + String.Format("{0:0,0}", cuoc_tong) + "   -   Tổng cod: " + String.Format("{0:0,0}", cod_tong);
                     this.lbltong.Visible = true;
                 }
@@ -387,7 +391,7 @@ namespace QuameFen.Forms
                 dt.Rows[0][3] = lse.ten_dvi;
                 double tong_phat = bang.Fn_TIM_TONG(dt_bk, "sl_nhap");
                 double tong_bao = bang.Fn_TIM_TONG(dt_bk, "sl_tong");
-                dt.Rows[0][4] = (Math.Round((tong_phat * 100 / tong_bao))).ToString();
+                dt.Rows[0][4] = (tong_bao == 0) ? "0" : (Math.Round((tong_phat * 100 / tong_bao))).ToString();
                 dt.AcceptChanges();
                 dt.TableName = "CH";
                 ds.Tables.Add(dt);
@@ -476,7 +480,7 @@ namespace QuameFen.Forms
                 dt.Rows[0][3] = lse.ten_dvi;
                 double tong_phat = bang.Fn_TIM_TONG(dt_bk, "sl_nhap");
                 double tong_bao = bang.Fn_TIM_TONG(dt_bk, "sl_tong");
-                dt.Rows[0][4] = (Math.Round((tong_phat * 100 / tong_bao))).ToString();
+                dt.Rows[0][4] = (tong_bao == 0) ? "0" : (Math.Round((tong_phat * 100 / tong_bao))).ToString();
                 dt.AcceptChanges();
                 dt.TableName = "CH";
                 ds.Tables.Add(dt);
