@@ -194,12 +194,13 @@ namespace QuameFen.Forms
 
                     try
                     {
-                        // Any exception from the Excel export is caught in the inner block and
-                        // shows no message, so the export can fail without the user being told.
+                        // Any exception from the Excel export is passed on from the inner block to
+                        // the outer one, which shows its message to the user.
                         c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref path_bc, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
                     }
                     catch (Exception ex1)
                     {
+                        throw;
                     }
                 }
                 catch (Exception ex)
@@ -366,6 +367,7 @@ namespace QuameFen.Forms
                     }
                     catch (Exception ex1)
                     {
+                        throw;
                     }
                 }
                 catch (Exception ex)
@@ -758,6 +760,7 @@ namespace QuameFen.Forms
                     }
                     catch (Exception ex1)
                     {
+                        throw;
                     }
                 }
                 catch (Exception ex)
@@ -916,6 +919,7 @@ namespace QuameFen.Forms
                     }
                     catch (Exception ex1)
                     {
+                        throw;
                     }
                 }
                 catch (Exception ex)
@@ -1078,6 +1082,7 @@ namespace QuameFen.Forms
                     }
                     catch (Exception ex1)
                     {
+                        throw;
                     }
                 }
                 catch (Exception ex)
