@@ -100,20 +100,21 @@ namespace QuameFen.Forms
                 if (psd.ma_dvi == "100")
                 {
                     sum_vat_xl = Math.Round(sum_vat);
+                    sum_dt_lt = sum_dthu - sum_vat_xl;
                 }
                 if (psd.ma_dvi == "689")
                 {
                     if (sum_tong < sum_dt_lt)
                     {
-                        int b_kg = int.Parse((sum_dt_lt - System.Math.Round(sum_tong)).ToString());
+                        int b_kg = (int)System.Math.Round(sum_dt_lt - System.Math.Round(sum_tong));
                         if (b_kg < dt_in.Rows.Count)
                         {
                             for (int n1 = 0; n1 < b_kg; n1++)
                             {
                                 if (n1 < dt_in.Rows.Count)
                                 {
-                                    dt_in.Rows[n1]["tong"] = int.Parse(dt_in.Rows[n1]["tong"].ToString()) + 1;
-                                    dt_in.Rows[n1]["cuoc_chinh"] = int.Parse(dt_in.Rows[n1]["cuoc_chinh"].ToString()) + 1;
+                                    dt_in.Rows[n1]["tong"] = int.Parse(System.Math.Round(double.Parse(dt_in.Rows[n1]["tong"].ToString())).ToString()) + 1;
+                                    dt_in.Rows[n1]["cuoc_chinh"] = int.Parse(System.Math.Round(double.Parse(dt_in.Rows[n1]["cuoc_chinh"].ToString())).ToString()) + 1;
                                 }
                                 else n1 = b_kg;
                             }
@@ -121,7 +122,7 @@ namespace QuameFen.Forms
                     }
                     if (sum_tong > sum_dt_lt)
                     {
-                        int b_kg = int.Parse((System.Math.Round(sum_tong) - sum_dt_lt).ToString());
+                        int b_kg = (int)System.Math.Round(System.Math.Round(sum_tong) - sum_dt_lt);
                         if (b_kg < dt_in.Rows.Count)
                         {
                             for (int n1 = 0; n1 < b_kg; n1++)
@@ -162,7 +163,7 @@ namespace QuameFen.Forms
                 {
                     if (sum_vat < sum_vat_xl)
                     {
-                        int b_kg = int.Parse((sum_vat_xl - sum_vat).ToString());
+                        int b_kg = (int)System.Math.Round(sum_vat_xl - sum_vat);
                         if (b_kg < dt_in.Rows.Count)
                         {
                             for (int n1 = 0; n1 < b_kg; n1++)
@@ -178,7 +179,7 @@ namespace QuameFen.Forms
                     }
                     if (sum_vat > sum_vat_xl)
                     {
-                        int b_kg = int.Parse((sum_vat - sum_vat_xl).ToString());
+                        int b_kg = (int)System.Math.Round(sum_vat - sum_vat_xl);
                         if (b_kg < dt_in.Rows.Count)
                         {
                             for (int n1 = 0; n1 < b_kg; n1++)
@@ -212,6 +213,10 @@ namespace QuameFen.Forms
                 try
                 { 
                    dt_mst= dbsql.Fdt_LKE(obj_mst, "CPN_MA_KH_CT"); 
+                }
+                catch { }
+                try
+                {
                    dt_ch.TableName = "CH";
                    dt_ch.Columns.Add("ngay_d", typeof(string));
                    dt_ch.Columns.Add("ngay_c", typeof(string));
@@ -299,15 +304,15 @@ namespace QuameFen.Forms
                     catch { }
                     try
                     {
-                        dt_ch.Rows[0][17] = dt_mst.Rows[0]["mst"].ToString();
                         dt_ch.Rows[0][18] = chuyen.SO_CSO(sum_cuoc_thuc, 1);
-                        dt_ch.Rows[0][19] = dt_mst.Rows[0]["so_dt"].ToString();
                         dt_ch.Rows[0][20] = chuyen.SO_CSO(sum_cuoc_pi, 1);
                         dt_ch.Rows[0][21] = chuyen.SO_CSO(sum_ppnl_tn, 1);
                         dt_ch.Rows[0][22] = chuyen.SO_CSO(sum_ppnl_qt, 1);
                         dt_ch.Rows[0][23] = chuyen.SO_CSO(sum_cuoc_tt, 1);
                         dt_ch.Rows[0][24] = chuyen.SO_CSO(sum_cuoc_hx, 1);
                         dt_ch.Rows[0][25] = chuyen.Fs_SO_CHU("VND", sum_dthu.ToString(), "đồng");
+                        dt_ch.Rows[0][17] = dt_mst.Rows[0]["mst"].ToString();
+                        dt_ch.Rows[0][19] = dt_mst.Rows[0]["so_dt"].ToString();
                     }
                     catch { }
                     try
@@ -332,29 +337,30 @@ namespace QuameFen.Forms
                         {
                             sum_dt_xl = sum_tong + Math.Round(sum_tong * 0.1);
                         }
+                        dt_ch.Rows[0][35] = chuyen.SO_CSO(sum_dt_xl, 1);
                         dt_ch.Rows[0][38] = chuyen.Fs_SO_CHU("VND", sum_dt_xl.ToString(), "đồng");
                         dt_ch.Rows[0][39] = chuyen.SO_CSO(sum_ppnl_pi, 1);
                         
-                        dt_ch.Rows[0][40] = dt_mst.Rows[0]["lien_he"].ToString();
 
                         dt_ch.Rows[0][41] = sum_cod;
                         dt_ch.Rows[0][42] = sum_phi;
+                        dt_ch.Rows[0][40] = dt_mst.Rows[0]["lien_he"].ToString();
                     }
                     catch { }
                     try
                     {
-                        dt_ch.Rows[0][43] = dt_mst.Rows[0]["dchi_lh"].ToString();
                         dt_ch.Rows[0][44] = chuyen.SO_CSO((sum_dthu - sum_cod),1);
                         dt_ch.Rows[0][45] = chuyen.Fs_SO_CHU("VND", (sum_dthu - sum_cod).ToString(), "đồng");
                         dt_ch.Rows[0][46] = chuyen.Fs_SO_CHU("VND", (sum_cuoc_thuc + (sum_cuoc_thuc * 0.1)).ToString(), "đồng");
+                        dt_ch.Rows[0][43] = dt_mst.Rows[0]["dchi_lh"].ToString();
                     }
                     catch { }
                 }
                 else
                 {
 
-                    dt_ch.Rows[0][10] = dt_mst.Rows[0]["so_dt"].ToString();
-                    dt_ch.Rows[0][11] = dt_mst.Rows[0]["mst"].ToString();
+                    dt_ch.Rows[0][10] = dt_mst.Rows[0]["mst"].ToString();
+                    dt_ch.Rows[0][11] = dt_mst.Rows[0]["so_dt"].ToString();
                     dt_ch.Rows[0][12] = dt_mst.Rows[0]["lien_he"].ToString();
                     dt_ch.Rows[0][13] = chuyen.SO_CSO(tphi_vat, 1);
                     dt_ch.Rows[0][14] = chuyen.SO_CSO(tphi_vat_k, 1);
@@ -467,9 +473,9 @@ namespace QuameFen.Forms
                             else
                                 c_excelmau.InputExcel(dsdl, s_s + ".xml", "output/", ref s_tenf, b_image, b_top, b_left, b_top_tren, b_top_duoi);
                         }
-                        catch (Exception)
+                        catch (Exception Err)
                         {
-
+                            MessageBox.Show(Err.Message);
                         }
                     }
                     catch (Exception Err)
