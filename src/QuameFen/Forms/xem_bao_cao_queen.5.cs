@@ -134,6 +134,7 @@ namespace QuameFen.Forms
                 if (pl_se.ma_dvi == "100")
                 {
                     dthu_lamtron = Math.Round(d_vat);
+                    tong_dt_db = (d_thu - dthu_lamtron);
                 }
 
                 // 689
@@ -141,15 +142,15 @@ namespace QuameFen.Forms
                 {
                     if (d_tong < tong_dt_db)
                     {
-                        int tt_count2 = int.Parse((tong_dt_db - Math.Round(d_tong)).ToString());
+                        int tt_count2 = (int)Math.Round(tong_dt_db - Math.Round(d_tong));
                         if (tt_count2 < data_cc.Rows.Count)
                         {
                             for (int i = 0; i < tt_count2; i++)
                             {
                                 if (i < data_cc.Rows.Count)
                                 {
-                                    data_cc.Rows[i]["tong"] = int.Parse(data_cc.Rows[i]["tong"].ToString()) + 1;
-                                    data_cc.Rows[i]["cuoc_chinh"] = int.Parse(data_cc.Rows[i]["cuoc_chinh"].ToString()) + 1;
+                                    data_cc.Rows[i]["tong"] = int.Parse(Math.Round(double.Parse(data_cc.Rows[i]["tong"].ToString())).ToString()) + 1;
+                                    data_cc.Rows[i]["cuoc_chinh"] = int.Parse(Math.Round(double.Parse(data_cc.Rows[i]["cuoc_chinh"].ToString())).ToString()) + 1;
                                 }
                                 else
                                 {
@@ -162,7 +163,7 @@ namespace QuameFen.Forms
 
                     if (d_tong > tong_dt_db)
                     {
-                        int tt_count2 = int.Parse((Math.Round(d_tong) - tong_dt_db).ToString());
+                        int tt_count2 = (int)Math.Round(Math.Round(d_tong) - tong_dt_db);
                         if (tt_count2 < data_cc.Rows.Count)
                         {
                             for (int i = 0; i < tt_count2; i++)
@@ -208,7 +209,7 @@ namespace QuameFen.Forms
                 {
                     if (d_vat < dthu_lamtron)
                     {
-                        int tt_count2 = int.Parse((dthu_lamtron - d_vat).ToString());
+                        int tt_count2 = (int)Math.Round(dthu_lamtron - d_vat);
                         if (tt_count2 < data_cc.Rows.Count)
                         {
                             for (int i = 0; i < tt_count2; i++)
@@ -229,7 +230,7 @@ namespace QuameFen.Forms
 
                     if (d_vat > dthu_lamtron)
                     {
-                        int tt_count2 = int.Parse((d_vat - dthu_lamtron).ToString());
+                        int tt_count2 = (int)Math.Round(d_vat - dthu_lamtron);
                         if (tt_count2 < data_cc.Rows.Count)
                         {
                             for (int i = 0; i < tt_count2; i++)
@@ -269,7 +270,6 @@ namespace QuameFen.Forms
                 DataTable data_cc2_in = new DataTable();
                 try
                 {
-                    data_cc2 = dbsql.Fdt_LKE(pa_cc3, "CPN_MA_KH_CT");
                     data_cc2_in.TableName = "CH";
                     data_cc2_in.Columns.Add("ngay_d", typeof(string));
                     data_cc2_in.Columns.Add("ngay_c", typeof(string));
@@ -281,6 +281,7 @@ namespace QuameFen.Forms
                     data_cc2_in.Columns.Add("dchi_cty", typeof(string));
                     data_cc2_in.Columns.Add("ngaybc", typeof(string));
                     data_cc2_in.Columns.Add("ten_tat", typeof(string));
+                    data_cc2 = dbsql.Fdt_LKE(pa_cc3, "CPN_MA_KH_CT");
                 }
                 catch
                 { }
@@ -354,15 +355,15 @@ namespace QuameFen.Forms
 
                     try
                     {
-                        data_cc2_in.Rows[0][17] = data_cc2.Rows[0]["mst"].ToString();
                         data_cc2_in.Rows[0][18] = chuyen.SO_CSO(tong_pphi_2, 1);
-                        data_cc2_in.Rows[0][19] = data_cc2.Rows[0]["so_dt"].ToString();
                         data_cc2_in.Rows[0][20] = chuyen.SO_CSO(tong_cuoc_2, 1);
                         data_cc2_in.Rows[0][21] = chuyen.SO_CSO(ppnl_tn, 1);
                         data_cc2_in.Rows[0][22] = chuyen.SO_CSO(ppnl_qt, 1);
                         data_cc2_in.Rows[0][23] = chuyen.SO_CSO(d_cuoc_chinh_tt, 1);
                         data_cc2_in.Rows[0][24] = chuyen.SO_CSO(d_cuoc_hx, 1);
                         data_cc2_in.Rows[0][25] = chuyen.Fs_SO_CHU("VND", d_thu.ToString(), "đồng");
+                        data_cc2_in.Rows[0][17] = data_cc2.Rows[0]["mst"].ToString();
+                        data_cc2_in.Rows[0][19] = data_cc2.Rows[0]["so_dt"].ToString();
                     }
                     catch
                     { }
@@ -391,28 +392,29 @@ namespace QuameFen.Forms
                             dthu_lamtron_chu = d_tong + Math.Round(d_tong * .1);
                         }
                         //----
+                        data_cc2_in.Rows[0][35] = chuyen.SO_CSO(dthu_lamtron_chu, 1);
                         data_cc2_in.Rows[0][38] = chuyen.Fs_SO_CHU("VND", (dthu_lamtron_chu).ToString(), "đồng");
                         data_cc2_in.Rows[0][39] = chuyen.SO_CSO(cc_ppnl, 1);
-                        data_cc2_in.Rows[0][40] = data_cc2.Rows[0]["lien_he"].ToString();
                         data_cc2_in.Rows[0][41] = tong_cod;
                         data_cc2_in.Rows[0][42] = d_phi;
+                        data_cc2_in.Rows[0][40] = data_cc2.Rows[0]["lien_he"].ToString();
                     }
                     catch
                     { }
                     try
                     {
-                        data_cc2_in.Rows[0][43] = data_cc2.Rows[0]["dchi_lh"].ToString();
                         data_cc2_in.Rows[0][44] = chuyen.SO_CSO((d_thu - tong_cod), 1);
                         data_cc2_in.Rows[0][45] = chuyen.Fs_SO_CHU("VND", (d_thu - tong_cod).ToString(), "đồng");
                         data_cc2_in.Rows[0][46] = chuyen.Fs_SO_CHU("VND", (tong_pphi_2 + tong_pphi_2 * 0.1).ToString(), "đồng");
+                        data_cc2_in.Rows[0][43] = data_cc2.Rows[0]["dchi_lh"].ToString();
                     }
                     catch
                     { }
                 }
                 else
                 {
-                    data_cc2_in.Rows[0][10] = data_cc2.Rows[0]["so_dt"].ToString();
-                    data_cc2_in.Rows[0][11] = data_cc2.Rows[0]["mst"].ToString();
+                    data_cc2_in.Rows[0][10] = data_cc2.Rows[0]["mst"].ToString();
+                    data_cc2_in.Rows[0][11] = data_cc2.Rows[0]["so_dt"].ToString();
                     data_cc2_in.Rows[0][12] = data_cc2.Rows[0]["lien_he"].ToString();              
                     data_cc2_in.Rows[0][13] = chuyen.SO_CSO(vat_2, 1);
                     data_cc2_in.Rows[0][14] = chuyen.SO_CSO(tong_phi_vat_2, 1);
@@ -531,9 +533,9 @@ namespace QuameFen.Forms
                             else
                                 c_excelmau.InputExcel(data_cn, tt_bc + ".xml", "output/", ref tt_file_name, s_ten, fPort, fP_port, fIp_port, marl);
                         }
-                        catch (Exception )
+                        catch (Exception ex)
                         {
-                           
+                            MessageBox.Show(ex.Message);
                         }
 
                     }
@@ -576,7 +578,6 @@ namespace QuameFen.Forms
                 MessageBox.Show(ex.Message);
                 return;
             }
-            data_cc_in = data_cc.Copy();
             for (int i = 0; i < data_cc.Rows.Count; i++)
             {
                 data_cc.Rows[i]["stt"] = i + 1;
@@ -584,6 +585,7 @@ namespace QuameFen.Forms
                 data_cc.Rows[i]["ngay_ht"] = s_ngay.Substring(6, 2) + "/" + s_ngay.Substring(4, 2) + "/" + s_ngay.Substring(0, 4);
 
             }
+            data_cc_in = data_cc.Copy();
             data_cc_in.TableName = "BK";
             data_cn.Tables.Add(data_cc_in);
             
@@ -666,7 +668,10 @@ namespace QuameFen.Forms
                         frm_bc.Show();
                     }
                 }
-                catch{}
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
     }
