@@ -288,7 +288,8 @@ namespace QuameFen.Forms
             String kluong_qd = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt, "kluong_qd"), 0);
 
 
-            dt_ch.Rows[0][0] = dt_tinh.Rows[0][0].ToString();
+            try { dt_ch.Rows[0][0] = dt_tinh.Rows[0][0].ToString(); }
+            catch { dt_ch.Rows[0][0] = ""; }
             dt_ch.Rows[0][1] = kluong;
             dt_ch.Rows[0][2] = ngay_d.Text;
             dt_ch.Rows[0][3] = ff.ten_dvi;
@@ -345,9 +346,9 @@ namespace QuameFen.Forms
                     String nam_ht = System.DateTime.Now.ToString("yyyy");
                     if (so_bke.Text.Trim().Substring(0, 4) == nam_ht)
                     {
-                        stu = System.DateTime.Now.ToString("yyyy") + so_bke.Text.Substring(0, 4);
+                        stu = System.DateTime.Now.ToString("yyyy") + so_bke.Text.Substring(4, 4);
                         sden = System.DateTime.Now.ToString("yyyy") + so_bke.Text.Substring(8, 4);
-                        mactl = so_bke.Text.Substring(8);
+                        mactl = so_bke.Text.Substring(12);
                     }
                     else if (so_bke.Text.Trim() != "")
                     {
@@ -489,7 +490,7 @@ namespace QuameFen.Forms
                     dr_bk[3] = dt.Rows[j][3].ToString(); // kluong
                     dr_bk[4] = dt.Rows[j][4].ToString(); // tinh
                     dr_bk[5] = dt.Rows[j][5].ToString(); // ghi chu
-                    if (ff.ma_dvi == "200" | ff.ma_dvi == "210" | ff.ma_dvi == "230" | ff.ma_dvi == "141" | ff.ma_dvi == "148" | ff.ma_dvi == "250" | ff.ma_dvi == "251" | ff.ma_dvi == "490" | ff.ma_dvi == "610" | ff.ma_dvi == "630" | ff.ma_dvi == "631" | ff.ma_dvi == "101" | ff.ma_dvi == "102" | ff.ma_dvi == "590" | ff.ma_dvi == "640" | ff.ma_dvi == "160" | ff.ma_dvi == "260" | ff.ma_dvi == "261" | ff.ma_dvi == "262" | ff.ma_dvi == "540")
+                    if (ff.ma_dvi == "200" | ff.ma_dvi == "210" | ff.ma_dvi == "230" | ff.ma_dvi == "141" | ff.ma_dvi == "148" | ff.ma_dvi == "250" | ff.ma_dvi == "251" | ff.ma_dvi == "490" | ff.ma_dvi == "610" | ff.ma_dvi == "630" | ff.ma_dvi == "631" | ff.ma_dvi == "101" | ff.ma_dvi == "102" | ff.ma_dvi == "590" | ff.ma_dvi == "640" | ff.ma_dvi == "530" | ff.ma_dvi == "533" | ff.ma_dvi == "534" | ff.ma_dvi == "535" | ff.ma_dvi == "160" | ff.ma_dvi == "260" | ff.ma_dvi == "261" | ff.ma_dvi == "262" | ff.ma_dvi == "540")
                     {
                         dr_bk[6] = dt.Rows[j][6].ToString(); // bill dtac
                         dr_bk[7] = dt.Rows[j][7].ToString(); // dia chi
@@ -546,7 +547,8 @@ namespace QuameFen.Forms
             }
             dt_ch.Columns.Add("barcode", typeof(string));
             dt_ch.Rows.Add();
-            dt_ch.Rows[0][0] = dt_tinh.Rows[0][0].ToString();
+            try { dt_ch.Rows[0][0] = dt_tinh.Rows[0][0].ToString(); }
+            catch { dt_ch.Rows[0][0] = ""; }
             dt_ch.Rows[0][1] = dt.Rows.Count;
             dt_ch.Rows[0][2] = ngay_d.Text;
             dt_ch.Rows[0][3] = ff.ten_dvi;
