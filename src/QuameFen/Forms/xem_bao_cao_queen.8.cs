@@ -31,13 +31,13 @@ namespace QuameFen.Forms
                 for (int i = 0; i < gr_bc37.Rows.Count; i++)
                 {
                     // Cells 1 to 8 fill the eight tags in order, and cell 0 is never sent. Values
-                    // are joined as they are, and a null cell adds empty text. For example, two
+                    // are joined XML-escaped, and a null cell adds empty text. For example, two
                     // rows give "<chuyenthu>" followed by two "<sochuyen>…</sochuyen>" blocks,
                     // then "</chuyenthu>".
-                    ck = ck + " <sochuyen><tinh>" + gr_bc37.Rows[i].Cells[1].Value + "</tinh><ten_dvi>" + gr_bc37.Rows[i].Cells[2].Value +
-                         "</ten_dvi><ngay_ht>" + gr_bc37.Rows[i].Cells[3].Value + "</ngay_ht><chuyen_thu>" + gr_bc37.Rows[i].Cells[4].Value + "</chuyen_thu>" +
-                         "<tui_so>" + gr_bc37.Rows[i].Cells[5].Value + "</tui_so><kluong>" + gr_bc37.Rows[i].Cells[6].Value + "</kluong>" +
-                         "<tui_f>" + gr_bc37.Rows[i].Cells[7].Value + "</tui_f><ghi_chu>" + gr_bc37.Rows[i].Cells[8].Value + "</ghi_chu></sochuyen>";
+                    ck = ck + " <sochuyen><tinh>" + xml_gt(gr_bc37.Rows[i].Cells[1].Value) + "</tinh><ten_dvi>" + xml_gt(gr_bc37.Rows[i].Cells[2].Value) +
+                         "</ten_dvi><ngay_ht>" + xml_gt(gr_bc37.Rows[i].Cells[3].Value) + "</ngay_ht><chuyen_thu>" + xml_gt(gr_bc37.Rows[i].Cells[4].Value) + "</chuyen_thu>" +
+                         "<tui_so>" + xml_gt(gr_bc37.Rows[i].Cells[5].Value) + "</tui_so><kluong>" + xml_gt(gr_bc37.Rows[i].Cells[6].Value) + "</kluong>" +
+                         "<tui_f>" + xml_gt(gr_bc37.Rows[i].Cells[7].Value) + "</tui_f><ghi_chu>" + xml_gt(gr_bc37.Rows[i].Cells[8].Value) + "</ghi_chu></sochuyen>";
                 }
                 ck = ck + "</chuyenthu>";
                 // The whole document goes to the procedure as one parameter.
@@ -46,17 +46,23 @@ namespace QuameFen.Forms
                 {
                     DataTable dt = Cthuvien.dbsql.Fdt_LKE(via, "CPN_BP_UPDATE_THEO_DOI_CHUYEN_THU_GIAO");
                     // The success message appears only when the first cell of the first result row
-                    // reads "1". If the table has no rows, Rows[0] throws and the empty catch ends
-                    // the handler silently, as it does for any failure of the call.
+                    // reads "1". If the table has no rows, Rows[0] throws and the catch shows an
+                    // error message, as it does for any failure of the call.
                     if (dt.Rows[0][0].ToString() == "1")
                     {
                         MessageBox.Show("Cập nhật BC37 thành công!");
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show("Cập nhật BC37 không thành công! " + ex.Message);
                 }
             }
+        }
+
+        private static string xml_gt(object v)
+        {
+            return System.Security.SecurityElement.Escape(Convert.ToString(v));
         }
 
         private void ma_kh_KeyDown(object sender, KeyEventArgs e)
@@ -214,11 +220,11 @@ namespace QuameFen.Forms
             }
             else if (loai_dt.Text == "D")
             {
-                DataTable dt = Cthuvien.se.b_dt_dvi;
+                DataTable dt = Cthuvien.se.b_dt_dvi.Copy();
                 Cthuvien.bang.P_DOI_VTRI(ref dt, "ma", "ten");
                 // dt_kh is a copy of the customer table. It goes through the helpers with "loai"
-                // values "1" and "3" and a longer column list, then P_THEM_HANG adds it to the
-                // unit table, so the picker lists units and customers together.
+                // values "1" and "3" and a longer column list, then P_THEM_HANG adds it to a copy
+                // of the unit table, so the picker lists units and customers together.
                 DataTable dt_kh = Cthuvien.se.b_dt_ma_kh.Copy();
                 Cthuvien.bang.P_BO_HANG(ref dt_kh, "loai", "1");
                 Cthuvien.bang.P_BO_HANG(ref dt_kh, "loai", "3");
