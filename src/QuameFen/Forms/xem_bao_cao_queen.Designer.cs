@@ -122,7 +122,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(ds, mau + ".xml", "output/", ref file_name, se.ten_sv, sv, db, dbo, pt);
                     }
-                    catch { }
+                    catch { throw; }
                 }
                 catch (Exception ex)
                 {
@@ -237,7 +237,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(ds, mau + ".xml", "output/", ref file_name, se.ten_sv, sv, db, dbo, pt);
                     }
-                    catch { }
+                    catch { throw; }
                 }
                 catch (Exception ex)
                 {
@@ -399,7 +399,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(ds, file_name + ".xml", "output/", ref mau, se.ten_sv, sv, db, dbo, pt);
                     }
-                    catch { }
+                    catch { throw; }
                 }
                 catch (Exception ex)
                 {
@@ -475,7 +475,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(ds, file_name + ".xml", "output/", ref mau, se.ten_sv, sv, db, dbo, pt);
                     }
-                    catch { }
+                    catch { throw; }
                 }
                 catch (Exception ex)
                 {
@@ -563,7 +563,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(ds, file_name + ".xml", "output/", ref mau, se.ten_sv, sv, db, dbo, pt);
                     }
-                    catch { }
+                    catch { throw; }
                 }
                 catch (Exception ex)
                 {
@@ -629,10 +629,13 @@ namespace QuameFen.Forms
                 dt2.Rows[0][5] = Cthuvien.bang.Fn_TIM_TONG(dt1, "cuoc_tn");
                 dt2.Rows[0][6] = Cthuvien.bang.Fn_TIM_TONG(dt1, "cuoc_qt");
             }
-            catch {
+            catch { }
+            try
+            {
                 dt2.Rows[0][7] = Cthuvien.bang.Fn_TIM_TONG(dt1, "so_kien");
                 dt2.Rows[0][8] = Cthuvien.bang.Fn_TIM_TONG(dt1, "kluong");
             }
+            catch { }
             dt2.AcceptChanges();
             ds.Tables.Add(dt2);
             string mau = "cong_no_th";
@@ -662,7 +665,7 @@ namespace QuameFen.Forms
                     {
                         c_excelmau.InputExcel(ds, mau + ".xml", "output/", ref file_name_x, se.ten_sv, sv, db, dbo, pt);
                     }
-                    catch { }
+                    catch { throw; }
                 }
                 catch (Exception ex)
                 {
