@@ -440,7 +440,7 @@ namespace QuameFen.Forms
                 b_dr_mau.Rows[3]["ma"] = "3";
                 b_dr_mau.Rows[3]["ten"] = "Bảng kê tách VAT";
             }
-            if ((ts.ma_dvi == "530" || ts.ma_dvi == "533" || ts.ma_dvi == "534") || (ts.ma_dvi == "535" && (m_ten_bao_cao == "cong_no" || m_ten_bao_cao == "cong_no_ps" || m_ten_bao_cao == "cong_no_treo")))
+            if ((ts.ma_dvi == "530" || ts.ma_dvi == "533" || ts.ma_dvi == "534" || ts.ma_dvi == "535") && (m_ten_bao_cao == "cong_no" || m_ten_bao_cao == "cong_no_ps" || m_ten_bao_cao == "cong_no_treo"))
             {
                 b_dr_mau.Rows[0]["ten"] = "Bảng kê";
                 b_dr_mau.Rows[1]["ten"] = "bảng kê địa chỉ";
@@ -584,9 +584,10 @@ namespace QuameFen.Forms
             {
                 b_dr_mau.Rows[0]["ten"] = "Bảng kê";
                 b_dr_mau.Rows[1]["ten"] = "Bảng kê người nhận, COD";
-                b_dr_mau.Rows.Add();
-                b_dr_mau.Rows[3]["ma"] = "2";
-                b_dr_mau.Rows[3]["ten"] = "Bảng kê quận/huyện";
+                if (b_dr_mau.Rows.Count < 3)
+                    b_dr_mau.Rows.Add();
+                b_dr_mau.Rows[2]["ma"] = "2";
+                b_dr_mau.Rows[2]["ten"] = "Bảng kê quận/huyện";
             }
             if (ts.ma_dvi == "160" && (m_ten_bao_cao == "cong_no" || m_ten_bao_cao == "cong_no_ps" || m_ten_bao_cao == "cong_no_treo"))
             {
