@@ -18,6 +18,7 @@ namespace QuameFen
         private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer2;
         private string b_in_nhieu = "";
         private string b_loaded = "K";
+        private ReportDocument b_rpt = null;
 
         /// <summary>
         /// Required designer variable.
@@ -33,7 +34,7 @@ namespace QuameFen
 
             try
             {
-                if (se.b_bc_goc_url.Contains(b_ten1) == true)
+                if (se.b_bc_goc_url.StartsWith(b_ten1 + "***") == true)
                 {
                     b_loaded = "C";
                 }
@@ -84,6 +85,11 @@ namespace QuameFen
                 if (stream == null)
                 {
                     stream = dbxly.GetStreamFromUrl(new Uri(new Uri(System.Windows.Forms.Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao2"]) + b_ten);
+                }
+                if (stream == null)
+                {
+                    System.Windows.Forms.MessageBox.Show(System.Windows.Forms.Application.StartupPath + "\\BC\\" + b_ten);
+                    return;
                 }
 
                 url = System.Windows.Forms.Application.StartupPath + "\\BC\\" + DateTime.Now.ToString("yyyyMMddmmss").ToString() + b_ten;
@@ -182,7 +188,8 @@ namespace QuameFen
         
             }
             
-            else crystalReportViewer2.ReportSource = cryRpt;
+            else { crystalReportViewer2.ReportSource = cryRpt; b_rpt = cryRpt; }
+            if (b_rpt != cryRpt) { cryRpt.Close(); cryRpt.Dispose(); }
 
         }
         private void in_bc_local()
@@ -275,7 +282,8 @@ namespace QuameFen
                 cryRpt.PrintToPrinter(1, false, 1, 1);
 
             }
-            else crystalReportViewer2.ReportSource = cryRpt;
+            else { crystalReportViewer2.ReportSource = cryRpt; b_rpt = cryRpt; }
+            if (b_rpt != cryRpt) { cryRpt.Close(); cryRpt.Dispose(); }
 
         }
         /// <summary>
@@ -287,6 +295,7 @@ namespace QuameFen
             {
                 components.Dispose();
             }
+            if (disposing && b_rpt != null) { b_rpt.Close(); b_rpt.Dispose(); }
             base.Dispose(disposing);
         }
 
