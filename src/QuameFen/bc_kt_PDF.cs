@@ -18,6 +18,7 @@ namespace QuameFen
         private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer2;
         private string b_in_nhieu = "";
         private string b_loaded = "K";
+        private ReportDocument b_rpt_in;
 
         /// <summary>
         /// Required designer variable.
@@ -33,7 +34,8 @@ namespace QuameFen
 
             try
             {
-                if (se.b_bc_goc_url.Contains(b_ten1) == true)
+                string b_goc = Path.GetFileName(se.b_bc_goc_url);
+                if (b_goc == b_ten1 || (b_goc.Length == b_ten1.Length + "yyyyMMddmmss".Length && b_goc.EndsWith(b_ten1) == true))
                 {
                     b_loaded = "C";
                 }
@@ -58,7 +60,8 @@ namespace QuameFen
 
             try
             {
-                if (se.b_bc_goc_url.Contains(b_ten1) == true)
+                string b_goc = Path.GetFileName(se.b_bc_goc_url);
+                if (b_goc == b_ten1 || (b_goc.Length == b_ten1.Length + "yyyyMMddmmss".Length && b_goc.EndsWith(b_ten1) == true))
                 {
                     b_loaded = "C";
                 }
@@ -93,6 +96,12 @@ namespace QuameFen
                     if (stream == null)
                     {
                         stream = dbxly.GetStreamFromUrl(new Uri(new Uri(System.Windows.Forms.Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao2"]) + b_ten);
+                    }
+                    if (stream == null)
+                    {
+                        se.b_bc_goc_url = "";
+                        System.Windows.Forms.MessageBox.Show(System.Windows.Forms.Application.StartupPath + "\\BC\\" + b_ten);
+                        return;
                     }
                     url = System.Windows.Forms.Application.StartupPath + "\\BC\\" + DateTime.Now.ToString("yyyyMMddmmss").ToString() + b_ten;
                     dbxly.SaveStreamToFile(url, stream);
@@ -179,12 +188,13 @@ namespace QuameFen
                     try
                     {
                         cryRpt.SetParameterValue("lien", "Liên 1: Lưu");
+                        cryRpt.PrintToPrinter(1, false, 1, 1);
                         cryRpt.SetParameterValue("lien", "Liên 2: Khách hàng");
+                        cryRpt.PrintToPrinter(1, false, 1, 1);
                         cryRpt.SetParameterValue("lien", "Liên 3: Nội bộ");
+                        cryRpt.PrintToPrinter(1, false, 1, 1);
                     }
-                    catch { }
-
-                    cryRpt.PrintToPrinter(3, false, 1, 1);
+                    catch { cryRpt.PrintToPrinter(3, false, 1, 1); }
 
                 }
                 else if (b_in_nhieu == "4")
@@ -236,6 +246,7 @@ namespace QuameFen
         private void in_bc(string b_print,string b_so_hieu)
         {
             ReportDocument cryRpt = new ReportDocument();
+            b_rpt_in = cryRpt;
             string url ="";
             if (b_loaded == "K")
             {
@@ -253,15 +264,21 @@ namespace QuameFen
                     {
                         stream = dbxly.GetStreamFromUrl(new Uri(new Uri(System.Windows.Forms.Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao2"]) + b_ten);
                     }
+                    if (stream == null)
+                    {
+                        se.b_bc_goc_url = "";
+                        System.Windows.Forms.MessageBox.Show(System.Windows.Forms.Application.StartupPath + "\\BC\\" + b_ten);
+                        return;
+                    }
                     url = System.Windows.Forms.Application.StartupPath + "\\BC\\" + DateTime.Now.ToString("yyyyMMddmmss").ToString() + b_ten;
                     dbxly.SaveStreamToFile(url, stream);
-                    se.b_bc_goc_url = se.b_bc_goc_url + "***" + url;
+                    se.b_bc_goc_url = url;
                     cryRpt.Load(url);
                 }
             }
             else
             {
-                url = se.b_bc_goc_url.Replace(b_ten + "***", "");
+                url = se.b_bc_goc_url.Replace(System.Windows.Forms.Application.StartupPath + "\\BC\\" + b_ten + "***", "").Replace(b_ten + "***", "");
                 cryRpt.Load(url);
             }
             if(b_print != "") cryRpt.PrintOptions.PrinterName = b_print;
@@ -340,12 +357,13 @@ namespace QuameFen
                 try
                 {
                     cryRpt.SetParameterValue("lien", "Liên 1: Lưu");
+                    cryRpt.PrintToPrinter(1, false, 1, 1);
                     cryRpt.SetParameterValue("lien", "Liên 2: Khách hàng");
+                    cryRpt.PrintToPrinter(1, false, 1, 1);
                     cryRpt.SetParameterValue("lien", "Liên 3: Nội bộ");
+                    cryRpt.PrintToPrinter(1, false, 1, 1);
                 }
-                catch { }
-
-                cryRpt.PrintToPrinter(3, false, 1, 1);
+                catch { cryRpt.PrintToPrinter(3, false, 1, 1); }
 
             }
             else if (b_in_nhieu == "4")
@@ -381,6 +399,7 @@ namespace QuameFen
             }
 
             else crystalReportViewer2.ReportSource = cryRpt;
+            if (crystalReportViewer2.ReportSource != cryRpt) cryRpt.Close();
 
         }
 
@@ -392,6 +411,11 @@ namespace QuameFen
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && b_rpt_in != null)
+            {
+                b_rpt_in.Close();
+                b_rpt_in.Dispose();
             }
             base.Dispose(disposing);
         }
