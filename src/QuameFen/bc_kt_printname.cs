@@ -33,7 +33,7 @@ namespace QuameFen
 
             try
             {
-                if (se.b_bc_goc_url.Contains(b_ten1) == true)
+                if (se.b_bc_goc_url == System.Windows.Forms.Application.StartupPath + "\\BC\\" + b_ten1 || se.b_bc_goc_url.StartsWith(System.Windows.Forms.Application.StartupPath + "\\BC\\" + b_ten1 + "***") == true)
                 {
                     b_loaded = "C";
                 }
@@ -73,6 +73,12 @@ namespace QuameFen
                     if (stream == null)
                     {
                         stream = dbxly.GetStreamFromUrl(new Uri(new Uri(System.Windows.Forms.Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao2"]) + b_ten);
+                    }
+                    if (stream == null)
+                    {
+                        se.b_bc_goc_url = "";
+                        System.Windows.Forms.MessageBox.Show(System.Windows.Forms.Application.StartupPath + "\\BC\\" + b_ten);
+                        return;
                     }
                     url = System.Windows.Forms.Application.StartupPath + "\\BC\\" + DateTime.Now.ToString("yyyyMMddmmss").ToString() + b_ten;
                     dbxly.SaveStreamToFile(url, stream);
@@ -157,15 +163,22 @@ namespace QuameFen
             }
             else if (b_in_nhieu == "3")
             {
+                bool b_lien = true;
                 try
                 {
                     cryRpt.SetParameterValue("lien", "Liên 1: Lưu");
-                    cryRpt.SetParameterValue("lien", "Liên 2: Khách hàng");
-                    cryRpt.SetParameterValue("lien", "Liên 3: Nội bộ");
                 }
-                catch { }
+                catch { b_lien = false; }
 
-                cryRpt.PrintToPrinter(3, false, 1, 1);
+                if (b_lien)
+                {
+                    cryRpt.PrintToPrinter(1, false, 1, 1);
+                    cryRpt.SetParameterValue("lien", "Liên 2: Khách hàng");
+                    cryRpt.PrintToPrinter(1, false, 1, 1);
+                    cryRpt.SetParameterValue("lien", "Liên 3: Nội bộ");
+                    cryRpt.PrintToPrinter(1, false, 1, 1);
+                }
+                else cryRpt.PrintToPrinter(3, false, 1, 1);
 
             }
             else if (b_in_nhieu == "4")
@@ -176,6 +189,12 @@ namespace QuameFen
             }
             
             else crystalReportViewer2.ReportSource = cryRpt;
+
+            if (b_in_nhieu == "1" || b_in_nhieu == "2" || b_in_nhieu == "3" || b_in_nhieu == "4")
+            {
+                cryRpt.Close();
+                cryRpt.Dispose();
+            }
 
         }
         private void in_bc_local()
