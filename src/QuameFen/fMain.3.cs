@@ -295,7 +295,7 @@ namespace QuameFen {
                     form_current.Activate();
                 } else {
                     transporter.Forms.KT.bke_di form_current = (transporter.Forms.KT.bke_di)form2.Ff_MO("bke_di");
-                    form_current = new transporter.Forms.KT.bke_di();
+                    if (form_current == null) form_current = new transporter.Forms.KT.bke_di();
                     form_current.MdiParent = this;
                     form_current.Show();
                     form_current.Activate();
@@ -640,7 +640,7 @@ namespace QuameFen {
             se_nsd p = Fse_KTRA();
             if (p.ma_dvi == "370") {
                 M.visible8 = true;
-                if (p.nsd == "HCM") { return; }
+                if (p.nsd == "HCM") { M.Dispose(); return; }
             }
 
             M.visible3 = true;
