@@ -487,8 +487,8 @@ namespace QuameFen
                 f.lable3 = "Đến ngày";
                 f.visible3 = true;
 
-                // MdiParent is set before the unit check, so a refused user leaves a child form
-                // that was attached but never shown.
+                // MdiParent is set before the unit check, so for a refused user the attached
+                // child form is disposed without being shown.
                 f.MdiParent = this;
 
                 se.se_nsd f_nsd = se.Fse_KTRA();
@@ -497,6 +497,7 @@ namespace QuameFen
                     if (f_nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
+                        f.Dispose();
                         return;
                     }
                     f.visible8 = true;
@@ -716,7 +717,11 @@ namespace QuameFen
             // starts with no earlier instance running.
             Process[] running = Process.GetProcessesByName("TeamViewer");
             foreach (Process p in running)
-                p.Kill();
+            {
+                try { p.Kill(); }
+                catch (Exception) { }
+                finally { p.Dispose(); }
+            }
             // Any exception from creating or starting the process is caught and ignored, so a
             // failed start shows nothing to the user.
             try
@@ -727,6 +732,7 @@ namespace QuameFen
                 // The argument is passed to the started program exactly as written.
                 proc.StartInfo.Arguments = "Teamview4_support";
                 proc.Start();
+                proc.Dispose();
             }
             catch (Exception)
             {
