@@ -326,6 +326,7 @@ namespace QuameFen
                 else
                 {
                     transporter.Forms.KT.bke_di bke_ct = (transporter.Forms.KT.bke_di)Cthuvien.form2.Ff_MO("bke_di");
+                    if (bke_ct == null)
                         bke_ct = new transporter.Forms.KT.bke_di();
                     bke_ct.MdiParent = this;
                     bke_ct.Show();
@@ -751,7 +752,7 @@ namespace QuameFen
             if (se.ma_dvi == "370")
             {
                 _xembk.visible8 = true; if (se.nsd == "HCM")
-                    return;
+                { _xembk.Dispose(); return; }
             }
             _xembk.visible3 = true;
             _xembk.ten_bao_cao = "bk_cl_ngay";
