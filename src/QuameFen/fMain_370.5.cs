@@ -316,7 +316,6 @@ namespace QuameFen
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
                 }
-                throw;
             }
         }
         private void HTO_BILL_DTAC_Click(object sender, EventArgs e)
@@ -349,7 +348,6 @@ namespace QuameFen
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
                 }
-                throw;
             }
         }
 
@@ -385,7 +383,6 @@ namespace QuameFen
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
                 }
-                throw;
             }
         }
 
@@ -546,7 +543,6 @@ namespace QuameFen
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
                 }
-                throw;
             }
         }
 
