@@ -251,13 +251,16 @@ namespace QuameFen
 
             //Xóa các file output
                    string s1 = Application.StartupPath;
-            string[] str = Directory.GetFiles(s1 + "\\output") as string[];
+            string[] str = Directory.Exists(s1 + "\\output") ? Directory.GetFiles(s1 + "\\output") : new string[0];
             foreach (string str2 in str)
             {
                 FileInfo fi = new FileInfo(str2);
 
                 if (fi.CreationTime < DateTime.Now.AddDays(-1))
-                    fi.Delete();
+                {
+                    try { fi.Delete(); }
+                    catch (IOException) { }
+                }
 
             }
             //end xóa các file
