@@ -115,8 +115,8 @@ namespace QuameFen
                         }
                     }
                     // The returned "cuoc" column is reduced by bang.Fn_TIM_TONG into cuoc_dvu.
-                    // Only in this branch is tong_cuoc1 called, so an empty result zeroes the
-                    // service charge without refreshing the total.
+                    // Both branches call tong_cuoc1, so an empty result zeroes the service
+                    // charge and refreshes the total.
                     if (dt_dvu.Rows.Count > 0)
                     {
                         cuoc_dvu.Value = bang.Fn_TIM_TONG(dt_dvu, "cuoc");
@@ -125,6 +125,7 @@ namespace QuameFen
                     else
                     {
                         cuoc_dvu.Value = "0";
+                        tong_cuoc1();
                     }
 
                 }
@@ -180,14 +181,16 @@ namespace QuameFen
 
         /// <summary>
         /// Each time this handler fires with a non-zero cod, "Thu :" and the cod amount are put in
-        /// front of the existing note text. For example, cod 500 and note "abc" give "Thu :500;
-        /// abc".
+        /// front of the existing note text, replacing an earlier such prefix. For example, cod 500
+        /// and note "abc" give "Thu :500; abc".
         /// </summary>
         private void dvu_db_ValueChanged(object sender, EventArgs e)
         {
             if (cod.Value.ToString() != "0")
             {
                 string nd_ = nd.Text;
+                if (nd_.StartsWith("Thu :") && nd_.Contains("; "))
+                    nd_ = nd_.Substring(nd_.IndexOf("; ") + 2);
                 nd.Text = "Thu :" + cod.Value + "; " + nd_;
             }
         }
@@ -678,7 +681,7 @@ namespace QuameFen
                 dr_dichvu.Visible = true;
 
                 // The receive time defaults to the current clock time as hours and minutes.
-                string gio = string.Format("{0:hh:mm}", DateTime.Now);
+                string gio = string.Format("{0:HH:mm}", DateTime.Now);
                 gio_nhan.Text = gio;
 
                 // Get_LoaiHang and Get_Dichvu run before the default selections, so the service
@@ -822,7 +825,13 @@ namespace QuameFen
             image.Filter = "Image Files (*.jpg;*.jpeg;.*.gif;)|*.jpg;*.jpeg;.*.gif";
             if (image.ShowDialog() == DialogResult.OK)
             {
-                this.ptbimage.Image = new Bitmap(image.FileName);
+                Image old = this.ptbimage.Image;
+                using (Bitmap bmp = new Bitmap(image.FileName))
+                {
+                    this.ptbimage.Image = new Bitmap(bmp);
+                }
+                if (old != null && old != this.ptbimage.ErrorImage && old != this.ptbimage.InitialImage)
+                    old.Dispose();
                 txtfileupload.Text = image.FileName;
             }
         }
