@@ -43,6 +43,7 @@ namespace QuameFen
             e.Graphics.DrawLine(myPen, 0, 0, pp.Width, 0);
             e.Graphics.DrawLine(myPen, pp.Width - 1, pp.Height - 1, 0, pp.Height - 1);
             e.Graphics.DrawLine(myPen, pp.Width - 1, pp.Height - 1, pp.Width - 1, 0);
+            myPen.Dispose();
         }
 
         private void ma_nt_ValueChanged(object sender, EventArgs e)
