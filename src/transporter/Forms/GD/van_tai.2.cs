@@ -41,9 +41,9 @@ namespace transporter.Forms.GD
             // kind through to the procedure; any other row sends 0.
             if (trang_thai.Text == "Cắt lại") mh = 3;
             DialogResult d2 = MessageBox.Show("Bạn có muốn xóa bưu phẩm này không?", "Hủy bưu phẩm", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            // Answering No closes the whole form, not just the prompt.
+            // Answering No cancels the delete and leaves the form as it is.
             if (d2 == DialogResult.No) {
-                Close();return; 
+                return; 
             } 
             try
             {
@@ -340,8 +340,8 @@ namespace transporter.Forms.GD
         /// <summary>
         /// Computes freight from chargeable weight. The base price comes from
         /// CPN_GTRI_CUOC_CHINH_VTAI and the extra-service charge from P_CUOC_DV. Their sum becomes
-        /// dthu, and tien_tt follows it unless pthuc is "T". Any error anywhere is swallowed, which
-        /// leaves the fields partly updated.
+        /// dthu, and tien_tt follows it unless pthuc is "T". Any error shows its message, and
+        /// fields set before it keep their new values.
         /// </summary>
         private void TINH_CUOC()
         {
@@ -374,7 +374,7 @@ namespace transporter.Forms.GD
                     tam = dbsql.Fdt_LKE(mg, "CPN_GTRI_CUOC_CHINH_VTAI");
                     // The first cell may carry a fraction after a comma. In that case the integer
                     // part is taken and raised by one, so "45000,5" becomes 45001. A value with no
-                    // comma is parsed whole, and unparsable text leaves jj at 0.
+                    // comma is parsed whole, and unparsable text raises an error.
                     string giacuoc = tam.Rows[0][0].ToString();
                     string[] ss = giacuoc.Split(',');
                     int jj = 0;
@@ -388,6 +388,7 @@ namespace transporter.Forms.GD
                     }
                     catch
                     {
+                        throw;
                     }
                    
                     
@@ -452,7 +453,7 @@ namespace transporter.Forms.GD
                     } 
                 }
             }
-                catch{ }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
         
 
@@ -603,14 +604,14 @@ namespace transporter.Forms.GD
         }
 
         /// <summary>
-        /// With "P", the amount due is cuoc_chinh minus giamgia, using the base freight rather than
-        /// dthu, and the field is locked. Other values change nothing.
+        /// With "P", the amount due is dthu minus giamgia, and the field is locked. Other values
+        /// change nothing.
         /// </summary>
         private void pthuc_ValueChanged(object sender, EventArgs e)
         {
             if (pthuc.SelectedValue.ToString() == "P")
             {
-                tien_tt.Value = chuyen.OBJ_I(cuoc_chinh.Value) - chuyen.OBJ_I(giamgia.Value); 
+                tien_tt.Value = chuyen.OBJ_I(dthu.Value) - chuyen.OBJ_I(giamgia.Value); 
                 tien_tt.ReadOnly = true;
             }
         }
