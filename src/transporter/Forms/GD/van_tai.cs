@@ -183,7 +183,7 @@ namespace transporter.Forms.GD
         {
             DataSet b_dt = new DataSet();
             DataTable b_dt_kq = new DataTable();
-            if (so_hieu.Text == "0")
+            if (so_hieu.Text == "0" || so_hieu.Text.Trim() == "")
             {
                 MessageBox.Show("Chưa chọn bưu phẩm!");
                 return;
@@ -211,9 +211,9 @@ namespace transporter.Forms.GD
             {
                 for (int i = 0; i < b_dt_kq.Rows.Count; i++)
                 {
-                    // Builds "time, dd/MM/yyyy" from fixed offsets, so the date text needs the
-                    // ten-character slash layout here, whatever branch was taken above.
-                    b_dt_kq.Rows[i]["ngay_thang"] = gio.Text + ", " + ngay_adung.Text.Substring(0, 2) + "/" + ngay_adung.Text.Substring(3, 2) + "/" + ngay_adung.Text.Substring(6, 4);
+                    // Builds "time, dd/MM/yyyy" from fixed offsets, using the slash or the
+                    // eight-digit layout to match the branch taken above.
+                    b_dt_kq.Rows[i]["ngay_thang"] = gio.Text + ", " + (ngay_adung.Text.Contains("/") ? ngay_adung.Text.Substring(0, 2) + "/" + ngay_adung.Text.Substring(3, 2) + "/" + ngay_adung.Text.Substring(6, 4) : ngay_adung.Text.Substring(0, 2) + "/" + ngay_adung.Text.Substring(2, 2) + "/" + ngay_adung.Text.Substring(4, 4));
                     // The ten_kh and dchi columns are reused to carry formatted copies of dthu_qd
                     // and tien_tt for the report layout.
                     b_dt_kq.Rows[i]["ten_kh"] = chuyen.CH_CSO(b_dt_kq.Rows[i]["dthu_qd"].ToString(), 1);
@@ -670,10 +670,10 @@ namespace transporter.Forms.GD
                     lan++;
                     if (lan > 3)
                         lan = 1;
-                    // A units digit of 1 after a tens digit above 1 reads "một", and a 5 after any
+                    // A units digit of 1 after a tens digit above 1 reads "mốt", and a 5 after any
                     // tens digit reads "lăm".
                     if ((byte3 == 1) && (byte2 > 1))
-                        kq = "một " + kq;
+                        kq = "mốt " + kq;
                     else
                     {
                         if ((byte3 == 5) && (byte2 > 0))
