@@ -44,9 +44,9 @@ namespace transporter.Forms.GD
             {
                 for (int i = 0; i < dt_HK.Rows.Count; i++)
                 {
-                    // Rebuilds the dd/MM/yyyy date from character positions 0, 3 and 6 and puts
-                    // the time from gio in front of it.
-                    dt_HK.Rows[i]["ngay_thang"] = gio.Text + ", " + ngay_adung.Text.Substring(0, 2) + "/" + ngay_adung.Text.Substring(3, 2) + "/" + ngay_adung.Text.Substring(6, 4);
+                    // Rebuilds the dd/MM/yyyy date from character positions 0, 3 and 6 (or 0, 2
+                    // and 4 for ddMMyyyy digits) and puts the time from gio in front of it.
+                    dt_HK.Rows[i]["ngay_thang"] = gio.Text + ", " + (ngay_adung.Text.Contains("/") ? ngay_adung.Text.Substring(0, 2) + "/" + ngay_adung.Text.Substring(3, 2) + "/" + ngay_adung.Text.Substring(6, 4) : ngay_adung.Text.Substring(0, 2) + "/" + ngay_adung.Text.Substring(2, 2) + "/" + ngay_adung.Text.Substring(4, 4));
                     // The ten_kh and dchi columns are reused to hold the formatted dthu_qd and
                     // tien_tt amounts.
                     dt_HK.Rows[i]["ten_kh"] = Cthuvien.chuyen.CH_CSO(dt_HK.Rows[i]["dthu_qd"].ToString(), 1);
