@@ -212,8 +212,10 @@ namespace transporter.Forms.KT
                 b_so_id_ctu = gr_ctu_xn.ActiveRow.Cells["so_id_ctu"].Value.ToString().Trim();
                 CHUYEN_HANG(b_so_id_ctu);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                P_MOI();
+                MessageBox.Show("loi: " + ex.Message);
             }
 
         }
@@ -408,12 +410,13 @@ namespace transporter.Forms.KT
                         //------
                         if (a.ma_dvi == "560")
                         {
-                            gr_lke.Rows[ir].Activate();
+                            if (ir >= 0)
+                                gr_lke.Rows[ir].Activate();
                         }
-                        else
+                        else if (gr_lke.Rows.Count > 0)
                             gr_lke.Rows[0].Activate();
                         string str_cot = P_COT_SUA();
-                        if (str_cot != "")
+                        if (str_cot != "" && gr_lke.ActiveRow != null)
                         {
                             gr_lke.ActiveRow.Cells[str_cot].Activate();
                             gr_lke.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode);
@@ -584,6 +587,12 @@ namespace transporter.Forms.KT
                     else
                     {
                         dt = dbsql.Fdt_LKE(oPara1, "CPN_BILL_DI_TIM");
+                        if (dt.Rows.Count == 0)
+                        {
+                            MessageBox.Show("loi: Bill khong ton tai :loi");
+                            so_hieu.Focus();
+                            return;
+                        }
                         b_so_id_ctu = dt.Rows[0]["so_id_ctu"].ToString();
                         string b_ngay_ht = dt.Rows[0]["ngay_ht"].ToString();
                         ngay_ht.Text = chuyen.CSO_CNG(b_ngay_ht);
