@@ -133,7 +133,7 @@ namespace transporter.Forms.KT
                 b_row01[3] = b_tbl01.Rows[b_i][3].ToString();
                 b_row01[4] = b_tbl01.Rows[b_i][4].ToString();
                 b_row01[5] = b_tbl01.Rows[b_i][5].ToString();
-                if ((b_nsd.ma_dvi == "200") || (b_nsd.ma_dvi == "210") || (b_nsd.ma_dvi == "230") ||
+                if (((b_nsd.ma_dvi == "200") || (b_nsd.ma_dvi == "210") || (b_nsd.ma_dvi == "230") ||
                        (b_nsd.ma_dvi == "141") || (b_nsd.ma_dvi == "146") ||
                        (b_nsd.ma_dvi == "143") || (b_nsd.ma_dvi == "148") ||
                        (b_nsd.ma_dvi == "142") || (b_nsd.ma_dvi == "140") ||
@@ -177,7 +177,7 @@ namespace transporter.Forms.KT
                        (b_nsd.ma_dvi == "100") || (b_nsd.ma_dvi == "101") || (b_nsd.ma_dvi == "102") ||
                        (b_nsd.ma_dvi == "820") || (b_nsd.ma_dvi == "890") || (b_nsd.ma_dvi == "950") || (b_nsd.ma_dvi == "480") ||
                        (b_nsd.ma_dvi == "150") ||
-                       (b_nsd.ma_dvi == "560") || (b_nsd.ma_dvi == "800"))
+                       (b_nsd.ma_dvi == "560") || (b_nsd.ma_dvi == "800")) & b_so_cot == 1)
                 {
                     b_row01[6] = b_tbl01.Rows[b_i][6].ToString();
                     b_row01[7] = b_tbl01.Rows[b_i][7].ToString();
@@ -201,10 +201,10 @@ namespace transporter.Forms.KT
                        (b_nsd.ma_dvi == "140") ||
                        (b_nsd.ma_dvi == "950"))
                 {
-                    b_row01[12] = b_tbl01.Rows[b_i]["dthoai_gui"].ToString();
-                    b_row01[13] = b_tbl01.Rows[b_i]["tien_thu"].ToString();
-                    b_row01[14] = b_tbl01.Rows[b_i]["tien_cod"].ToString();
-                    b_row01[15] = b_tbl01.Rows[b_i]["ttdn"].ToString();
+                    b_row01["dthoai_gui"] = b_tbl01.Rows[b_i]["dthoai_gui"].ToString();
+                    b_row01["tien_thu"] = b_tbl01.Rows[b_i]["tien_thu"].ToString();
+                    b_row01["tien_cod"] = b_tbl01.Rows[b_i]["tien_cod"].ToString();
+                    b_row01["ttdn"] = b_tbl01.Rows[b_i]["ttdn"].ToString();
                 }
 
                 b_tbl02.Rows.Add(b_row01); // gan du lieu vào table
