@@ -218,9 +218,12 @@ namespace transporter.Forms.KT
             }
             catch{}
 
+            if (b_dt_firt.Columns.Contains("cod"))
+            {
             b_dt_firt.Rows[0][7] = b_dt.Rows.Count;
             b_dt_firt.Rows[0][8] = b_dt_firt.Rows[0]["tinh"].ToString();
                 b_dt_firt.Rows[0]["cod"] = "";
+            }
 
             Object[] b_plke = { "K" + ma_dtac.Text };
             b_ds_tra.Tables.Add(b_dt_firt);
@@ -398,6 +401,14 @@ namespace transporter.Forms.KT
                     {
                         gr_lke.ActiveRow.Cells["ppnl"].Value = "0";
                     }
+                    if (gr_lke.ActiveRow.Cells["cuoc_bs"].Text == "")
+                    {
+                        gr_lke.ActiveRow.Cells["cuoc_bs"].Value = "0";
+                    }
+                    if (gr_lke.ActiveRow.Cells["vat"].Text == "")
+                    {
+                        gr_lke.ActiveRow.Cells["vat"].Value = "0";
+                    }
                     if (gr_lke.ActiveRow.Cells["ma_nt"].Value.ToString() == "VND")
                     {
                         gr_lke.ActiveRow.Cells["tong"].Value = Math.Round(double.Parse(gr_lke.ActiveRow.Cells["cuoc_phat"].Value.ToString()) + double.Parse(gr_lke.ActiveRow.Cells["ppnl"].Value.ToString()) + double.Parse(gr_lke.ActiveRow.Cells["cuoc_bs"].Value.ToString()) + double.Parse(gr_lke.ActiveRow.Cells["vat"].Value.ToString()), 0);
@@ -538,7 +549,7 @@ namespace transporter.Forms.KT
 
 
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show("Lỗi: " + ex.Message); }
         }
         private Int32 P_HOI_CUOC_COD(Int32 b_tien_cod, String b_tinh,String b_huyen)
         {
@@ -714,6 +725,7 @@ namespace transporter.Forms.KT
                     }
                     catch (Exception ex)
                     {
+                        MessageBox.Show("Lỗi: " + ex.Message);
                     }                    
                 }                
             }
