@@ -77,9 +77,9 @@ namespace transporter.Forms.KT
 
 
 
+            OleDbConnection objConn = new OleDbConnection();
             try
             {
-                OleDbConnection objConn = new OleDbConnection();
                 if (filepath.Contains("xlsx"))
                     objConn.ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filepath + ";Extended Properties=\"Excel 12.0;IMEX=1\";";
                 else
@@ -116,7 +116,8 @@ namespace transporter.Forms.KT
                     return;
                 }
             }
-            catch {  }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
+            finally { objConn.Dispose(); }
         }
 
         private void ma_dtac_Leave(object sender, EventArgs e)
