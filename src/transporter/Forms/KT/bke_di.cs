@@ -240,7 +240,7 @@ namespace transporter.Forms.KT
 				DataTable dt=dbsql.Fdt_LKE(new object[]{b_ma_dtac,ngay},"CPN_BP_TON");
 				bang.bang_ultra(ref ultraDataSource1,dt,0);
 				gr_lke.DataSource=ultraDataSource1;
-			}catch{}
+			}catch(Exception ex){ultraDataSource1.Rows.Clear();MessageBox.Show(ex.Message);}
 		}
 		private void P_LKE_XN()
 		{
