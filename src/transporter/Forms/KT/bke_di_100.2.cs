@@ -182,8 +182,10 @@ namespace transporter.Forms.KT
                 b_so_id_ctu = gr_ctu_xn.ActiveRow.Cells["so_id_ctu"].Value.ToString().Trim();
                 CHUYEN_HANG(b_so_id_ctu);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                P_MOI();
+                MessageBox.Show("loi: " + ex.Message);
             }
         }
 
@@ -391,6 +393,10 @@ namespace transporter.Forms.KT
                         b_so_hieu_enter = "1";
                         DataTable dt = grid2.Fdt_GRID_BANG(gr_lke);
                         int k = bang.Fi_TIM_ROW(dt, "so_hieu",b_so_hieu);
+                        if ((se.ma_dvi == "560" && k < 0) || gr_lke.Rows.Count == 0)
+                        {
+                            so_hieu.Focus(); return;
+                        }
 
                         if (se.ma_dvi == "560")
                         {
@@ -584,6 +590,11 @@ namespace transporter.Forms.KT
                         else
                         {
                             lke_bill = dbsql.Fdt_LKE(sobill, "CPN_BILL_DI_TIM");
+                            if (lke_bill.Rows.Count == 0)
+                            {
+                                MessageBox.Show("loi: Bill khong ton tai :loi");
+                                so_hieu.Focus(); return;
+                            }
                             b_so_id_ctu = lke_bill.Rows[0]["so_id_ctu"].ToString();
                             string ngay_nh1 = lke_bill.Rows[0]["ngay_ht"].ToString();
                             ngay_ht.Text = chuyen.CSO_CNG(ngay_nh1);
@@ -811,7 +822,7 @@ namespace transporter.Forms.KT
 
         private void ten_ctu_Leave(object sender, EventArgs e)
         {
-            if (ten_ctu.Text.Trim() == "")
+            if (ten_ctu.Text.Trim() == "" && ma_dtac.SelectedRow != null)
             {
                 ten_ctu.Text = ma_dtac.SelectedRow.Cells["ten"].Text.ToUpper();
             }
