@@ -42,7 +42,7 @@ namespace transporter.Forms.KT
             }
             else
             {
-                bd3_doitac01("E", 1, so_id_ctu.Text);
+                bd3_doitac01(b_kieu, 1, so_id_ctu.Text);
             }
 
 
@@ -154,7 +154,7 @@ namespace transporter.Forms.KT
                 || ad_nsd.ma_dvi == "533" || ad_nsd.ma_dvi == "534" || ad_nsd.ma_dvi == "535" || ad_nsd.ma_dvi == "532" || ad_nsd.ma_dvi == "531"
                 || ad_nsd.ma_dvi == "610" || ad_nsd.ma_dvi == "611" || ad_nsd.ma_dvi == "630" || ad_nsd.ma_dvi == "631" || ad_nsd.ma_dvi == "650"
                 || ad_nsd.ma_dvi == "260" || ad_nsd.ma_dvi == "261" || ad_nsd.ma_dvi == "262" || ad_nsd.ma_dvi == "570" || ad_nsd.ma_dvi == "571"
-                || ad_nsd.ma_dvi == "572" || ad_nsd.ma_dvi == "720" || ad_nsd.ma_dvi == "590" || ad_nsd.ma_dvi == "730" || ad_nsd.ma_dvi == "740"
+                || ad_nsd.ma_dvi == "572" || ad_nsd.ma_dvi == "710" || ad_nsd.ma_dvi == "720" || ad_nsd.ma_dvi == "590" || ad_nsd.ma_dvi == "730" || ad_nsd.ma_dvi == "740"
                 || ad_nsd.ma_dvi == "741" || ad_nsd.ma_dvi == "680" || ad_nsd.ma_dvi == "681" || ad_nsd.ma_dvi == "682" || ad_nsd.ma_dvi == "683"
                 || ad_nsd.ma_dvi == "684" || ad_nsd.ma_dvi == "685" || ad_nsd.ma_dvi == "694" || ad_nsd.ma_dvi == "150" || ad_nsd.ma_dvi == "260"
                 || ad_nsd.ma_dvi == "300" || ad_nsd.ma_dvi == "460" || ad_nsd.ma_dvi == "360" || ad_nsd.ma_dvi == "361" || ad_nsd.ma_dvi == "642"
