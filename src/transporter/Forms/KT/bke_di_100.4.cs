@@ -86,7 +86,7 @@ namespace transporter.Forms.KT
                 w[3] = tableE.Rows[i][3].ToString();
                 w[4] = tableE.Rows[i][4].ToString();
                 w[5] = tableE.Rows[i][5].ToString();
-                if (((mnsd_bd.ma_dvi == "200") || (mnsd_bd.ma_dvi == "210") || (mnsd_bd.ma_dvi == "230") || (mnsd_bd.ma_dvi == "141") || (mnsd_bd.ma_dvi == "146") || (mnsd_bd.ma_dvi == "143")
+                if ((((mnsd_bd.ma_dvi == "200") || (mnsd_bd.ma_dvi == "210") || (mnsd_bd.ma_dvi == "230") || (mnsd_bd.ma_dvi == "141") || (mnsd_bd.ma_dvi == "146") || (mnsd_bd.ma_dvi == "143")
                 || (mnsd_bd.ma_dvi == "148") || (mnsd_bd.ma_dvi == "142")
                     || (mnsd_bd.ma_dvi == "140") || (mnsd_bd.ma_dvi == "250") || (mnsd_bd.ma_dvi == "251") || (mnsd_bd.ma_dvi == "252") || (mnsd_bd.ma_dvi == "253") || (mnsd_bd.ma_dvi == "254")
                     || (mnsd_bd.ma_dvi == "255") || (mnsd_bd.ma_dvi == "531") || (mnsd_bd.ma_dvi == "530") || (mnsd_bd.ma_dvi == "535") || (mnsd_bd.ma_dvi == "532") || (mnsd_bd.ma_dvi == "533") || (mnsd_bd.ma_dvi == "534")
@@ -101,7 +101,7 @@ namespace transporter.Forms.KT
                     || (mnsd_bd.ma_dvi == "660")
                     || (mnsd_bd.ma_dvi == "100") || (mnsd_bd.ma_dvi == "101") || (mnsd_bd.ma_dvi == "102")
                     || (mnsd_bd.ma_dvi == "820") || (mnsd_bd.ma_dvi == "890") || (mnsd_bd.ma_dvi == "950") || (mnsd_bd.ma_dvi == "480") || (mnsd_bd.ma_dvi == "150")
-                    || (mnsd_bd.ma_dvi == "560")) || mnsd_bd.ma_dvi == "800")
+                    || (mnsd_bd.ma_dvi == "560")) || mnsd_bd.ma_dvi == "800") && b_so_cot == 1)
                 {
                     w[6] = tableE.Rows[i][6].ToString();
                     w[7] = tableE.Rows[i][7].ToString();
@@ -120,10 +120,10 @@ namespace transporter.Forms.KT
                     || (mnsd_bd.ma_dvi == "510") || (mnsd_bd.ma_dvi == "140") || mnsd_bd.ma_dvi == "950"
                     )
                 {
-                    w[12] = tableE.Rows[i]["dthoai_gui"].ToString();
-                    w[13] = tableE.Rows[i]["tien_thu"].ToString();
-                    w[14] = tableE.Rows[i]["tien_cod"].ToString();
-                    w[15] = tableE.Rows[i]["ttdn"].ToString();
+                    w["dthoai_gui"] = tableE.Rows[i]["dthoai_gui"].ToString();
+                    w["tien_thu"] = tableE.Rows[i]["tien_thu"].ToString();
+                    w["tien_cod"] = tableE.Rows[i]["tien_cod"].ToString();
+                    w["ttdn"] = tableE.Rows[i]["ttdn"].ToString();
                 }
                 myDT_BK.Rows.Add(w);
                 myDT_BK.AcceptChanges();
@@ -223,7 +223,7 @@ namespace transporter.Forms.KT
                 || (mnsd_bd.ma_dvi == "230") || (mnsd_bd.ma_dvi == "142") || (mnsd_bd.ma_dvi == "148") || (mnsd_bd.ma_dvi == "251") || (mnsd_bd.ma_dvi == "250") || (mnsd_bd.ma_dvi == "252") || (mnsd_bd.ma_dvi == "253") || (mnsd_bd.ma_dvi == "254") || (mnsd_bd.ma_dvi == "255")
                 || (mnsd_bd.ma_dvi == "530") || (mnsd_bd.ma_dvi == "533") || (mnsd_bd.ma_dvi == "534") || (mnsd_bd.ma_dvi == "535") || (mnsd_bd.ma_dvi == "532") || (mnsd_bd.ma_dvi == "531") || (mnsd_bd.ma_dvi == "610") || (mnsd_bd.ma_dvi == "611")
                 || (mnsd_bd.ma_dvi == "630") || (mnsd_bd.ma_dvi == "631") || (mnsd_bd.ma_dvi == "650") || (mnsd_bd.ma_dvi == "260") || (mnsd_bd.ma_dvi == "261") || (mnsd_bd.ma_dvi == "262") || (mnsd_bd.ma_dvi == "570") || (mnsd_bd.ma_dvi == "571")
-                || (mnsd_bd.ma_dvi == "572") || (mnsd_bd.ma_dvi == "720") || (mnsd_bd.ma_dvi == "590") || (mnsd_bd.ma_dvi == "730") || (mnsd_bd.ma_dvi == "740") || (mnsd_bd.ma_dvi == "741")
+                || (mnsd_bd.ma_dvi == "572") || (mnsd_bd.ma_dvi == "710") || (mnsd_bd.ma_dvi == "720") || (mnsd_bd.ma_dvi == "590") || (mnsd_bd.ma_dvi == "730") || (mnsd_bd.ma_dvi == "740") || (mnsd_bd.ma_dvi == "741")
                 || (mnsd_bd.ma_dvi == "680") || (mnsd_bd.ma_dvi == "681") || (mnsd_bd.ma_dvi == "682") || (mnsd_bd.ma_dvi == "683") || (mnsd_bd.ma_dvi == "684") || (mnsd_bd.ma_dvi == "685")
                 || (mnsd_bd.ma_dvi == "694") || (mnsd_bd.ma_dvi == "150") || (mnsd_bd.ma_dvi == "260") || (mnsd_bd.ma_dvi == "300") || (mnsd_bd.ma_dvi == "460") || (mnsd_bd.ma_dvi == "360")
                 || (mnsd_bd.ma_dvi == "361") || (mnsd_bd.ma_dvi == "642") || (mnsd_bd.ma_dvi == "320") || (mnsd_bd.ma_dvi == "380") || (mnsd_bd.ma_dvi == "390") || (mnsd_bd.ma_dvi == "400") || (mnsd_bd.ma_dvi == "290")
