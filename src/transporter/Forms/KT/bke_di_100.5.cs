@@ -270,9 +270,12 @@ namespace transporter.Forms.KT
             catch
             {
             }
-            dt_3.Rows[0][7] = dt_ex.Rows.Count;
-            dt_3.Rows[0][8] = dt_3.Rows[0]["tinh"].ToString();
-            dt_3.Rows[0]["cod"] = "";
+            if (dt_3.Columns.Contains("cod"))
+            {
+                dt_3.Rows[0][7] = dt_ex.Rows.Count;
+                dt_3.Rows[0][8] = dt_3.Rows[0]["tinh"].ToString();
+                dt_3.Rows[0]["cod"] = "";
+            }
             dt_3.Rows[0]["gui_den"] = dt_ex.Rows[0]["ten_bke"].ToString();
             dt_3.Rows[0]["knoi"] = dt_ex.Rows[0]["knoi"].ToString();
             dt_3.Rows[0]["phi_knoi"] = float.Parse(dt_ex.Rows[0]["phi_knoi"].ToString());
@@ -440,6 +443,14 @@ namespace transporter.Forms.KT
                         {
                             ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ppnl"].Value = "0";
                         }
+                        if (((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_bs"].Value.ToString() == "")
+                        {
+                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_bs"].Value = "0";
+                        }
+                        if (((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["vat"].Value.ToString() == "")
+                        {
+                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["vat"].Value = "0";
+                        }
                         if (((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ma_nt"].Value.ToString() == "VND")
                         {
                             ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["tong"].Value = Math.Round(double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_phat"].Value.ToString()) + double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ppnl"].Value.ToString()) + double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_bs"].Value.ToString()) + double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["vat"].Value.ToString()), 0);
@@ -499,7 +510,10 @@ namespace transporter.Forms.KT
                         if (c_test == "")
                             c_test = "0";
                         double cuoc_1 = double.Parse(c_test);
-                        double cuoc_2 = double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ppnl"].Text);
+                        string c_test_2 = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ppnl"].Text;
+                        if (c_test_2 == "")
+                            c_test_2 = "0";
+                        double cuoc_2 = double.Parse(c_test_2);
                         double cuoc_tong = double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["tong"].Text);
                         double cuoc_phu_thu_ph = 0;
                         if (cuoc_1 > 0)
@@ -547,9 +561,9 @@ namespace transporter.Forms.KT
                 int b_tongcuoc = int.Parse(dt_cod.Rows[0][0].ToString().Replace(",", "")) + int.Parse(dt_cod.Rows[0][1].ToString().Replace(",", ""));
                 ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_bs"].Value = b_tongcuoc.ToString();
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Lỗi: " + ex.Message);
             }
         }
         private int P_HOI_CUOC_COD(int b_tien_cod, string b_tinh, string b_huyen)
