@@ -59,7 +59,7 @@ namespace transporter.Forms.KT
                     }
                     gr_lke.ActiveRow.Cells["tong"].Value = dt.Rows[0]["tong"].ToString();  
                 }
-                catch (Exception) { };
+                catch (Exception ex) { MessageBox.Show(ex.Message); };
         }
         private void chk_tn_CheckedChanged(object sender, EventArgs e)
         {
@@ -108,28 +108,34 @@ namespace transporter.Forms.KT
             string FilePath = string.Empty;
             b_dt_excel.Columns.Clear();
             b_dt_excel.Rows.Clear();
-            OpenFileDialog fDialog = new OpenFileDialog();
-            fDialog.Filter = "XLS files (*.xls)|*.xls| (*.xlsx)|*.xlsx";
-            fDialog.Title = "Select a Excel file";
-            if (fDialog.ShowDialog() == DialogResult.OK)
-                FilePath = fDialog.FileName;
+            using (OpenFileDialog fDialog = new OpenFileDialog())
+            {
+                fDialog.Filter = "XLS files (*.xls)|*.xls| (*.xlsx)|*.xlsx";
+                fDialog.Title = "Select a Excel file";
+                if (fDialog.ShowDialog() == DialogResult.OK)
+                    FilePath = fDialog.FileName;
+            }
             if (FilePath == string.Empty)
             {
                 return;
             }
             try
             {
-                OleDbConnection cn = new OleDbConnection();
-                if (FilePath.Contains("xlsx"))
+                using (OleDbConnection cn = new OleDbConnection())
                 {
-                    cn.ConnectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + FilePath + @";Extended Properties=""Excel 12.0;IMEX=1"";";
+                    if (FilePath.Contains("xlsx"))
+                    {
+                        cn.ConnectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + FilePath + @";Extended Properties=""Excel 12.0;IMEX=1"";";
+                    }
+                    else
+                    {
+                        cn.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + FilePath + @";Extended Properties=""Excel 8.0;IMEX=1"";";
+                    }
+                    using (OleDbDataAdapter da1 = new OleDbDataAdapter("select * from  [Sheet1$]", cn))
+                    {
+                        da1.Fill(b_dt_excel);
+                    }
                 }
-                else
-                {
-                    cn.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + FilePath + @";Extended Properties=""Excel 8.0;IMEX=1"";";
-                }
-                OleDbDataAdapter da1 = new OleDbDataAdapter("select * from  [Sheet1$]", cn);
-                da1.Fill(b_dt_excel);
 
                 try
                 {
@@ -159,7 +165,7 @@ namespace transporter.Forms.KT
                 }
 
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
 
         }
 
