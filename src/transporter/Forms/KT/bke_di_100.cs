@@ -277,8 +277,10 @@ namespace transporter.Forms.KT
                 Cthuvien.bang.bang_ultra(ref ultraDataSource1, L_dt, 0);
                 gr_lke.DataSource = ultraDataSource1;
             }
-            catch
+            catch (Exception ex)
             {
+                ultraDataSource1.Rows.Clear();
+                MessageBox.Show(ex.Message);
             }
         }
         private void P_LKE_XN()
