@@ -211,6 +211,23 @@ namespace QuameFen.Tests
             Assert.Contains("1001 | *1001* | BATKH | 1002 | *1002* | BATKH | 1003 | *1003* | BATKH", in_ra);
         }
 
+        [Fact]
+        public void Nhan_gui_huyen_ma_khach_cu_dau_danh_sach_bi_bao_doi_ma()
+        {
+            Phien.Don_vi("631", "gd631");
+            Phien.Sql("insert into bp_ma_kh (ma_dvi, ma, ten, mo_ta) values ('631', 'AA1', 'Khách cũ', 'KG0001'), ('631', 'KG0001', 'Khách mới', '') on conflict do nothing");
+            giao_dich_ad_dc_moi f = new giao_dich_ad_dc_moi { MdiParent = Phien.Dang_nhap("gd631", "mw", "mw631") };
+            f.Show();
+            UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
+            gr.Rows[0].Cells["ma_kh"].Activate();
+            gr.Rows[0].Cells["ma_kh"].Value = "AA1";
+            Phien.Thong_bao.Clear();
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(gr, new object[] { new KeyEventArgs(Keys.Enter) });
+
+            Assert.Contains("loi: Mã khách hàng cũ không sử dụng. Đổi sang mã mới 6 ký tự:KG0001", Phien.Thong_bao);
+        }
+
         private static void Nhap_so_hieu(Form f, string so_hieu)
         {
             Control c = Tim<Control>(f, "so_hieu");
