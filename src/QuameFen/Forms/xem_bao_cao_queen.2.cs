@@ -626,14 +626,13 @@ namespace QuameFen.Forms
                         p_ip = float.Parse(rse.ip);
                     }
                     catch { }
-                    // Errors from InputExcel are caught here, so the outer MessageBox shows only
-                    // exceptions raised outside this inner block.
+                    // Errors from InputExcel are passed on here, so the outer MessageBox shows them.
                     try
                     {
                         c_excelmau.InputExcel(ds, file_mau + ".xml",
                                "output/", ref ss_in, rse.ten_sv, p_db, p_dbo, p_ip, p_port);
                     }
-                    catch { }
+                    catch { throw; }
 
                 }
                 catch (Exception ex)
@@ -767,7 +766,7 @@ namespace QuameFen.Forms
             catch { }
             string ss_in = "";
             // The branch is the same as in tt_th_ngay: "E" exports through InputExcel with its
-            // errors caught, and any other kind opens BC_KT.
+            // errors shown, and any other kind opens BC_KT.
             if (b_kieu == "E")
             {
                 try
@@ -788,7 +787,7 @@ namespace QuameFen.Forms
                         c_excelmau.InputExcel(ds, file_mau + ".xml",
                                "output/", ref ss_in, rse.ten_sv, p_db, p_dbo, p_ip, p_port);
                     }
-                    catch (Exception) { }
+                    catch (Exception) { throw; }
 
                 }
                 catch (Exception ex)
