@@ -105,6 +105,18 @@ namespace QuameFen.Tests
             }
         }
 
+        [Fact]
+        public void ReportPrintedInThreeCopiesLabelsEachCopy()
+        {
+            string output = Path.Combine(Application.StartupPath, "output");
+            foreach (string old in Directory.GetFiles(output, "in_r_test_lien_*")) File.Delete(old);
+            using (new BC_KT_printname(Report("EB2004VN"), Layout("r_test_lien.rpt"), "3", "")) { }
+
+            string[] copies = Directory.GetFiles(output, "in_r_test_lien_*").Select(f => File.ReadAllText(f, System.Text.Encoding.GetEncoding(1252))).ToArray();
+            Assert.Equal(3, copies.Length);
+            foreach (string lien in new[] { "lien: Li\u00ean 1", "lien: Li\u00ean 2", "lien: Li\u00ean 3" }) Assert.Single(copies, t => t.Contains(lien));
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control c in parent.Controls)
