@@ -91,6 +91,19 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void Doanh_thu_khach_hang_370_in_ma_so_thue_va_dien_thoai_dung_cot()
+        {
+            Phien.Don_vi("370", "vw370");
+            Phien.Sql("insert into ht_nsd_qu (ma_dvi, nsd, md, nv, qu) values ('370', 'vw370', 'BC', 'BDT', 'X') on conflict do nothing");
+            Phien.Sql("update bp_ma_kh set mst = '0101234567', so_dt = '0912345678' where ma_dvi = '370' and ma = 'VWK1'");
+            Form main = Phien.Dang_nhap("vw370", "mw", "mw370");
+            Xem(main, "DT_CT_KH", "ultraButton1", "ma_kh", "VWK1");
+            DataRow ch = Bc().Tables["CH"].Rows[0];
+            Assert.Equal("0101234567", ch["mst"]);
+            Assert.Equal("0912345678", ch["so_dt"]);
+        }
+
+        [Fact]
         public void Khai_thac_di_den_va_khieu_nai()
         {
             Form main = Phien.Dang_nhap();
