@@ -146,6 +146,48 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void Huy_hop_in_thi_khong_in_phieu_thu()
+        {
+            Form f = Lo_ba_bill(L + "H");
+            ((DataGridView)Tim<UltraGrid>(f, "gr_lke")).Rows[0].Selected = true;
+            string output = System.IO.Path.Combine(Application.StartupPath, "output");
+
+            Tim<Button>(f, "btn_in_nhieu").PerformClick();
+
+            Assert.DoesNotContain(System.IO.Directory.GetFiles(output, "in_*phieu_thu_*").Select(System.IO.File.ReadAllText), t => t.Contains(L + "H0"));
+        }
+
+        [Fact]
+        public void Don_vi_540_in_hoa_don_cua_tung_bill()
+        {
+            Phien.Don_vi("540", "gd540");
+            Phien.Sql(@"insert into ht_nsd_qu (ma_dvi, nsd, md, nv, qu) values ('540', 'gd540', 'CPN', 'NBO', 'X') on conflict do nothing;
+                insert into ht_thamso (ma_dvi, ma, gtri) values ('540', 'kieu_560', 'C') on conflict do nothing;
+                insert into bp_cuoc_ct (ma_dvi, bang_cuoc, dvu, vung, kl_tu, kl_den, cuoc, buoc, cuoc_buoc)
+                    select '540', 'BATBC', 'BATSP', 'BATV', 0, 5, 20000, 1, 5000 where not exists (select 1 from bp_cuoc_ct where ma_dvi = '540' and bang_cuoc = 'BATBC');
+                insert into bp_vung_tinh (ma_dvi, tinh, vung) values ('540', 'BATT', 'BATV') on conflict do nothing;
+                insert into bp_ma_kh (ma_dvi, ma, ten, bang_cuoc) values ('540', 'BATKH', 'Khách lô BAT', 'BATBC') on conflict do nothing;");
+            Form f = Nhap_lo(Phien.Mo(Phien.Dang_nhap("gd540", "mw", "mw540"), "GD_N"), L + "M", 2);
+            Assert.IsType<giao_dich_ad>(f);
+            Tim<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "mau_in").SelectedIndex = 1;
+            UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
+            gr.Rows[1].Cells["so_hieu"].Activate();
+            ((DataGridView)gr).Rows[0].Selected = true;
+            ((DataGridView)gr).Rows[1].Selected = true;
+            string output = System.IO.Path.Combine(Application.StartupPath, "output");
+            foreach (string cu in System.IO.Directory.GetFiles(output, "in_*phieu_thu_*")) System.IO.File.Delete(cu);
+
+            Phien.Tra_loi = DialogResult.OK;
+            try { Tim<Button>(f, "btn_in_nhieu").PerformClick(); }
+            finally { Phien.Tra_loi = DialogResult.None; }
+
+            string[] in_ra = System.IO.Directory.GetFiles(output, "in_*phieu_thu_*").Select(System.IO.File.ReadAllText).ToArray();
+            Assert.Equal(2, in_ra.Length);
+            Assert.Single(in_ra, t => t.Contains(L + "M0") && !t.Contains(L + "M1"));
+            Assert.Single(in_ra, t => t.Contains(L + "M1") && !t.Contains(L + "M0"));
+        }
+
+        [Fact]
         public void Lo_trinh_ghi_mot_buoc_va_hien_trong_theo_doi()
         {
             Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh) values ('100', @p0, 20261218, 'BATKH', 'BATT')", L + "L0");
