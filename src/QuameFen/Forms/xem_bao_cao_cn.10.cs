@@ -39,8 +39,12 @@ namespace QuameFen.Forms
                     {
                         System.Windows.Forms.MessageBox.Show("Cập nhật BC37 thành công!");
                     }
+                    else
+                    {
+                        System.Windows.Forms.MessageBox.Show("Cập nhật BC37 không thành công!");
+                    }
                 }
-                catch { }
+                catch (Exception ex) { System.Windows.Forms.MessageBox.Show("Lỗi: " + ex.Message); }
             }
         }
 
@@ -90,7 +94,7 @@ namespace QuameFen.Forms
             }
             else if (loai_dt.Text == "D")
             {
-                System.Data.DataTable dt = se.b_dt_dvi;
+                System.Data.DataTable dt = se.b_dt_dvi.Copy();
                 bang.P_DOI_VTRI(ref dt, "ma", "ten");
                 System.Data.DataTable dt_kh = se.b_dt_ma_kh.Copy();
                 bang.P_BO_HANG(ref dt_kh, "loai", "1");
