@@ -68,6 +68,19 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void Ban_ke_doi_tac_theo_so_bang_ke_go_vao()
+        {
+            string ngay = DateTime.Now.ToString("yyyyMMdd");
+            Phien.Sql(@"insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh, kluong, tong_tien, ghi_chu, ngay_phat, trang_thai) values ('100', 'VW0004', @p0, 'VWK1', 'VWT', 1, 100, '', 0, '');
+                insert into cpn_ctu (ma_dvi, loai, so_hieu, ngay_ht, ma_dtac, tui_so) values ('100', 'DI', 'VWBK3', @p0, 'VWDT', '');
+                insert into cpn_ctu_ct (so_id_ctu, so_id, kluong_phat) select u.so_id_ctu, b.so_id, 0 from cpn_ctu u, bp b where u.so_hieu = 'VWBK3' and b.so_hieu = 'VW0004'", int.Parse(ngay));
+            Form main = Phien.Dang_nhap();
+            Xem(main, "BK_DTAC", "ultraButton1", "so_bke", ngay + ngay.Substring(4) + "VWDT");
+            DataTable dt = Bc().Tables["BK"];
+            Assert.Equal(new[] { "VW0004" }, dt.Rows.Cast<DataRow>().SelectMany(r => new[] { r["so_hieu"], r["so_hieu_1"] }).Select(Convert.ToString).Where(s => s != ""));
+        }
+
+        [Fact]
         public void Cong_no_chi_tiet_theo_khach_hang()
         {
             Form main = Phien.Dang_nhap();
@@ -76,6 +89,17 @@ namespace QuameFen.Tests
             string cn = Excel();
             Assert.Contains(">VW0001<", cn);
             Assert.Contains(">VW0003<", cn);
+        }
+
+        [Fact]
+        public void Cong_no_chi_tiet_chon_don_vi_hai_lan()
+        {
+            Phien.Sql("insert into bp_ma_kh (ma_dvi, ma, ten, loai) values ('100', 'VWK2', 'Đơn vị VW', '2')");
+            Form f = Phien.Mo(Phien.Dang_nhap(), "CN_KH_CT");
+            Go(f, "loai_dt", "D");
+            Go(f, "loai_dt", "K");
+            Go(f, "loai_dt", "D");
+            Assert.Single(((DataTable)((ComboBox)O(f, "ma_dt")).DataSource).Select("ma = 'VWK2'"));
         }
 
         [Fact]
