@@ -247,7 +247,9 @@ namespace QuameFen.Tests
             string output = System.IO.Path.Combine(Application.StartupPath, "output");
             foreach (string cu in System.IO.Directory.GetFiles(output, "in_*PHIEU_THU_100_WIN*")) System.IO.File.Delete(cu);
 
-            Tim<Button>(f, "btn_tem").PerformClick();
+            Phien.Tra_loi = DialogResult.OK;
+            try { Tim<Button>(f, "btn_tem").PerformClick(); }
+            finally { Phien.Tra_loi = DialogResult.None; }
 
             string in_ra = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(output, "in_*PHIEU_THU_100_WIN*").Single());
             Assert.Contains("1001 | *1001* | BATKH | 1002 | *1002* | BATKH | 1003 | *1003* | BATKH", in_ra);

@@ -69,6 +69,7 @@ namespace QuameFen.Forms
                 {
                     prnDocName = printDocument1.PrinterSettings.PrinterName;
                 }
+                else return;
             }
             //end chọn máy in
             //In liên tiếp
@@ -274,6 +275,7 @@ namespace QuameFen.Forms
             {
                 prnDocName = printDocument1.PrinterSettings.PrinterName;
             }
+            else return;
             //end chọn máy in
 
             dt_ct.Columns.Add("so_bill");
