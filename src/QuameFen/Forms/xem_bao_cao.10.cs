@@ -42,8 +42,15 @@ namespace QuameFen.Forms
                     {
                         System.Windows.Forms.MessageBox.Show("Cập nhật BC37 thành công!");
                     }
+                    else
+                    {
+                        System.Windows.Forms.MessageBox.Show("Cập nhật BC37 không thành công!");
+                    }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    System.Windows.Forms.MessageBox.Show("Cập nhật BC37 không thành công!\n" + ex.Message);
+                }
             }
         }
         private static string xml_val(object value)
@@ -68,10 +75,7 @@ namespace QuameFen.Forms
                 }
                 object[] p_arr = { ngay, ma_kh.Text };
                 DataTable bang_tk = dbsql.Fdt_LKE(p_arr, "CPN_BP_THEO_DOI_CHUYEN_THU_GIAO");
-                if (bang_tk.Rows.Count > 0)
-                {
-                    gr_bc37.DataSource = bang_tk;
-                }
+                gr_bc37.DataSource = bang_tk;
             }
             catch (Exception ex)
             {
@@ -119,7 +123,7 @@ namespace QuameFen.Forms
             }
             else if (loai_dt.Text == "D")
             {
-                DataTable dt = se.b_dt_dvi;
+                DataTable dt = se.b_dt_dvi.Copy();
                 bang.P_DOI_VTRI(ref dt, "ma", "ten");
                 DataTable dt_kh = se.b_dt_ma_kh.Copy();
                 bang.P_BO_HANG(ref dt_kh, "loai", "1");
