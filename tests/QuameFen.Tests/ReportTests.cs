@@ -117,6 +117,25 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void Doanh_thu_khach_hang_ghi_ma_so_thue_va_dien_thoai_dung_cot()
+        {
+            Phien.Sql("update bp_ma_kh set mst = 'RPMST2', so_dt = '0900000002' where ma_dvi = '100' and ma = 'RPK2'");
+            Xem("DT_CT_KH", ma_kh: "RPK2");
+            DataRow ch = Bc().Tables["CH"].Rows[0];
+            Assert.Equal("RPMST2", ch["mst"]);
+            Assert.Equal("0900000002", ch["so_dt"]);
+        }
+
+        [Fact]
+        public void Doanh_thu_tong_hop_khach_hang_co_tong_kien_va_khoi_luong()
+        {
+            Xem("DT_KH_TH");
+            DataSet ds = Bc();
+            Assert.Equal(Tong(ds.Tables["BK"], "kluong"), Convert.ToDecimal(ds.Tables["CH"].Rows[0]["kluong"]));
+            Assert.Equal(Tong(ds.Tables["BK"], "so_kien"), Convert.ToDecimal(ds.Tables["CH"].Rows[0]["so_kien"]));
+        }
+
+        [Fact]
         public void Doanh_thu_theo_nhan_vien()
         {
             Xem("toolStripMenuItem6", ma_kh: "RPNV");
@@ -147,6 +166,18 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void Doi_tuong_don_vi_khong_them_khach_hang_vao_danh_sach_don_vi_cua_phien()
+        {
+            Phien.Sql("insert into bp_ma_kh (ma_dvi, ma, ten, loai) values ('100', 'RPK3', 'Đối tác RP', '2') on conflict do nothing");
+            Form f = Xem("CN_KH_TH", "ultraButton1", "", "30/11/2019", "loai_dt", "K");
+            Bc();
+            int so_dvi = Cthuvien.se.b_dt_dvi.Rows.Count;
+            Go(f, "loai_dt", "D");
+            Phien.Sql("delete from bp_ma_kh where ma = 'RPK3'");
+            Assert.Equal(so_dvi, Cthuvien.se.b_dt_dvi.Rows.Count);
+        }
+
+        [Fact]
         public void Tien_do_bao_phat_theo_tinh_va_khach_hang()
         {
             Xem("BPHAT_TINH_TH");
@@ -172,6 +203,16 @@ namespace QuameFen.Tests
             DataSet bc37 = Bc();
             Assert.Equal("RPBK1", bc37.Tables[0].Rows[0]["chuyen_thu"]);
             Assert.Equal("1 túi", bc37.Tables["TSO"].Rows[0]["so_tui"]);
+        }
+
+        [Fact]
+        public void BC37_ngay_khong_co_tui_thi_luoi_trong()
+        {
+            Form f = Xem("toolStripMenuItem2", "tt_ct", "RPDT");
+            Assert.Equal("RPBK1", Luoi(f, "gr_bc37").Rows[0]["chuyen_thu"]);
+            Go(f, "ngay_d", "01/11/2019");
+            Bam(f, "tt_ct");
+            Assert.Empty(Luoi(f, "gr_bc37").Rows.Cast<DataRow>());
         }
 
         [Fact]
