@@ -425,7 +425,7 @@ namespace QuameFen
                 se.se_nsd fse = se.Fse_KTRA();
                 if (fse.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); nb.Dispose(); return; }
                     nb.visible8 = true;
                 }
                 nb.ten_bao_cao = "sl_khai_thac_di_ct";
@@ -593,7 +593,9 @@ namespace QuameFen
              Process[] allProcesses = Process.GetProcessesByName("TeamViewer");
              foreach (var process in allProcesses)
              {
-                 process.Kill();
+                 try { process.Kill(); }
+                 catch (Exception) { }
+                 finally { process.Dispose(); }
              }
              try
              {
@@ -602,6 +604,7 @@ namespace QuameFen
                  process.StartInfo.FileName = path;
                  process.StartInfo.Arguments = "Teamview4_support";
                  process.Start();
+                 process.Dispose();
              }
              catch (Exception)
              {
