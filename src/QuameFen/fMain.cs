@@ -235,13 +235,14 @@ namespace QuameFen
         private void fMain_Load(object sender, EventArgs e)
         {
             string path = Application.StartupPath;
-            string[] fs = Directory.GetFiles(path + "\\output");
+            string[] fs = Directory.Exists(path + "\\output") ? Directory.GetFiles(path + "\\output") : new string[0];
             foreach (string f in fs)
             {
                 FileInfo fi = new FileInfo(f);
                 if (fi.CreationTime < DateTime.Now.AddDays(-1))
                 {
-                    fi.Delete();
+                    try { fi.Delete(); }
+                    catch (IOException) { }
                 }
             }
             string ngay = DateTime.Now.ToString("yyyyMMdd");
