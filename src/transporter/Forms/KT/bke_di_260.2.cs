@@ -24,7 +24,10 @@ namespace transporter.Forms.KT
                 CHUYEN_HANG(b_so_id_ctu);
             }
             catch (Exception ex)
-            { }
+            {
+                P_MOI();
+                MessageBox.Show("loi: " + ex.Message);
+            }
         }
 
         private void btnchon_Click(object sender, EventArgs e)
@@ -211,12 +214,13 @@ namespace transporter.Forms.KT
                         int intIdx = Cthuvien.bang.Fi_TIM_ROW(b_dt, "so_hieu", b_so_hieu);
                         if (b_nsd.ma_dvi == "560")
                         {
-                            gr_lke.Rows[intIdx].Activate();
+                            if (intIdx >= 0)
+                                gr_lke.Rows[intIdx].Activate();
                         }
-                        else
+                        else if (gr_lke.Rows.Count > 0)
                             gr_lke.Rows[0].Activate();
                         String col = P_COT_SUA();
-                        if (col != "")
+                        if (col != "" && gr_lke.ActiveRow != null)
                         {
                             gr_lke.ActiveRow.Cells[col].Activate();
                             gr_lke.PerformAction(UltraGridAction.EnterEditMode);
@@ -388,6 +392,12 @@ namespace transporter.Forms.KT
                     else
                     {
                         b_dt = dbsql.Fdt_LKE(b1, "CPN_BILL_DI_TIM");
+                            if (b_dt.Rows.Count == 0)
+                            {
+                                MessageBox.Show("loi: Bill khong ton tai :loi");
+                                so_hieu.Focus();
+                                return;
+                            }
                             b_so_id_ctu=b_dt.Rows[0]["so_id_ctu"].ToString();
                             String b_ngay = b_dt.Rows[0]["ngay_ht"].ToString();
                             this.ngay_ht.Text = chuyen.CSO_CNG(b_ngay);
@@ -537,7 +547,7 @@ namespace transporter.Forms.KT
 
         private void ten_ctu_Leave(object sender, EventArgs e)
         {
-            if (ten_ctu.Text.Trim() == "")
+            if (ten_ctu.Text.Trim() == "" && ma_dtac.SelectedRow != null)
             { ten_ctu.Text = ma_dtac.SelectedRow.Cells["ten"].Text.ToUpper(); }
         }
 
