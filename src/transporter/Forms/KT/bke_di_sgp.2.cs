@@ -18,9 +18,10 @@ namespace transporter.Forms.KT
                 b_so_id_ctu = gr_ctu_xn.ActiveRow.Cells["so_id_ctu"].Value.ToString().Trim();
                 CHUYEN_HANG(b_so_id_ctu);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                P_MOI();
+                MessageBox.Show("loi: " + ex.Message);
             }
         }
 
@@ -200,9 +201,10 @@ namespace transporter.Forms.KT
                     else
                     {
                         b_so_hieu_enter = "1";
-                        gr_lke.Rows[0].Activate();
+                        if (gr_lke.Rows.Count > 0)
+                            gr_lke.Rows[0].Activate();
                         string b_cot = P_COT_SUA();
-                        if (b_cot != "")
+                        if (b_cot != "" && gr_lke.ActiveRow != null)
                         {
                             gr_lke.ActiveRow.Cells[b_cot].Activate();
                             gr_lke.PerformAction(UltraGridAction.EnterEditMode);
@@ -318,6 +320,12 @@ namespace transporter.Forms.KT
                 {
                     //tim tat ca bill trong 1 ctu
                     bldt = dbsql.Fdt_LKE(pas3, "CPN_BILL_DI_TIM");
+                    if (bldt.Rows.Count == 0)
+                    {
+                        MessageBox.Show("loi: Bill khong ton tai :loi");
+                        so_hieu.Focus();
+                        return;
+                    }
                     b_so_id_ctu = bldt.Rows[0]["so_id_ctu"].ToString();
                     string ngayht = bldt.Rows[0]["ngay_ht"].ToString();
                     ngay_ht.Text = chuyen.CSO_CNG(ngayht);
