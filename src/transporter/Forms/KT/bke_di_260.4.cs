@@ -246,9 +246,12 @@ namespace transporter.Forms.KT
             catch
             {
             }
-            b_dt_ch.Rows[0][7] = b_dtx.Rows.Count;
-            b_dt_ch.Rows[0][8] = b_dt_ch.Rows[0]["tinh"].ToString();
-            b_dt_ch.Rows[0]["cod"] = "";
+            if (b_dt_ch.Columns.Contains("cod"))
+            {
+                b_dt_ch.Rows[0][7] = b_dtx.Rows.Count;
+                b_dt_ch.Rows[0][8] = b_dt_ch.Rows[0]["tinh"].ToString();
+                b_dt_ch.Rows[0]["cod"] = "";
+            }
             object[] _param1 = { "K" + ma_dtac.Text };
             b_ds.Tables.Add(b_dt_ch);
             string b_ten_bc = "bd3_dtac";
@@ -418,6 +421,10 @@ namespace transporter.Forms.KT
                         {
                             gr_lke.ActiveRow.Cells["ppnl"].Value = "0";
                         }
+                        if (gr_lke.ActiveRow.Cells["cuoc_bs"].Text == "")
+                        {
+                            gr_lke.ActiveRow.Cells["cuoc_bs"].Value = "0";
+                        }
                         if (gr_lke.ActiveRow.Cells["vat"].Text == "")
                         {
                             gr_lke.ActiveRow.Cells["vat"].Value = "0";
@@ -493,8 +500,14 @@ namespace transporter.Forms.KT
                         if (tinh_cuocphat == "")
                             tinh_cuocphat = "0";
                         double cuocphat = double.Parse(tinh_cuocphat);
-                        double cuoc_bs = double.Parse(gr_lke.ActiveRow.Cells["cuoc_bs"].Text);
-                        double ppnl = double.Parse(gr_lke.ActiveRow.Cells["ppnl"].Text);
+                        string tinh_cuocbs = gr_lke.ActiveRow.Cells["cuoc_bs"].Text;
+                        if (tinh_cuocbs == "")
+                            tinh_cuocbs = "0";
+                        double cuoc_bs = double.Parse(tinh_cuocbs);
+                        string tinh_ppnl = gr_lke.ActiveRow.Cells["ppnl"].Text;
+                        if (tinh_ppnl == "")
+                            tinh_ppnl = "0";
+                        double ppnl = double.Parse(tinh_ppnl);
                         double tong = double.Parse(gr_lke.ActiveRow.Cells["tong"].Text);
                         double tinh_thu = 0;
                         if (cuocphat > 0)
@@ -541,7 +554,7 @@ namespace transporter.Forms.KT
                             + int.Parse(b_dt.Rows[0][1].ToString().Replace(",", ""));
                 gr_lke.ActiveRow.Cells["cuoc_bs"].Value = b_sum.ToString();
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show("Lỗi: " + ex.Message); }
         }
         private int P_HOI_CUOC_COD(int b_tien_cod, string b_tinh, string b_huyen)
         {
