@@ -84,7 +84,8 @@ namespace transporter.Forms.KT {
                     gr_lke.ActiveRow.Cells["tong"].Value =
                         dt_con.Rows[0]["tong"].ToString();
                 }
-                catch (Exception) {
+                catch (Exception ex) {
+                    MessageBox.Show("Lỗi: " + ex.Message);
                 }
             }
         }
@@ -150,9 +151,9 @@ namespace transporter.Forms.KT {
             if (FilePath == string.Empty) {
                 return;
             }
+            // Tạo kết nối Excel
+            var _excel = new System.Data.OleDb.OleDbConnection();
             try {
-                // Tạo kết nối Excel
-                var _excel = new System.Data.OleDb.OleDbConnection();
                 if (FilePath.Contains("xlsx")) // 2010
                 {
                     _excel.ConnectionString =
@@ -191,7 +192,11 @@ namespace transporter.Forms.KT {
                     gr_lke.DataSource = ultraDataSource1;
                 }
             }
-            catch {
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message);
+            }
+            finally {
+                _excel.Dispose();
             }
         }
 
