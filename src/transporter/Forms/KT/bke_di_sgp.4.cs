@@ -359,6 +359,14 @@ namespace transporter.Forms.KT
                         {
                             gr_lke.ActiveRow.Cells["ppnl"].Value = "0";
                         }
+                        if (gr_lke.ActiveRow.Cells["cuoc_bs"].Text == "")
+                        {
+                            gr_lke.ActiveRow.Cells["cuoc_bs"].Value = "0";
+                        }
+                        if (gr_lke.ActiveRow.Cells["vat"].Text == "")
+                        {
+                            gr_lke.ActiveRow.Cells["vat"].Value = "0";
+                        }
 
                         if (gr_lke.ActiveRow.Cells["ma_nt"].Value.ToString() == "VND")
                         {
@@ -436,7 +444,9 @@ namespace transporter.Forms.KT
                         string b_5 = gr_lke.ActiveRow.Cells["cuoc_phat"].Text;
                         if (b_5 == "") b_5 = "0";
                         double b_cuocchinh = double.Parse(b_5);
-                        double b_ppnl = double.Parse(gr_lke.ActiveRow.Cells["ppnl"].Text); 
+                        string b_6 = gr_lke.ActiveRow.Cells["ppnl"].Text;
+                        if (b_6 == "") b_6 = "0";
+                        double b_ppnl = double.Parse(b_6);
                         double b_tonggia = double.Parse(gr_lke.ActiveRow.Cells["tong"].Text);
                         double b_phantram = 0;
                         if (b_cuocchinh > 0)
@@ -484,7 +494,7 @@ namespace transporter.Forms.KT
                 int b_tong = int.Parse(b_gt.Rows[0][0].ToString().Replace(",", "")) + int.Parse(b_gt.Rows[0][1].ToString().Replace(",", ""));
                 gr_lke.ActiveRow.Cells["cuoc_bs"].Value = b_tong.ToString(); 
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show("Lỗi: " + ex.Message); }
         }
         /// <summary>
         /// kiem tra cuoc_cod co phat sinh ko
@@ -649,7 +659,7 @@ namespace transporter.Forms.KT
                 }
                 catch (Exception ex)
                 {
-                    
+                    MessageBox.Show("Lỗi: " + ex.Message);
                 }
             }
             
