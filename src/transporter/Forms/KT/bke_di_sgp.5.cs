@@ -71,9 +71,9 @@ namespace transporter.Forms.KT
                {
                    return;
                }
+               OleDbConnection con = new OleDbConnection();
                try
                {
-                   OleDbConnection con = new OleDbConnection();
                    if (filename.Contains("xlsx"))
                        con.ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filename +
 
@@ -118,8 +118,13 @@ namespace transporter.Forms.KT
                    }
 
                }
-               catch (Exception)
+               catch (Exception ex)
                {
+                   MessageBox.Show(ex.Message);
+               }
+               finally
+               {
+                   con.Dispose();
                }
            }
        }
