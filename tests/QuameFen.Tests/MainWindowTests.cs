@@ -44,6 +44,17 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void Bam_lai_dong_bang_ke_di_thi_dung_cua_so_dang_mo()
+        {
+            Phien.Don_vi("192", "mw_b");
+            Phien.Sql("insert into ht_nsd_qu (ma_dvi, nsd, md, nv) values ('192', 'mw_b', 'CPN', 'KTC') on conflict do nothing");
+            Form main = Phien.Dang_nhap("mw_b", "mw", "mw192");
+            Assert.Equal("bke_di", Phien.Mo(main, "XNDI").GetType().Name);
+            Phien.Mo(main, "XNDI");
+            Assert.Single(main.MdiChildren, c => c.GetType().Name == "bke_di");
+        }
+
+        [Fact]
         public void Tin_nhan_moi_cua_khach_hang_hien_canh_bao()
         {
             Phien.Don_vi("650", "mw_c");
