@@ -114,6 +114,33 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void Bill_chua_co_trong_he_thong_go_cuoc_phat_thi_tinh_tong()
+        {
+            Form f = Phien.Mo(Phien.Dang_nhap(), "XNDI");
+            F<Button>(f, "btn_moi").PerformClick();
+            F<Cthuvien.DR_nhapW>(f, "ma_dtac").Value = "MFDT";
+            Go_bill(f, Ma + "N");
+            UltraGrid gr = F<UltraGrid>(f, "gr_lke");
+            gr.Rows[0].Cells["cuoc_phat"].Value = "30000";
+            gr.Rows[0].Cells["cuoc_phat"].Activate();
+            f.GetType().GetMethod("gr_lke_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { gr, new KeyEventArgs(Keys.Return) });
+            Assert.Equal(30000m, decimal.Parse(Convert.ToString(gr.Rows[0].Cells["tong"].Value)));
+        }
+
+        [Fact]
+        public void Tim_lac_tuyen_bill_chua_vao_bang_ke_thi_bao_loi()
+        {
+            string so = Bill_cho("L")[0];
+            Form f = Phien.Mo(Phien.Dang_nhap(), "XNDI");
+            F<Button>(f, "btn_moi").PerformClick();
+            F<Cthuvien.DR_nhapW>(f, "ma_dtac").Value = "MFDT";
+            F<CheckBox>(f, "chk_lactuyen").Checked = true;
+            Phien.Thong_bao.Clear();
+            Go_bill(f, so);
+            Assert.Contains(Phien.Thong_bao, t => t.Contains("Bill khong ton tai"));
+        }
+
+        [Fact]
         public void Bill_khach_tu_nhap_xac_nhan_thanh_bill_xoa_bang_ke_thi_cho_lai()
         {
             string so = Ma + "K";
