@@ -94,6 +94,29 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void Don_vi_260_in_bang_ke_di_ra_file()
+        {
+            Phien.Don_vi("260", "mf260");
+            Phien.Sql(@"insert into ht_nsd_qu (ma_dvi, nsd, md, nv) values ('260', 'mf260', 'CPN', 'KTC') on conflict do nothing;
+                insert into bp_ma_dtac (ma_dvi, ma, ten, bang_cuoc, loai) select '260', ma, ten, bang_cuoc, loai from bp_ma_dtac where ma_dvi = '100' and ma = 'MFDT' on conflict do nothing;
+                insert into bp_vung_tinh values ('260', 'MFT', 'MFV') on conflict do nothing");
+            string so = Ma + "S";
+            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh, dvu, kluong, cod) values ('260', @p0, @p1, 'MFKH', 'MFT', 'MFD', 2, 0)", so, Hom_nay);
+            Form f = Phien.Mo(Phien.Dang_nhap("mf260", "mw", "mw260"), "XNDI");
+            Assert.Equal("bke_di_260", f.GetType().Name);
+            F<Button>(f, "btn_moi").PerformClick();
+            F<Cthuvien.DR_nhapW>(f, "ma_dtac").Value = "MFDT";
+            Go_bill(f, so);
+            F<Control>(f, "ten_ctu").Text = "BK " + so;
+            F<Button>(f, "btn_xn").PerformClick();
+            Bam(f, "gr_ctu_xn", "ten_ctu", "BK " + so, "gr_ctu_xn_ClickCell");
+            string[] truoc = Directory.GetFiles(Path.Combine(Application.StartupPath, "output"));
+            F<Button>(f, "btn_excel").PerformClick();
+            string file = Directory.GetFiles(Path.Combine(Application.StartupPath, "output")).Except(truoc).Single();
+            Assert.Contains(">" + so + "<", File.ReadAllText(file));
+        }
+
+        [Fact]
         public void Bill_da_di_khong_vao_bang_ke_khac_xoa_bang_ke_thi_bill_cho_lai()
         {
             string[] so = Bill_cho("B");
