@@ -188,9 +188,8 @@ namespace QuameFen
             label17.Text = "Dịch vụ";
             bill_dtac.Text = "";
             dr_dichvu.Visible = true;
-            // The "hh" format is a 12-hour clock with no AM/PM marker, so 14:05 is shown as
-            // "02:05".
-            string _n = string.Format("{0:hh:mm}", DateTime.Now);
+            // The receive time is the current clock time on a 24-hour clock, e.g. "14:05".
+            string _n = string.Format("{0:HH:mm}", DateTime.Now);
             gio_nhan.Text = _n;
          txtfileupload.Text ="";
             this.ptbimage.ImageLocation="";
@@ -274,7 +273,7 @@ namespace QuameFen
                     // After a tens digit, a units 5 is read as "lăm" (15 gives "mười lăm");
                     // otherwise the plain digit word from ch is used.
                     if ((sby == 1) && (sbt > 1))
-                        bc = "một " + bc;
+                        bc = "mốt " + bc;
                     else
                         if ((sby == 5) && (sbt > 0))
                         bc = "lăm " + bc;
@@ -335,6 +334,7 @@ namespace QuameFen
             }
             else
             {
+                if (ngay_adung.Text.Length < 8) return;
                 n = int.Parse(ngay_adung.Text.Substring(4, 4) + ngay_adung.Text.Substring(2, 2) + ngay_adung.Text.Substring(0, 2));
             }
             Cthuvien.se.se_nsd b_nsd = new Cthuvien.se.se_nsd();
