@@ -211,6 +211,19 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void Lo_trinh_khong_ghi_vao_bill_truoc_khi_so_moi_khong_co()
+        {
+            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh) values ('100', @p0, 20261218, 'BATKH', 'BATT')", L + "L1");
+            Form f = Phien.Mo(Phien.Dang_nhap(), "LO_TRINH");
+            Nhap_so_hieu(f, L + "L1");
+            Nhap_so_hieu(f, L + "L9");
+            Tim<UltraGrid>(f, "gr_dinhvi").Rows[0].Cells["chi_tiet"].Value = "Đang vận chuyển";
+            Tim<Button>(f, "nut1").PerformClick();
+
+            Assert.Equal(0L, Phien.Gia_tri("select count(*) from cpn_dinh_vi join bp using (so_id) where so_hieu = @p0", L + "L1"));
+        }
+
+        [Fact]
         public void In_bill_hang_loat_cho_mot_khach_hang()
         {
             Form main = Phien.Dang_nhap();

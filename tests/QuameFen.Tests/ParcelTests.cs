@@ -100,6 +100,16 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void ClearingTheServiceTakesItsChargeOutOfTheTotal()
+        {
+            Form f = Nhap("PC9" + so, "", 0);
+            C(f, "dvu").Text = "";
+            Goi(f, "dvu_Leave");
+            Assert.Equal(0.0, Convert.ToDouble(C(f, "cuoc_dvu").Value));
+            Assert.Equal(20000.0, Convert.ToDouble(C(f, "dthu").Value));
+        }
+
+        [Fact]
         public void FoundParcelIsDeletedAfterYes()
         {
             Form f = Nhap("PC3" + so, "", 0);
@@ -198,6 +208,41 @@ namespace QuameFen.Tests
             Assert.EndsWith("phieu_thu_375_3.rpt", report.FileName);
             Assert.Equal("Hàng PC", report.DataSourceTables.Single().Rows.Cast<DataRow>().Single()["mo_ta"]);
             Assert.Contains("PC5" + so, report.ParameterFields.Select(p => p.CurrentValue));
+        }
+
+        [Fact]
+        public void AirScreenKeepsTheParcelAndStaysOpenAfterNo()
+        {
+            Form f = Man(new QuameFen.Forms.GD.hang_khong_vsa(), "PC10" + so);
+            Goi(f, "kluong_Leave");
+            ((Button)C(f, "btn_luu")).PerformClick();
+            Application.DoEvents();
+            DataTable list = Cthuvien.grid2.Fdt_GRID_BANG(C(f, "gr_lke"));
+            C(f, "gr_lke").Rows[list.Rows.IndexOf(list.Rows.Cast<DataRow>().Single(r => r["so_hieu"].ToString() == "PC10" + so))].Activate();
+            Goi(f, "gr_lke_Click");
+
+            Phien.Tra_loi = DialogResult.No;
+            try
+            {
+                ((Button)C(f, "btn_huy")).PerformClick();
+                Application.DoEvents();
+            }
+            finally { Phien.Tra_loi = DialogResult.None; }
+
+            Assert.False(f.IsDisposed);
+            Assert.Equal(1, Bill("PC10" + so).Rows.Count);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void AirScreenOnAccountLeavesNothingToPayNow()
+        {
+            Form f = Man(new QuameFen.Forms.GD.hang_khong_vsa(), "PC11" + so);
+            C(f, "pthuc").SelectedValue = "T";
+            Goi(f, "kluong_Leave");
+            Assert.Equal(20000.0, Convert.ToDouble(C(f, "dthu").Value));
+            Assert.Equal(0.0, Convert.ToDouble(C(f, "tien_tt").Value));
+            f.Dispose();
         }
 
         [Fact]
