@@ -157,34 +157,56 @@ namespace QuameFen.Tests
             Assert.DoesNotContain(System.IO.Directory.GetFiles(output, "in_*phieu_thu_*").Select(System.IO.File.ReadAllText), t => t.Contains(L + "H0"));
         }
 
-        [Fact]
-        public void Don_vi_540_in_hoa_don_cua_tung_bill()
+        /// <summary>A unit of the kieu_560 screen (giao_dich_ad) with the batch price list, logged in; its batch of two bills
+        /// saved, the second row focused and both selected for In nhiều.</summary>
+        private static UltraGrid Lo_hai_bill_kieu_560(string ma_dvi, string dau)
         {
-            Phien.Don_vi("540", "gd540");
-            Phien.Sql(@"insert into ht_nsd_qu (ma_dvi, nsd, md, nv, qu) values ('540', 'gd540', 'CPN', 'NBO', 'X') on conflict do nothing;
-                insert into ht_thamso (ma_dvi, ma, gtri) values ('540', 'kieu_560', 'C') on conflict do nothing;
+            Phien.Don_vi(ma_dvi, "gd" + ma_dvi);
+            Phien.Sql(@"insert into ht_nsd_qu (ma_dvi, nsd, md, nv, qu) values (@p0, 'gd' || @p0, 'CPN', 'NBO', 'X') on conflict do nothing;
+                insert into ht_thamso (ma_dvi, ma, gtri) values (@p0, 'kieu_560', 'C') on conflict do nothing;
                 insert into bp_cuoc_ct (ma_dvi, bang_cuoc, dvu, vung, kl_tu, kl_den, cuoc, buoc, cuoc_buoc)
-                    select '540', 'BATBC', 'BATSP', 'BATV', 0, 5, 20000, 1, 5000 where not exists (select 1 from bp_cuoc_ct where ma_dvi = '540' and bang_cuoc = 'BATBC');
-                insert into bp_vung_tinh (ma_dvi, tinh, vung) values ('540', 'BATT', 'BATV') on conflict do nothing;
-                insert into bp_ma_kh (ma_dvi, ma, ten, bang_cuoc) values ('540', 'BATKH', 'Khách lô BAT', 'BATBC') on conflict do nothing;");
-            Form f = Nhap_lo(Phien.Mo(Phien.Dang_nhap("gd540", "mw", "mw540"), "GD_N"), L + "M", 2);
+                    select @p0, 'BATBC', 'BATSP', 'BATV', 0, 5, 20000, 1, 5000 where not exists (select 1 from bp_cuoc_ct where ma_dvi = @p0 and bang_cuoc = 'BATBC');
+                insert into bp_vung_tinh (ma_dvi, tinh, vung) values (@p0, 'BATT', 'BATV') on conflict do nothing;
+                insert into bp_ma_kh (ma_dvi, ma, ten, bang_cuoc) values (@p0, 'BATKH', 'Khách lô BAT', 'BATBC') on conflict do nothing;", ma_dvi);
+            Form f = Nhap_lo(Phien.Mo(Phien.Dang_nhap("gd" + ma_dvi, "mw", "mw" + ma_dvi), "GD_N"), dau, 2);
             Assert.IsType<giao_dich_ad>(f);
             Tim<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "mau_in").SelectedIndex = 1;
             UltraGrid gr = Tim<UltraGrid>(f, "gr_lke");
             gr.Rows[1].Cells["so_hieu"].Activate();
             ((DataGridView)gr).Rows[0].Selected = true;
             ((DataGridView)gr).Rows[1].Selected = true;
+            return gr;
+        }
+
+        /// <summary>Presses In nhiều, accepting the print dialog, and returns the receipts printed.</summary>
+        private static string[] In_nhieu(UltraGrid gr)
+        {
             string output = System.IO.Path.Combine(Application.StartupPath, "output");
             foreach (string cu in System.IO.Directory.GetFiles(output, "in_*phieu_thu_*")) System.IO.File.Delete(cu);
-
             Phien.Tra_loi = DialogResult.OK;
-            try { Tim<Button>(f, "btn_in_nhieu").PerformClick(); }
+            try { Tim<Button>(gr.FindForm(), "btn_in_nhieu").PerformClick(); }
             finally { Phien.Tra_loi = DialogResult.None; }
+            return System.IO.Directory.GetFiles(output, "in_*phieu_thu_*").Select(System.IO.File.ReadAllText).ToArray();
+        }
 
-            string[] in_ra = System.IO.Directory.GetFiles(output, "in_*phieu_thu_*").Select(System.IO.File.ReadAllText).ToArray();
+        [Fact]
+        public void Don_vi_540_in_hoa_don_cua_tung_bill()
+        {
+            string[] in_ra = In_nhieu(Lo_hai_bill_kieu_560("540", L + "M"));
             Assert.Equal(2, in_ra.Length);
             Assert.Single(in_ra, t => t.Contains(L + "M0") && !t.Contains(L + "M1"));
             Assert.Single(in_ra, t => t.Contains(L + "M1") && !t.Contains(L + "M0"));
+        }
+
+        [Fact]
+        public void Don_vi_210_in_so_kien_cua_tung_bill()
+        {
+            UltraGrid gr = Lo_hai_bill_kieu_560("210", L + "K");
+            Phien.Sql("update bp set so_kien = 3 where ma_dvi = '210' and so_hieu = @p0", L + "K0");
+            string[] in_ra = In_nhieu(gr);
+            Assert.Equal(2, in_ra.Length);
+            Assert.Single(in_ra, t => t.Contains(L + "K0") && t.Contains(" | 3) '"));
+            Assert.Single(in_ra, t => t.Contains(L + "K1") && t.Contains(" | 1) '"));
         }
 
         [Fact]
