@@ -624,7 +624,7 @@ namespace QuameFen.Forms {
             DataSet opy_set = new DataSet();
             DataTable c = new DataTable();
             DataTable opy_copy = new DataTable();
-            string _nortedex = ma_kh.Text;
+            string _nortedex = ma_dtac.Text;
             object[] arr = new object[] { chuyen.CNG_SO(ngay_d.Text),
                 chuyen.CNG_SO(ngay_c.Text),ma_dtac.Text };
             opy_set = dbsql.Fds_LKE(arr, "CPN_BC_DTAC_TDO_PHAT_TH");
@@ -836,14 +836,11 @@ namespace QuameFen.Forms {
                 if (ma_kh.Text != "") { _nortedex = ma_kh.Text; }
                 object[] arr = new object[] { _ngaydi, _nortedex };
                 DataTable dt0 = dbsql.Fdt_LKE(arr, "CPN_BP_THEO_DOI_CHUYEN_THU_GIAO");
-                // The grid is rebound only when rows come back, so an empty result leaves the
-                // previous contents on screen. Any exception is swallowed with no message, which
-                // also leaves the grid unchanged.
-                if (dt0.Rows.Count > 0) {
-                    this.gr_bc37.DataSource = dt0;
-                }
-            } catch (Exception) {
-
+                // The grid is rebound on every search, so an empty result clears the previous
+                // contents from the screen. Any exception is shown in a message.
+                this.gr_bc37.DataSource = dt0;
+            } catch (Exception ex) {
+                MessageBox.Show("Lỗi: " + ex.Message);
             }
         }
     }
