@@ -128,6 +128,20 @@ namespace QuameFen.Tests
         }
 
         [Fact]
+        public void Cong_no_tong_hop_370_doi_tuong_don_vi_khong_them_khach_hang_vao_danh_sach_don_vi()
+        {
+            Phien.Don_vi("370", "vw370");
+            Phien.Sql("insert into ht_nsd_qu (ma_dvi, nsd, md, nv, qu) values ('370', 'vw370', 'BC', 'BCN', 'X') on conflict do nothing");
+            Phien.Sql("insert into bp_ma_kh (ma_dvi, ma, ten, loai) values ('370', 'VWK3', 'Đối tác VW', '2') on conflict do nothing");
+            Form f = Phien.Mo(Phien.Dang_nhap("vw370", "mw", "mw370"), "CN_KH_TH");
+            Phien.Sql("delete from bp_ma_kh where ma = 'VWK3'");
+            Assert.Equal("xem_bao_cao_queen", f.GetType().Name);
+            int so_dvi = Cthuvien.se.b_dt_dvi.Rows.Count;
+            Go(f, "loai_dt", "D");
+            Assert.Equal(so_dvi, Cthuvien.se.b_dt_dvi.Rows.Count);
+        }
+
+        [Fact]
         public void Khai_thac_di_den_va_khieu_nai()
         {
             Form main = Phien.Dang_nhap();
