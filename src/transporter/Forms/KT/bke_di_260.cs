@@ -341,7 +341,11 @@ namespace transporter.Forms.KT
                 gr_lke.DataSource = ultraDataSource1;
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                ultraDataSource1.Rows.Clear();
+                MessageBox.Show("loi: " + ex.Message);
+            }
         }
         /// <summary>
         /// Lay danh sach bang ke chua xac nhan
