@@ -110,7 +110,7 @@ namespace transporter.Forms.KT
                 R[3] = DtPara.Rows[i][3].ToString();
                 R[4] = DtPara.Rows[i][4].ToString();
                 R[5] = DtPara.Rows[i][5].ToString();
-                if ((!nsd.ma_dvi.Equals("200") && !nsd.ma_dvi.Equals("210") && !nsd.ma_dvi.Equals("230") &&
+                if (((!nsd.ma_dvi.Equals("200") && !nsd.ma_dvi.Equals("210") && !nsd.ma_dvi.Equals("230") &&
                     !nsd.ma_dvi.Equals("141") && !nsd.ma_dvi.Equals("148") && !nsd.ma_dvi.Equals("142") && !nsd.ma_dvi.Equals("140") &&
                     !nsd.ma_dvi.Equals("250") && !nsd.ma_dvi.Equals("251") && !nsd.ma_dvi.Equals("252") && !nsd.ma_dvi.Equals("253") &&
                     !nsd.ma_dvi.Equals("254") && !nsd.ma_dvi.Equals("255")
@@ -131,7 +131,7 @@ namespace transporter.Forms.KT
                     !nsd.ma_dvi.Equals("190") && !nsd.ma_dvi.Equals("500") && !nsd.ma_dvi.Equals("330") && !nsd.ma_dvi.Equals("331") &&
                     !nsd.ma_dvi.Equals("332") && !nsd.ma_dvi.Equals("280") && !nsd.ma_dvi.Equals("340") && !nsd.ma_dvi.Equals("510")
                     && !nsd.ma_dvi.Equals("660") && !nsd.ma_dvi.Equals("100") && !nsd.ma_dvi.Equals("820") && !nsd.ma_dvi.Equals("890") &&
-                    !nsd.ma_dvi.Equals("950")) || nsd.ma_dvi.Equals("480"))
+                    !nsd.ma_dvi.Equals("950")) || nsd.ma_dvi.Equals("480")) && b_so_cot == 1)
                 {
                     R[6] = DtPara.Rows[i][6].ToString();
                     R[7] = DtPara.Rows[i][7].ToString();
@@ -218,6 +218,7 @@ namespace transporter.Forms.KT
             }
             if (((!nsd.ma_dvi.Equals("560") && !nsd.ma_dvi.Equals("141") && !nsd.ma_dvi.Equals("140") && !nsd.ma_dvi.Equals("230")
                 && !nsd.ma_dvi.Equals("148") && !nsd.ma_dvi.Equals("142") && !nsd.ma_dvi.Equals("250") &&
+                !nsd.ma_dvi.Equals("200") && !nsd.ma_dvi.Equals("210") &&
                 !nsd.ma_dvi.Equals("251") && !nsd.ma_dvi.Equals("252")
                 && !nsd.ma_dvi.Equals("253") && !nsd.ma_dvi.Equals("254") && !nsd.ma_dvi.Equals("255") && !nsd.ma_dvi.Equals("531") &&
                 !nsd.ma_dvi.Equals("533") && !nsd.ma_dvi.Equals("534") && !nsd.ma_dvi.Equals("535") && !nsd.ma_dvi.Equals("530") &&
@@ -265,12 +266,13 @@ namespace transporter.Forms.KT
             }
             if (((!nsd.ma_dvi.Equals("560") && !nsd.ma_dvi.Equals("141") && !nsd.ma_dvi.Equals("140") && !nsd.ma_dvi.Equals("230")
                 && !nsd.ma_dvi.Equals("142") && !nsd.ma_dvi.Equals("148") && !nsd.ma_dvi.Equals("251") && !nsd.ma_dvi.Equals("250")
+                && !nsd.ma_dvi.Equals("200") && !nsd.ma_dvi.Equals("210")
                 && !nsd.ma_dvi.Equals("252") && !nsd.ma_dvi.Equals("253") && !nsd.ma_dvi.Equals("254") && !nsd.ma_dvi.Equals("255") && !nsd.ma_dvi.Equals("530") &&
                 !nsd.ma_dvi.Equals("533") && !nsd.ma_dvi.Equals("534") && !nsd.ma_dvi.Equals("535") && !nsd.ma_dvi.Equals("531") &&
                 !nsd.ma_dvi.Equals("610") &&
                 !nsd.ma_dvi.Equals("611") && !nsd.ma_dvi.Equals("630") && !nsd.ma_dvi.Equals("631") && !nsd.ma_dvi.Equals("650") &&
                 !nsd.ma_dvi.Equals("260") && !nsd.ma_dvi.Equals("261") && !nsd.ma_dvi.Equals("262") && !nsd.ma_dvi.Equals("570") &&
-                !nsd.ma_dvi.Equals("571") && !nsd.ma_dvi.Equals("572") && !nsd.ma_dvi.Equals("720") && !nsd.ma_dvi.Equals("590") &&
+                !nsd.ma_dvi.Equals("571") && !nsd.ma_dvi.Equals("572") && !nsd.ma_dvi.Equals("710") && !nsd.ma_dvi.Equals("720") && !nsd.ma_dvi.Equals("590") &&
                 !nsd.ma_dvi.Equals("730") && !nsd.ma_dvi.Equals("740") && !nsd.ma_dvi.Equals("741") &&
                 !nsd.ma_dvi.Equals("680") && !nsd.ma_dvi.Equals("681") && !nsd.ma_dvi.Equals("682") && !nsd.ma_dvi.Equals("683") &&
                 !nsd.ma_dvi.Equals("684") && !nsd.ma_dvi.Equals("685") && !nsd.ma_dvi.Equals("150") && !nsd.ma_dvi.Equals("260") &&
