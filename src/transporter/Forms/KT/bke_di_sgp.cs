@@ -343,6 +343,12 @@ namespace transporter.Forms.KT
         {
             try
             {
+                if (ma_dtac.Value == null)
+                {
+                    MessageBox.Show("loi:Chọn đối tác:loi");
+                    ma_dtac.Focus();
+                    return;
+                }
                 b_so_id_ctu = "0";
                 string ma_dtac1 = ma_dtac.Value.ToString();
                 int ngay_kh1 = chuyen.CNG_SO(ngay_ht.Text);
@@ -353,10 +359,10 @@ namespace transporter.Forms.KT
                
                 
             }
-            catch
+            catch (Exception ex)
             {
-
-
+                ultraDataSource1.Rows.Clear();
+                MessageBox.Show("loi: " + ex.Message);
             }
 
 
