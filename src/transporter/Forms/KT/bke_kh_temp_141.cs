@@ -197,7 +197,7 @@ namespace transporter.Forms.KT
 
                                             String[] orderid = Regex.Split(thongtin[n], "thoigianyc\":\"");
                                             no.Rows[n - 1]["ngay_ht"] = orderid[1].Substring(0, 10);
-                                            no.Rows[n - 1]["gio"] =   orderid[1].Substring(10, 5);
+                                            no.Rows[n - 1]["gio"] =   orderid[1].Substring(11, 5);
 
                                             
 
@@ -222,14 +222,16 @@ namespace transporter.Forms.KT
                                         gr_lke.DataSource = ultraDataSource1;
                                     }
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    MessageBox.Show("loi: " + ex.Message);
                                 }
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("loi: " + ex.Message);
                                
                     }
                 }
@@ -447,6 +449,7 @@ namespace transporter.Forms.KT
         {
             if (e.KeyCode == Keys.Enter)
             {             
+                b_chen_hang = "C";
                 BILL_CT();
                 so_hieu.Text = "";
                 b_so_hieu_enter = "1";
@@ -723,7 +726,10 @@ namespace transporter.Forms.KT
                     bang.bang_ultra(ref ultraDataSource5, dt);
                     gr_chat.DataSource = ultraDataSource5;
                 }
-                catch{}
+                catch (Exception ex)
+                {
+                    MessageBox.Show("loi: " + ex.Message);
+                }
             }
         }
 
