@@ -33,6 +33,8 @@ namespace transporter
             {
                 excel_stream = dbxly.GetStreamFromUrl(new Uri(new Uri(Application.StartupPath + "/"), System.Configuration.ConfigurationManager.AppSettings["maubaocao2.reports"]) + b_ten);
             }
+            if (excel_stream == null)
+                return "";
             templateDoc.Load(excel_stream);
             CExcelMLFiller filler = new CExcelMLFiller(ds, templateDoc.OuterXml);
             if (!filler.OperationFailed)
@@ -56,6 +58,7 @@ namespace transporter
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             Thread.CurrentThread.CurrentCulture = cultureInfo;
             excel_test.DisplayAlerts = false;
+            excel_test.Quit();
             string tg_tenout = b_tenhet;
             return tg_tenout;
         }
@@ -185,6 +188,7 @@ namespace transporter
             CultureInfo cultureInfo = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             Thread.CurrentThread.CurrentCulture = cultureInfo;
+            excel_test.Quit();
             string tg_tenout = b_tenhet;
             string fileOut = tg_tenout;
             Cthuvien.lenh.PrintExcelFile(fileOut);
@@ -251,6 +255,7 @@ namespace transporter
                 }
                 catch (Exception ex)
                 {
+                    myXls.Quit();
                     System.Diagnostics.Process.Start(fileOut);
                 }
             }
@@ -274,6 +279,7 @@ namespace transporter
                 }
                 catch
                 {
+                    myXls.Quit();
                     System.Diagnostics.Process.Start(fileOut);
                 }
             }
@@ -337,6 +343,7 @@ namespace transporter
                 }
                 catch (Exception ex)
                 {
+                    myXls.Quit();
                     System.Diagnostics.Process.Start(fileOut);
                 }
             }
@@ -359,6 +366,7 @@ namespace transporter
                 }
                 catch
                 {
+                    myXls.Quit();
                     System.Diagnostics.Process.Start(fileOut);
                 }
             }
@@ -419,6 +427,7 @@ namespace transporter
                 }
                 catch (Exception ex)
                 {
+                    myXls.Quit();
                     System.Diagnostics.Process.Start(fileOut);
                 }
             }
@@ -442,6 +451,7 @@ namespace transporter
                 }
                 catch
                 {
+                    myXls.Quit();
                     System.Diagnostics.Process.Start(fileOut);
                 }
             }
