@@ -297,6 +297,7 @@ namespace transporter.Forms.KT
                         catch (SqlException ex)
                         {
                             MessageBox.Show("loi: " + ex.Message);
+                            return;
                         }
                         if (b_dt.Rows.Count > 0)
                         {
@@ -402,7 +403,7 @@ namespace transporter.Forms.KT
                             String b_ngay = b_dt.Rows[0]["ngay_ht"].ToString();
                             this.ngay_ht.Text = chuyen.CSO_CNG(b_ngay);
                             CHUYEN_HANG(b_so_id_ctu);
-                            intIdx = grid2.Fi_TIM_ROW(gr_lke, "so_hieu", so_hieu.Text);
+                            intIdx = grid2.Fi_TIM_ROW(gr_lke, "so_hieu", b_so_hieu);
                             gr_lke.Rows[intIdx].Activate();
                     }
                 }
