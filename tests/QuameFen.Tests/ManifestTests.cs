@@ -93,14 +93,13 @@ namespace QuameFen.Tests
             Assert.Contains(">" + so[1] + "<", File.ReadAllText(file));
         }
 
-        [Fact]
-        public void Don_vi_260_in_bang_ke_di_ra_file()
+        // Unit 260 (bke_di_260): bill so of its own typed into a new manifest "BK so" to the partner MFDT, saved.
+        private static Form Bang_ke_260(string so)
         {
             Phien.Don_vi("260", "mf260");
             Phien.Sql(@"insert into ht_nsd_qu (ma_dvi, nsd, md, nv) values ('260', 'mf260', 'CPN', 'KTC') on conflict do nothing;
                 insert into bp_ma_dtac (ma_dvi, ma, ten, bang_cuoc, loai) select '260', ma, ten, bang_cuoc, loai from bp_ma_dtac where ma_dvi = '100' and ma = 'MFDT' on conflict do nothing;
                 insert into bp_vung_tinh values ('260', 'MFT', 'MFV') on conflict do nothing");
-            string so = Ma + "S";
             Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh, dvu, kluong, cod) values ('260', @p0, @p1, 'MFKH', 'MFT', 'MFD', 2, 0)", so, Hom_nay);
             Form f = Phien.Mo(Phien.Dang_nhap("mf260", "mw", "mw260"), "XNDI");
             Assert.Equal("bke_di_260", f.GetType().Name);
@@ -109,6 +108,14 @@ namespace QuameFen.Tests
             Go_bill(f, so);
             F<Control>(f, "ten_ctu").Text = "BK " + so;
             F<Button>(f, "btn_xn").PerformClick();
+            return f;
+        }
+
+        [Fact]
+        public void Don_vi_260_in_bang_ke_di_ra_file()
+        {
+            string so = Ma + "S";
+            Form f = Bang_ke_260(so);
             Bam(f, "gr_ctu_xn", "ten_ctu", "BK " + so, "gr_ctu_xn_ClickCell");
             string[] truoc = Directory.GetFiles(Path.Combine(Application.StartupPath, "output"));
             F<Button>(f, "btn_excel").PerformClick();
@@ -276,6 +283,20 @@ namespace QuameFen.Tests
             F<Button>(f, "ultraButton1").PerformClick();
             Assert.Contains("Không sửa yêu cầu bưu tá đã xác nhận!", Phien.Thong_bao);
             Assert.Contains("Không xóa yêu cầu bưu tá đã xác nhận!", Phien.Thong_bao);
+        }
+
+        [Fact]
+        public void Don_vi_260_tim_lac_tuyen_bill_go_chu_thuong_mo_bang_ke_cua_bill()
+        {
+            // A bill on a manifest, searched in route-change mode by its number typed in lower case.
+            string so = Ma + "T";
+            Form f = Bang_ke_260(so);
+            F<Button>(f, "btn_moi").PerformClick();
+            F<CheckBox>(f, "chk_lactuyen").Checked = true;
+            try { Go_bill(f, so.ToLower()); }
+            finally { F<CheckBox>(f, "chk_lactuyen").Checked = false; }
+            Assert.Equal("BK " + so, F<Control>(f, "ten_ctu").Text);
+            Assert.Equal(so, Convert.ToString(F<UltraGrid>(f, "gr_lke").ActiveRow.Cells["so_hieu"].Value));
         }
     }
 }
