@@ -298,5 +298,31 @@ namespace QuameFen.Tests
             Assert.Equal("BK " + so, F<Control>(f, "ten_ctu").Text);
             Assert.Equal(so, Convert.ToString(F<UltraGrid>(f, "gr_lke").ActiveRow.Cells["so_hieu"].Value));
         }
+
+        [Fact]
+        public void Don_vi_141_go_bill_cho_vao_luoi_trong_roi_xac_nhan()
+        {
+            // Units 141-148 get bke_kh_temp_141; the first number typed with Enter goes onto the still empty grid.
+            Phien.Don_vi("141", "mf141");
+            string so = Ma + "Q";
+            Phien.Sql(@"insert into ht_nsd_qu (ma_dvi, nsd, md, nv) values ('141', 'mf141', 'CPN', 'KTC') on conflict do nothing;
+                insert into bp_ma_kh (ma_dvi, ma, ten, ten_tat) values ('141', 'MFKH', 'Khách MF', 'KH MF') on conflict do nothing;
+                insert into bp_kh_temp (ma_dvi, so_hieu, ngay_ht, ma_kh) values ('141', @p0, @p1, 'MFKH')", so, Hom_nay);
+            Form f = Phien.Mo(Phien.Dang_nhap("mf141", "mw", "mw141"), "BILL_KH_TEMP");
+            Assert.Equal("bke_kh_temp_141", f.GetType().Name);
+            F<Control>(f, "ngay_ht").Text = DateTime.Now.ToString("dd/MM/yyyy");
+            F<Control>(f, "ten_ctu").Text = "Lấy " + so;
+            F<ComboBox>(f, "ma_nvgn").SelectedValue = "MFKH";
+            Phien.Thong_bao.Clear();
+            Go_bill(f, so);
+            Assert.Equal(new[] { so }, Cot(f, "gr_lke", "so_hieu"));
+            F<Button>(f, "btn_xn").PerformClick();
+
+            Assert.Contains("Xác nhận số liệu thành công", Phien.Thong_bao);
+            Assert.Equal("MFKH", Phien.Gia_tri("select nv_gn from bp where so_hieu = @p0 and ma_dvi = '141'", so));
+            F<Control>(f, "ngay_c").Text = DateTime.Now.ToString("dd/MM/yyyy");
+            F<Button>(f, "btn_tim").PerformClick();
+            Assert.DoesNotContain(so, Cot(f, "gr_lke", "so_hieu"));
+        }
     }
 }
