@@ -499,6 +499,7 @@ namespace transporter.Forms.KT
                         catch (SqlException ex)
                         {
                             MessageBox.Show("loi: " + ex.Message);
+                            return;
                         }
                         if (dt.Rows.Count > 0)
                         {
@@ -597,7 +598,7 @@ namespace transporter.Forms.KT
                         string b_ngay_ht = dt.Rows[0]["ngay_ht"].ToString();
                         ngay_ht.Text = chuyen.CSO_CNG(b_ngay_ht);
                         CHUYEN_HANG(b_so_id_ctu);
-                        int ir1 = Cthuvien.grid2.Fi_TIM_ROW(gr_lke, "so_hieu", so_hieu.Text);
+                        int ir1 = Cthuvien.grid2.Fi_TIM_ROW(gr_lke, "so_hieu", str_sohieu);
                         gr_lke.Rows[ir1].Activate();
                     }
                 }
