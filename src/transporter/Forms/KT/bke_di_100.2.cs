@@ -484,6 +484,7 @@ namespace transporter.Forms.KT
                             catch (SqlException e)
                             {
                                 MessageBox.Show("loi: " + e.Message);
+                                return;
                             }
                             
 
@@ -600,7 +601,7 @@ namespace transporter.Forms.KT
                             ngay_ht.Text = chuyen.CSO_CNG(ngay_nh1);
 
                             CHUYEN_HANG(b_so_id_ctu);
-                            int so_hieu_i_v_tri = grid2.Fi_TIM_ROW(gr_lke, "so_hieu", so_hieu.Text);
+                            int so_hieu_i_v_tri = grid2.Fi_TIM_ROW(gr_lke, "so_hieu", so_hieu_1);
                             gr_lke.Rows[so_hieu_i_v_tri].Activate();
 
                         }
