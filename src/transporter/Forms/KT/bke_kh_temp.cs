@@ -234,7 +234,7 @@ namespace transporter.Forms.KT
                                             dt.Rows[i - 1]["so_id"] = 0; // not yet a bill here: CPN_KT_XN_BP_KH makes it one
                                             string[] collection11 = System.Text.RegularExpressions.Regex.Split(collection1[i], "thoigianyc\":\"");
                                             dt.Rows[i - 1]["ngay_ht"] = collection11[1].Substring(0, 10);
-                                            dt.Rows[i - 1]["gio"] = collection11[1].Substring(10, 5);
+                                            dt.Rows[i - 1]["gio"] = collection11[1].Substring(11, 5);
                                             string[] collection12 = System.Text.RegularExpressions.Regex.Split(collection1[i], "orderid\":");
                                             string[] collection123 = System.Text.RegularExpressions.Regex.Split(collection12[1], ",");
                                             int so_hieu_1 = int.Parse(collection123[0].ToString());
@@ -254,16 +254,16 @@ namespace transporter.Forms.KT
                                         gr_lke.DataSource = ultraDataSource1;
                                     }
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
-
+                                    MessageBox.Show("loi: " + ex.Message);
                                 }
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        MessageBox.Show("loi: " + ex.Message);
                     }
                 }
             }
@@ -482,6 +482,7 @@ namespace transporter.Forms.KT
         {
             if (e.KeyCode == Keys.Enter)
             {
+                b_chen_hang = "C";
                 BILL_CT();
                 so_hieu.Text = "";
                 b_so_hieu_enter = "1";
@@ -744,9 +745,9 @@ namespace transporter.Forms.KT
                     bang.bang_ultra(ref ultraDataSource5, dt_lke);
                     gr_chat.DataSource = ultraDataSource5;
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show("loi: " + ex.Message);
                 }
             }
         }
