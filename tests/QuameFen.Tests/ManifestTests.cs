@@ -213,9 +213,9 @@ namespace QuameFen.Tests
             Phien.Sql("insert into bp_kh_temp (ma_dvi, so_hieu, ngay_ht, ma_kh) values ('680', @p0, @p1, 'MFKH')", so, Hom_nay);
             int don = int.Parse(DateTime.Now.ToString("ddHHmmss")) * 10;
             string[] vnp = { "VNP" + (100000 + don + 1), "VNP" + (100000 + don + 2) };
-            string json = Path.Combine(Path.GetTempPath(), "mf_don.json");
+            string json = Path.Combine(Path.GetTempPath(), "mf_don.json"), luc = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
             File.WriteAllText(json, "[" + string.Join(",", new[] { 1, 2 }.Select(i => "{\"phone\":\"0901\",\"thoigianyc\":\""
-                + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "\",\"orderid\":" + (don + i) + ",\"status\":0,\"note\":\"Đơn " + i + "\"}")) + "]");
+                + luc + "\",\"orderid\":" + (don + i) + ",\"status\":0,\"note\":\"Đơn " + i + "\"}")) + "]");
             var api = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
                 "\"" + Path.Combine(Application.StartupPath, "DoiTacApi.exe") + "\" 8091 \"" + json + "\" YOUR_USERNAME YOUR_PASSWORD") { UseShellExecute = false });
             try
@@ -240,8 +240,19 @@ namespace QuameFen.Tests
                 Assert.Contains("Xác nhận số liệu thành công", Phien.Thong_bao);
                 Assert.Equal(new[] { so, vnp[0], vnp[1] }.OrderBy(x => x), Phien.Sql(@"select b.so_hieu from cpn_ctu u join cpn_ctu_ct l on l.so_id_ctu = u.so_id_ctu
                     join bp b on b.so_id = l.so_id where u.ten_ctu = @p0 and b.ma_dvi = '680' order by b.so_hieu", "Đơn " + so).Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]));
+                Assert.Equal(luc.Substring(11), Phien.Gia_tri("select gio from bp where so_hieu = @p0 and ma_dvi = '680'", vnp[0]));
             }
             finally { api.Kill(); }
+        }
+
+        [Fact]
+        public void Bill_khach_go_so_dau_tien_vao_luoi_trong()
+        {
+            string so = Ma + "E";
+            Phien.Sql("insert into bp_kh_temp (ma_dvi, so_hieu, ngay_ht, ma_kh) values ('100', @p0, @p1, 'MFKH')", so, Hom_nay);
+            Form f = Phien.Mo(Phien.Dang_nhap(), "BILL_KH_TEMP");
+            Go_bill(f, so);
+            Assert.Equal(new[] { so }, Cot(f, "gr_lke", "so_hieu"));
         }
 
         [Fact]
