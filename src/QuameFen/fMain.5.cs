@@ -452,11 +452,12 @@ namespace QuameFen
             }
             catch (System.Exception)
             {
+                Excel.Application xl = null;
                 try
                 {
 
 
-                    Excel.Application xl = new Excel.ApplicationClass();
+                    xl = new Excel.ApplicationClass();
                     Excel._Workbook workbook = xl.Workbooks.Open(path, Type.Missing, Type.Missing, Type.Missing,
                                                                  Type.Missing, Type.Missing, Type.Missing,
                                                                  Type.Missing, Type.Missing, Type.Missing,
@@ -471,6 +472,7 @@ namespace QuameFen
                 catch (System.Exception)
                 {
 
+                    if (xl != null) xl.Quit();
                     throw;
                 }
                 finally
@@ -497,9 +499,10 @@ namespace QuameFen
             }
             catch (System.Exception)
             {
+                Excel.Application xl = null;
                 try
                 {
-                    Excel.Application xl = new Excel.ApplicationClass();
+                    xl = new Excel.ApplicationClass();
                     Excel._Workbook workbook = xl.Workbooks.Open(path, Type.Missing, Type.Missing, Type.Missing,
                                                                  Type.Missing, Type.Missing, Type.Missing,
                                                                  Type.Missing, Type.Missing, Type.Missing,
@@ -514,6 +517,7 @@ namespace QuameFen
                 catch (System.Exception)
                 {
 
+                    if (xl != null) xl.Quit();
                     throw;
                 }
                 finally
@@ -539,9 +543,10 @@ namespace QuameFen
             }
             catch (System.Exception)
             {
+                Excel.Application xl = null;
                 try
                 {
-                    Excel.Application xl = new Excel.ApplicationClass();
+                    xl = new Excel.ApplicationClass();
                     Excel._Workbook workbook = xl.Workbooks.Open(path, Type.Missing, Type.Missing, Type.Missing,
                                                                  Type.Missing, Type.Missing, Type.Missing,
                                                                  Type.Missing, Type.Missing, Type.Missing,
@@ -556,6 +561,7 @@ namespace QuameFen
                 catch (System.Exception)
                 {
 
+                    if (xl != null) xl.Quit();
                     throw;
                 }
                 finally
@@ -754,9 +760,10 @@ namespace QuameFen
             }
             catch (System.Exception)
             {
+                Excel.Application xl = null;
                 try
                 {
-                    Excel.Application xl = new Excel.ApplicationClass();
+                    xl = new Excel.ApplicationClass();
                     Excel._Workbook workbook = xl.Workbooks.Open(path, Type.Missing, Type.Missing, Type.Missing,
                                                                  Type.Missing, Type.Missing, Type.Missing,
                                                                  Type.Missing, Type.Missing, Type.Missing,
@@ -771,6 +778,7 @@ namespace QuameFen
                 catch (System.Exception)
                 {
 
+                    if (xl != null) xl.Quit();
                     throw;
                 }
                 finally

@@ -297,9 +297,10 @@ namespace QuameFen
             }
             catch (Exception ex)
             {
+                Microsoft.Office.Interop.Excel.Application excel = null;
                 try
                 {
-                    Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                    excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
                     Microsoft.Office.Interop.Excel._Workbook workbook = excel.Workbooks.Open(fileExcel, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value,
                         Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                     excel.Visible = true;
@@ -309,6 +310,7 @@ namespace QuameFen
                 }
                 catch (Exception)
                 {
+                    if (excel != null) excel.Quit();
                     throw;
                 }
                 finally
@@ -329,9 +331,10 @@ namespace QuameFen
             }
             catch (Exception ex)
             {
+                Microsoft.Office.Interop.Excel.Application excel = null;
                 try
                 {
-                    Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                    excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
                     Microsoft.Office.Interop.Excel._Workbook workbook = excel.Workbooks.Open(fileExcel, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value,
                         Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                     excel.Visible = true;
@@ -341,6 +344,7 @@ namespace QuameFen
                 }
                 catch (Exception)
                 {
+                    if (excel != null) excel.Quit();
                     throw;
                 }
                 finally
@@ -364,9 +368,10 @@ namespace QuameFen
             }
             catch (Exception ex)
             {
+                Microsoft.Office.Interop.Excel.Application excel = null;
                 try
                 {
-                    Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                    excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
                     Microsoft.Office.Interop.Excel._Workbook workbook = excel.Workbooks.Open(fileExcel, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value,
                         Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                     excel.Visible = true;
@@ -376,6 +381,7 @@ namespace QuameFen
                 }
                 catch (Exception)
                 {
+                    if (excel != null) excel.Quit();
                     throw;
                 }
                 finally
@@ -524,9 +530,10 @@ namespace QuameFen
             }
             catch (Exception ex)
             {
+                Microsoft.Office.Interop.Excel.Application excel = null;
                 try
                 {
-                    Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                    excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
                     Microsoft.Office.Interop.Excel._Workbook workbook = excel.Workbooks.Open(fileExcel, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value,
                         Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                     excel.Visible = true;
@@ -536,6 +543,7 @@ namespace QuameFen
                 }
                 catch (Exception)
                 {
+                    if (excel != null) excel.Quit();
                     throw;
                 }
                 finally
