@@ -331,8 +331,8 @@ namespace transporter.Forms.KT
                     ngay_ht.Text = chuyen.CSO_CNG(ngayht);
                    
                     CHUYEN_HANG(b_so_id_ctu);
-                    int c_vtri = grid2.Fi_TIM_ROW(gr_lke, "so_hieu", so_hieu.Text);
-                    gr_lke.Rows[c_vtri].Activate();
+                    int c_vtri = grid2.Fi_TIM_ROW(gr_lke, "so_hieu", b_bill);
+                    if (c_vtri >= 0) gr_lke.Rows[c_vtri].Activate();
                 }
             }
             else
