@@ -206,8 +206,11 @@ namespace transporter.Forms.KT
                     dt_chung.Rows[0][6] = bang.Fn_TIM_TONG(dt_inc, "kluong");
             }
             catch { }
-            dt_chung.Rows[0][7] = dt_inc.Rows.Count; dt_chung.Rows[0][8] = dt_chung.Rows[0]["tinh"].ToString();
-            dt_chung.Rows[0]["cod"] = "";
+            if (dt_chung.Columns.Contains("cod"))
+            {
+                dt_chung.Rows[0][7] = dt_inc.Rows.Count; dt_chung.Rows[0][8] = dt_chung.Rows[0]["tinh"].ToString();
+                dt_chung.Rows[0]["cod"] = "";
+            }
             object[] word_file_name = new object[] { "K" + ma_dtac.Text };
             ds_in.Tables.Add(dt_chung);
             
@@ -400,7 +403,7 @@ namespace transporter.Forms.KT
 
                     case "cod":
                         // tu dong tinh cuoc bo sung
-                        P_CUOC_COD();
+                        if (!P_CUOC_COD()) break;
                         if (gr_lke.ActiveRow.Cells["cod"].Text.ToString().Trim() != "0" 
                             & gr_lke.ActiveRow.Cells["cod"].Text.ToString() != "")
                         {
@@ -474,15 +477,16 @@ namespace transporter.Forms.KT
             }
         }
 
-        private void P_CUOC_COD()
+        private bool P_CUOC_COD()
         {
             string b_ma_dt = ma_dtac.Value.ToString();
             int b_thu_cod = 0;
             try
             {
-                b_thu_cod = int.Parse(gr_lke.ActiveRow.Cells["cod"].Value.ToString().Replace(",", ""));
+                string b_cod = Convert.ToString(gr_lke.ActiveRow.Cells["cod"].Value).Replace(",", "").Trim();
+                if (b_cod != "") b_thu_cod = int.Parse(b_cod);
             }
-            catch { }
+            catch { MessageBox.Show("Lỗi: tiền COD không hợp lệ"); return false; }
             string b_tinh = gr_lke.ActiveRow.Cells["tinh"].Value.ToString();
             string b_huyen = gr_lke.ActiveRow.Cells["huyen"].Value.ToString();
             
@@ -495,6 +499,7 @@ namespace transporter.Forms.KT
                 gr_lke.ActiveRow.Cells["cuoc_bs"].Value = b_tong.ToString(); 
             }
             catch (Exception ex) { MessageBox.Show("Lỗi: " + ex.Message); }
+            return true;
         }
         /// <summary>
         /// kiem tra cuoc_cod co phat sinh ko
