@@ -41,6 +41,7 @@ namespace transporter.Forms.KT
                }
                else
                {
+                   chon_cot(this.cod, this.gr_lke);
                    if (!((utt.ma_dvi == "141") || (utt.ma_dvi == "142") || (utt.ma_dvi == "148") || (utt.ma_dvi == "140") || (utt.ma_dvi == "480")))
                    {
                        this.gr_lke.DisplayLayout.Bands[0].Columns["tinh"].CellActivation = Activation.NoEdit;
