@@ -335,5 +335,50 @@ namespace QuameFen.Tests
             F<Button>(f, "btn_tim").PerformClick();
             Assert.DoesNotContain(so, Cot(f, "gr_lke", "so_hieu"));
         }
+
+        // 3.Đóng bảng kê đi as unit 680 (bke_di_sgp): a waiting bill typed in by its number, saved as a manifest.
+        private static Form Bang_ke_sgp(string so)
+        {
+            Phien.Don_vi("680", "mf680");
+            Phien.Sql(@"insert into ht_nsd_qu (ma_dvi, nsd, md, nv) values ('680', 'mf680', 'CPN', 'KTC') on conflict do nothing;
+                insert into bp_ma_dtac (ma_dvi, ma, ten, bang_cuoc, loai) select '680', ma, ten, bang_cuoc, loai from bp_ma_dtac where ma_dvi = '100' and ma = 'MFDT' on conflict do nothing");
+            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh, dvu, kluong, cod) values ('680', @p0, @p1, 'MFKH', 'MFT', 'MFD', 2, 0)", so, Hom_nay);
+            Form f = Phien.Mo(Phien.Dang_nhap("mf680", "mw", "mw680"), "XNDI");
+            Assert.Equal("bke_di_sgp", f.GetType().Name);
+            F<Button>(f, "btn_moi").PerformClick();
+            F<CheckBox>(f, "chk_lactuyen").Checked = false;
+            F<Cthuvien.DR_nhapW>(f, "ma_dtac").Value = "MFDT";
+            Go_bill(f, so);
+            Assert.Equal(new[] { so }, Cot(f, "gr_lke", "so_hieu"));
+            F<Control>(f, "ten_ctu").Text = "BK " + so;
+            Phien.Thong_bao.Clear();
+            F<Button>(f, "btn_xn").PerformClick();
+            Assert.Contains("Xác nhận số liệu đi thành công", Phien.Thong_bao);
+            return f;
+        }
+
+        [Fact]
+        public void Don_vi_680_dong_bang_ke_di_roi_in_ra_file()
+        {
+            string so = Ma + "G";
+            Form f = Bang_ke_sgp(so);
+            Bam(f, "gr_ctu_xn", "ten_ctu", "BK " + so, "gr_ctu_xn_ClickCell");
+            Assert.Equal(new[] { so }, Cot(f, "gr_lke", "so_hieu"));
+            F<Button>(f, "btn_excel").PerformClick();
+            Assert.Contains(">" + so + "<", Phien.Excel());
+        }
+
+        [Fact]
+        public void Don_vi_680_tim_lac_tuyen_bill_go_chu_thuong_thi_mo_bang_ke_cua_bill()
+        {
+            string so = Ma + "H";
+            Form f = Bang_ke_sgp(so);
+            F<Button>(f, "btn_moi").PerformClick();
+            F<CheckBox>(f, "chk_lactuyen").Checked = true;
+            Go_bill(f, so.ToLower());
+            Assert.Equal(new[] { so }, Cot(f, "gr_lke", "so_hieu"));
+            Assert.Equal(so, Convert.ToString(F<UltraGrid>(f, "gr_lke").ActiveRow.Cells["so_hieu"].Value));
+            Assert.Equal("BK " + so, F<Control>(f, "ten_ctu").Text);
+        }
     }
 }
