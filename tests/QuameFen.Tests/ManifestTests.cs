@@ -380,5 +380,21 @@ namespace QuameFen.Tests
             Assert.Equal(so, Convert.ToString(F<UltraGrid>(f, "gr_lke").ActiveRow.Cells["so_hieu"].Value));
             Assert.Equal("BK " + so, F<Control>(f, "ten_ctu").Text);
         }
+
+        [Fact]
+        public void Don_vi_680_tien_cod_go_qua_dai_thi_bao_loi_khong_tinh_cuoc_cod()
+        {
+            string so = Ma + "C";
+            Form f = Bang_ke_sgp(so);
+            Bam(f, "gr_ctu_xn", "ten_ctu", "BK " + so, "gr_ctu_xn_ClickCell");
+            UltraGrid gr = F<UltraGrid>(f, "gr_lke");
+            gr.Rows[0].Cells["cuoc_bs"].Value = "7000";
+            gr.Rows[0].Cells["cod"].Value = "150000150000";
+            gr.Rows[0].Cells["cod"].Activate();
+            Phien.Thong_bao.Clear();
+            f.GetType().GetMethod("gr_lke_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { gr, new KeyEventArgs(Keys.Return) });
+            Assert.Contains("Lỗi: tiền COD không hợp lệ", Phien.Thong_bao);
+            Assert.Equal("7000", Convert.ToString(gr.Rows[0].Cells["cuoc_bs"].Value));
+        }
     }
 }
