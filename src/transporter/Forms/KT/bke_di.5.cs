@@ -435,7 +435,7 @@ namespace transporter.Forms.KT
                 }
                 if (v_cot == "cod")
                 {
-                    P_CUOC_COD();
+                    if (!P_CUOC_COD()) return;
                     if ((gr_lke.ActiveRow.Cells["cod"].Text.ToString().Trim() != "0") & (gr_lke.ActiveRow.Cells["cod"].Text.ToString() != ""))
                     {
                         string b_cod ="";
@@ -530,13 +530,13 @@ namespace transporter.Forms.KT
                 b_bstt = "K";
             }
         }
-        private void P_CUOC_COD()
+        private bool P_CUOC_COD()
         {
             String b_ma = ((Infragistics.Win.UltraWinGrid.UltraCombo)ma_dtac).Value.ToString();
             Int32 b_tien_cod=0;
             try
-                { b_tien_cod=Int32.Parse(gr_lke.ActiveRow.Cells["cod"].Value.ToString().Replace(",", ""));}
-            catch { }
+                { String b_cod = Convert.ToString(gr_lke.ActiveRow.Cells["cod"].Value).Replace(",", "").Trim(); if (b_cod != "") b_tien_cod=Int32.Parse(b_cod);}
+            catch { MessageBox.Show("Lỗi: tiền COD không hợp lệ"); return false; }
             String b_tinh = gr_lke.ActiveRow.Cells["tinh"].Value.ToString();
             String b_huyen = gr_lke.ActiveRow.Cells["huyen"].Value.ToString();
             String b_bp_dv = "0";
@@ -550,6 +550,7 @@ namespace transporter.Forms.KT
 
             }
             catch (Exception ex) { MessageBox.Show("Lỗi: " + ex.Message); }
+            return true;
         }
         private Int32 P_HOI_CUOC_COD(Int32 b_tien_cod, String b_tinh,String b_huyen)
         {

@@ -471,7 +471,7 @@ namespace transporter.Forms.KT
                         P_DI_CHUYEN(b_cot);
                         break;
                     case "cod":
-                        P_CUOC_COD();
+                        if (!P_CUOC_COD()) break;
                         if (((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cod"].Text.ToString().Trim() != "0" & ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cod"].Text.ToString() != "")
                         {
                             string ghi_chu_cod = "";
@@ -540,16 +540,19 @@ namespace transporter.Forms.KT
                 b_bstt = "K";
             }
         }
-        private void P_CUOC_COD()
+        private bool P_CUOC_COD()
         {
             string b_ma_khachhang = ((Infragistics.Win.UltraWinGrid.UltraCombo)(ma_dtac)).Value.ToString();
             int b_tien_cod = 0;
             try
             {
-                b_tien_cod = int.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cod"].Value.ToString().Replace(",", ""));
+                string b_cod = Convert.ToString(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cod"].Value).Replace(",", "").Trim();
+                if (b_cod != "") b_tien_cod = int.Parse(b_cod);
             }
             catch
             {
+                MessageBox.Show("Lỗi: tiền COD không hợp lệ");
+                return false;
             }
             string b_tinh = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["tinh"].Value.ToString();
             string b_huyen = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["huyen"].Value.ToString();
@@ -565,6 +568,7 @@ namespace transporter.Forms.KT
             {
                 MessageBox.Show("Lỗi: " + ex.Message);
             }
+            return true;
         }
         private int P_HOI_CUOC_COD(int b_tien_cod, string b_tinh, string b_huyen)
         {

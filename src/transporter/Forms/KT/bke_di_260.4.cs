@@ -458,7 +458,7 @@ namespace transporter.Forms.KT
                         break;
 
                     case "cod":
-                        P_CUOC_COD();
+                        if (!P_CUOC_COD()) break;
                         if (gr_lke.ActiveRow.Cells["cod"].Text.ToString().Trim() != "0" & gr_lke.ActiveRow.Cells["cod"].Text.ToString() != "")
                         {
                             string b_noidung = "";
@@ -533,15 +533,16 @@ namespace transporter.Forms.KT
                 b_bstt = "K";
             }
         }
-        private void P_CUOC_COD()
+        private bool P_CUOC_COD()
         {
             string c_ma_dtac = ma_dtac.Value.ToString();
             int c_tien_cod = 0;
             try
             {
-                c_tien_cod = int.Parse(gr_lke.ActiveRow.Cells["cod"].Value.ToString().Replace(",", ""));
+                string c_cod = Convert.ToString(gr_lke.ActiveRow.Cells["cod"].Value).Replace(",", "").Trim();
+                if (c_cod != "") c_tien_cod = int.Parse(c_cod);
             }
-            catch { }
+            catch { MessageBox.Show("Lỗi: tiền COD không hợp lệ"); return false; }
 
             string c_tinh = gr_lke.ActiveRow.Cells["tinh"].Value.ToString(); ;
             string c_huyen = gr_lke.ActiveRow.Cells["huyen"].Value.ToString();
@@ -555,6 +556,7 @@ namespace transporter.Forms.KT
                 gr_lke.ActiveRow.Cells["cuoc_bs"].Value = b_sum.ToString();
             }
             catch (Exception ex) { MessageBox.Show("Lỗi: " + ex.Message); }
+            return true;
         }
         private int P_HOI_CUOC_COD(int b_tien_cod, string b_tinh, string b_huyen)
         {
