@@ -34,6 +34,7 @@ namespace transporter.Forms.KT
                 || se_nsd.ma_dvi == "140" || se_nsd.ma_dvi == "146" || se_nsd.ma_dvi == "143" || se_nsd.ma_dvi == "100"|| se_nsd.ma_dvi == "101" || se_nsd.ma_dvi == "102" 
                 || se_nsd.ma_dvi == "820"|| se_nsd.ma_dvi == "890" || se_nsd.ma_dvi == "950" || se_nsd.ma_dvi == "480" || se_nsd.ma_dvi == "560" )
             {
+                chon_cot(cod, gr_lke);
                 if (gr_lke.Rows[row].Cells["so_id"].Text == "0" && (se_nsd.ma_dvi == "530" || se_nsd.ma_dvi == "531" || se_nsd.ma_dvi == "532" || se_nsd.ma_dvi == "533" || se_nsd.ma_dvi == "534" || se_nsd.ma_dvi == "535"
                     || se_nsd.ma_dvi == "350" || se_nsd.ma_dvi == "360" || se_nsd.ma_dvi == "141" || se_nsd.ma_dvi == "142" || se_nsd.ma_dvi == "143" || se_nsd.ma_dvi == "148"
                     || se_nsd.ma_dvi == "140" || se_nsd.ma_dvi == "146"  || se_nsd.ma_dvi == "100" || se_nsd.ma_dvi == "101" || se_nsd.ma_dvi == "102" || se_nsd.ma_dvi == "820"

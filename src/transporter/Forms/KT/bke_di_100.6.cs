@@ -78,6 +78,7 @@ namespace transporter.Forms.KT
                 p_nsdang.ma_dvi == "140" || p_nsdang.ma_dvi == "146" || p_nsdang.ma_dvi == "143" || p_nsdang.ma_dvi == "100" || p_nsdang.ma_dvi == "101" || p_nsdang.ma_dvi == "102" ||
                 p_nsdang.ma_dvi == "820" || p_nsdang.ma_dvi == "890" || p_nsdang.ma_dvi == "950" || p_nsdang.ma_dvi == "560" || p_nsdang.ma_dvi == "480")
             {
+                chon_cot(cod, gr_lke);
                 if (gr_lke.Rows[n].Cells["so_id"].Text == "0" & (p_nsdang.ma_dvi == "530" || p_nsdang.ma_dvi == "531" || p_nsdang.ma_dvi == "532" || p_nsdang.ma_dvi == "533" || p_nsdang.ma_dvi == "534" || p_nsdang.ma_dvi == "535" ||
                 p_nsdang.ma_dvi == "350" || p_nsdang.ma_dvi == "360" || p_nsdang.ma_dvi == "141" || p_nsdang.ma_dvi == "142" || p_nsdang.ma_dvi == "143" || p_nsdang.ma_dvi == "148" ||
                 p_nsdang.ma_dvi == "140" || p_nsdang.ma_dvi == "146" || p_nsdang.ma_dvi == "100" || p_nsdang.ma_dvi == "101" || p_nsdang.ma_dvi == "102" ||

@@ -108,6 +108,7 @@ namespace transporter.Forms.KT {
                 _user.ma_dvi == "100" || _user.ma_dvi == "820" || _user.ma_dvi == "890" ||
                 _user.ma_dvi == "950" ||
                 _user.ma_dvi == "480" || _user.ma_dvi == "560") {
+                chon_cot(cod, gr_lke);
                 if (gr_lke.Rows[_row].Cells["so_id"].Text == "0" &&
                     (_user.ma_dvi == "530" || _user.ma_dvi == "531" || _user.ma_dvi == "532" ||
                      _user.ma_dvi == "533" || _user.ma_dvi == "534" || _user.ma_dvi == "535" ||
