@@ -267,8 +267,10 @@ namespace transporter.Forms.KT
                     {
                         bldt = dbsql.Fdt_LKE(pas3, "CPN_BILL_DI_CUOC_CT");
                     }
-                  catch
+                  catch (Exception ex)
                   {
+                      MessageBox.Show("loi: " + ex.Message);
+                      return;
                   }
                     if (bldt.Rows.Count > 0)
                     {
