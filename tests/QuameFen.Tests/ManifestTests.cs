@@ -93,21 +93,25 @@ namespace QuameFen.Tests
             Assert.Contains(">" + so[1] + "<", File.ReadAllText(file));
         }
 
-        // Unit 260 (bke_di_260): bill so of its own typed into a new manifest "BK so" to the partner MFDT, saved.
-        private static Form Bang_ke_260(string so)
+        // 3.Đóng bảng kê đi as unit ma_dvi (its screen man): bill so of its own typed into a new manifest "BK so" to the partner MFDT, saved.
+        private static Form Bang_ke_di(string ma_dvi, string man, string so)
         {
-            Phien.Don_vi("260", "mf260");
-            Phien.Sql(@"insert into ht_nsd_qu (ma_dvi, nsd, md, nv) values ('260', 'mf260', 'CPN', 'KTC') on conflict do nothing;
-                insert into bp_ma_dtac (ma_dvi, ma, ten, bang_cuoc, loai) select '260', ma, ten, bang_cuoc, loai from bp_ma_dtac where ma_dvi = '100' and ma = 'MFDT' on conflict do nothing;
-                insert into bp_vung_tinh values ('260', 'MFT', 'MFV') on conflict do nothing");
-            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh, dvu, kluong, cod) values ('260', @p0, @p1, 'MFKH', 'MFT', 'MFD', 2, 0)", so, Hom_nay);
-            Form f = Phien.Mo(Phien.Dang_nhap("mf260", "mw", "mw260"), "XNDI");
-            Assert.Equal("bke_di_260", f.GetType().Name);
+            Phien.Don_vi(ma_dvi, "mf" + ma_dvi);
+            Phien.Sql(@"insert into ht_nsd_qu (ma_dvi, nsd, md, nv) values (@p0, 'mf' || @p0, 'CPN', 'KTC') on conflict do nothing;
+                insert into bp_ma_dtac (ma_dvi, ma, ten, bang_cuoc, loai) select @p0, ma, ten, bang_cuoc, loai from bp_ma_dtac where ma_dvi = '100' and ma = 'MFDT' on conflict do nothing;
+                insert into bp_vung_tinh values (@p0, 'MFT', 'MFV') on conflict do nothing", ma_dvi);
+            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh, dvu, kluong, cod) values (@p0, @p1, @p2, 'MFKH', 'MFT', 'MFD', 2, 0)", ma_dvi, so, Hom_nay);
+            Form f = Phien.Mo(Phien.Dang_nhap("mf" + ma_dvi, "mw", "mw" + ma_dvi), "XNDI");
+            Assert.Equal(man, f.GetType().Name);
             F<Button>(f, "btn_moi").PerformClick();
+            F<CheckBox>(f, "chk_lactuyen").Checked = false;
             F<Cthuvien.DR_nhapW>(f, "ma_dtac").Value = "MFDT";
             Go_bill(f, so);
+            Assert.Equal(new[] { so }, Cot(f, "gr_lke", "so_hieu"));
             F<Control>(f, "ten_ctu").Text = "BK " + so;
+            Phien.Thong_bao.Clear();
             F<Button>(f, "btn_xn").PerformClick();
+            Assert.Contains("Xác nhận số liệu đi thành công", Phien.Thong_bao);
             return f;
         }
 
@@ -115,7 +119,7 @@ namespace QuameFen.Tests
         public void Don_vi_260_in_bang_ke_di_ra_file()
         {
             string so = Ma + "S";
-            Form f = Bang_ke_260(so);
+            Form f = Bang_ke_di("260", "bke_di_260", so);
             Bam(f, "gr_ctu_xn", "ten_ctu", "BK " + so, "gr_ctu_xn_ClickCell");
             string[] truoc = Directory.GetFiles(Path.Combine(Application.StartupPath, "output"));
             F<Button>(f, "btn_excel").PerformClick();
@@ -296,12 +300,16 @@ namespace QuameFen.Tests
             Assert.Contains("Không xóa yêu cầu bưu tá đã xác nhận!", Phien.Thong_bao);
         }
 
-        [Fact]
-        public void Don_vi_260_tim_lac_tuyen_bill_go_chu_thuong_mo_bang_ke_cua_bill()
+        [Theory]
+        [InlineData("260", "bke_di_260")]
+        [InlineData("680", "bke_di_sgp")]
+        [InlineData("100", "bke_di_100")]
+        [InlineData("300", "bke_di")]
+        public void Tim_lac_tuyen_bill_go_chu_thuong_mo_bang_ke_cua_bill(string ma_dvi, string man)
         {
             // A bill on a manifest, searched in route-change mode by its number typed in lower case.
-            string so = Ma + "T";
-            Form f = Bang_ke_260(so);
+            string so = Ma + "T" + ma_dvi;
+            Form f = Bang_ke_di(ma_dvi, man, so);
             F<Button>(f, "btn_moi").PerformClick();
             F<CheckBox>(f, "chk_lactuyen").Checked = true;
             try { Go_bill(f, so.ToLower()); }
@@ -336,56 +344,26 @@ namespace QuameFen.Tests
             Assert.DoesNotContain(so, Cot(f, "gr_lke", "so_hieu"));
         }
 
-        // 3.Đóng bảng kê đi as unit 680 (bke_di_sgp): a waiting bill typed in by its number, saved as a manifest.
-        private static Form Bang_ke_sgp(string so)
-        {
-            Phien.Don_vi("680", "mf680");
-            Phien.Sql(@"insert into ht_nsd_qu (ma_dvi, nsd, md, nv) values ('680', 'mf680', 'CPN', 'KTC') on conflict do nothing;
-                insert into bp_ma_dtac (ma_dvi, ma, ten, bang_cuoc, loai) select '680', ma, ten, bang_cuoc, loai from bp_ma_dtac where ma_dvi = '100' and ma = 'MFDT' on conflict do nothing");
-            Phien.Sql("insert into bp (ma_dvi, so_hieu, ngay_ht, ma_kh, tinh, dvu, kluong, cod) values ('680', @p0, @p1, 'MFKH', 'MFT', 'MFD', 2, 0)", so, Hom_nay);
-            Form f = Phien.Mo(Phien.Dang_nhap("mf680", "mw", "mw680"), "XNDI");
-            Assert.Equal("bke_di_sgp", f.GetType().Name);
-            F<Button>(f, "btn_moi").PerformClick();
-            F<CheckBox>(f, "chk_lactuyen").Checked = false;
-            F<Cthuvien.DR_nhapW>(f, "ma_dtac").Value = "MFDT";
-            Go_bill(f, so);
-            Assert.Equal(new[] { so }, Cot(f, "gr_lke", "so_hieu"));
-            F<Control>(f, "ten_ctu").Text = "BK " + so;
-            Phien.Thong_bao.Clear();
-            F<Button>(f, "btn_xn").PerformClick();
-            Assert.Contains("Xác nhận số liệu đi thành công", Phien.Thong_bao);
-            return f;
-        }
-
         [Fact]
         public void Don_vi_680_dong_bang_ke_di_roi_in_ra_file()
         {
             string so = Ma + "G";
-            Form f = Bang_ke_sgp(so);
+            Form f = Bang_ke_di("680", "bke_di_sgp", so);
             Bam(f, "gr_ctu_xn", "ten_ctu", "BK " + so, "gr_ctu_xn_ClickCell");
             Assert.Equal(new[] { so }, Cot(f, "gr_lke", "so_hieu"));
             F<Button>(f, "btn_excel").PerformClick();
             Assert.Contains(">" + so + "<", Phien.Excel());
         }
 
-        [Fact]
-        public void Don_vi_680_tim_lac_tuyen_bill_go_chu_thuong_thi_mo_bang_ke_cua_bill()
+        [Theory]
+        [InlineData("680", "bke_di_sgp")]
+        [InlineData("260", "bke_di_260")]
+        [InlineData("100", "bke_di_100")]
+        [InlineData("300", "bke_di")]
+        public void Tien_cod_go_qua_dai_thi_bao_loi_khong_tinh_cuoc_cod(string ma_dvi, string man)
         {
-            string so = Ma + "H";
-            Form f = Bang_ke_sgp(so);
-            F<Button>(f, "btn_moi").PerformClick();
-            F<CheckBox>(f, "chk_lactuyen").Checked = true;
-            Go_bill(f, so.ToLower());
-            Assert.Equal(new[] { so }, Cot(f, "gr_lke", "so_hieu"));
-            Assert.Equal(so, Convert.ToString(F<UltraGrid>(f, "gr_lke").ActiveRow.Cells["so_hieu"].Value));
-            Assert.Equal("BK " + so, F<Control>(f, "ten_ctu").Text);
-        }
-
-        [Fact]
-        public void Don_vi_680_tien_cod_go_qua_dai_thi_bao_loi_khong_tinh_cuoc_cod()
-        {
-            string so = Ma + "C";
-            Form f = Bang_ke_sgp(so);
+            string so = Ma + "C" + ma_dvi;
+            Form f = Bang_ke_di(ma_dvi, man, so);
             Bam(f, "gr_ctu_xn", "ten_ctu", "BK " + so, "gr_ctu_xn_ClickCell");
             UltraGrid gr = F<UltraGrid>(f, "gr_lke");
             gr.Rows[0].Cells["cuoc_bs"].Value = "7000";
