@@ -486,7 +486,6 @@ namespace transporter.Forms.KT
                 BILL_CT();
                 so_hieu.Text = "";
                 b_so_hieu_enter = "1";
-                b_chen_hang = "C";
             }
             else
             {
