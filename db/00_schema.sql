@@ -86,14 +86,14 @@ create table if not exists cpn_ctu_ct (
     so_id_ctu bigint not null references cpn_ctu on delete cascade, so_id bigint not null, cuoc_phat numeric default 0,
     cuoc_bs numeric default 0, vat numeric default 0, tong numeric default 0, kluong_phat numeric default 0,
     xac_nhan text default '', ghi_chu text default '', primary key (so_id_ctu, so_id));
--- Parcel entry (issue 9): payment method, amount paid, hand-over kind and special-service fee of a bill.
+-- Parcel entry: payment method, amount paid, hand-over kind and special-service fee of a bill.
 alter table bp add column if not exists p_t text default '';
 alter table bp add column if not exists tien_tt numeric default 0;
 alter table bp add column if not exists giao_nhan text default '';
 alter table bp add column if not exists dvu_db numeric default 0;
 alter table bp add column if not exists quan_huyen text default '';
 
--- Reports (issue 6): payments received from customers (against one bill, so_id_bp, or on account), cost vouchers,
+-- Reports: payments received from customers (against one bill, so_id_bp, or on account), cost vouchers,
 -- and bill-number ranges issued to customers; the debt, cost and bill-usage reports read them.
 create table if not exists cpn_tt (so_id bigserial primary key, ma_dvi text not null, ngay_ht int not null, ma_kh text default '',
     so_id_bp bigint default 0, tien numeric default 0, pt_tt text default 'T', nsd text default '', ghi_chu text default '');
@@ -119,10 +119,10 @@ create table if not exists bp_kh_temp (
 create table if not exists cpn_chat (ma_dvi text not null, ma_kh text not null, ngay_ht timestamp default now(), nd text default '',
     nsd text default '');
 
--- The main window (issue 13): a customer's chat message is shown in the alert once.
+-- The main window: a customer's chat message is shown in the alert once.
 alter table cpn_chat add column if not exists bao boolean default false;
 
--- The other report viewers (issue 7): complaints about a bill (tt 1 open, 2 settled), which 5.Báo cáo > 15 lists.
+-- The other report viewers: complaints about a bill (tt 1 open, 2 settled), which 5.Báo cáo > 15 lists.
 create table if not exists cpn_knai (so_id bigserial primary key, ma_dvi text not null, ngay_ht int not null, so_hieu text default '',
     ma_kh text default '', nguoi_kn text default '', noi_dung text default '', tt int default 1, ket_qua text default '',
     ngay_xl int default 0, nsd text default '');

@@ -1,4 +1,4 @@
--- The other screens (issue 12): 4.Khai thác, 5.Báo phát, 6.Tiện ích, 8.Công nợ, 9.Chi phí, 10.Khiếu nại, 12.Cấp phát bill, 5.Báo cáo >
+-- The other screens: 4.Khai thác, 5.Báo phát, 6.Tiện ích, 8.Công nợ, 9.Chi phí, 10.Khiếu nại, 12.Cấp phát bill, 5.Báo cáo >
 -- 13 and the data transfer. Most are code-list forms (ma_chung, db/15_ma.sql): X_LKE lists, X_NH saves and X_XOA deletes the row
 -- sent as the XML of a one-row table (qf_ma_hang). Lists give dates as dd/MM/yyyy; a date typed empty is today.
 
