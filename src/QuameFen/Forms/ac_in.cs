@@ -323,19 +323,19 @@ namespace QuameFen.Forms
             {
                 //So bill 1
                 dt_ct.Rows.Add();
-                dt_ct.Rows[dem][0] = (prefix + i.ToString() + mac).ToString();
+                dt_ct.Rows[dem][0] = prefix + i.ToString() + mac;
                 ma_barode = "*" + dt_ct.Rows[dem][0].ToString() + "*";
                 dt_ct.Rows[dem][1] = ma_barode;
                 dt_ct.Rows[dem][2] = ma_kh_;
                 i++;
                 //So Bill 2
-                dt_ct.Rows[dem][3] = (prefix + i.ToString() + mac).ToString();
+                dt_ct.Rows[dem][3] = prefix + i.ToString() + mac;
                 ma_barode = "*" + dt_ct.Rows[dem][3].ToString() + "*";
                 dt_ct.Rows[dem][4] = ma_barode;
                 dt_ct.Rows[dem][5] = ma_kh_;
                 i++;
                 //So Bill 3
-                dt_ct.Rows[dem][6] = (prefix + i.ToString() + mac).ToString();
+                dt_ct.Rows[dem][6] = prefix + i.ToString() + mac;
                 ma_barode = "*" + dt_ct.Rows[dem][6].ToString() + "*";
                 dt_ct.Rows[dem][7] = ma_barode;
                 dt_ct.Rows[dem][8] = ma_kh_;

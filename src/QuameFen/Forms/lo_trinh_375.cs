@@ -218,7 +218,7 @@ namespace QuameFen.Forms
             int ngay_ht1 = 0;
             if (ngay_ht.Text.Contains("/"))
             {
-                ngay_ht1 = chuyen.CNG_SO(ngay_ht.Text.ToString().Substring(0, 10));
+                ngay_ht1 = chuyen.CNG_SO(ngay_ht.Text.Substring(0, 10));
 
             }
             else
