@@ -67,8 +67,8 @@ namespace Express.Forms.KT
             try
             {
                 se.se_nsd m_nsd = se.Fse_KTRA();
-                object[] obj = { chuyen.CNG_SO(tu_ngay), chuyen.CNG_SO(den_ngay), ma_kh, cn, khuvuc, kh_tong, chk_tct, dtps, dvi };
-                DataTable dt = dbsql.Fdt_LKE(obj, "CPN_BC_CONG_NO_CTIET");
+                object[] d_tso = { chuyen.CNG_SO(tu_ngay), chuyen.CNG_SO(den_ngay), ma_kh, cn, khuvuc, kh_tong, chk_tct, dtps, dvi };
+                DataTable dt = dbsql.Fdt_LKE(d_tso, "CPN_BC_CONG_NO_CTIET");
                 dt.TableName = "BK";
                 DataSet ds = new DataSet();
                 ds.Tables.Add(dt);
