@@ -1,5 +1,5 @@
 // The layout of van_tai in its plainest form: the controls its code uses, of the types and at the places the
-// sibling screen (duong_sat.3.cs) gives them, with their events wired to the handlers this class holds.
+// sibling screen (duong_sat.InitializeComponent.cs) gives them, with their events wired to the handlers this class holds.
 using System.Windows.Forms;
 using Cthuvien;
 
