@@ -15,28 +15,28 @@ namespace QuameFen.Forms.GD
 		private void ktra_kh(UltraGrid gr, string b_cot)
 		{
 			se.se_nsd nsd = se.Fse_KTRA();
-			string text = gr.ActiveRow.Cells[b_cot].Text.ToString().Trim();
+			string b_ma_kh = gr.ActiveRow.Cells[b_cot].Text.ToString().Trim();
 
-			if (nsd.ma_dvi == "156" && text.IndexOf("-") != -1)
+			if (nsd.ma_dvi == "156" && b_ma_kh.IndexOf("-") != -1)
 			{
-				text = text.Substring(0, text.IndexOf("-"));
-				gr_lke.ActiveRow.Cells["ma_kh"].Value = text;
-				b_ma_kh_spx = text;
+				b_ma_kh = b_ma_kh.Substring(0, b_ma_kh.IndexOf("-"));
+				gr_lke.ActiveRow.Cells["ma_kh"].Value = b_ma_kh;
+				b_ma_kh_spx = b_ma_kh;
 			}
 
-			string num = gr.ActiveRow.Cells["so_hieu"].Text.ToString().Trim();
-			string text2 = gr.ActiveRow.Cells["so_id"].Text.ToString().Trim();
+			string b_so_hieu = gr.ActiveRow.Cells["so_hieu"].Text.ToString().Trim();
+			string b_so_id = gr.ActiveRow.Cells["so_id"].Text.ToString().Trim();
 			if (nsd.ma_dvi == "631")
 			{
-				if (text.Length == 6 && ((text.Substring(0, 2) == "KG" || text.Substring(0, 2) == "VT")))
+				if (b_ma_kh.Length == 6 && ((b_ma_kh.Substring(0, 2) == "KG" || b_ma_kh.Substring(0, 2) == "VT")))
 				{
 				}
 				else
 				{
-					int num2 = bang.Fi_TIM_ROW(se.b_dt_ma_kh, "ma", text);
-					if (num2 >= 0)
+					int b_vtri = bang.Fi_TIM_ROW(se.b_dt_ma_kh, "ma", b_ma_kh);
+					if (b_vtri >= 0)
 					{
-						MessageBox.Show("loi: Mã khách hàng cũ không sử dụng. Đổi sang mã mới 6 ký tự:" + se.b_dt_ma_kh.Rows[num2]["mo_ta"].ToString());
+						MessageBox.Show("loi: Mã khách hàng cũ không sử dụng. Đổi sang mã mới 6 ký tự:" + se.b_dt_ma_kh.Rows[b_vtri]["mo_ta"].ToString());
 						return;
 					}
 				}
@@ -47,13 +47,13 @@ namespace QuameFen.Forms.GD
 				{
 					object[] parameter_lke = new object[]
 					{
-						num,
-						text
+						b_so_hieu,
+						b_ma_kh
 					};
-					DataTable dataTable = dbsql.Fdt_LKE(parameter_lke, "CPN_KTRA_BP_KH");
-					if (dataTable.Rows[0][0].ToString() == "0" && text2 == "")
+					DataTable b_kq = dbsql.Fdt_LKE(parameter_lke, "CPN_KTRA_BP_KH");
+					if (b_kq.Rows[0][0].ToString() == "0" && b_so_id == "")
 					{
-						MessageBox.Show("Lỗi: Trùng bill khách hàng " + text);
+						MessageBox.Show("Lỗi: Trùng bill khách hàng " + b_ma_kh);
 						return;
 					}							
 				}
@@ -62,18 +62,18 @@ namespace QuameFen.Forms.GD
 				}
 				if (b_so_id_sdbs != "0")
 				{
-					int num2 = bang.Fi_TIM_ROW(se.b_dt_ma_kh, "ma", text);
-					if (num2 >= 0)
+					int b_vtri = bang.Fi_TIM_ROW(se.b_dt_ma_kh, "ma", b_ma_kh);
+					if (b_vtri >= 0)
 					{
-						ten_ctu.Text = se.b_dt_ma_kh.Rows[num2]["ten_tat"].ToString();
+						ten_ctu.Text = se.b_dt_ma_kh.Rows[b_vtri]["ten_tat"].ToString();
 					}
 				}
 			}
 			if (nsd.ma_dvi != "520")
 			{
-				DataTable dataTable = bang.Fdt_LOC(se.b_dt_phong_kh, "ma_kh", text);
-				bang.P_BO_COT(ref dataTable, "ma_kh");
-				this.dr_phong.DataSource = dataTable;
+				DataTable b_dt_phong = bang.Fdt_LOC(se.b_dt_phong_kh, "ma_kh", b_ma_kh);
+				bang.P_BO_COT(ref b_dt_phong, "ma_kh");
+				this.dr_phong.DataSource = b_dt_phong;
 				this.dr_phong.DisplayMember = "ma";
 				this.dr_phong.ValueMember = "ten";
 			}
@@ -121,9 +121,9 @@ namespace QuameFen.Forms.GD
 				this.dr_phong.DisplayMember = "ma";
 				this.dr_phong.ValueMember = "ten";
 			}
-			DataTable dataTable2 = bang.Fdt_LOC(se.b_dt_ma_kh, "ma", text);
-			string text3 = lenh.FHOI_THAMSO("ktra_vat", text);
-			if (text3 == "C")
+			DataTable b_dt_kh = bang.Fdt_LOC(se.b_dt_ma_kh, "ma", b_ma_kh);
+			string b_ktra_vat = lenh.FHOI_THAMSO("ktra_vat", b_ma_kh);
+			if (b_ktra_vat == "C")
 			{
 				this.chk_vat.Checked = true;
 			}
@@ -133,9 +133,9 @@ namespace QuameFen.Forms.GD
 			}
 			try
 			{
-				if (dataTable2.Rows[0]["giaonhan"].ToString().Trim() != "")
+				if (b_dt_kh.Rows[0]["giaonhan"].ToString().Trim() != "")
 				{
-					gr.ActiveRow.Cells["ng_nhan"].Value = dataTable2.Rows[0]["giaonhan"].ToString();
+					gr.ActiveRow.Cells["ng_nhan"].Value = b_dt_kh.Rows[0]["giaonhan"].ToString();
 				}
 			}
 			catch
@@ -143,7 +143,7 @@ namespace QuameFen.Forms.GD
 			}
 			try
 			{
-				this.ten_huyen.Text = dataTable2.Rows[0]["ten"].ToString();
+				this.ten_huyen.Text = b_dt_kh.Rows[0]["ten"].ToString();
 				next_cell(gr, this.b_so_cot);
 			}
 			catch (Exception)
@@ -159,28 +159,28 @@ namespace QuameFen.Forms.GD
 		private void ktra_ttoan(UltraGrid gr, string b_cot)
 		{
 			se.se_nsd nsd = se.Fse_KTRA();
-			string text = gr_lke.ActiveRow.Cells["pt_tt"].Value.ToString();
-			if (!(text == "C") && !(text == "T") && !(text == "P"))
+			string b_pt_tt = gr_lke.ActiveRow.Cells["pt_tt"].Value.ToString();
+			if (!(b_pt_tt == "C") && !(b_pt_tt == "T") && !(b_pt_tt == "P"))
 			{
 				gr_lke.ActiveRow.Cells["pt_tt"].Value = "C";
 			}
-			if (text == "N")
+			if (b_pt_tt == "N")
 			{
-				string text3 = "Thu " + chuyen.CH_CSO(gr_lke.ActiveRow.Cells["tien_hd"].Value.ToString(), -1) + ";";
-				if (!gr_lke.ActiveRow.Cells["ghi_chu"].Value.ToString().Contains(text3))
+				string b_ghi_chu = "Thu " + chuyen.CH_CSO(gr_lke.ActiveRow.Cells["tien_hd"].Value.ToString(), -1) + ";";
+				if (!gr_lke.ActiveRow.Cells["ghi_chu"].Value.ToString().Contains(b_ghi_chu))
 				{
 					if (!(nsd.ma_dvi == "150"))
 					{
-						gr_lke.ActiveRow.Cells["ghi_chu"].Value = text3 + " " + gr_lke.ActiveRow.Cells["ghi_chu"].Value.ToString();
+						gr_lke.ActiveRow.Cells["ghi_chu"].Value = b_ghi_chu + " " + gr_lke.ActiveRow.Cells["ghi_chu"].Value.ToString();
 					}
 				}
 				else
 				{
-					double num = chuyen.CSO_SO(gr_lke.ActiveRow.Cells["tien_hd"].Value.ToString()) + chuyen.CSO_SO(gr_lke.ActiveRow.Cells["cuoc_cod"].Value.ToString());
-					text3 = "Thu " + chuyen.CH_CSO(num.ToString(), -1) + ";";
+					double b_tien = chuyen.CSO_SO(gr_lke.ActiveRow.Cells["tien_hd"].Value.ToString()) + chuyen.CSO_SO(gr_lke.ActiveRow.Cells["cuoc_cod"].Value.ToString());
+					b_ghi_chu = "Thu " + chuyen.CH_CSO(b_tien.ToString(), -1) + ";";
 					if (!(nsd.ma_dvi == "150") && !(nsd.ma_dvi == "550"))
 					{
-						gr_lke.ActiveRow.Cells["ghi_chu"].Value = text3;
+						gr_lke.ActiveRow.Cells["ghi_chu"].Value = b_ghi_chu;
 					}
 				}
 			}
@@ -190,8 +190,8 @@ namespace QuameFen.Forms.GD
 		private void ktra_kluong(UltraGrid gr, string b_cot)
 		{
 			se.se_nsd nsd = se.Fse_KTRA();
-			string text = gr.ActiveRow.Cells["kluong_qd"].Text.ToString().Trim();
-			if (text == "" || text == "0")
+			string b_kl = gr.ActiveRow.Cells["kluong_qd"].Text.ToString().Trim();
+			if (b_kl == "" || b_kl == "0")
 			{
 				gr.ActiveRow.Cells["kluong_qd"].Value = gr.ActiveRow.Cells["kluong"].Text.ToString().Trim();
 			}
@@ -280,59 +280,59 @@ namespace QuameFen.Forms.GD
 				P_KTRA_QT(gr, b_cot);
 			}
 
-			string val = gr_lke.ActiveRow.Cells["tinh"].Value.ToString();
-			DataTable dataTable = new DataTable();
+			string b_tinh = gr_lke.ActiveRow.Cells["tinh"].Value.ToString();
+			DataTable b_dt = new DataTable();
 
 			if (b_nhap_dchi_moi == "1")
 			{
-				dataTable = b_dt_xa_all;
+				b_dt = b_dt_xa_all;
 				gr_lke.ActiveRow.Cells["dchi_moi"].Value = "1";
 			}
 			else
 			{
-				dataTable = se.b_dt_huyen.Copy();
+				b_dt = se.b_dt_huyen.Copy();
 				gr_lke.ActiveRow.Cells["dchi_moi"].Value = "0";
 			}
 
 
-			DataTable dataTable2 = bang.Fdt_LOC(dataTable, "ma_tinh", val);
+			DataTable b_dt_loc = bang.Fdt_LOC(b_dt, "ma_tinh", b_tinh);
 			try
 			{
-				bang.P_BO_COT(ref dataTable2, "ma_tinh");
+				bang.P_BO_COT(ref b_dt_loc, "ma_tinh");
 			}
 			catch
 			{
 			}
 			try
 			{
-				bang.P_BO_COT(ref dataTable2, "ma_bc");
+				bang.P_BO_COT(ref b_dt_loc, "ma_bc");
 			}
 			catch
 			{
 			}
-			this.dr_huyen.DataSource = dataTable2;
+			this.dr_huyen.DataSource = b_dt_loc;
 			this.dr_huyen.DisplayMember = "ten";
 			this.dr_huyen.ValueMember = "ten";
 		}
 
 		private void ktra_huyen()
 		{
-			string val = gr_lke.ActiveRow.Cells["tinh"].Value.ToString();
-			DataTable dataTable = new DataTable();
+			string b_tinh = gr_lke.ActiveRow.Cells["tinh"].Value.ToString();
+			DataTable b_dt = new DataTable();
 			if (b_nhap_dchi_moi == "1")
 			{
-				dataTable = b_dt_xa_all;
+				b_dt = b_dt_xa_all;
 			}
 			else
 			{
-				dataTable = se.b_dt_huyen.Copy();
+				b_dt = se.b_dt_huyen.Copy();
 			}
 
 
-			DataTable dataTable2 = bang.Fdt_LOC(dataTable, "ma_tinh", val);
-			string val2 = gr_lke.ActiveRow.Cells["quan_huyen"].Text.ToString().Trim();
-			int num = bang.Fi_TIM_ROW(dataTable2, "ten", val2);
-			if (num < 0)
+			DataTable b_dt_loc = bang.Fdt_LOC(b_dt, "ma_tinh", b_tinh);
+			string b_huyen = gr_lke.ActiveRow.Cells["quan_huyen"].Text.ToString().Trim();
+			int b_vtri = bang.Fi_TIM_ROW(b_dt_loc, "ten", b_huyen);
+			if (b_vtri < 0)
 			{
 				if (this.tn_qt.Text == "TN")
 				{
@@ -358,32 +358,32 @@ namespace QuameFen.Forms.GD
 					{
 						object[] parameter_lke = new object[]
 						{
-							val2,
-							val
+							b_huyen,
+							b_tinh
 						};
-						DataTable dataTable3 = dbsql.Fdt_LKE(parameter_lke, "CPN_GET_HUYEN");
-						if (dataTable3.Rows.Count > 0)
+						DataTable b_kq = dbsql.Fdt_LKE(parameter_lke, "CPN_GET_HUYEN");
+						if (b_kq.Rows.Count > 0)
 						{
-							if (dataTable3.Rows[0]["huyen"].ToString() == "")
+							if (b_kq.Rows[0]["huyen"].ToString() == "")
 							{
 								gr_lke.ActiveRow.Cells["huyen"].Value = "0";
 							}
 							else
 							{
-								gr_lke.ActiveRow.Cells["huyen"].Value = dataTable3.Rows[0]["huyen"].ToString();
+								gr_lke.ActiveRow.Cells["huyen"].Value = b_kq.Rows[0]["huyen"].ToString();
 							}
-							gr_lke.ActiveRow.Cells["tinh_cu"].Value = dataTable3.Rows[0]["ma_tinh"].ToString();
-							gr_lke.ActiveRow.Cells["huyen_cu"].Value = dataTable3.Rows[0]["ten_huyen"].ToString();						
+							gr_lke.ActiveRow.Cells["tinh_cu"].Value = b_kq.Rows[0]["ma_tinh"].ToString();
+							gr_lke.ActiveRow.Cells["huyen_cu"].Value = b_kq.Rows[0]["ten_huyen"].ToString();						
 						}
 					}
 					else
 					{
-						string text = dataTable2.Rows[num]["huyen"].ToString();
-						if (text == "")
+						string b_ma_huyen = b_dt_loc.Rows[b_vtri]["huyen"].ToString();
+						if (b_ma_huyen == "")
 						{
-							text = "0";
+							b_ma_huyen = "0";
 						}
-						gr_lke.ActiveRow.Cells["huyen"].Value = text;
+						gr_lke.ActiveRow.Cells["huyen"].Value = b_ma_huyen;
 						gr_lke.ActiveRow.Cells["tinh_cu"].Value = "";
 						gr_lke.ActiveRow.Cells["huyen_cu"].Value = "";
 					}
@@ -397,19 +397,19 @@ namespace QuameFen.Forms.GD
 
 		private string ktra_huyen_tinh(string b_tinh, string b_huyen)
 		{
-			DataTable dataTable = new DataTable();
+			DataTable b_dt = new DataTable();
 			if (b_nhap_dchi_moi == "1")
 			{
-				dataTable = b_dt_xa_all;
+				b_dt = b_dt_xa_all;
 			}
 			else
 			{
-				dataTable = se.b_dt_huyen.Copy();
+				b_dt = se.b_dt_huyen.Copy();
 			}
 
-			DataTable dataTable2 = bang.Fdt_LOC(dataTable, "ma_tinh", b_tinh);
-			int num = bang.Fi_TIM_ROW(dataTable2, "ten", b_huyen);
-			if (num < 0)
+			DataTable b_dt_loc = bang.Fdt_LOC(b_dt, "ma_tinh", b_tinh);
+			int b_vtri = bang.Fi_TIM_ROW(b_dt_loc, "ten", b_huyen);
+			if (b_vtri < 0)
 			{
 				return "false";
 			}
@@ -419,33 +419,33 @@ namespace QuameFen.Forms.GD
 
 		private void huyen_lke()
 		{
-			string val = gr_lke.ActiveRow.Cells["tinh"].Value.ToString();
-			DataTable dataTable = new DataTable();
+			string b_tinh = gr_lke.ActiveRow.Cells["tinh"].Value.ToString();
+			DataTable b_dt = new DataTable();
 			if (b_nhap_dchi_moi == "1")
 			{
-				dataTable = b_dt_xa_all;
+				b_dt = b_dt_xa_all;
 			}
 			else
 			{
-				dataTable = se.b_dt_huyen.Copy();
+				b_dt = se.b_dt_huyen.Copy();
 			}
 
-			DataTable dataTable2 = bang.Fdt_LOC(dataTable, "ma_tinh", val);
-			bang.P_BO_COT(ref dataTable2, "ma_tinh");
-			this.dr_huyen.DataSource = dataTable2;
+			DataTable b_dt_loc = bang.Fdt_LOC(b_dt, "ma_tinh", b_tinh);
+			bang.P_BO_COT(ref b_dt_loc, "ma_tinh");
+			this.dr_huyen.DataSource = b_dt_loc;
 			this.dr_huyen.DisplayMember = "ten";
 			this.dr_huyen.ValueMember = "ten";
 		}
 
 		private void P_KTRA_TN(UltraGrid gr, string b_cot)
 		{
-			string text = gr.ActiveRow.Cells[b_cot].Text.ToString().Trim();
-			int num = bang.Fi_TIM_ROW(se.b_dt_tinh, "ma_tinh", text.ToUpper());
-			if (num >= 0)
+			string b_tinh = gr.ActiveRow.Cells[b_cot].Text.ToString().Trim();
+			int b_vtri = bang.Fi_TIM_ROW(se.b_dt_tinh, "ma_tinh", b_tinh.ToUpper());
+			if (b_vtri >= 0)
 			{
-				text = se.b_dt_tinh.Rows[num]["ma"].ToString();
-				gr.ActiveRow.Cells["ma_tinh"].Value = text;
-				this.ten_huyen.Text = se.b_dt_tinh.Rows[num]["ten"].ToString() + " 0-Trung tâm tỉnh; 1-Huyện xã ";
+				b_tinh = se.b_dt_tinh.Rows[b_vtri]["ma"].ToString();
+				gr.ActiveRow.Cells["ma_tinh"].Value = b_tinh;
+				this.ten_huyen.Text = se.b_dt_tinh.Rows[b_vtri]["ten"].ToString() + " 0-Trung tâm tỉnh; 1-Huyện xã ";
 				if (this.b_enter)
 				{
 					this.next_cell(gr, this.b_so_cot);
@@ -461,42 +461,42 @@ namespace QuameFen.Forms.GD
 
 		private void P_KTRA_QT(UltraGrid gr, string b_cot)
 		{
-			int num = 0;
-			string text = gr.ActiveRow.Cells["tinh"].Text.ToString().Trim();
+			int b_tim_thay = 0;
+			string b_ma_nuoc = gr.ActiveRow.Cells["tinh"].Text.ToString().Trim();
 			se.se_nsd nsd = se.Fse_KTRA();
 			if (nsd.ma_dvi == "156")
 			{
-				if (text.IndexOf("-") != -1)
+				if (b_ma_nuoc.IndexOf("-") != -1)
 				{
-					text = text.Substring(0, text.IndexOf("-"));
-					this.gr_lke.ActiveRow.Cells["tinh"].Value = text;
-					this.b_ma_nuoc_spx = text;
+					b_ma_nuoc = b_ma_nuoc.Substring(0, b_ma_nuoc.IndexOf("-"));
+					this.gr_lke.ActiveRow.Cells["tinh"].Value = b_ma_nuoc;
+					this.b_ma_nuoc_spx = b_ma_nuoc;
 				}
 			}
 			try
 			{
-				text = this.dr_den.SelectedRow.Cells["ma"].Text;
+				b_ma_nuoc = this.dr_den.SelectedRow.Cells["ma"].Text;
 			}
 			catch
 			{
 			}
 			for (int i = 0; i < this.dr_tinh.Rows.Count; i++)
 			{
-				if (this.dr_tinh.Rows[i].Cells["ma"].Value.ToString().Contains(text + "-"))
+				if (this.dr_tinh.Rows[i].Cells["ma"].Value.ToString().Contains(b_ma_nuoc + "-"))
 				{
 					this.next_cell(gr, this.b_so_cot);
 					this.ten_huyen.Text = this.dr_tinh.Rows[i].Cells["ten"].Value.ToString() + "  ";
-					num = 1;
+					b_tim_thay = 1;
 					break;
 				}
 			}
-			if (num == 0)
+			if (b_tim_thay == 0)
 			{
 				MessageBox.Show("Lỗi: mã nước không hợp lệ");
 			}
 			else
 			{
-				gr.ActiveRow.Cells[b_cot].Value = text;
+				gr.ActiveRow.Cells[b_cot].Value = b_ma_nuoc;
 			}
 		}
 
@@ -507,13 +507,12 @@ namespace QuameFen.Forms.GD
 				this.ten_huyen.Text = "";
 				if (this.b_sp == "")
 				{
-					DataTable dataTable = se.b_dt_sp.Copy();
+					DataTable b_dt_sp = se.b_dt_sp.Copy();
 					this.ten_huyen.Text = "";
-					for (int i = 0; i < dataTable.Rows.Count; i++)
+					for (int i = 0; i < b_dt_sp.Rows.Count; i++)
 					{
-						Infragistics.Win.Misc.UltraLabel nhan = this.ten_huyen;
-						nhan.Text = nhan.Text + dataTable.Rows[i]["ma"].ToString() + "-" + dataTable.Rows[i]["ten"].ToString() + "; ";
-						this.b_ma_sp = this.b_ma_sp + "," + dataTable.Rows[i]["ma"].ToString();
+						this.ten_huyen.Text = this.ten_huyen.Text + b_dt_sp.Rows[i]["ma"].ToString() + "-" + b_dt_sp.Rows[i]["ten"].ToString() + "; ";
+						this.b_ma_sp = this.b_ma_sp + "," + b_dt_sp.Rows[i]["ma"].ToString();
 					}
 					this.b_sp = this.ten_huyen.Text;
 					this.b_ma_sp += ",";
@@ -525,11 +524,11 @@ namespace QuameFen.Forms.GD
 				se.se_nsd nsd = se.Fse_KTRA();
 				if (nsd.ma_dvi == "610" || nsd.ma_dvi == "611" || nsd.ma_dvi == "590")
 				{
-					string val = gr_lke.ActiveRow.Cells["ma_kh"].Value.ToString();
-					int num = bang.Fi_TIM_ROW(se.b_dt_ma_kh, "ma", val);
-					if (num >= 0)
+					string b_ma_kh = gr_lke.ActiveRow.Cells["ma_kh"].Value.ToString();
+					int b_vtri = bang.Fi_TIM_ROW(se.b_dt_ma_kh, "ma", b_ma_kh);
+					if (b_vtri >= 0)
 					{
-						this.ten_huyen.Text = se.b_dt_ma_kh.Rows[num]["ten"].ToString() + " : " + this.ten_huyen.Text;
+						this.ten_huyen.Text = se.b_dt_ma_kh.Rows[b_vtri]["ten"].ToString() + " : " + this.ten_huyen.Text;
 					}
 				}
 			}
@@ -546,13 +545,12 @@ namespace QuameFen.Forms.GD
 				this.ten_huyen.Text = "";
 				if (this.b_sp == "")
 				{
-					DataTable dataTable = se.b_dt_sp.Copy();
+					DataTable b_dt_sp = se.b_dt_sp.Copy();
 					this.ten_huyen.Text = "";
-					for (int i = 0; i < dataTable.Rows.Count; i++)
+					for (int i = 0; i < b_dt_sp.Rows.Count; i++)
 					{
-						Infragistics.Win.Misc.UltraLabel nhan = this.ten_huyen;
-						nhan.Text = nhan.Text + dataTable.Rows[i]["ma"].ToString() + "-" + dataTable.Rows[i]["ten"].ToString() + "; ";
-						this.b_ma_sp = this.b_ma_sp + "," + dataTable.Rows[i]["ma"].ToString();
+						this.ten_huyen.Text = this.ten_huyen.Text + b_dt_sp.Rows[i]["ma"].ToString() + "-" + b_dt_sp.Rows[i]["ten"].ToString() + "; ";
+						this.b_ma_sp = this.b_ma_sp + "," + b_dt_sp.Rows[i]["ma"].ToString();
 					}
 					this.b_sp = this.ten_huyen.Text;
 					this.b_ma_sp += ",";
@@ -573,10 +571,10 @@ namespace QuameFen.Forms.GD
 		{
 			try
 			{
-				string text = gr.ActiveRow.Cells[b_cot].Text.ToString().Trim();
-				if (!(text == ""))
+				string b_loai_bp = gr.ActiveRow.Cells[b_cot].Text.ToString().Trim();
+				if (!(b_loai_bp == ""))
 				{
-					if (!this.b_ma_sp.Contains("," + text + ","))
+					if (!this.b_ma_sp.Contains("," + b_loai_bp + ","))
 					{
 						MessageBox.Show("lỗi: loại bưu phẩm");
 						return;
@@ -594,30 +592,30 @@ namespace QuameFen.Forms.GD
 		{
 			try
 			{
-				string text = gr.ActiveRow.Cells[b_cot].Text.Trim().ToUpper();
+				string b_dv = gr.ActiveRow.Cells[b_cot].Text.Trim().ToUpper();
 				se.se_nsd nsd = se.Fse_KTRA();
-				if (nsd.ma_dvi == "570" && text.ToString().Contains("01,13"))
+				if (nsd.ma_dvi == "570" && b_dv.ToString().Contains("01,13"))
 				{
-					MessageBox.Show("Lỗi: dịch vụ " + text);
+					MessageBox.Show("Lỗi: dịch vụ " + b_dv);
 					return;
 				}
-				string num = gr.ActiveRow.Cells["so_hieu"].Text.Trim();
-				string[] array = Regex.Split(text, ",");
-				DataTable dataTable = new DataTable();
-				if (text.Trim() != "")
+				string b_so_hieu = gr.ActiveRow.Cells["so_hieu"].Text.Trim();
+				string[] b_ds_dv = Regex.Split(b_dv, ",");
+				DataTable b_dt_dvgt = new DataTable();
+				if (b_dv.Trim() != "")
 				{
 					try
 					{
-						dataTable = bang.Fdt_LOC(se.dv_gt, "so_hieu", num);
+						b_dt_dvgt = bang.Fdt_LOC(se.dv_gt, "so_hieu", b_so_hieu);
 					}
 					catch
 					{
 					}
-					for (int i = 0; i < array.Length; i++)
+					for (int i = 0; i < b_ds_dv.Length; i++)
 					{
-						if (array[i].Trim() != "" && !this.b_ma_dv.Contains(string.Format(",{0},", array[i])) && bang.Fi_TIM_ROW(dataTable, "ma", array[i]) < 0 && !(array[i] == "COD"))
+						if (b_ds_dv[i].Trim() != "" && !this.b_ma_dv.Contains(string.Format(",{0},", b_ds_dv[i])) && bang.Fi_TIM_ROW(b_dt_dvgt, "ma", b_ds_dv[i]) < 0 && !(b_ds_dv[i] == "COD"))
 						{
-							MessageBox.Show(string.Format("Lỗi: dịch vụ {0} chưa khai báo", array[i]));
+							MessageBox.Show(string.Format("Lỗi: dịch vụ {0} chưa khai báo", b_ds_dv[i]));
 							return;
 						}
 					}
@@ -626,17 +624,17 @@ namespace QuameFen.Forms.GD
 				se.se_nsd nsd2 = se.Fse_KTRA();
 				if (nsd2.ma_dvi == "520")
 				{
-					string text3 = gr.ActiveRow.Cells["ghi_chu"].Text.Trim();
-					DataTable dataTable3 = se.b_dt_dv.Copy();
-					for (int j = 0; j < array.Length; j++)
+					string b_ghi_chu = gr.ActiveRow.Cells["ghi_chu"].Text.Trim();
+					DataTable b_dt_dv = se.b_dt_dv.Copy();
+					for (int j = 0; j < b_ds_dv.Length; j++)
 					{
-						int num2 = bang.Fi_TIM_ROW(dataTable3, "ma", array[j].ToString());
-						if (num2 >= 0)
+						int b_vtri = bang.Fi_TIM_ROW(b_dt_dv, "ma", b_ds_dv[j].ToString());
+						if (b_vtri >= 0)
 						{
-							text3 = text3 + "," + dataTable3.Rows[num2]["ten"].ToString();
+							b_ghi_chu = b_ghi_chu + "," + b_dt_dv.Rows[b_vtri]["ten"].ToString();
 						}
 					}
-					gr.ActiveRow.Cells["ghi_chu"].Value = text3;
+					gr.ActiveRow.Cells["ghi_chu"].Value = b_ghi_chu;
 				}
 				if (this.b_loi_dv == "")
 				{
