@@ -86,7 +86,7 @@ namespace QuameFen.Forms.GD
                         string tenbc = "phieu_thu";
                         try
                         {
-                            DataTable dt4 = dbsql.Fdt_LKE((object)"PHIEU_THU", "PBP_KIEU_BC");
+                            DataTable dt4 = dbsql.Fdt_LKE("PHIEU_THU", "PBP_KIEU_BC");
                             tenbc = dt4.Rows[0]["ten_bc"].ToString();
                         }
                         catch
@@ -331,7 +331,7 @@ namespace QuameFen.Forms.GD
                                     try
                                     {
                                         dt3 = new DataTable();
-                                        dt3 = dbsql.Fdt_LKE((object)"PHIEU_THU", "PBP_KIEU_BC");
+                                        dt3 = dbsql.Fdt_LKE("PHIEU_THU", "PBP_KIEU_BC");
                                         tenbc = dt3.Rows[0]["ten_bc"].ToString();
                                     }
                                     catch
@@ -518,7 +518,7 @@ namespace QuameFen.Forms.GD
                                     string tenbc = "phieu_thu";
                                     try
                                     {
-                                        DataTable dt4 = dbsql.Fdt_LKE((object)"PHIEU_THU", "PBP_KIEU_BC");
+                                        DataTable dt4 = dbsql.Fdt_LKE("PHIEU_THU", "PBP_KIEU_BC");
                                         tenbc = dt4.Rows[0]["ten_bc"].ToString();
                                     }
                                     catch
@@ -799,7 +799,7 @@ namespace QuameFen.Forms.GD
                                 }
                                 try
                                 {
-                                    DataTable dt4 = dbsql.Fdt_LKE((object)"PHIEU_THU_2", "PBP_KIEU_BC");
+                                    DataTable dt4 = dbsql.Fdt_LKE("PHIEU_THU_2", "PBP_KIEU_BC");
                                     tenbc = dt4.Rows[0]["ten_bc"].ToString();
                                 }
                                 catch
@@ -1111,7 +1111,7 @@ namespace QuameFen.Forms.GD
                                 }
                                 try
                                 {
-                                    DataTable dt4 = dbsql.Fdt_LKE((object)"PHIEU_THU_2", "PBP_KIEU_BC");
+                                    DataTable dt4 = dbsql.Fdt_LKE("PHIEU_THU_2", "PBP_KIEU_BC");
                                     tenbc = dt4.Rows[0]["ten_bc"].ToString();
                                 }
                                 catch
@@ -1208,7 +1208,7 @@ namespace QuameFen.Forms.GD
                                 }
                                 try
                                 {
-                                    DataTable dt4 = dbsql.Fdt_LKE((object)"PHIEU_THU_2", "PBP_KIEU_BC");
+                                    DataTable dt4 = dbsql.Fdt_LKE("PHIEU_THU_2", "PBP_KIEU_BC");
                                     tenbc = dt4.Rows[0]["ten_bc"].ToString();
                                 }
                                 catch

@@ -205,7 +205,7 @@ namespace QuameFen.Forms.GD
             if ((t_lity.ma_dvi == "100" || t_lity.ma_dvi == "101" || t_lity.ma_dvi == "102") && b_kieu == "X")
             {
                 b_A5 = "C";
-                if (((UltraComboEditor)mau_in).SelectedIndex == 1)
+                if (mau_in.SelectedIndex == 1)
                 {
                     b_A5_chan_le = "C";
                 }
@@ -237,30 +237,30 @@ namespace QuameFen.Forms.GD
                 }
             }
 
-            if((t_lity.ma_dvi == "700" || t_lity.ma_dvi == "710") & ((UltraComboEditor)mau_in).SelectedIndex == 0)
+            if((t_lity.ma_dvi == "700" || t_lity.ma_dvi == "710") & mau_in.SelectedIndex == 0)
             {
                 b_A5 = "K";
                 b_A5_chan_le = "K";
             }
-            else if ((t_lity.ma_dvi == "700" || t_lity.ma_dvi == "710") & ((UltraComboEditor)mau_in).SelectedIndex != 0)
+            else if ((t_lity.ma_dvi == "700" || t_lity.ma_dvi == "710") & mau_in.SelectedIndex != 0)
             {
                 b_A5 = "K";
                 b_A5_chan_le = "C";
             }
 
-            if (t_lity.ma_dvi == "948" & ((UltraComboEditor)mau_in).SelectedIndex == 0)
+            if (t_lity.ma_dvi == "948" & mau_in.SelectedIndex == 0)
             {
                 b_A5 = "K";
                 b_A5_chan_le = "K";
             }
 
-            if (t_lity.ma_dvi == "179" & ((UltraComboEditor)mau_in).SelectedIndex == 1)
+            if (t_lity.ma_dvi == "179" & mau_in.SelectedIndex == 1)
             {
                 b_A5 = "C";
                 b_barcode = "C";
                 b_A5_chan_le = "K";
             }
-            else if (t_lity.ma_dvi == "948" & ((UltraComboEditor)mau_in).SelectedIndex != 0)
+            else if (t_lity.ma_dvi == "948" & mau_in.SelectedIndex != 0)
             {
                 b_A5 = "K";
                 b_A5_chan_le = "C";
@@ -289,7 +289,7 @@ namespace QuameFen.Forms.GD
             dt_load_grid_total = grid2.Fdt_CTRUC_BANG(gr_lke);
             grid2.P_THEM_CHON(ref dt_load_grid_total, gr_lke);
 
-            string b_so_in = ((TextEditorControlBase)so_in).Value.ToString();
+            string b_so_in = so_in.Value.ToString();
 
             if(dt_load_grid_total.Rows.Count == 0)
             {
@@ -297,8 +297,8 @@ namespace QuameFen.Forms.GD
                 return;
             }
 
-            if(t_lity.ma_dvi =="300" & ((UltraComboEditor)mau_in).SelectedIndex == 0) b_A5_chan_le = "C";
-            if (t_lity.ma_dvi == "500" & ((UltraComboEditor)mau_in).SelectedIndex == 1) b_A5_chan_le = "C";
+            if(t_lity.ma_dvi =="300" & mau_in.SelectedIndex == 0) b_A5_chan_le = "C";
+            if (t_lity.ma_dvi == "500" & mau_in.SelectedIndex == 1) b_A5_chan_le = "C";
 
             #region In bill
 
@@ -310,7 +310,7 @@ namespace QuameFen.Forms.GD
             {
                 #region A5
 
-                string b_in_bill = ((UltraComboEditor)mau_in).SelectedIndex.ToString();
+                string b_in_bill = mau_in.SelectedIndex.ToString();
 
                 for (int i = 0; i < dt_load_grid_total.Rows.Count; i++)
                 {
@@ -362,7 +362,7 @@ namespace QuameFen.Forms.GD
 
                         DataSet m_dts = new DataSet();
 
-                        if (t_lity.ma_dvi == "540" & ((UltraComboEditor)mau_in).SelectedIndex == 1)
+                        if (t_lity.ma_dvi == "540" & mau_in.SelectedIndex == 1)
                         {
                             try
                             {
@@ -429,7 +429,7 @@ namespace QuameFen.Forms.GD
 
                         if(dt_kiem_tra.Rows.Count > 1)
                         {
-                            string b_chi_muc = ((UltraComboEditor)mau_in).SelectedIndex.ToString();
+                            string b_chi_muc = mau_in.SelectedIndex.ToString();
 
                             if (b_chi_muc != "0")
                             {
@@ -776,7 +776,7 @@ namespace QuameFen.Forms.GD
 
                         if (dt_kiem_tra.Rows.Count > 1)
                         {
-                            string b_chi_muc = ((UltraComboEditor)mau_in).SelectedIndex.ToString();
+                            string b_chi_muc = mau_in.SelectedIndex.ToString();
 
                             if (b_chi_muc != "0")
                             {
@@ -950,7 +950,7 @@ namespace QuameFen.Forms.GD
 
                         if (dt_kiem_tra.Rows.Count > 1)
                         {
-                            string b_chi_muc = ((UltraComboEditor)mau_in).SelectedIndex.ToString();
+                            string b_chi_muc = mau_in.SelectedIndex.ToString();
 
                             if (b_chi_muc != "0")
                             {

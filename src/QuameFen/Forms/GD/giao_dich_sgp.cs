@@ -146,7 +146,7 @@ namespace QuameFen.Forms.GD
                         bang.P_DOI_TENCOL(ref dt, "dv", "vung_sau");
                         bang.P_DOI_TENCOL(ref dt, "so_bill", "so_hieu");
                     } catch { }
-                    if (((Control)trang_thai).Text == "Hoàn thành" & b_file_bstt == 0)
+                    if (trang_thai.Text == "Hoàn thành" & b_file_bstt == 0)
                     {
                         bang.P_DON(ref dt, "ma_kh");
                     }
@@ -203,7 +203,7 @@ namespace QuameFen.Forms.GD
                     ctinh = "K";
                     tinh = 0;tinh0 = 0;
                     
-                    if (((Control)trang_thai).Text == "Hoàn thành")
+                    if (trang_thai.Text == "Hoàn thành")
                     {
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
@@ -252,7 +252,7 @@ namespace QuameFen.Forms.GD
                         bcuoc = "VIPTP";
                     if (u.ma_dvi == "630")
                         bcuoc = "ASEAN";
-                if (((Control)trang_thai).Text == "Hoàn thành")
+                if (trang_thai.Text == "Hoàn thành")
                 bang.P_DON(ref dt, "ma_kh");
                 string creuu = "K";
                 string cdauu = "K";
@@ -301,7 +301,7 @@ namespace QuameFen.Forms.GD
                                     return;
                                 }
                             }
-                            if (((Control)trang_thai).Text == "Hoàn thành")
+                            if (trang_thai.Text == "Hoàn thành")
                             {
 
                                 dt.Rows[i]["bang_cuoc"] = bcuoc;
@@ -455,12 +455,12 @@ namespace QuameFen.Forms.GD
                                     if (creuu=="C")
                                 {
                                     if (cdauu=="C")
-                                        p_phi = Math.Round(tc_gtgt * (double)b_phu_phi / 100.00, 0, MidpointRounding.AwayFromZero);
+                                        p_phi = Math.Round(tc_gtgt * b_phu_phi / 100.00, 0, MidpointRounding.AwayFromZero);
                                     else
-                                        p_phi = Math.Round((tc_gtgt-cuoc_cod) * (double)b_phu_phi / 100.00, 0, MidpointRounding.AwayFromZero);
+                                        p_phi = Math.Round((tc_gtgt-cuoc_cod) * b_phu_phi / 100.00, 0, MidpointRounding.AwayFromZero);
                                 }
                         else
-                                    p_phi = Math.Round(cuoc_chinh * (double)b_phu_phi / 100.00);
+                                    p_phi = Math.Round(cuoc_chinh * b_phu_phi / 100.00);
                                 if (chuyen.CNG_SO(ngay_nh.Text) < 20230700)
                                 {
                                     b_vat = 10;
@@ -470,7 +470,7 @@ namespace QuameFen.Forms.GD
                                     b_vat = 8;
                                     b_vat_dv = 8;
                                 }
-                                tendv = (double)b_vat / 100.00;
+                                tendv = b_vat / 100.00;
                                 if (ma_nt.Text == "VND")
                                 {
                                     if (b_vat > 0)
@@ -488,7 +488,7 @@ namespace QuameFen.Forms.GD
 
                                 else
                                 {
-                                    p_phi = Math.Round(tc_gtgt * (double)b_phu_phi / 100.00, 3, MidpointRounding.AwayFromZero);
+                                    p_phi = Math.Round(tc_gtgt * b_phu_phi / 100.00, 3, MidpointRounding.AwayFromZero);
                                     if (b_vat > 0)
                                     {
                                         vat = Math.Round((tc_gtgt + p_phi) * tendv, 4, MidpointRounding.AwayFromZero);
@@ -559,7 +559,7 @@ namespace QuameFen.Forms.GD
                                                 vat = Math.Round(sodaurong / (10 + tendv * 10));
                                                 dt.Rows[i]["vat"] = vat;
                                                 dt.Rows[i]["tong_cuoc"] = sodaurong - vat;
-                                                cuoc_chinh = Math.Round((sodaurong - vat - cuoc_bs) / (1 + (double)b_phu_phi/100));
+                                                cuoc_chinh = Math.Round((sodaurong - vat - cuoc_bs) / (1 + b_phu_phi/100));
                                                 dt.Rows[i]["cuoc_chinh"] = cuoc_chinh;
                                                 dt.Rows[i]["p_phi"] = sodaurong - vat - cuoc_bs - cuoc_chinh;
                                             }

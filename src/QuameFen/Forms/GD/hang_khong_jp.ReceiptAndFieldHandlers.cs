@@ -107,7 +107,7 @@ namespace QuameFen.Forms.GD
             string ten_mau = "phieu_thu_hang_khong_370_a5";
             try
             {
-                DataTable ltcmau = dbsql.Fdt_LKE((object)"PHIEU_THU_HANG_KHONG", "PBP_KIEU_BC");
+                DataTable ltcmau = dbsql.Fdt_LKE("PHIEU_THU_HANG_KHONG", "PBP_KIEU_BC");
                 ten_mau = ltcmau.Rows[0]["ten_bc"].ToString();
             }
             catch
