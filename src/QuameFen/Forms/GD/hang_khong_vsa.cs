@@ -408,12 +408,12 @@ namespace QuameFen.Forms.GD
 
         private void pt_tt_Click(object sender, EventArgs e)
         {
-            string Func0 = pt_tt.Text;
-            if (Func0 == "T")
+            string b_pt_tt = pt_tt.Text;
+            if (b_pt_tt == "T")
             {
                 pt_tt.Text = "P";
             }
-            else if (Func0 == "P")
+            else if (b_pt_tt == "P")
             {
                 pt_tt.Text = "T";
             }
