@@ -218,7 +218,7 @@ namespace QuameFen.Forms.GD
             if (e.KeyCode == Keys.F1)
             {
                 BP_MA_CN_KH frm = (BP_MA_CN_KH)form2.Ff_MO("BP_MA_CN_KH");
-                if ((BP_MA_CN_KH)frm == null)
+                if (frm == null)
                     frm = new BP_MA_CN_KH();
                 frm.Owner = this;
                 frm.Show();

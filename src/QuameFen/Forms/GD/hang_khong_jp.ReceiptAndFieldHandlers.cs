@@ -54,11 +54,11 @@ namespace QuameFen.Forms.GD
                 return;
             }
             int iNGAY = 0;
-            if (((ngay)ngay_adung).Text.Contains("/"))
+            if (ngay_adung.Text.Contains("/"))
             {
-                iNGAY = chuyen.CNG_SO(((ngay)ngay_adung).Text.ToString().Substring(0, 10));
+                iNGAY = chuyen.CNG_SO(ngay_adung.Text.ToString().Substring(0, 10));
             }
-            else iNGAY = int.Parse((((ngay)ngay_adung).Text).Substring(4, 4) + (((ngay)ngay_adung).Text).Substring(2, 2) + (((ngay)ngay_adung).Text).Substring(0, 2));
+            else iNGAY = int.Parse((ngay_adung.Text).Substring(4, 4) + (ngay_adung.Text).Substring(2, 2) + (ngay_adung.Text).Substring(0, 2));
             object[] ssql = { iNGAY.ToString(), soid.Text, ma_kh.Text};
             se.se_nsd p_nsd = se.Fse_KTRA();
 
@@ -71,7 +71,7 @@ namespace QuameFen.Forms.GD
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        dt.Rows[i]["ngay_thang"] = gio.Text+", "+(((ngay)ngay_adung).Text.Contains("/") ? ((ngay)ngay_adung).Text.Substring(0, 2) + "/" + ((ngay)ngay_adung).Text.Substring(3, 2) + "/" + ((ngay)ngay_adung).Text.Substring(6, 4) : ((ngay)ngay_adung).Text.Substring(0, 2) + "/" + ((ngay)ngay_adung).Text.Substring(2, 2) + "/" + ((ngay)ngay_adung).Text.Substring(4, 4));
+                        dt.Rows[i]["ngay_thang"] = gio.Text+", "+(ngay_adung.Text.Contains("/") ? ngay_adung.Text.Substring(0, 2) + "/" + ngay_adung.Text.Substring(3, 2) + "/" + ngay_adung.Text.Substring(6, 4) : ngay_adung.Text.Substring(0, 2) + "/" + ngay_adung.Text.Substring(2, 2) + "/" + ngay_adung.Text.Substring(4, 4));
                         dt.Rows[i]["ten_kh"] = chuyen.CH_CSO(dt.Rows[i]["dthu_qd"].ToString(), 1);
                         dt.Rows[i]["dchi"] = chuyen.CH_CSO(dt.Rows[i]["tien_tt"].ToString(), 1);
                         dt.Rows[i]["tien_chu"] = chuyen.Fs_SO_CHU("VND", dt.Rows[i]["dthu_qd"].ToString(), "đồng");
