@@ -3,7 +3,7 @@ using Cthuvien;
 
 namespace QuameFen.Forms
 {
-    /// <summary>The handlers its designer wires, as the sibling viewers (xem_bao_cao_chung.10.cs) hold them.</summary>
+    /// <summary>The handlers its designer wires, as the sibling viewers (xem_bao_cao_chung.EventHandlers.cs) hold them.</summary>
     public partial class xem_bao_cao_cn : fnhap
     {
         private void btn_excel_Click(object sender, EventArgs e)

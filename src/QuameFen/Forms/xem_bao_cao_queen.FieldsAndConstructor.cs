@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace QuameFen.Forms
 {
-    /// <summary>The controls InitializeComponent (xem_bao_cao_queen.2.Designer.cs) creates, the values the menu sets, and the constructor, as in the sibling viewers.</summary>
+    /// <summary>The controls InitializeComponent (xem_bao_cao_queen.InitializeComponent.cs) creates, the values the menu sets, and the constructor, as in the sibling viewers.</summary>
     public partial class xem_bao_cao_queen : Cthuvien.fnhap
     {
         private Infragistics.Win.Misc.UltraButton btn_excel;
