@@ -34,8 +34,8 @@ namespace QuameFen.Forms
             DataTable dt_tong = new DataTable();
             DataTable dt_ma = new DataTable();
 
-            int nd = chuyen.CNG_SO(ngay_d.Text);
-            int nc = chuyen.CNG_SO(ngay_c.Text);
+            int b_ngay_d = chuyen.CNG_SO(ngay_d.Text);
+            int b_ngay_c = chuyen.CNG_SO(ngay_c.Text);
             // The local ma_kh joins the two code boxes and hides the form's ma_kh member for the
             // rest of this method, so every later use of ma_kh here means this joined string.
             string ma_kh = loai_dt.Text + ma_dt.Text;
@@ -49,7 +49,7 @@ namespace QuameFen.Forms
             }
             // The procedure receives the customer code, then the start date number, then the end
             // date number, in that order.
-            object[] para = new object[] { ma_kh, nd, nc };
+            object[] para = new object[] { ma_kh, b_ngay_d, b_ngay_c };
             dts_in = dbsql.Fds_LKE(para, "CPN_BP_CN_LKE");
             dt_nguon = dts_in.Tables[0].Copy();
             // The totals below and the report read a column named dthu, so the phi column of the
@@ -139,7 +139,7 @@ namespace QuameFen.Forms
                 {
                 }
                 //
-                string tm = "";
+                string b_file = "";
                 try
                 {
                     // If a parse fails, the values parsed before it keep their numbers and the
@@ -162,16 +162,16 @@ namespace QuameFen.Forms
                         // The template is looked up as name plus ".xml" with "output/" as the
                         // folder argument; any exception from the export is passed on to the
                         // outer handler, which shows its message to the user.
-                        c_excelmau.InputExcel(dts, ten_file_mau + ".xml", "output/", ref tm, se_1.ten_sv, fse, fsei, fseo, fes);
+                        c_excelmau.InputExcel(dts, ten_file_mau + ".xml", "output/", ref b_file, se_1.ten_sv, fse, fsei, fseo, fes);
                     }
                     catch (Exception)
                     {
                         throw;
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(ex1.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
             else
@@ -206,15 +206,15 @@ namespace QuameFen.Forms
             DataTable dt_nguon = new DataTable();
             DataTable dt_tong = new DataTable();
 
-            int nd = chuyen.CNG_SO(ngay_d.Text);
-            int nc = chuyen.CNG_SO(ngay_c.Text);
+            int b_ngay_d = chuyen.CNG_SO(ngay_d.Text);
+            int b_ngay_c = chuyen.CNG_SO(ngay_c.Text);
             // The fourth procedure argument is "C" when chk_tt is ticked and "K" otherwise.
             string k_ck = "K";
             if (chk_tt.Checked) k_ck = "C";
             string ma_khach = ma_kh.Text;
             // Argument order is code, start date number, end date number, flag; the code may be
             // empty, and it is passed through as typed.
-            object[] para = new object[] { ma_khach, nd, nc, k_ck };
+            object[] para = new object[] { ma_khach, b_ngay_d, b_ngay_c, k_ck };
             dt_nguon = dbsql.Fdt_LKE(para, "CPN_BP_CN_TH_LKE");
             se.se_nsd se_1 = se.Fse_KTRA();
 
@@ -284,7 +284,7 @@ namespace QuameFen.Forms
                 {
                 }
                 //
-                string tm = "";
+                string b_file = "";
                 try
                 {
                     float fse = 0.0f, fsei = 0.0f, fseo = 0.0f, fes = 0.0f;
@@ -302,16 +302,16 @@ namespace QuameFen.Forms
                     {
                         // Same export call as in cn_kh_ct: any failure is passed on and its message
                         // is shown to the user.
-                        c_excelmau.InputExcel(dts, ten_file_mau + ".xml", "output/", ref tm, se_1.ten_sv, fse, fsei, fseo, fes);
+                        c_excelmau.InputExcel(dts, ten_file_mau + ".xml", "output/", ref b_file, se_1.ten_sv, fse, fsei, fseo, fes);
                     }
                     catch (Exception)
                     {
                         throw;
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(ex1.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
             else
@@ -344,10 +344,10 @@ namespace QuameFen.Forms
             DataSet dts = new DataSet();
             DataTable dt_1 = new DataTable();
             DataTable dt_2 = new DataTable();
-            int nd = chuyen.CNG_SO(ngay_d.Text);
+            int b_ngay_d = chuyen.CNG_SO(ngay_d.Text);
             // Only the start date is used; the procedure receives the date number first, then the
             // code.
-            object[] para = new object[] { nd, ma_kh.Text };
+            object[] para = new object[] { b_ngay_d, ma_kh.Text };
 
             dt_1 = dbsql.Fdt_LKE(para, "CPN_BC_THEO_DOI_CHUYEN_THU_GIAO");
             dt_1.TableName = "BK";
@@ -443,9 +443,9 @@ namespace QuameFen.Forms
             DataTable dt_in = new DataTable();
 
 
-            int nd = chuyen.CNG_SO(ngay_d.Text);
+            int b_ngay_d = chuyen.CNG_SO(ngay_d.Text);
             // Only the start date number is passed; the end date box is not read.
-            dt_nguon = QuameFen.Classes.khaithac.BC_28(nd);
+            dt_nguon = QuameFen.Classes.khaithac.BC_28(b_ngay_d);
 
             dt_in = dt_nguon.Copy();
             dts.Tables.Add(dt_in);
@@ -494,10 +494,10 @@ namespace QuameFen.Forms
 
             // A blank service box becomes "-1". When dich_vu is visible, its value replaces this,
             // so the text box is used only when the combo is hidden.
-            string dvu_an = dvu.Text.Trim();
-            if (dvu_an == "") dvu_an = "-1";
-            string macn1 = "";
-            string magh = "";
+            string b_dvu = dvu.Text.Trim();
+            if (b_dvu == "") b_dvu = "-1";
+            string b_tinh = "";
+            string b_giao_hang = "";
             try
             {
                 // When the dich_vu combo is visible, the service, province and delivery values
@@ -505,43 +505,43 @@ namespace QuameFen.Forms
                 // text.
                 if (dich_vu.Visible)
                 {
-                    dvu_an = dich_vu.Value.ToString();
-                    macn1 = tinh.Value.ToString();
+                    b_dvu = dich_vu.Value.ToString();
+                    b_tinh = tinh.Value.ToString();
                     // The combo codes "HCM" and "DNG" are changed to the numeric codes the
                     // procedure receives; all other values pass through unchanged.
-                    if (macn1 == "HCM") macn1 = "700000";//tphcm
-                    if (macn1 == "DNG") macn1 = "550000";//Da nang
-                    magh = giao_hang.Value.ToString();
+                    if (b_tinh == "HCM") b_tinh = "700000";//tphcm
+                    if (b_tinh == "DNG") b_tinh = "550000";//Da nang
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
                 else
                 {
                     // With the combos hidden, the destination text is turned into a province code
                     // by TRAN_KT.ma_tinh_bchinh.
-                    macn1 = noi_den.Text;
-                    macn1 = transporter.Classes.TRAN_KT.ma_tinh_bchinh(macn1);
+                    b_tinh = noi_den.Text;
+                    b_tinh = transporter.Classes.TRAN_KT.ma_tinh_bchinh(b_tinh);
                 }
             }
             catch
             {
 
             }
-            // Reads giao_hang a second time, so magh is still filled when an earlier read in the
+            // Reads giao_hang a second time, so b_giao_hang is still filled when an earlier read in the
             // block above, such as a null tinh value, threw before reaching it.
             try
             {
                 if (dich_vu.Visible)
                 {
-                    magh = giao_hang.Value.ToString();
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
             }
             catch
             {
 
             }
-            string ma_tui = "";
+            string b_tui_so = "";
             try
             {
-                ma_tui = tui_so.Text;
+                b_tui_so = tui_so.Text;
             }
             catch
             {
@@ -554,13 +554,13 @@ namespace QuameFen.Forms
             {
                 k_ck = "C";
             }
-            string bparta = "";
+            string b_kvuc = "";
             // The area value is read only while kvuc is visible; a null value leaves it empty.
             if (kvuc.Visible)
             {
                 try
                 {
-                    bparta = kvuc.Value.ToString();
+                    b_kvuc = kvuc.Value.ToString();
                 }
                 catch
                 {
@@ -568,7 +568,7 @@ namespace QuameFen.Forms
             }
             // Eleven positional arguments. kqkd_ct sends the first nine in the same order and
             // tt_ct_ngay the first eight, so a change in order must be made in all three.
-            object[] para = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, macn1, gio.Value, dvu_an, loai_bp.Value, magh, ma_tui, k_ck, bparta };
+            object[] para = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, b_tinh, gio.Value, b_dvu, loai_bp.Value, b_giao_hang, b_tui_so, k_ck, b_kvuc };
             string ten_sp = "CPN_BC_DT_NGAY_CT_1";
             // Session unit "290" reads from a different procedure with the same arguments; that
             // procedure must return the same column names for the numbering and totals below.
@@ -623,7 +623,7 @@ namespace QuameFen.Forms
             dt_2.Rows[0][4] = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt_nguon, "cc_ppnl_vat"), 1);
             dt_2.Rows[0][5] = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt_nguon, "pp_vat"), 1);
 
-            dt_2.Rows[0][6] = ma_tui;
+            dt_2.Rows[0][6] = b_tui_so;
             dt_2.AcceptChanges();
             dts.Tables.Add(dt_2);
             //-----------------------------------------------
@@ -644,10 +644,10 @@ namespace QuameFen.Forms
                 // A non-zero template choice adds its index to the name: with the default name,
                 // index 2 gives DT_NGAY_CT_2, and no selection (-1) gives DT_NGAY_CT_-1. Index 0
                 // keeps the base name.
-                string puae = dr_mau.SelectedIndex.ToString();
-                if (puae != "0")
+                string b_mau = dr_mau.SelectedIndex.ToString();
+                if (b_mau != "0")
                 {
-                    ten_file_mau += "_" + puae;
+                    ten_file_mau += "_" + b_mau;
                 }
             }
             catch
@@ -655,7 +655,7 @@ namespace QuameFen.Forms
 
             }
 
-            string tm = "";
+            string b_file = "";
             // Both outputs use the same template name; only the extension differs, .xml for Excel
             // and .rpt for screen.
             if (b_kieu == "E")
@@ -675,16 +675,16 @@ namespace QuameFen.Forms
                     }
                     try
                     {
-                        c_excelmau.InputExcel(dts, ten_file_mau + ".xml", "output/", ref tm, se_1.ten_sv, fse, fsei, fseo, fes);
+                        c_excelmau.InputExcel(dts, ten_file_mau + ".xml", "output/", ref b_file, se_1.ten_sv, fse, fsei, fseo, fes);
                     }
                     catch (Exception)
                     {
                         throw;
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(ex1.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
             else
@@ -709,23 +709,23 @@ namespace QuameFen.Forms
 
             // The service always starts at "-1" here; the dvu text box is not read, and only the
             // dich_vu combo can change it.
-            string dvu_an = "-1";
-            string macn1 = "";
-            String magh = "";
+            string b_dvu = "-1";
+            string b_tinh = "";
+            String b_giao_hang = "";
             try
             {
                 if (dich_vu.Visible)
                 {
-                    dvu_an = dich_vu.Value.ToString();
-                    macn1 = tinh.Value.ToString();
-                    if (macn1 == "HCM") macn1 = "700000";//tphcm
-                    if (macn1 == "DNG") macn1 = "550000";//Da nang
-                    magh = giao_hang.Value.ToString();
+                    b_dvu = dich_vu.Value.ToString();
+                    b_tinh = tinh.Value.ToString();
+                    if (b_tinh == "HCM") b_tinh = "700000";//tphcm
+                    if (b_tinh == "DNG") b_tinh = "550000";//Da nang
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
                 else
                 {
-                    macn1 = noi_den.Text;
-                    macn1 = transporter.Classes.TRAN_KT.ma_tinh_bchinh(macn1);
+                    b_tinh = noi_den.Text;
+                    b_tinh = transporter.Classes.TRAN_KT.ma_tinh_bchinh(b_tinh);
                 }
             }
             catch
@@ -736,23 +736,23 @@ namespace QuameFen.Forms
             {
                 if (dich_vu.Visible)
                 {
-                    magh = giao_hang.Value.ToString();
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
             }
             catch
             {
 
             }
-            string ma_tui = "";
+            string b_tui_so = "";
             try
             {
-                ma_tui = tui_so.Text;
+                b_tui_so = tui_so.Text;
             }
             catch
             {
             }
             // Same first nine arguments as doanh_thu, without the k_ck and bparta values.
-            object[] para = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, macn1, gio.Value, dvu_an, loai_bp.Value, magh, ma_tui };
+            object[] para = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, b_tinh, gio.Value, b_dvu, loai_bp.Value, b_giao_hang, b_tui_so };
             try
             {
                 // A failure shows its message and ends the method, as in doanh_thu.
@@ -804,7 +804,7 @@ namespace QuameFen.Forms
 
             }
             //
-            string tm = "";
+            string b_file = "";
             // The Excel path passes every export exception on, so a failed export shows its
             // message to the user.
             if (b_kieu == "E")
@@ -824,16 +824,16 @@ namespace QuameFen.Forms
                     }
                     try
                     {
-                        c_excelmau.InputExcel(dts, ten_file_mau + ".xml", "output/", ref tm, se1.ten_sv, fse, fsei, fseo, fes);
+                        c_excelmau.InputExcel(dts, ten_file_mau + ".xml", "output/", ref b_file, se1.ten_sv, fse, fsei, fseo, fes);
                     }
                     catch
                     {
                         throw;
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(ex1.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
             else
@@ -855,20 +855,20 @@ namespace QuameFen.Forms
             DataTable dt_nguon = new DataTable();
             DataTable dt_1 = new DataTable();
 
-            string dvu_an = "-1";
-            string macn1 = "";
-            String magh = "";
+            string b_dvu = "-1";
+            string b_tinh = "";
+            String b_giao_hang = "";
             // This method has no fallback to noi_den, so with the combos hidden the province code
             // stays empty.
             try
             {
                 if (dich_vu.Visible)
                 {
-                    dvu_an = dich_vu.Value.ToString();
-                    macn1 = tinh.Value.ToString();
-                    if (macn1 == "HCM") macn1 = "700000";//tphcm
-                    if (macn1 == "DNG") macn1 = "550000";//Da nang
-                    magh = giao_hang.Value.ToString();
+                    b_dvu = dich_vu.Value.ToString();
+                    b_tinh = tinh.Value.ToString();
+                    if (b_tinh == "HCM") b_tinh = "700000";//tphcm
+                    if (b_tinh == "DNG") b_tinh = "550000";//Da nang
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
             }
             catch
@@ -879,7 +879,7 @@ namespace QuameFen.Forms
             {
                 if (dich_vu.Visible)
                 {
-                    magh = giao_hang.Value.ToString();
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
             }
             catch
@@ -887,7 +887,7 @@ namespace QuameFen.Forms
 
             }
             // Same first eight arguments as doanh_thu and kqkd_ct.
-            object[] para = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, macn1, gio.Value, dvu_an, loai_bp.Value, magh };
+            object[] para = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, b_tinh, gio.Value, b_dvu, loai_bp.Value, b_giao_hang };
             // Unlike the two revenue methods, this call is not wrapped in try, so a procedure
             // failure leaves the method as an exception.
             dt_nguon = dbsql.Fdt_LKE(para, "CPN_BC_DT_TT_NGAY_CT");
@@ -972,7 +972,7 @@ namespace QuameFen.Forms
 
             }
             //
-            string tm = "";
+            string b_file = "";
             // The Excel path shows export failures in a message; any other print kind opens the
             // on-screen report.
             if (b_kieu == "E")
@@ -992,16 +992,16 @@ namespace QuameFen.Forms
                     }
                     try
                     {
-                        c_excelmau.InputExcel(dts, ten_file_mau + ".xml", "output/", ref tm, se_1.ten_sv, fse, fsei, fseo, fes);
+                        c_excelmau.InputExcel(dts, ten_file_mau + ".xml", "output/", ref b_file, se_1.ten_sv, fse, fsei, fseo, fes);
                     }
                     catch
                     {
                         throw;
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(ex1.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
             else

@@ -141,7 +141,7 @@ namespace QuameFen.Forms
                 {
                 }
 
-				string str_klq11 = "";
+				string b_file = "";
 				try
 				{
 					// Parsing stops at the first session value that is not a number, so that value
@@ -165,7 +165,7 @@ namespace QuameFen.Forms
 					{
 						// Exceptions from filling the template are caught here and their message
 						// is shown; the outer MessageBox only sees errors raised outside this call.
-						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref str_klq11, nsd.ten_sv, db, dbo, ip, port);
+						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref b_file, nsd.ten_sv, db, dbo, ip, port);
 					}
 					catch (Exception ex)
 					{
@@ -292,7 +292,7 @@ namespace QuameFen.Forms
                 {
                 }
 
-				string str_klq11 = "";
+				string b_file = "";
 				try
 				{
 					float db = 0;
@@ -311,7 +311,7 @@ namespace QuameFen.Forms
 
 					try
 					{
-						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref str_klq11, nsd.ten_sv, db, dbo, ip, port);
+						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref b_file, nsd.ten_sv, db, dbo, ip, port);
 					}
 					catch (Exception ex)
 					{
@@ -483,12 +483,12 @@ namespace QuameFen.Forms
 			DataTable dt = new DataTable();
 			DataTable dt_k = new DataTable();
 			// An empty service box is sent as "-1".
-			string dvu_se = dvu.Text.Trim();
-			if (dvu_se == "")
-				dvu_se = "-1";
+			string b_dvu = dvu.Text.Trim();
+			if (b_dvu == "")
+				b_dvu = "-1";
 
-			string noi_den = "";
-			string tiet_kiem = "";
+			string b_tinh = "";
+			string b_giao_hang = "";
 			try
 			{
 				// When the service combo is visible, the service, destination and giao_hang values
@@ -497,16 +497,16 @@ namespace QuameFen.Forms
 				// exception stops this block and keeps the values set so far.
 				if (dich_vu.Visible)
 				{
-					dvu_se = dich_vu.Value.ToString();
-					noi_den = tinh.Value.ToString();
-					if (noi_den == "HCM") noi_den = "700000";
-					if (noi_den == "DNG") noi_den = "550000";
-					tiet_kiem = giao_hang.Value.ToString();
+					b_dvu = dich_vu.Value.ToString();
+					b_tinh = tinh.Value.ToString();
+					if (b_tinh == "HCM") b_tinh = "700000";
+					if (b_tinh == "DNG") b_tinh = "550000";
+					b_giao_hang = giao_hang.Value.ToString();
 				}
 				else
 				{
-					noi_den = this.noi_den.Text;
-					noi_den = TRAN_KT.ma_tinh_bchinh(noi_den);
+					b_tinh = this.noi_den.Text;
+					b_tinh = TRAN_KT.ma_tinh_bchinh(b_tinh);
 				}
 			}
 			catch
@@ -519,19 +519,19 @@ namespace QuameFen.Forms
 			{
 				if (dich_vu.Visible)
 				{
-					tiet_kiem = giao_hang.Value.ToString();
+					b_giao_hang = giao_hang.Value.ToString();
 				}
 			}
 			catch
 			{
 			}			
 
-			// The tui_so text is sent to the query as ghi_chu and also printed in the header's
+			// The tui_so text is sent to the query as b_tui_so and also printed in the header's
 			// nvgn column.
-			string ghi_chu = "";
+			string b_tui_so = "";
 			try
 			{
-				ghi_chu = tui_so.Text;
+				b_tui_so = tui_so.Text;
 			}
 			catch
 			{
@@ -548,12 +548,12 @@ namespace QuameFen.Forms
 			}
 			// The area filter is read only while its control is visible; otherwise it is sent as
 			// an empty string.
-			string kvuc_se = "";
+			string b_kvuc = "";
 			if (kvuc.Visible)
 			{
 				try
 				{
-					kvuc_se = kvuc.Value.ToString();
+					b_kvuc = kvuc.Value.ToString();
 				}
 				catch
 				{
@@ -563,23 +563,23 @@ namespace QuameFen.Forms
 			chuyen.CNG_SO(ngay_d.Text),
 			chuyen.CNG_SO(ngay_c.Text),
 			ma_kh.Text, 
-			noi_den, 
-			gio.Value, dvu_se, 
+			b_tinh, 
+			gio.Value, b_dvu, 
 			loai_bp.Value,
-                tiet_kiem,
-                ghi_chu, c_ttoan,
-                kvuc_se
+                b_giao_hang,
+                b_tui_so, c_ttoan,
+                b_kvuc
                 };
-            string sql = "CPN_BC_DT_NGAY_CT_1";
+            string ten_sp = "CPN_BC_DT_NGAY_CT_1";
             // The session unit "290" uses a different procedure with the same arguments.
             if (nsd.ma_dvi == "290")
             {
-                sql = "CPN_BC_DT_NGAY_DS_CT";
+                ten_sp = "CPN_BC_DT_NGAY_DS_CT";
             }
             // A query error shows its message and returns before any report is built.
             try
             {
-                dt = dbsql.Fdt_LKE(arrr, sql);
+                dt = dbsql.Fdt_LKE(arrr, ten_sp);
             }
             catch (Exception ex)
             {
@@ -615,7 +615,7 @@ namespace QuameFen.Forms
 			dt_c.Rows[0][3] = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt, "tong"),1);
 			dt_c.Rows[0][4] = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt, "cc_ppnl_vat"),1);
 			dt_c.Rows[0][5] = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt, "pp_vat"),1);
-			dt_c.Rows[0][6] = ghi_chu;
+			dt_c.Rows[0][6] = b_tui_so;
 			dt_c.AcceptChanges();
 
 			dset.Tables.Add(dt_c);
@@ -633,16 +633,16 @@ namespace QuameFen.Forms
 			// gives "DT_NGAY_CT_2". With nothing selected the index is -1, which gives "_-1".
 			try
 			{
-				string str_lk = dr_mau.SelectedIndex.ToString();
-				if (str_lk != "0")
+				string b_mau = dr_mau.SelectedIndex.ToString();
+				if (b_mau != "0")
 				{
-					ten_bc = ten_bc + "_" + str_lk;
+					ten_bc = ten_bc + "_" + b_mau;
 				}
 			}
 			catch
 			{
 			}
-			string str_klq2 = "";
+			string b_file = "";
 
 			if (b_kieu == "E")
 			{
@@ -665,7 +665,7 @@ namespace QuameFen.Forms
 
 					try
 					{
-						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref str_klq2, nsd.ten_sv, db, dbo, ip, port);
+						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref b_file, nsd.ten_sv, db, dbo, ip, port);
 					}
 					catch (Exception ex)
 					{
@@ -694,24 +694,24 @@ namespace QuameFen.Forms
 			DataSet dset = new DataSet();
 			DataTable dt = new DataTable();
 			DataTable dt_k = new DataTable();
-			string dvu_se = "-1";
-			string noi_den = "";
-			string tiet_kiem = "";
+			string b_dvu = "-1";
+			string b_tinh = "";
+			string b_giao_hang = "";
 			try
 			{
 				if (dich_vu.Visible)
 				{
-					dvu_se = dich_vu.Value.ToString();
-					noi_den = tinh.Value.ToString();
-					if (noi_den == "HCM") noi_den = "700000";
-					if (noi_den == "DNG") noi_den = "550000";
-					tiet_kiem = giao_hang.Value.ToString();
+					b_dvu = dich_vu.Value.ToString();
+					b_tinh = tinh.Value.ToString();
+					if (b_tinh == "HCM") b_tinh = "700000";
+					if (b_tinh == "DNG") b_tinh = "550000";
+					b_giao_hang = giao_hang.Value.ToString();
 				 
 				}
 				else
 				{
-					noi_den = this.noi_den.Text;
-                    noi_den = TRAN_KT.ma_tinh_bchinh(noi_den);
+					b_tinh = this.noi_den.Text;
+                    b_tinh = TRAN_KT.ma_tinh_bchinh(b_tinh);
 				}
 			}
 			catch
@@ -724,17 +724,17 @@ namespace QuameFen.Forms
 			{
 				if (dich_vu.Visible)
 				{
-					tiet_kiem = giao_hang.Value.ToString();
+					b_giao_hang = giao_hang.Value.ToString();
 				}
 			}
 			catch
 			{
 			}
 
-			string ghi_chu = "";
+			string b_tui_so = "";
 			try
 			{
-				ghi_chu = tui_so.Text;
+				b_tui_so = tui_so.Text;
 			}
 			catch
 			{
@@ -743,11 +743,11 @@ namespace QuameFen.Forms
 			chuyen.CNG_SO(ngay_d.Text),
 			chuyen.CNG_SO(ngay_c.Text),
 			ma_kh.Text, 
-			noi_den, 
-			gio.Value, dvu_se, 
+			b_tinh, 
+			gio.Value, b_dvu, 
 			loai_bp.Value,
-			tiet_kiem,
-			ghi_chu
+			b_giao_hang,
+			b_tui_so
             };
 			try
 			{
@@ -796,7 +796,7 @@ namespace QuameFen.Forms
 			catch
 			{
 			}
-			string str_klq2 = "";
+			string b_file = "";
 			if (b_kieu == "E")
 			{
 
@@ -818,7 +818,7 @@ namespace QuameFen.Forms
 
 					try
 					{
-						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref str_klq2, nsd.ten_sv, db, dbo, ip, port);
+						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref b_file, nsd.ten_sv, db, dbo, ip, port);
 					}
 					catch (Exception ex)
 					{
@@ -846,18 +846,18 @@ namespace QuameFen.Forms
 			DataSet dset = new DataSet();
 			DataTable dt = new DataTable();
 			DataTable dt_k = new DataTable();
-			string dvu_se = "-1";
-			string noi_den = "";
-			string tiet_kiem = "";
+			string b_dvu = "-1";
+			string b_tinh = "";
+			string b_giao_hang = "";
 			try
 			{
 				if (dich_vu.Visible)
 				{
-					dvu_se = dich_vu.Value.ToString();
-					noi_den = tinh.Value.ToString();
-					if (noi_den == "HCM") noi_den = "700000";
-                    if (noi_den == "DNG") noi_den = "550000";
-					tiet_kiem = giao_hang.Value.ToString();
+					b_dvu = dich_vu.Value.ToString();
+					b_tinh = tinh.Value.ToString();
+					if (b_tinh == "HCM") b_tinh = "700000";
+                    if (b_tinh == "DNG") b_tinh = "550000";
+					b_giao_hang = giao_hang.Value.ToString();
 				}
 			}
 			catch
@@ -867,7 +867,7 @@ namespace QuameFen.Forms
 			{
 				if (dich_vu.Visible)
 				{
-					tiet_kiem = giao_hang.Value.ToString();
+					b_giao_hang = giao_hang.Value.ToString();
 				}
 			}
 			catch
@@ -877,10 +877,10 @@ namespace QuameFen.Forms
 			chuyen.CNG_SO(ngay_d.Text),
 			chuyen.CNG_SO(ngay_c.Text),
 			ma_kh.Text, 
-			noi_den, 
-			gio.Value, dvu_se, 
+			b_tinh, 
+			gio.Value, b_dvu, 
 			loai_bp.Value,
-			tiet_kiem
+			b_giao_hang
             };
 			dt = dbsql.Fdt_LKE(arrr, "CPN_BC_DT_TT_NGAY_CT");
 			string ngay_ht = "";
@@ -946,7 +946,7 @@ namespace QuameFen.Forms
 			catch
 			{
 			}
-			string str_klq2 = "";
+			string b_file = "";
 			if (b_kieu == "E")
 			{
 
@@ -968,7 +968,7 @@ namespace QuameFen.Forms
 
 					try
 					{
-						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref str_klq2, nsd.ten_sv, db, dbo, ip, port);
+						c_excelmau.InputExcel(dset, ten_bc + ".xml", "output/", ref b_file, nsd.ten_sv, db, dbo, ip, port);
 					}
 					catch (Exception ex)
 					{

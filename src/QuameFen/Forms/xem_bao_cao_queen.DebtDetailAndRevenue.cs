@@ -47,7 +47,7 @@ namespace QuameFen.Forms
             DataTable dt_ct = new DataTable();
 
             DataTable dt = new DataTable();
-            DataTable ma_dti = new DataTable();
+            DataTable dt_kh = new DataTable();
 
             //lay cac ngay
             int b_ngay_d = chuyen.CNG_SO(ngay_d.Text);
@@ -84,7 +84,7 @@ namespace QuameFen.Forms
             object[] o_ct = {b_ma_dt};
             // Looks up the name, short name and address for the same code that was used for the
             // detail query.
-            ma_dti = dbsql.Fdt_LKE(o_ct, "CPN_MA_CN_CT");
+            dt_kh = dbsql.Fdt_LKE(o_ct, "CPN_MA_CN_CT");
 
             dt.Columns.Add("ngay_d", typeof(string));
             dt.Columns.Add("ngay_c", typeof(string));
@@ -111,9 +111,9 @@ namespace QuameFen.Forms
             // blank, so the report still prints without them.
             try
             {
-                dt.Rows[0]["ten_kh"] = ma_dti.Rows[0]["ten"].ToString();
-                dt.Rows[0]["ten_tat"] = ma_dti.Rows[0]["ten_tat"].ToString();
-                dt.Rows[0]["dchi"] = ma_dti.Rows[0]["dchi"].ToString();
+                dt.Rows[0]["ten_kh"] = dt_kh.Rows[0]["ten"].ToString();
+                dt.Rows[0]["ten_tat"] = dt_kh.Rows[0]["ten_tat"].ToString();
+                dt.Rows[0]["dchi"] = dt_kh.Rows[0]["dchi"].ToString();
             }
             catch
             {
@@ -169,7 +169,7 @@ namespace QuameFen.Forms
                 {
                 }
 
-                string path_bc = "";
+                string b_file = "";
 
                 try
                 {
@@ -196,9 +196,9 @@ namespace QuameFen.Forms
                     {
                         // Any exception from the Excel export is passed on from the inner block to
                         // the outer one, which shows its message to the user.
-                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref path_bc, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
+                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref b_file, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
                         throw;
                     }
@@ -271,10 +271,10 @@ namespace QuameFen.Forms
             ds.Tables.Add(dt_bk);
 
             object[] o_ct = { ma_kh.Text };
-            DataTable ttin = new DataTable();
+            DataTable dt_kh = new DataTable();
             // A missing customer row is handled by the try block below, which leaves the name
             // fields blank.
-            ttin = dbsql.Fdt_LKE(o_ct, "CPN_MA_CN_CT");
+            dt_kh = dbsql.Fdt_LKE(o_ct, "CPN_MA_CN_CT");
 
             dt_tt.Columns.Add("ngay_d", typeof(string));
             dt_tt.Columns.Add("ngay_c", typeof(string));
@@ -298,9 +298,9 @@ namespace QuameFen.Forms
             dt_tt.Rows[0]["ma_kh"] = ma_kh.Text;
             try
             {
-                dt_tt.Rows[0]["ten_kh"] = ttin.Rows[0]["ten"].ToString();
-                dt_tt.Rows[0]["ten_tat"] = ttin.Rows[0]["ten_tat"].ToString();
-                dt_tt.Rows[0]["dchi"] = ttin.Rows[0]["dchi"].ToString();                
+                dt_tt.Rows[0]["ten_kh"] = dt_kh.Rows[0]["ten"].ToString();
+                dt_tt.Rows[0]["ten_tat"] = dt_kh.Rows[0]["ten_tat"].ToString();
+                dt_tt.Rows[0]["dchi"] = dt_kh.Rows[0]["dchi"].ToString();                
             }
             catch
             {
@@ -343,7 +343,7 @@ namespace QuameFen.Forms
                 {
                 }
 
-                string path_bc = "";
+                string b_file = "";
 
                 try
                 {
@@ -363,9 +363,9 @@ namespace QuameFen.Forms
 
                     try
                     {
-                        c_excelmau.InputExcel(ds, ten_bc +".xml", "output/", ref path_bc, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
+                        c_excelmau.InputExcel(ds, ten_bc +".xml", "output/", ref b_file, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
                         throw;
                     }
@@ -483,15 +483,15 @@ namespace QuameFen.Forms
 
             DataRow dr2;
             dr2 = ds2.NewRow();
-            string tenek = "";
+            string ten_dvi = "";
             // The receiving unit shown is the ten_dvi of the first bag row; with no rows it is
             // blank and the count reads "0 túi".
             if (dt_ct.Rows.Count > 0)
             {
-                tenek = dt_ct.Rows[0]["ten_dvi"].ToString();
+                ten_dvi = dt_ct.Rows[0]["ten_dvi"].ToString();
             }
 
-            dr2[0] = tenek;
+            dr2[0] = ten_dvi;
             dr2[1] = ngay_d.Text;
             // The count is the number of real rows from the query, not including the padding rows.
             dr2[2] = totalRows.ToString() + " túi"; 
@@ -571,7 +571,7 @@ namespace QuameFen.Forms
             // replaces this.
             if (b_dvu == "") b_dvu = "-1";
             string b_tinh = "";
-            string dich_vu1 = "";
+            string b_giao_hang = "";
             try
             {
                 // When the dich_vu selector is shown, the destination comes from tinh, with "HCM"
@@ -583,7 +583,7 @@ namespace QuameFen.Forms
                     b_tinh = tinh.Value.ToString();
                     if (b_tinh == "HCM") b_tinh = "700000";
                     if (b_tinh == "DNG") b_tinh = "550000";
-                    dich_vu1 = giao_hang.Value.ToString();
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
                 else
                 {
@@ -597,22 +597,22 @@ namespace QuameFen.Forms
             }
 
             // The delivery value is read again in its own block so that a failure reading tinh
-            // above, e.g. a null Value, still lets dich_vu1 be set.
+            // above, e.g. a null Value, still lets b_giao_hang be set.
             try
             {
                 if (dich_vu.Visible)
                 {
-                    dich_vu1 = giao_hang.Value.ToString();
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
             }
             catch
             {
             }
 
-            string main = "";
+            string b_tui_so = "";
             try
             {
-                main = tui_so.Text;
+                b_tui_so = tui_so.Text;
             }
             catch
             {
@@ -645,7 +645,7 @@ namespace QuameFen.Forms
 
             // The eleven values must stay in this order, because they are passed to the procedure
             // by position.
-            object[] o_ct = { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, b_tinh, gio.Value, b_dvu, loai_bp.Value, dich_vu1, main, thu_phi, b_kvuc };
+            object[] o_ct = { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, b_tinh, gio.Value, b_dvu, loai_bp.Value, b_giao_hang, b_tui_so, thu_phi, b_kvuc };
             string ten_tbl = "CPN_BC_DT_NGAY_CT_1";
             
             // Session unit "290" reads from a different procedure with the same parameters.
@@ -666,7 +666,7 @@ namespace QuameFen.Forms
             }
 
 
-            string ItemArray = "";
+            string ngay_ht = "";
             // Row numbers are rewritten as 1 to n in the order returned, replacing any stt value
             // from the query.
             for (int i = 0; i < dt_ct.Rows.Count; i++)
@@ -700,7 +700,7 @@ namespace QuameFen.Forms
             dt_tt.Rows[0][5] = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt_ct, "pp_vat"),1);
 
             // The nvgn header field shows the text typed in tui_so as it is.
-            dt_tt.Rows[0][6] = main;
+            dt_tt.Rows[0][6] = b_tui_so;
 
             dt_tt.AcceptChanges();
             ds.Tables.Add(dt_tt);
@@ -731,7 +731,7 @@ namespace QuameFen.Forms
 
             }
 
-            string path_bc = "";
+            string b_file = "";
 
             // The template choice above applies to both outputs: the Excel export uses name.xml
             // and the print uses name.rpt.
@@ -756,9 +756,9 @@ namespace QuameFen.Forms
 
                     try
                     {
-                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref path_bc, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
+                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref b_file, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
                         throw;
                     }
@@ -787,21 +787,21 @@ namespace QuameFen.Forms
             
             // The service starts as "-1" and is replaced only when the dich_vu selector is shown;
             // there is no separate service text box here.
-            string dich_vu1 = "-1";
+            string b_dvu = "-1";
             string b_tinh = "";
-            string main = "";
+            string b_giao_hang = "";
 
             try
             {
                 if (dich_vu.Visible)
                 {
-                    dich_vu1 = dich_vu.Value.ToString();
+                    b_dvu = dich_vu.Value.ToString();
                     b_tinh = tinh.Value.ToString();
                     if (b_tinh == "HCM") b_tinh = "700000";
                     if (b_tinh == "DNG") b_tinh = "550000";
-                    // Here the delivery value goes into main and the tui_so text into main1, which
-                    // is the reverse of the names doanh_thu uses for the same controls.
-                    main = giao_hang.Value.ToString();
+                    // The delivery value goes into b_giao_hang and the tui_so text into b_tui_so, the names
+                    // doanh_thu uses for the same controls.
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
                 else
                 {
@@ -817,17 +817,17 @@ namespace QuameFen.Forms
             {
                 if (dich_vu.Visible)
                 {
-                    main = giao_hang.Value.ToString();
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
             }
             catch
             {
             }
 
-            string main1 = "";
+            string b_tui_so = "";
             try
             {
-                main1 = tui_so.Text;
+                b_tui_so = tui_so.Text;
             }
             catch
             {
@@ -835,7 +835,7 @@ namespace QuameFen.Forms
 
             // Nine values go to the procedure by position; this report has no fee or area
             // parameter.
-            object[] o_ct = { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, b_tinh, gio.Value, dich_vu1, loai_bp.Value, main, main1 };
+            object[] o_ct = { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, b_tinh, gio.Value, b_dvu, loai_bp.Value, b_giao_hang, b_tui_so };
             try
             {
                 // As in doanh_thu, a failed query shows the error and ends the method before any
@@ -848,7 +848,7 @@ namespace QuameFen.Forms
                 return;
             }
 
-            string ItemArray = "";
+            string ngay_ht = "";
             for (int j = 0; j < dt_ct.Rows.Count; j++)
             {
                 dt_ct.Rows[j]["stt"] = j + 1;
@@ -892,7 +892,7 @@ namespace QuameFen.Forms
             {
             }
 
-            string path_bc = "";
+            string b_file = "";
 
             if (b_kieu == "E")
             {
@@ -915,9 +915,9 @@ namespace QuameFen.Forms
 
                     try
                     {
-                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref path_bc, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
+                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref b_file, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
                         throw;
                     }
@@ -945,9 +945,9 @@ namespace QuameFen.Forms
             DataSet ds = new DataSet();
             DataTable dt_ct = new DataTable();
 
-            string dich_vu1 = "-1";
+            string b_dvu = "-1";
             string b_tinh = "";
-            string main = "";
+            string b_giao_hang = "";
 
             try
             {
@@ -955,11 +955,11 @@ namespace QuameFen.Forms
                 // destination stays an empty string and noi_den is ignored.
                 if (dich_vu.Visible)
                 {
-                    dich_vu1 = dich_vu.Value.ToString();
+                    b_dvu = dich_vu.Value.ToString();
                     b_tinh = tinh.Value.ToString();
                     if (b_tinh == "HCM") b_tinh = "700000";
                     if (b_tinh == "DNG") b_tinh = "550000";
-                    main = giao_hang.Value.ToString();
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
 
             }
@@ -971,27 +971,27 @@ namespace QuameFen.Forms
             {
                 if (dich_vu.Visible)
                 {
-                    main = giao_hang.Value.ToString();
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
             }
             catch
             {
             }
 
-            object[] o_ct = { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, b_tinh, gio.Value, dich_vu1, loai_bp.Value, main };
+            object[] o_ct = { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, b_tinh, gio.Value, b_dvu, loai_bp.Value, b_giao_hang };
             // This query has no try block, so a failure here goes to the caller and no report is
             // shown.
             dt_ct = dbsql.Fdt_LKE(o_ct, "CPN_BC_DT_TT_NGAY_CT");
 
-            String ItemArray = "";
+            String ngay_ht = "";
             for (int j = 0; j < dt_ct.Rows.Count; j++)
             {
                 dt_ct.Rows[j]["stt"] = j + 1;
-                ItemArray = dt_ct.Rows[j]["ngay_ht"].ToString();
+                ngay_ht = dt_ct.Rows[j]["ngay_ht"].ToString();
                 // ngay_ht is expected as eight characters, year then month then day, and is
                 // rewritten as day/month/year. A shorter value makes Substring throw, and nothing
                 // catches it here.
-                dt_ct.Rows[j]["ngay_ht"] = ItemArray.Substring(6, 2) + "/" + ItemArray.Substring(4, 2) + "/" + ItemArray.Substring(0, 4);
+                dt_ct.Rows[j]["ngay_ht"] = ngay_ht.Substring(6, 2) + "/" + ngay_ht.Substring(4, 2) + "/" + ngay_ht.Substring(0, 4);
             }
 
             DataTable dt_bk = dt_ct.Copy();
@@ -1055,7 +1055,7 @@ namespace QuameFen.Forms
             {
             }
 
-            string path_bc = "";
+            string b_file = "";
 
             if (b_kieu == "E")
             {
@@ -1078,9 +1078,9 @@ namespace QuameFen.Forms
 
                     try
                     {
-                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref path_bc, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
+                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref b_file, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
                         throw;
                     }
