@@ -16,8 +16,8 @@ namespace QuameFen.Forms
             {
                 DataSet ds = new DataSet();
                 DataTable dt = new DataTable();
-                DataTable ip = new DataTable();
-                Cthuvien.se.se_nsd np = Cthuvien.se.Fse_KTRA();
+                DataTable dt_bk = new DataTable();
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
                 string m_tt = "0";
                 if (chk_tt.Checked) m_tt = "1";
                 string m_khton = "0";
@@ -27,9 +27,9 @@ namespace QuameFen.Forms
                 string m_cong_no = "K";
                 if (m_ten_bao_cao == "cong_no_ps") m_cong_no = "C";
                 if (m_ten_bao_cao == "cong_no_treo") m_cong_no = "T";
-                object[] aa = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, m_tt, kvuc.Value.ToString(), m_khton, m_kieu, m_cong_no };
+                object[] b_thamso = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, m_tt, kvuc.Value.ToString(), m_khton, m_kieu, m_cong_no };
                 string m_ten_sp = "CPN_BC_CONG_NO_CTIET";
-                if (np.ma_dvi == "680")
+                if (nsd.ma_dvi == "680")
                 {
                     if (dr_mau.SelectedIndex.ToString()=="1")
                     {
@@ -37,23 +37,23 @@ namespace QuameFen.Forms
                     }
 
                 }
-                if (np.ma_dvi == "250") m_ten_sp = "CPN_BC_CONG_NO_CTIET_250";
-                if (np.ma_dvi == "100") m_ten_sp = "CPN_BC_CONG_NO_CTIET_100";
-                if ((np.ma_dvi == "530" || np.ma_dvi == "533" || np.ma_dvi == "534" || np.ma_dvi == "535") || np.ma_dvi == "531") m_ten_sp = "CPN_BC_CONG_NO_CTIET_530_1";
+                if (nsd.ma_dvi == "250") m_ten_sp = "CPN_BC_CONG_NO_CTIET_250";
+                if (nsd.ma_dvi == "100") m_ten_sp = "CPN_BC_CONG_NO_CTIET_100";
+                if ((nsd.ma_dvi == "530" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535") || nsd.ma_dvi == "531") m_ten_sp = "CPN_BC_CONG_NO_CTIET_530_1";
                 string m_ma_cn = "";
                 foreach (UltraGridRow row in ds_cn.CheckedRows)
                 {
                     m_ma_cn = m_ma_cn + row.Cells["ma"].Value.ToString() + "/";
                 }
-                object[] aa1 = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, m_tt, kvuc.Value.ToString(), m_khton, m_kieu, m_cong_no, m_ma_cn };
-                if (np.ma_dvi == "230") m_ten_sp = "VTAI_BC_CONG_NO_CTIET";
-                if ((np.ma_dvi == "530" || np.ma_dvi == "533" || np.ma_dvi == "534" || np.ma_dvi == "535") || np.ma_dvi == "531")
+                object[] b_thamso_cn = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, m_tt, kvuc.Value.ToString(), m_khton, m_kieu, m_cong_no, m_ma_cn };
+                if (nsd.ma_dvi == "230") m_ten_sp = "VTAI_BC_CONG_NO_CTIET";
+                if ((nsd.ma_dvi == "530" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535") || nsd.ma_dvi == "531")
                 {
-                    dt = dbsql.Fdt_LKE(aa1, m_ten_sp);
+                    dt = dbsql.Fdt_LKE(b_thamso_cn, m_ten_sp);
                 }
                 else
                 {
-                    dt = dbsql.Fdt_LKE(aa, m_ten_sp);    
+                    dt = dbsql.Fdt_LKE(b_thamso, m_ten_sp);    
 
                 }
                 string m_ngay_ht = "";
@@ -113,13 +113,13 @@ namespace QuameFen.Forms
                 m_tcong = m_dt;
 
                 double m_vat_cc_mo = m_dt - m_vat_cc;
-                if (np.ma_dvi == "100")
+                if (nsd.ma_dvi == "100")
                 {
                     m_vat_cc = Math.Round(m_vat);
                     m_vat_cc_mo = m_dt - m_vat_cc;
                 }
 
-                if (np.ma_dvi == "689")
+                if (nsd.ma_dvi == "689")
                 {
                     if (m_tong < m_vat_cc_mo)
                     {
@@ -163,7 +163,7 @@ namespace QuameFen.Forms
                         }
                     }
                 }
-                else if(np.ma_dvi=="141" )
+                else if(nsd.ma_dvi=="141" )
                 {
                     if (m_vat < m_vat_cc)
                     {
@@ -215,13 +215,13 @@ namespace QuameFen.Forms
                     m_ngay_ht = dt.Rows[i]["ngay_ht"].ToString();
                     dt.Rows[i]["ngay_ht"] = m_ngay_ht.Substring(6, 2) + "/" + m_ngay_ht.Substring(4, 2) + "/" + m_ngay_ht.Substring(0, 4);
                 }
-                ip = dt.Copy();
-                ip.TableName = "BK";
-                ds.Tables.Add(ip);
+                dt_bk = dt.Copy();
+                dt_bk.TableName = "BK";
+                ds.Tables.Add(dt_bk);
                 object[] a = new object[] { ma_kh.Text };
-                DataTable ip1 = new DataTable();
+                DataTable dt_kh = new DataTable();
                 DataTable ip2 = new DataTable();
-                try { ip1 = dbsql.Fdt_LKE(a, "CPN_MA_KH_CT"); } catch { }
+                try { dt_kh = dbsql.Fdt_LKE(a, "CPN_MA_KH_CT"); } catch { }
                 try
                 {
                     ip2.TableName = "CH";
@@ -311,10 +311,10 @@ namespace QuameFen.Forms
                     catch { }
                     try
                     {
-                        try { ip2.Rows[0][17] = ip1.Rows[0]["mst"].ToString(); } catch { }
+                        try { ip2.Rows[0][17] = dt_kh.Rows[0]["mst"].ToString(); } catch { }
 
                         ip2.Rows[0][18] = Cthuvien.chuyen.SO_CSO(m_ttoan, 1);
-                        try { ip2.Rows[0][19] = ip1.Rows[0]["so_dt"].ToString(); } catch { }
+                        try { ip2.Rows[0][19] = dt_kh.Rows[0]["so_dt"].ToString(); } catch { }
                         ip2.Rows[0][20] = Cthuvien.chuyen.SO_CSO(m_dtung, 1);
                         ip2.Rows[0][21] = Cthuvien.chuyen.SO_CSO(m_ppnl_tt, 1);
                         ip2.Rows[0][22] = Cthuvien.chuyen.SO_CSO(m_ppnl_qt, 1);
@@ -340,11 +340,11 @@ namespace QuameFen.Forms
                         ip2.Rows[0][37] = Cthuvien.chuyen.SO_CSO(m_vat_cc, 1);
 
 
-                        if (np.ma_dvi == "680" || np.ma_dvi == "682" || np.ma_dvi == "170")
+                        if (nsd.ma_dvi == "680" || nsd.ma_dvi == "682" || nsd.ma_dvi == "170")
                         {
                             m_tcong = m_tong + Math.Round(m_tong * 0.1);
                         }
-                        if ((np.ma_dvi == "530" || np.ma_dvi == "531" || np.ma_dvi == "532" || np.ma_dvi == "533" || np.ma_dvi == "534" || np.ma_dvi == "535") || np.ma_dvi == "531")
+                        if ((nsd.ma_dvi == "530" || nsd.ma_dvi == "531" || nsd.ma_dvi == "532" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535") || nsd.ma_dvi == "531")
                         {
                             m_tcong = m_tong + Math.Round(m_tong * 0.1);
                           
@@ -355,7 +355,7 @@ namespace QuameFen.Forms
                         ip2.Rows[0][39] = Cthuvien.chuyen.SO_CSO(m_cc_ppnl, 1);
                         ip2.Rows[0][41] = m_tphi_qt_cod;
                         ip2.Rows[0][42] = m_tphi;
-                        ip2.Rows[0][40] = ip1.Rows[0]["lien_he"].ToString();
+                        ip2.Rows[0][40] = dt_kh.Rows[0]["lien_he"].ToString();
                     }
                     catch { }
                     try
@@ -363,15 +363,15 @@ namespace QuameFen.Forms
                         ip2.Rows[0][44] = Cthuvien.chuyen.SO_CSO((m_dt-m_tphi_qt_cod),1);
                         ip2.Rows[0][45] = Cthuvien.chuyen.Fs_SO_CHU("VND", (m_dt - m_tphi_qt_cod).ToString(), "đồng");
                         ip2.Rows[0][46] = Cthuvien.chuyen.Fs_SO_CHU("VND", (m_ttoan + m_ttoan * 0.1).ToString(), "đồng");
-                        ip2.Rows[0][43] = ip1.Rows[0]["dchi_lh"].ToString();
+                        ip2.Rows[0][43] = dt_kh.Rows[0]["dchi_lh"].ToString();
                     }
                     catch { }
                 }
                 else
                 {
-                    ip2.Rows[0][10] = ip1.Rows[0]["mst"].ToString();
-                    ip2.Rows[0][11] = ip1.Rows[0]["so_dt"].ToString();
-                    ip2.Rows[0][12] = ip1.Rows[0]["lien_he"].ToString();
+                    ip2.Rows[0][10] = dt_kh.Rows[0]["mst"].ToString();
+                    ip2.Rows[0][11] = dt_kh.Rows[0]["so_dt"].ToString();
+                    ip2.Rows[0][12] = dt_kh.Rows[0]["lien_he"].ToString();
                     ip2.Rows[0][13] = Cthuvien.chuyen.SO_CSO(m_vatxl, 1);
                     ip2.Rows[0][14] = Cthuvien.chuyen.SO_CSO(m_tdtxl, 1);
                     ip2.Rows[0][15] = Cthuvien.chuyen.Fs_SO_CHU("VND", m_dt.ToString(), "đồng");
@@ -382,35 +382,35 @@ namespace QuameFen.Forms
                 ip2.Rows[0][2] = ma_kh.Text;
                 try
                 {
-                    if ((np.ma_dvi == "740" || np.ma_dvi == "741") )
+                    if ((nsd.ma_dvi == "740" || nsd.ma_dvi == "741") )
                     {
-                        ip2.Rows[0][3] = "Tên khách hàng (Customer's name): " + ip1.Rows[0]["ten"].ToString();
-                        ip2.Rows[0][4] = "Địa chỉ (Address): " + ip1.Rows[0]["dchi"].ToString();
-                        ip2.Rows[0]["mst"] = "Mã số thuế /Tax code: " + ip1.Rows[0]["mst"].ToString();
+                        ip2.Rows[0][3] = "Tên khách hàng (Customer's name): " + dt_kh.Rows[0]["ten"].ToString();
+                        ip2.Rows[0][4] = "Địa chỉ (Address): " + dt_kh.Rows[0]["dchi"].ToString();
+                        ip2.Rows[0]["mst"] = "Mã số thuế /Tax code: " + dt_kh.Rows[0]["mst"].ToString();
 
                         ip2.Rows[0]["ngay_d"] = "Cước phí từ ngày " + ngay_d.Text + " đến ngày " + ngay_c.Text;
                     }
-                    else if ((np.ma_dvi == "760" || np.ma_dvi == "761"))
+                    else if ((nsd.ma_dvi == "760" || nsd.ma_dvi == "761"))
                     {
-                        ip2.Rows[0][3] = "Kính gửi:" + ip1.Rows[0]["ten"].ToString();
-                        ip2.Rows[0][4] = "Địa chỉ:" + ip1.Rows[0]["dchi"].ToString();
-                        ip2.Rows[0]["mst"] = "MST:" + ip1.Rows[0]["mst"].ToString();
+                        ip2.Rows[0][3] = "Kính gửi:" + dt_kh.Rows[0]["ten"].ToString();
+                        ip2.Rows[0][4] = "Địa chỉ:" + dt_kh.Rows[0]["dchi"].ToString();
+                        ip2.Rows[0]["mst"] = "MST:" + dt_kh.Rows[0]["mst"].ToString();
                     }
                     else
                     {
-                        ip2.Rows[0][3] = ip1.Rows[0]["ten"].ToString();
-                        ip2.Rows[0][4] = ip1.Rows[0]["dchi"].ToString();
+                        ip2.Rows[0][3] = dt_kh.Rows[0]["ten"].ToString();
+                        ip2.Rows[0][4] = dt_kh.Rows[0]["dchi"].ToString();
                     }
                    
-                    if (np.ma_dvi == "170" || np.ma_dvi == "171")
+                    if (nsd.ma_dvi == "170" || nsd.ma_dvi == "171")
                     {
                         ip2.Rows[0]["ngay_d"] = "Cước phí từ ngày " + ngay_d.Text + " đến ngày " + ngay_c.Text;
                     }
-                    if ((np.ma_dvi == "180" || np.ma_dvi == "181") || np.ma_dvi == "182")
+                    if ((nsd.ma_dvi == "180" || nsd.ma_dvi == "181") || nsd.ma_dvi == "182")
                     {
                         ip2.Rows[0]["ngay_d"] = "Từ ngày " + ngay_d.Text + " đến ngày " + ngay_c.Text;
                     }
-                    if (np.ma_dvi == "760" || np.ma_dvi == "761")
+                    if (nsd.ma_dvi == "760" || nsd.ma_dvi == "761")
                     {
                        
                         ip2.Rows[0]["ngay_d"] = "Bảng kê chi tiết công nợ " + ngay_d.Text + " - " + ngay_c.Text;
@@ -419,17 +419,17 @@ namespace QuameFen.Forms
                     ip2.Rows[0][5] = DateTime.Now.ToString("dd/MM/yyyy");
                 }
                 catch { }
-                if (np.ma_dvi == "320")
+                if (nsd.ma_dvi == "320")
                 {
                     ip2.Rows[0][5] = " Ngày " + DateTime.Now.ToString("dd") + " tháng " + DateTime.Now.ToString("MM") + " năm " + DateTime.Now.ToString("yyyy");
                 }
                 try
                 {
                    
-                    ip2.Rows[0][6] = np.ten_dvi;
-                    ip2.Rows[0][7] = np.dchi_dvi;
+                    ip2.Rows[0][6] = nsd.ten_dvi;
+                    ip2.Rows[0][7] = nsd.dchi_dvi;
                     ip2.Rows[0][8] = "Từ " + ngay_d.Text + " đến " + ngay_c.Text;
-                    ip2.Rows[0][9] = ip1.Rows[0]["ten_tat"].ToString();
+                    ip2.Rows[0][9] = dt_kh.Rows[0]["ten_tat"].ToString();
                 }
                 catch
                 {
@@ -447,17 +447,17 @@ namespace QuameFen.Forms
 
                 try
                 {
-                    string mu = dr_mau.SelectedIndex.ToString();
-                    if (mu != "0" & np.ma_dvi != "370")
+                    string b_mau = dr_mau.SelectedIndex.ToString();
+                    if (b_mau != "0" & nsd.ma_dvi != "370")
                     {
-                        m_b = m_b + "_" + mu;
+                        m_b = m_b + "_" + b_mau;
                     }
 
                 }
                 catch
                 {
                 }
-                string xx = "";
+                string b_file = "";
                 if (b_kieu == "E")
                 {
                     try
@@ -465,26 +465,26 @@ namespace QuameFen.Forms
                         float a_x = 0, a1_x = 0, d1_x = 0, o1_x = 0;
                         try
                         {
-                            a_x = float.Parse(np.ten_db);
-                            a1_x = float.Parse(np.ten_dbo);
-                            d1_x = float.Parse(np.ip);
+                            a_x = float.Parse(nsd.ten_db);
+                            a1_x = float.Parse(nsd.ten_dbo);
+                            d1_x = float.Parse(nsd.ip);
                         }
                         catch { }
                         try
                         {
-                            string m_ten_sv = np.ten_sv;
+                            string m_ten_sv = nsd.ten_sv;
 
                             if (m_b == "DT_KH_CT_231_1") m_ten_sv = "az.png";
                             if (m_b == "DT_KH_CT_101_1") m_ten_sv = "TDT.png";
-                            if ((np.ma_dvi == "530" || np.ma_dvi == "533" || np.ma_dvi == "534" || np.ma_dvi == "535") || np.ma_dvi == "531")
+                            if ((nsd.ma_dvi == "530" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535") || nsd.ma_dvi == "531")
                             {
                                 o1_x = 20;
                             }
 
-                            if ((np.ma_dvi == "530" || np.ma_dvi == "533" || np.ma_dvi == "534")|| np.ma_dvi == "535")
-                                c_excelmau.InputExcel_goc(ds, m_b + ".xml", "output/", ref xx, m_ten_sv, a_x, a1_x, d1_x, o1_x);
+                            if ((nsd.ma_dvi == "530" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534")|| nsd.ma_dvi == "535")
+                                c_excelmau.InputExcel_goc(ds, m_b + ".xml", "output/", ref b_file, m_ten_sv, a_x, a1_x, d1_x, o1_x);
                             else
-                                c_excelmau.InputExcel(ds, m_b + ".xml", "output/", ref xx, m_ten_sv, a_x, a1_x, d1_x, o1_x);
+                                c_excelmau.InputExcel(ds, m_b + ".xml", "output/", ref b_file, m_ten_sv, a_x, a1_x, d1_x, o1_x);
 
                         }
                         catch (System.Exception)

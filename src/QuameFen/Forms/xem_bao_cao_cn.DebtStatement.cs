@@ -15,55 +15,55 @@ namespace QuameFen.Forms
              {
                  DataSet ds = new DataSet();
                  DataTable ds_kcao = new DataTable();
-                 se.se_nsd a = se.Fse_KTRA();
-                 string so_xl = "0";
+                 se.se_nsd nsd = se.Fse_KTRA();
+                 string b_tt = "0";
                  if (chk_tt.Checked)
-                     so_xl = "1";
-                 string chuyenbc = "0";
+                     b_tt = "1";
+                 string b_khtong = "0";
                  if (chk_khtong.Checked)
-                     chuyenbc = "1";
-                 string chon_kieugui = "K";
+                     b_khtong = "1";
+                 string b_tct = "K";
                  if (chk_tct.Checked)
-                     chon_kieugui = "C";
-                 string tkhoan_tien = "K";
-                if (m_ten_bao_cao == "cong_no_ps") tkhoan_tien = "C";
-                if (m_ten_bao_cao == "cong_no_treo") tkhoan_tien = "T";
+                     b_tct = "C";
+                 string b_cong_no = "K";
+                if (m_ten_bao_cao == "cong_no_ps") b_cong_no = "C";
+                if (m_ten_bao_cao == "cong_no_treo") b_cong_no = "T";
                 object[] name_pro = new object[] {chuyen.CNG_SO(ngay_d.Text),chuyen.CNG_SO(ngay_c.Text),
-                    ma_kh.Text,so_xl,kvuc.Value.ToString(),chuyenbc,chon_kieugui,tkhoan_tien};
-                string sua_ktoan = "CPN_BC_CONG_NO_CTIET";
-                if (a.ma_dvi == "680")
+                    ma_kh.Text,b_tt,kvuc.Value.ToString(),b_khtong,b_tct,b_cong_no};
+                string ten_sp = "CPN_BC_CONG_NO_CTIET";
+                if (nsd.ma_dvi == "680")
                 {
                     if (dr_mau.SelectedIndex.ToString() == "1")
                     {
-                            sua_ktoan = "CPN_BC_CONG_NO_CTIET_680";
+                            ten_sp = "CPN_BC_CONG_NO_CTIET_680";
                     }
                 }
-                if (a.ma_dvi == "250")
-                    sua_ktoan = "CPN_BC_CONG_NO_CTIET_250";
-                if (a.ma_dvi == "100")
-                        sua_ktoan = "CPN_BC_CONG_NO_CTIET_100";
-                if (a.ma_dvi == "530" || a.ma_dvi == "533" || a.ma_dvi == "534" || a.ma_dvi == "535" || a.ma_dvi=="531")
-                    sua_ktoan = "CPN_BC_CONG_NO_CTIET_530_1";
+                if (nsd.ma_dvi == "250")
+                    ten_sp = "CPN_BC_CONG_NO_CTIET_250";
+                if (nsd.ma_dvi == "100")
+                        ten_sp = "CPN_BC_CONG_NO_CTIET_100";
+                if (nsd.ma_dvi == "530" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535" || nsd.ma_dvi=="531")
+                    ten_sp = "CPN_BC_CONG_NO_CTIET_530_1";
               
 
-                string dthu_ma = "";
+                string b_ma_cn = "";
                 foreach (UltraGridRow dr_node in ds_cn.CheckedRows)
                 {
-                    dthu_ma = dthu_ma + dr_node.Cells["ma"].Value.ToString()+"/";
+                    b_ma_cn = b_ma_cn + dr_node.Cells["ma"].Value.ToString()+"/";
                 }
 
                  object[] name_pro1 = new object[] {chuyen.CNG_SO(ngay_d.Text),chuyen.CNG_SO(ngay_c.Text),
-                    ma_kh.Text,so_xl,kvuc.Value.ToString(),chuyenbc,chon_kieugui,tkhoan_tien,dthu_ma};
-                if (a.ma_dvi == "230")
-                    sua_ktoan = "VTAI_BC_CONG_NO_CTIET";
+                    ma_kh.Text,b_tt,kvuc.Value.ToString(),b_khtong,b_tct,b_cong_no,b_ma_cn};
+                if (nsd.ma_dvi == "230")
+                    ten_sp = "VTAI_BC_CONG_NO_CTIET";
 
-                if (a.ma_dvi == "530" || a.ma_dvi == "533" || a.ma_dvi == "534" || a.ma_dvi == "535" || a.ma_dvi=="531")
+                if (nsd.ma_dvi == "530" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535" || nsd.ma_dvi=="531")
                 {
-                    ds_kcao = dbsql.Fdt_LKE(name_pro1, sua_ktoan);
+                    ds_kcao = dbsql.Fdt_LKE(name_pro1, ten_sp);
                 }
                 else
                 {
-                    ds_kcao = dbsql.Fdt_LKE(name_pro, sua_ktoan);
+                    ds_kcao = dbsql.Fdt_LKE(name_pro, ten_sp);
                 }
                 
 
@@ -125,13 +125,13 @@ namespace QuameFen.Forms
                 tongle = Math.Round(tong_dthu / 11, 0, MidpointRounding.AwayFromZero);
                 phi_lam_tron = tong_dthu - tongle;
 
-                if (a.ma_dvi == "100")
+                if (nsd.ma_dvi == "100")
                 {
                     tongle =  Math.Round(tong_vat);
                     phi_lam_tron = tong_dthu - tongle;
                 }
 
-                if (a.ma_dvi == "689" )
+                if (nsd.ma_dvi == "689" )
                 {
                     if (tong_tien < phi_lam_tron)
                     {
@@ -174,7 +174,7 @@ namespace QuameFen.Forms
                         }
                     }
                 }
-                else if (a.ma_dvi == "141" )
+                else if (nsd.ma_dvi == "141" )
                 {
                     if (tong_vat < tongle)
                     {
@@ -359,11 +359,11 @@ namespace QuameFen.Forms
                             dt_khcu.Rows[0][35] = chuyen.SO_CSO(dt_thutucoc, 1);
                             dt_khcu.Rows[0][36] = chuyen.SO_CSO(phi_lam_tron, 1);
                             dt_khcu.Rows[0][37] = chuyen.SO_CSO(tongle, 1);
-                            if (a.ma_dvi == "680" || a.ma_dvi == "682" || a.ma_dvi=="170")
+                            if (nsd.ma_dvi == "680" || nsd.ma_dvi == "682" || nsd.ma_dvi=="170")
                             {
                                 dt_thutucoc = tong_tien + Math.Round(tong_tien * 0.1);
                             }
-                            if (a.ma_dvi == "530" || a.ma_dvi == "531" || a.ma_dvi == "532" || a.ma_dvi == "533" || a.ma_dvi == "534" || a.ma_dvi == "535")
+                            if (nsd.ma_dvi == "530" || nsd.ma_dvi == "531" || nsd.ma_dvi == "532" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535")
                             {
                                 dt_thutucoc = tong_tien + Math.Round(tong_tien * 0.1);
                             }
@@ -410,14 +410,14 @@ namespace QuameFen.Forms
                     dt_khcu.Rows[0][2] = ma_kh.Text;
                     try
                     {
-                        if (a.ma_dvi == "740" || a.ma_dvi == "741")
+                        if (nsd.ma_dvi == "740" || nsd.ma_dvi == "741")
                         {
                             dt_khcu.Rows[0][3] = "Tên khách hàng (Customer's name): " + dt_kh.Rows[0]["ten"].ToString();
                             dt_khcu.Rows[0][4] = "Địa chỉ (Address): " + dt_kh.Rows[0]["dchi"].ToString();
                             dt_khcu.Rows[0]["mst"] = "Mã số thuế /Tax code: " + dt_kh.Rows[0]["mst"].ToString();
                             dt_khcu.Rows[0]["ngay_d"]="Cước phí từ ngày "+ngay_d.Text +" đến ngày "+ngay_c.Text;
                         }
-                        else if (a.ma_dvi == "760" || a.ma_dvi == "761")
+                        else if (nsd.ma_dvi == "760" || nsd.ma_dvi == "761")
                         {
                             dt_khcu.Rows[0][3] = "Kính gửi:" + dt_kh.Rows[0]["ten"].ToString();
                             dt_khcu.Rows[0][4] = "Địa chỉ:" + dt_kh.Rows[0]["dchi"].ToString();
@@ -429,30 +429,30 @@ namespace QuameFen.Forms
                             dt_khcu.Rows[0][4] = dt_kh.Rows[0]["dchi"].ToString();
                         }
 
-                        if (a.ma_dvi == "170" || a.ma_dvi == "171")
+                        if (nsd.ma_dvi == "170" || nsd.ma_dvi == "171")
                         {
                             dt_khcu.Rows[0]["ngay_d"] = "Cước phí từ ngày "+ ngay_d.Text +" đến ngày "+ ngay_c.Text ;
                         }
 
-                        if (a.ma_dvi == "180" || a.ma_dvi == "181" || a.ma_dvi == "182")
+                        if (nsd.ma_dvi == "180" || nsd.ma_dvi == "181" || nsd.ma_dvi == "182")
                         {
                             dt_khcu.Rows[0]["ngay_d"] = "Từ ngày " + ngay_d.Text + " đến ngày " + ngay_c.Text;
                         }
-                          if (a.ma_dvi == "760" || a.ma_dvi == "761")
+                          if (nsd.ma_dvi == "760" || nsd.ma_dvi == "761")
                         {
                             dt_khcu.Rows[0]["ngay_d"] = "Bảng kê chi tiết công nợ " + ngay_d.Text + " - " + ngay_c.Text;
                         }
                             dt_khcu.Rows[0][5] = DateTime.Now.ToString("dd/MM/yyyy");
                     }
                     catch { }
-                    if (a.ma_dvi == "320")
+                    if (nsd.ma_dvi == "320")
                     {
                         dt_khcu.Rows[0][5] = " Ngày " + DateTime.Now.ToString("dd") + " tháng " + DateTime.Now.ToString("MM") + " năm " + DateTime.Now.ToString("yyyy");
                     }
                     try
                     {
-                        dt_khcu.Rows[0][6] = a.ten_dvi;
-                        dt_khcu.Rows[0][7] = a.dchi_dvi;
+                        dt_khcu.Rows[0][6] = nsd.ten_dvi;
+                        dt_khcu.Rows[0][7] = nsd.dchi_dvi;
                         dt_khcu.Rows[0][8] = "Từ " + ngay_d.Text + " đến " + ngay_c.Text;
                         dt_khcu.Rows[0][9] = dt_kh.Rows[0]["ten_tat"].ToString();
                     }
@@ -492,24 +492,24 @@ namespace QuameFen.Forms
                             float sPageBreak = 0;
                             try
                             {
-                                sPortDb = float.Parse(a.ten_db);
-                                sPortDo = float.Parse(a.ten_dbo);
-                                sPortReport = float.Parse(a.ip);
+                                sPortDb = float.Parse(nsd.ten_db);
+                                sPortDo = float.Parse(nsd.ten_dbo);
+                                sPortReport = float.Parse(nsd.ip);
                             }
                             catch { }
                           
                                 try
                                 {
-                                    string sSoret = a.ten_sv;
+                                    string sSoret = nsd.ten_sv;
                                     if (tenphieu_cu == "DT_KH_CT_231_1")
                                         sSoret = "az.png";
                                     if (tenphieu_cu == "DT_KH_CT_101_1")
                                         sSoret = "TDT.png";
-                                    if (a.ma_dvi == "530" || a.ma_dvi == "533" || a.ma_dvi == "534" || a.ma_dvi == "535" || a.ma_dvi=="531")
+                                    if (nsd.ma_dvi == "530" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535" || nsd.ma_dvi=="531")
                                     {
                                         sPageBreak = 20;                                        
                                     }
-                                    if (a.ma_dvi == "530" || a.ma_dvi == "533" || a.ma_dvi == "534" || a.ma_dvi == "535")
+                                    if (nsd.ma_dvi == "530" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535")
                                         c_excelmau.InputExcel_goc(ds, tenphieu_cu + ".xml", @"output/", ref path, sSoret, sPortDb, sPortDo, sPortReport, sPageBreak);
                                     else
                                     {
