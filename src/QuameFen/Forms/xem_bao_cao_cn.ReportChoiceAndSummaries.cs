@@ -28,7 +28,7 @@ namespace QuameFen.Forms
         {
             // Read once for every report, but only the bd3_tinh and bd3_doitac branches look at
             // its ma_dvi.
-            se.se_nsd mu1_ = se.Fse_KTRA();            
+            se.se_nsd nsd = se.Fse_KTRA();            
             switch (m_ten_bao_cao)
             {
                 case "BC31":
@@ -85,13 +85,13 @@ namespace QuameFen.Forms
                 // The variant depends on the user's unit code: unit 370 gets bd3_tinh_hk, unit 590
                 // gets mode 1 and every other unit gets mode 2.
                 case "bd3_tinh":
-                    if (mu1_.ma_dvi == "370")
+                    if (nsd.ma_dvi == "370")
                     {
                         bd3_tinh_hk(b_kieu_in);
                     }
                     else
                     {
-                        if (mu1_.ma_dvi == "590")
+                        if (nsd.ma_dvi == "590")
                         {
                             bd3_tinh(b_kieu_in, 1);
                         }
@@ -111,16 +111,16 @@ namespace QuameFen.Forms
                     // and matches no later test, so it gets mode 2. Unit "610" is also in the list
                     // but passes the third test, so it gets mode 1. Unit "260" falls through to
                     // mode 2.
-                    if ((mu1_.ma_dvi != "200" && mu1_.ma_dvi != "210" && mu1_.ma_dvi != "251" &&
-                        mu1_.ma_dvi != "250" && mu1_.ma_dvi != "490" && mu1_.ma_dvi != "610" &&
-                         mu1_.ma_dvi != "101" && mu1_.ma_dvi != "102" && mu1_.ma_dvi != "590" && mu1_.ma_dvi != "640" &&
-                         mu1_.ma_dvi != "530" && mu1_.ma_dvi != "533" && mu1_.ma_dvi != "534" && mu1_.ma_dvi != "535" && mu1_.ma_dvi != "160" && mu1_.ma_dvi != "260" &&
-                         mu1_.ma_dvi != "261" && mu1_.ma_dvi != "262") || mu1_.ma_dvi == "540")
+                    if ((nsd.ma_dvi != "200" && nsd.ma_dvi != "210" && nsd.ma_dvi != "251" &&
+                        nsd.ma_dvi != "250" && nsd.ma_dvi != "490" && nsd.ma_dvi != "610" &&
+                         nsd.ma_dvi != "101" && nsd.ma_dvi != "102" && nsd.ma_dvi != "590" && nsd.ma_dvi != "640" &&
+                         nsd.ma_dvi != "530" && nsd.ma_dvi != "533" && nsd.ma_dvi != "534" && nsd.ma_dvi != "535" && nsd.ma_dvi != "160" && nsd.ma_dvi != "260" &&
+                         nsd.ma_dvi != "261" && nsd.ma_dvi != "262") || nsd.ma_dvi == "540")
                     { bd3_doitac(b_kieu_in, 1); }
-                    else if((mu1_.ma_dvi == "141" || mu1_.ma_dvi == "230") & dr_mau.SelectedIndex == 1)
+                    else if((nsd.ma_dvi == "141" || nsd.ma_dvi == "230") & dr_mau.SelectedIndex == 1)
                     { bd3_doitac(b_kieu_in, 1); }
-                    else if (mu1_.ma_dvi == "560" || mu1_.ma_dvi == "610" || 
-                         mu1_.ma_dvi == "590" || mu1_.ma_dvi == "141" || mu1_.ma_dvi == "148" || mu1_.ma_dvi == "142")
+                    else if (nsd.ma_dvi == "560" || nsd.ma_dvi == "610" || 
+                         nsd.ma_dvi == "590" || nsd.ma_dvi == "141" || nsd.ma_dvi == "148" || nsd.ma_dvi == "142")
                     { bd3_doitac(b_kieu_in, 1); }
                     else
                     { bd3_doitac(b_kieu_in, 2); }
@@ -221,8 +221,8 @@ namespace QuameFen.Forms
             string lma_kh = "K" + ma_kh.Text;                    
             // Parameter order is the prefixed customer code, then the from-date and to-date as
             // converted by chuyen.CNG_SO.
-            object[] mangthamso70 = new object[] { lma_kh, chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text) };
-            dt = dbsql.Fdt_LKE(mangthamso70, "BC_CPN_CNKH_KH");
+            object[] b_thamso = new object[] { lma_kh, chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text) };
+            dt = dbsql.Fdt_LKE(b_thamso, "BC_CPN_CNKH_KH");
             se.se_nsd nsd1 = se.Fse_KTRA();
             // A DataTable can belong to only one DataSet, so the result is copied before it is
             // added to mds.
@@ -255,8 +255,8 @@ namespace QuameFen.Forms
             mydt.AcceptChanges();
             mds.Tables.Add(mydt);
             // The DataSet holds the query table first and the header table second.
-            BC_KT cf = new BC_KT(mds, "r_cn_thop_noite_lke.rpt", "");
-            cf.Show();
+            BC_KT frm = new BC_KT(mds, "r_cn_thop_noite_lke.rpt", "");
+            frm.Show();
         }
         /// <summary>
         /// Summary of customer debt with opening balance, movement and closing balance. The query
@@ -271,29 +271,29 @@ namespace QuameFen.Forms
 
             // Joins the type letter and the code into one filter, so loai_dt "D" and ma_dt "371"
             // give "D371".
-            string kieu_mien = loai_dt.Text + ma_dt.Text;
+            string b_ma_kh = loai_dt.Text + ma_dt.Text;
             // Sent as the last query parameter: "K" by default and "C" when chk_tt is ticked.
-            string lk = "K";
+            string b_tt = "K";
             if (chk_tt.Checked)
-                lk = "C";
+                b_tt = "C";
             se.se_nsd nsd1 = se.Fse_KTRA();
             // Unit 370 with type "C" uses the BCN_THOP_DK_PS_TON_KH query and the _370 layout.
             // Every other case uses BCN_THOP_DK_PS_TON_1 and the plain layout. The same test is
             // repeated below so that the layout matches the query.
             if (nsd1.ma_dvi == "370" && loai_dt.Text == "C")
             {
-                // A user whose nsd is "HCM" gets no report in this branch unless kieu_mien is
+                // A user whose nsd is "HCM" gets no report in this branch unless b_ma_kh is
                 // exactly "D371". The method returns before querying, so no window opens.
-                if (nsd1.nsd == "HCM" & kieu_mien != "D371") return;                
+                if (nsd1.nsd == "HCM" & b_ma_kh != "D371") return;                
                 // Parameters in order: from-date, to-date, the filter, the currency "VND", 0, and
                 // the "K"/"C" flag.
-                object[] mangthamso70 = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), kieu_mien, "VND", 0, lk };
-                dt = dbsql.Fdt_LKE(mangthamso70, "BCN_THOP_DK_PS_TON_KH");
+                object[] b_thamso = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), b_ma_kh, "VND", 0, b_tt };
+                dt = dbsql.Fdt_LKE(b_thamso, "BCN_THOP_DK_PS_TON_KH");
             }
             else
             {
-                object[] mangthamso70 = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), kieu_mien, "VND", 0, lk };
-                dt = dbsql.Fdt_LKE(mangthamso70, "BCN_THOP_DK_PS_TON_1");
+                object[] b_thamso = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), b_ma_kh, "VND", 0, b_tt };
+                dt = dbsql.Fdt_LKE(b_thamso, "BCN_THOP_DK_PS_TON_1");
             }           
             dt1 = dt.Copy();
             mds.Tables.Add(dt1);
@@ -321,13 +321,13 @@ namespace QuameFen.Forms
             // result of the other query.
             if (nsd1.ma_dvi == "370" && loai_dt.Text == "C")
             {
-                BC_KT cf = new BC_KT(mds, "r_cn_thop_noite_lke_370.rpt", "");
-                cf.Show();
+                BC_KT frm = new BC_KT(mds, "r_cn_thop_noite_lke_370.rpt", "");
+                frm.Show();
             }
             else
             {
-                BC_KT cf = new BC_KT(mds, "r_cn_thop_noite_lke.rpt", "");
-                cf.Show();
+                BC_KT frm = new BC_KT(mds, "r_cn_thop_noite_lke.rpt", "");
+                frm.Show();
             }
         }
         /// <summary>
@@ -341,24 +341,24 @@ namespace QuameFen.Forms
             DataTable mydt = new DataTable();
             DataTable dt1 = new DataTable();
 
-            string kieu_mien = loai_dt.Text + ma_dt.Text;
-            string lk = "K";
+            string b_ma_kh = loai_dt.Text + ma_dt.Text;
+            string b_tt = "K";
             if (chk_tt.Checked)
-                lk = "C";            
+                b_tt = "C";            
             se.se_nsd nsd1 = se.Fse_KTRA();
             if (nsd1.ma_dvi == "370" && loai_dt.Text == "C")
             {
                 // Same rule as in cn_kh_th: for an "HCM" user the method returns with no report
                 // unless the filter is "D371".
-                if (nsd1.nsd == "HCM" & kieu_mien != "D371") return;
+                if (nsd1.nsd == "HCM" & b_ma_kh != "D371") return;
                 
-                object[] mangthamso70 = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), kieu_mien, "VND", 0, lk };
-                dt = dbsql.Fdt_LKE(mangthamso70, "BCN_THOP_DK_PS_TON_KH");
+                object[] b_thamso = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), b_ma_kh, "VND", 0, b_tt };
+                dt = dbsql.Fdt_LKE(b_thamso, "BCN_THOP_DK_PS_TON_KH");
             }
             else
             {
-                object[] mangthamso70 = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), kieu_mien, "VND", 0, lk };
-                dt = dbsql.Fdt_LKE(mangthamso70, "BCN_THOP_DK_PS_TON_TCT");
+                object[] b_thamso = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), b_ma_kh, "VND", 0, b_tt };
+                dt = dbsql.Fdt_LKE(b_thamso, "BCN_THOP_DK_PS_TON_TCT");
             }
             dt1 = dt.Copy();
             mds.Tables.Add(dt1);
@@ -384,13 +384,13 @@ namespace QuameFen.Forms
             mds.Tables.Add(mydt);
             if (nsd1.ma_dvi == "370" && loai_dt.Text == "C")
             {
-                BC_KT cf = new BC_KT(mds, "r_cn_thop_noite_lke_370.rpt", "");
-                cf.Show();
+                BC_KT frm = new BC_KT(mds, "r_cn_thop_noite_lke_370.rpt", "");
+                frm.Show();
             }
             else
             {
-                BC_KT cf = new BC_KT(mds, "r_cn_thop_noite_lke_tct.rpt", "");
-                cf.Show();
+                BC_KT frm = new BC_KT(mds, "r_cn_thop_noite_lke_tct.rpt", "");
+                frm.Show();
             }
         }
         /// <summary>
@@ -405,9 +405,9 @@ namespace QuameFen.Forms
             DataTable mydt = new DataTable();
             // "-1" is what gets sent for the service when the service controls are hidden. The
             // province and delivery values stay empty in that case.
-            string ldich_vu = "-1";
-            string ltinh = "";
-            string lgiao_hang = "";
+            string b_dvu = "-1";
+            string b_tinh = "";
+            string b_giao_hang = "";
 
             try
             {
@@ -415,13 +415,13 @@ namespace QuameFen.Forms
                 // missing Value is swallowed, which keeps whatever values were already set.
                 if (dich_vu.Visible)
                 {
-                    ldich_vu = dich_vu.Value.ToString();
-                    ltinh = tinh.Value.ToString();
+                    b_dvu = dich_vu.Value.ToString();
+                    b_tinh = tinh.Value.ToString();
                     // The province codes "HCM" and "DNG" are swapped for "700000" and "550000"
                     // before the query; any other value is sent as it is.
-                    if (ltinh == "HCM") ltinh = "700000";
-                    if (ltinh == "DNG") ltinh = "550000";
-                    lgiao_hang = giao_hang.Value.ToString();
+                    if (b_tinh == "HCM") b_tinh = "700000";
+                    if (b_tinh == "DNG") b_tinh = "550000";
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
             }
             catch { }
@@ -430,25 +430,25 @@ namespace QuameFen.Forms
             {
                 if (dich_vu.Visible)
                 {
-                    lgiao_hang = giao_hang.Value.ToString();
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
             }
             catch { }
             // The from-date and to-date come first, then customer, province, the raw gio value,
             // service, the raw loai_bp value and delivery.
-            object[] mangthamso70 = new object[] { chuyen.CNG_SO(ngay_d.Text),chuyen.CNG_SO(ngay_c.Text), ma_kh.Text,
-                ltinh,gio.Value,ldich_vu,loai_bp.Value,lgiao_hang };
-            dt = dbsql.Fdt_LKE(mangthamso70, "CPN_BC_DT_TT_NGAY_TH");
+            object[] b_thamso = new object[] { chuyen.CNG_SO(ngay_d.Text),chuyen.CNG_SO(ngay_c.Text), ma_kh.Text,
+                b_tinh,gio.Value,b_dvu,loai_bp.Value,b_giao_hang };
+            dt = dbsql.Fdt_LKE(b_thamso, "CPN_BC_DT_TT_NGAY_TH");
             string lngay_ht = "";
 
             // stt is filled with a 1-based running number, so the third row gets 3.
-            for (int loopcnt = 0; loopcnt < dt.Rows.Count; loopcnt++)
+            for (int i = 0; i < dt.Rows.Count; i++)
             {
-                dt.Rows[loopcnt]["stt"] = loopcnt + 1;
-                lngay_ht = dt.Rows[loopcnt]["ngay_ht"].ToString();
+                dt.Rows[i]["stt"] = i + 1;
+                lngay_ht = dt.Rows[i]["ngay_ht"].ToString();
                 // Turns a yyyyMMdd value into dd/MM/yyyy by cutting out the day, month and year. A
                 // value shorter than 8 characters makes Substring throw, which ends the method.
-                dt.Rows[loopcnt]["ngay_ht"] = lngay_ht.Substring(6, 2) + "/" + lngay_ht.Substring(4, 2) + "/" + lngay_ht.Substring(0, 4);
+                dt.Rows[i]["ngay_ht"] = lngay_ht.Substring(6, 2) + "/" + lngay_ht.Substring(4, 2) + "/" + lngay_ht.Substring(0, 4);
             }
 
             // The report template finds this table by the name "BK" and the totals table by the
@@ -516,7 +516,7 @@ namespace QuameFen.Forms
                 lten_file = dttemp.Rows[0]["ten_bc"].ToString();
             }
             catch { }
-            string lten_f = "";
+            string b_file = "";
             // Only "E" exports. Any other value, including the "" sent by the button, opens
             // lten_file + ".rpt" in BC_KT.
             if (b_kieu == "E")
@@ -540,9 +540,9 @@ namespace QuameFen.Forms
                     try
                     {
                         // Uses the template lten_file + ".xml" and writes into "output/"; the
-                        // produced file name comes back through lten_f. An error inside InputExcel
+                        // produced file name comes back through b_file. An error inside InputExcel
                         // is caught by this inner catch and its message is shown to the user.
-                        c_excelmau.InputExcel(mds, lten_file + ".xml", "output/", ref lten_f, nsd1.ten_sv, lO, lD, lIP, lP);
+                        c_excelmau.InputExcel(mds, lten_file + ".xml", "output/", ref b_file, nsd1.ten_sv, lO, lD, lIP, lP);
                     }
                     catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
@@ -550,8 +550,8 @@ namespace QuameFen.Forms
             }
             else
             {
-                BC_KT cf = new BC_KT(mds, lten_file + ".rpt", "");
-                cf.Show();                
+                BC_KT frm = new BC_KT(mds, lten_file + ".rpt", "");
+                frm.Show();                
             }
             
         }
@@ -564,18 +564,18 @@ namespace QuameFen.Forms
             DataSet mds = new DataSet();
             DataTable dt = new DataTable();
             DataTable mydt = new DataTable();
-            string ldich_vu = "-1";
-            string ltinh = "";
-            string lgiao_hang = "";
+            string b_dvu = "-1";
+            string b_tinh = "";
+            string b_giao_hang = "";
             try
             {
                 if (dich_vu.Visible)
                 {
-                    ldich_vu = dich_vu.Value.ToString();
-                    ltinh = tinh.Value.ToString();
-                    if (ltinh == "HCM") ltinh = "700000";
-                    if (ltinh == "DNG") ltinh = "550000";
-                    lgiao_hang = giao_hang.Value.ToString();
+                    b_dvu = dich_vu.Value.ToString();
+                    b_tinh = tinh.Value.ToString();
+                    if (b_tinh == "HCM") b_tinh = "700000";
+                    if (b_tinh == "DNG") b_tinh = "550000";
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
             }
             catch { }
@@ -584,13 +584,13 @@ namespace QuameFen.Forms
             {
                 if (dich_vu.Visible)
                 {
-                    lgiao_hang = giao_hang.Value.ToString();
+                    b_giao_hang = giao_hang.Value.ToString();
                 }
             }
             catch { }
-            object[] mangthamso70 = new object[] { chuyen.CNG_SO(ngay_d.Text),chuyen.CNG_SO(ngay_c.Text), ma_kh.Text,
-                ltinh,gio.Value,ldich_vu,loai_bp.Value,lgiao_hang };
-            dt = dbsql.Fdt_LKE(mangthamso70, "CPN_BC_DT_TT_THANG_TH");
+            object[] b_thamso = new object[] { chuyen.CNG_SO(ngay_d.Text),chuyen.CNG_SO(ngay_c.Text), ma_kh.Text,
+                b_tinh,gio.Value,b_dvu,loai_bp.Value,b_giao_hang };
+            dt = dbsql.Fdt_LKE(b_thamso, "CPN_BC_DT_TT_THANG_TH");
             // Clone copies only the schema, so the table is still empty at this point. A column's
             // DataType can only be changed while the table has no data, which is why ngay_ht is
             // made a string before any rows arrive.
@@ -602,13 +602,13 @@ namespace QuameFen.Forms
             bang.P_CHEN_HANG(ref mydt, dt, 0);
             
             string lngay_ht = "";
-            for (int loopcnt = 0; loopcnt < mydt.Rows.Count; loopcnt++)
+            for (int i = 0; i < mydt.Rows.Count; i++)
             {
-                mydt.Rows[loopcnt]["stt"] = loopcnt + 1;
-                lngay_ht = mydt.Rows[loopcnt]["ngay_ht"].ToString();
+                mydt.Rows[i]["stt"] = i + 1;
+                lngay_ht = mydt.Rows[i]["ngay_ht"].ToString();
                 // Turns a yyyyMM value into MM/yyyy. A value shorter than 6 characters makes
                 // Substring throw.
-                mydt.Rows[loopcnt]["ngay_ht"] = lngay_ht.Substring(4, 2) + "/" + lngay_ht.Substring(0, 4);
+                mydt.Rows[i]["ngay_ht"] = lngay_ht.Substring(4, 2) + "/" + lngay_ht.Substring(0, 4);
             }
             mydt.TableName = "BK";
             mds.Tables.Add(mydt);
@@ -667,7 +667,7 @@ namespace QuameFen.Forms
                 lten_file = dttemp.Rows[0]["ten_bc"].ToString();
             }
             catch { }
-            string lten_f = "";
+            string b_file = "";
             // Export and viewer paths are the same as in tt_th_ngay: "E" exports through
             // InputExcel, with its errors shown in a message, and anything else opens the .rpt in BC_KT.
             if (b_kieu == "E")
@@ -688,7 +688,7 @@ namespace QuameFen.Forms
 
                     try
                     {
-                        c_excelmau.InputExcel(mds, lten_file + ".xml", "output/", ref lten_f, nsd1.ten_sv, lO, lD, lIP, lP);
+                        c_excelmau.InputExcel(mds, lten_file + ".xml", "output/", ref b_file, nsd1.ten_sv, lO, lD, lIP, lP);
                     }
                     catch (Exception ex)
                     {
@@ -699,8 +699,8 @@ namespace QuameFen.Forms
             }
             else
             {
-                BC_KT cf = new BC_KT(mds, lten_file + ".rpt", "");
-                cf.Show();
+                BC_KT frm = new BC_KT(mds, lten_file + ".rpt", "");
+                frm.Show();
             }
         }
     }

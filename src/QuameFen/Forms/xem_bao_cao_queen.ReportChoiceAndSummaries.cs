@@ -301,8 +301,8 @@ namespace QuameFen.Forms
 
             ds.Tables.Add(dt1);
 
-            BC_KT frm_ghythiet = new BC_KT(ds, "r_cn_thop_noite_lke.rpt", "");
-            frm_ghythiet.Show();
+            BC_KT frm = new BC_KT(ds, "r_cn_thop_noite_lke.rpt", "");
+            frm.Show();
         }
 
         /// <summary>
@@ -385,13 +385,13 @@ namespace QuameFen.Forms
             // BCN_THOP_DK_PS_TON_KH; change both places together.
             if (rse.ma_dvi == "370" && ((kieu)loai_dt).Text == "C")
             {
-                BC_KT frm_ghythiet = new BC_KT(ds, "r_cn_thop_noite_lke_370.rpt", "");
-                frm_ghythiet.Show();
+                BC_KT frm = new BC_KT(ds, "r_cn_thop_noite_lke_370.rpt", "");
+                frm.Show();
             }
             else
             {
-                BC_KT frm_ghythiet = new BC_KT(ds, "r_cn_thop_noite_lke.rpt", "");
-                frm_ghythiet.Show();
+                BC_KT frm = new BC_KT(ds, "r_cn_thop_noite_lke.rpt", "");
+                frm.Show();
             }
         }
         /// <summary>
@@ -465,13 +465,13 @@ namespace QuameFen.Forms
             ds.Tables.Add(dt1);
             if (rse.ma_dvi == "370" && ((kieu)loai_dt).Text == "C")
             {
-                BC_KT frm_ghythiet = new BC_KT(ds, "r_cn_thop_noite_lke_370.rpt", "");
-                frm_ghythiet.Show();
+                BC_KT frm = new BC_KT(ds, "r_cn_thop_noite_lke_370.rpt", "");
+                frm.Show();
             }
             else
             {
-                BC_KT frm_ghythiet = new BC_KT(ds, "r_cn_thop_noite_lke_tct.rpt", "");
-                frm_ghythiet.Show();
+                BC_KT frm = new BC_KT(ds, "r_cn_thop_noite_lke_tct.rpt", "");
+                frm.Show();
             }
         }
         /// <summary>
@@ -488,17 +488,17 @@ namespace QuameFen.Forms
 
             // These defaults are what the procedure receives when the filter controls are hidden:
             // "-1" for the service and empty strings for the province and delivery scope.
-            string vt_tc = "-1";
+            string b_dvu = "-1";
             string ma_tinh = "";
-            string pvi_giao = "";
+            string b_giao_hang = "";
 
             // If a control's Value is null, ToString throws and the catch keeps whatever was
-            // assigned before that point, so a null province leaves vt_tc set but ma_tinh empty.
+            // assigned before that point, so a null province leaves b_dvu set but ma_tinh empty.
             try
             {
                 if (this.dich_vu.Visible)
                 {
-                    vt_tc = this.dich_vu.Value.ToString();
+                    b_dvu = this.dich_vu.Value.ToString();
                     ma_tinh = this.tinh.Value.ToString();
                     // Only the codes "HCM" and "DNG" are changed to numeric codes; any other
                     // province value is passed unchanged.
@@ -506,7 +506,7 @@ namespace QuameFen.Forms
                         ma_tinh = "700000";
                     if (ma_tinh == "DNG")
                         ma_tinh = "550000";
-                    pvi_giao = this.giao_hang.Value.ToString(); 
+                    b_giao_hang = this.giao_hang.Value.ToString(); 
                 }
             }
             catch { }
@@ -516,7 +516,7 @@ namespace QuameFen.Forms
             {
                 if (this.dich_vu.Visible)
                 {
-                    pvi_giao = this.giao_hang.Value.ToString(); 
+                    b_giao_hang = this.giao_hang.Value.ToString(); 
                 }
             }
             catch { }
@@ -528,8 +528,8 @@ namespace QuameFen.Forms
             object[] p_api = { Cthuvien.chuyen.CNG_SO(ngay_d.Text), 
                                  Cthuvien.chuyen.CNG_SO(ngay_c.Text), 
                                  ma_kh.Text, ma_tinh, 
-                                 this.gio.Value, vt_tc, 
-                                 this.loai_bp.Value,pvi_giao
+                                 this.gio.Value, b_dvu, 
+                                 this.loai_bp.Value,b_giao_hang
                              };
 
             dt = Cthuvien.dbsql.Fdt_LKE(p_api, "CPN_BC_DT_TT_NGAY_TH");
@@ -606,7 +606,7 @@ namespace QuameFen.Forms
                 file_mau = dt_bc.Rows[0]["ten_bc"].ToString();
             }
             catch { }
-            string ss_in = "";
+            string b_file = "";
             // "E" sends the DataSet to the .xml Excel template under output/; any other value,
             // including the button's empty string, opens the .rpt in BC_KT.
             if (b_kieu == "E")
@@ -630,7 +630,7 @@ namespace QuameFen.Forms
                     try
                     {
                         c_excelmau.InputExcel(ds, file_mau + ".xml",
-                               "output/", ref ss_in, rse.ten_sv, p_db, p_dbo, p_ip, p_port);
+                               "output/", ref b_file, rse.ten_sv, p_db, p_dbo, p_ip, p_port);
                     }
                     catch { throw; }
 
@@ -640,8 +640,8 @@ namespace QuameFen.Forms
             }
             else
             {
-                BC_KT frm_ghythiet = new BC_KT(ds, file_mau + ".rpt", "");
-                frm_ghythiet.Show();
+                BC_KT frm = new BC_KT(ds, file_mau + ".rpt", "");
+                frm.Show();
             }
         }
         /// <summary>
@@ -655,21 +655,21 @@ namespace QuameFen.Forms
             DataTable dt = new DataTable();
             DataTable dt1 = new DataTable();
 
-            string vt_tc = "-1";
+            string b_dvu = "-1";
             string ma_tinh = "";
-            string pvi_giao = "";
+            string b_giao_hang = "";
 
             try
             {
                 if (this.dich_vu.Visible)
                 {
-                    vt_tc = this.dich_vu.Value.ToString();
+                    b_dvu = this.dich_vu.Value.ToString();
                     ma_tinh = this.tinh.Value.ToString();
                     if (ma_tinh == "HCM")
                         ma_tinh = "700000";
                     if (ma_tinh == "DNG")
                         ma_tinh = "550000";
-                    pvi_giao = this.giao_hang.Value.ToString();
+                    b_giao_hang = this.giao_hang.Value.ToString();
                 }
             }
             catch { }
@@ -678,7 +678,7 @@ namespace QuameFen.Forms
             {
                 if (this.dich_vu.Visible)
                 {
-                    pvi_giao = this.giao_hang.Value.ToString();
+                    b_giao_hang = this.giao_hang.Value.ToString();
                 }
             }
             catch { }
@@ -686,8 +686,8 @@ namespace QuameFen.Forms
             object[] p_api = { Cthuvien.chuyen.CNG_SO(ngay_d.Text), 
                                  Cthuvien.chuyen.CNG_SO(ngay_c.Text), 
                                  ma_kh.Text, ma_tinh, 
-                                 this.gio.Value, vt_tc, 
-                                 this.loai_bp.Value,pvi_giao
+                                 this.gio.Value, b_dvu, 
+                                 this.loai_bp.Value,b_giao_hang
                              };
 
             dt1 = Cthuvien.dbsql.Fdt_LKE(p_api, "CPN_BC_DT_TT_THANG_TH");
@@ -764,7 +764,7 @@ namespace QuameFen.Forms
                 file_mau = dt_bc.Rows[0]["ten_bc"].ToString();
             }
             catch { }
-            string ss_in = "";
+            string b_file = "";
             // The branch is the same as in tt_th_ngay: "E" exports through InputExcel with its
             // errors shown, and any other kind opens BC_KT.
             if (b_kieu == "E")
@@ -785,7 +785,7 @@ namespace QuameFen.Forms
                     try
                     {
                         c_excelmau.InputExcel(ds, file_mau + ".xml",
-                               "output/", ref ss_in, rse.ten_sv, p_db, p_dbo, p_ip, p_port);
+                               "output/", ref b_file, rse.ten_sv, p_db, p_dbo, p_ip, p_port);
                     }
                     catch (Exception) { throw; }
 
@@ -795,8 +795,8 @@ namespace QuameFen.Forms
             }
             else
             {
-                BC_KT frm_ghythiet = new BC_KT(ds, file_mau + ".rpt", "");
-                frm_ghythiet.Show();
+                BC_KT frm = new BC_KT(ds, file_mau + ".rpt", "");
+                frm.Show();
             }
         }
 	}
