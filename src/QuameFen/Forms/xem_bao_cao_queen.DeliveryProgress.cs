@@ -270,17 +270,17 @@ namespace QuameFen.Forms {
         /// </summary>
         private void cong_no_th_ttinh() {
             DataSet a = new DataSet();
-            DataSet opy_set = new DataSet();
+            DataSet b_ds = new DataSet();
             DataTable c = new DataTable();
-            DataTable opy_copy = new DataTable();
+            DataTable dt_bk = new DataTable();
             object[] arr = new object[] { chuyen.CNG_SO(ngay_d.Text),
                 chuyen.CNG_SO(ngay_c.Text), "0"};
-            opy_set = dbsql.Fds_LKE(arr,"CPN_TINH_DOANH_THU_TH_TAT");
-            c= opy_set.Tables[0];
+            b_ds = dbsql.Fds_LKE(arr,"CPN_TINH_DOANH_THU_TH_TAT");
+            c= b_ds.Tables[0];
             // The result table is copied before it is added, so the original c stays free for the
             // totals below.
-            opy_copy = c.Copy();
-            a.Tables.Add(opy_copy);
+            dt_bk = c.Copy();
+            a.Tables.Add(dt_bk);
 
             // Header columns are filled by bang.Fn_TIM_TONG: tong_1 to tong_3 take sluong1 to
             // sluong3, tong_4 takes so_du, tong takes tien, and tong_5 takes tong. Keep this
@@ -317,23 +317,23 @@ namespace QuameFen.Forms {
         private void tien_do_bao_phat(string b_kieu_in)
         {
             DataSet a = new DataSet();
-            DataSet opy_set = new DataSet();
+            DataSet b_ds = new DataSet();
             DataTable c = new DataTable();
-            DataTable opy_copy = new DataTable();
-            string _nortedex = ma_kh.Text;
+            DataTable dt_bk = new DataTable();
+            string b_ma_kh = ma_kh.Text;
             object[] arr = new object[] { chuyen.CNG_SO(ngay_d.Text),
-                chuyen.CNG_SO(ngay_c.Text),_nortedex,"0" };
-            opy_set = dbsql.Fds_LKE(arr, "CPN_BC_TINH_TDO_PHAT");
-            c = opy_set.Tables[0];
-            opy_copy = c.Copy();
-            opy_copy.TableName = "BK";
+                chuyen.CNG_SO(ngay_c.Text),b_ma_kh,"0" };
+            b_ds = dbsql.Fds_LKE(arr, "CPN_BC_TINH_TDO_PHAT");
+            c = b_ds.Tables[0];
+            dt_bk = c.Copy();
+            dt_bk.TableName = "BK";
             // Overwrites the first column of every returned row with its 1-based position, so
             // three rows become 1, 2 and 3. The procedure's first column must accept an integer
             // value, or the assignment throws.
-            for (int i = 1; i <= opy_copy.Rows.Count; i++) {
-                opy_copy.Rows[i - 1][0] = i;
+            for (int i = 1; i <= dt_bk.Rows.Count; i++) {
+                dt_bk.Rows[i - 1][0] = i;
             }
-            a.Tables.Add(opy_copy);
+            a.Tables.Add(dt_bk);
             DataTable dt_thamso1 = new DataTable();
             dt_thamso1.TableName = "CH";
             dt_thamso1.Columns.Add("ngay_d", typeof(string));
@@ -344,7 +344,7 @@ namespace QuameFen.Forms {
             se.se_nsd nsd = se.Fse_KTRA();
             dt_thamso1.Rows[0][0] = ngay_d.Text;
             dt_thamso1.Rows[0][1] = ngay_c.Text;
-            dt_thamso1.Rows[0][2] = _nortedex;
+            dt_thamso1.Rows[0][2] = b_ma_kh;
             dt_thamso1.Rows[0][3] = nsd.ten_dvi;
             dt_thamso1.AcceptChanges();
             a.Tables.Add(dt_thamso1);
@@ -380,36 +380,36 @@ namespace QuameFen.Forms {
         /// </summary>
         private void tien_do_bao_phat_khct(string b_kieu_in) {
             DataSet a = new DataSet();
-            DataSet opy_set = new DataSet();
+            DataSet b_ds = new DataSet();
             DataTable c = new DataTable();
-            DataTable opy_copy = new DataTable();
+            DataTable dt_bk = new DataTable();
 
-            string _nortedex = ma_kh.Text;
-            string de_hay_cong = "1";
+            string b_ma_kh = ma_kh.Text;
+            string b_kvuc = "1";
             // A hidden kvuc leaves the area flag at "1". A visible one sends its current Value as
             // text.
             if (kvuc.Visible) {
-                de_hay_cong = kvuc.Value.ToString();
+                b_kvuc = kvuc.Value.ToString();
             }
-            string co_hay_khong = "0";
+            string b_trang_thai = "0";
             // A hidden trang_thai leaves the status flag at "0".
             if (trang_thai.Visible) {
-                co_hay_khong = trang_thai.Value.ToString();
+                b_trang_thai = trang_thai.Value.ToString();
             }
             // The parameter order is fixed: start date, end date, customer code, status flag, area
             // flag.
             object[] arr = new object[] { chuyen.CNG_SO(ngay_d.Text),
-                chuyen.CNG_SO(ngay_c.Text),_nortedex,co_hay_khong,de_hay_cong};
-            opy_set = dbsql.Fds_LKE(arr, "CPN_BC_KH_TDO_PHAT_1");
-            c = opy_set.Tables[0];
-            opy_copy = c.Copy();
+                chuyen.CNG_SO(ngay_c.Text),b_ma_kh,b_trang_thai,b_kvuc};
+            b_ds = dbsql.Fds_LKE(arr, "CPN_BC_KH_TDO_PHAT_1");
+            c = b_ds.Tables[0];
+            dt_bk = c.Copy();
             // Renumbers the first column 1..n in row order, replacing whatever the procedure
             // returned there.
-            for (int i = 1; i <= opy_copy.Rows.Count; i++) {
-                opy_copy.Rows[i - 1][0] = i;
+            for (int i = 1; i <= dt_bk.Rows.Count; i++) {
+                dt_bk.Rows[i - 1][0] = i;
             }
-            opy_copy.TableName = "BK";
-            a.Tables.Add(opy_copy);
+            dt_bk.TableName = "BK";
+            a.Tables.Add(dt_bk);
 
             DataTable dt_thamso1 = new DataTable();
             dt_thamso1.Columns.Add("ngay_d", typeof(string));
@@ -420,7 +420,7 @@ namespace QuameFen.Forms {
             se.se_nsd nsd = se.Fse_KTRA();
             dt_thamso1.Rows[0][0] = ngay_d.Text;
             dt_thamso1.Rows[0][1] = ngay_c.Text;
-            dt_thamso1.Rows[0][2] = _nortedex;
+            dt_thamso1.Rows[0][2] = b_ma_kh;
             dt_thamso1.Rows[0][3] = nsd.ten_dvi;
             dt_thamso1.AcceptChanges();
             dt_thamso1.TableName = "CH";
@@ -460,29 +460,29 @@ namespace QuameFen.Forms {
         /// </summary>
         private void tien_do_bao_phat_dtac_ct(string b_kieu_in) {
             DataSet a = new DataSet();
-            DataSet opy_set = new DataSet();
+            DataSet b_ds = new DataSet();
             DataTable c = new DataTable();
-            DataTable opy_copy = new DataTable();
+            DataTable dt_bk = new DataTable();
 
-            string _nortedex = ma_dtac.Text;
-            string co_hay_khong = "0";
+            string b_ma_dtac = ma_dtac.Text;
+            string b_trang_thai = "0";
             // trang_thai is read whether or not it is visible. If its Value is null, ToString
             // throws, and the catch keeps "0".
             try {
-                  co_hay_khong = trang_thai.Value.ToString();
+                  b_trang_thai = trang_thai.Value.ToString();
             } catch {
             }
             // The parameter order is fixed: start date, end date, partner code, status flag.
             object[] arr = new object[] { chuyen.CNG_SO(ngay_d.Text),
-                chuyen.CNG_SO(ngay_c.Text),_nortedex,co_hay_khong};
-            opy_set = dbsql.Fds_LKE(arr, "CPN_BC_DTAC_TDO_PHAT");
-            c = opy_set.Tables[0];
-            opy_copy = c.Copy();
-            opy_copy.TableName = "BK";
-            for (int i = 1; i <= opy_copy.Rows.Count; i++) {
-                opy_copy.Rows[i - 1][0] = i;
+                chuyen.CNG_SO(ngay_c.Text),b_ma_dtac,b_trang_thai};
+            b_ds = dbsql.Fds_LKE(arr, "CPN_BC_DTAC_TDO_PHAT");
+            c = b_ds.Tables[0];
+            dt_bk = c.Copy();
+            dt_bk.TableName = "BK";
+            for (int i = 1; i <= dt_bk.Rows.Count; i++) {
+                dt_bk.Rows[i - 1][0] = i;
             }
-            a.Tables.Add(opy_copy);
+            a.Tables.Add(dt_bk);
 
             DataTable dt_thamso1 = new DataTable();
             dt_thamso1.Columns.Add("ngay_d", typeof(string));
@@ -493,7 +493,7 @@ namespace QuameFen.Forms {
             se.se_nsd nsd = se.Fse_KTRA();
             dt_thamso1.Rows[0][0] = ngay_d.Text;
             dt_thamso1.Rows[0][1] = ngay_c.Text;
-            dt_thamso1.Rows[0][2] = _nortedex;
+            dt_thamso1.Rows[0][2] = b_ma_dtac;
             dt_thamso1.Rows[0][3] = nsd.ten_dvi;
             dt_thamso1.AcceptChanges();
             dt_thamso1.TableName = "CH";
@@ -527,33 +527,33 @@ namespace QuameFen.Forms {
         /// </summary>
         private void tien_do_bao_phat_th() {
             DataSet a = new DataSet();
-            DataSet opy_set = new DataSet();
+            DataSet b_ds = new DataSet();
             DataTable c = new DataTable();
-            DataTable opy_copy = new DataTable();
-            string _nortedex = noi_den.Text;
-            string _nortedex_ml = _nortedex;
+            DataTable dt_bk = new DataTable();
+            string b_tinh = noi_den.Text;
+            string b_ma_bchinh = b_tinh;
             // An empty destination is passed on unchanged as an empty string. A non-empty one is
             // replaced by the first column of the first row returned by CPN_MA_TINH_MA_BCHINH. An
             // unknown code stops the method with a message before the report query runs.
-            if (_nortedex != "") {
-                DataTable dt = dbsql.Fdt_LKE(_nortedex, "CPN_MA_TINH_MA_BCHINH");
+            if (b_tinh != "") {
+                DataTable dt = dbsql.Fdt_LKE(b_tinh, "CPN_MA_TINH_MA_BCHINH");
                 if (dt.Rows.Count == 0) {
                     MessageBox.Show("loi:tinh chua khai bao");
                     return;
                 }
-                _nortedex_ml = dt.Rows[0][0].ToString();
+                b_ma_bchinh = dt.Rows[0][0].ToString();
             }
 
             object[] arr = new object[] { chuyen.CNG_SO(ngay_d.Text),
-                chuyen.CNG_SO(ngay_c.Text),_nortedex_ml };
-            opy_set = dbsql.Fds_LKE(arr, "CPN_BC_TINH_TDO_PHAT_TH");
-            c = opy_set.Tables[0];
-            opy_copy = c.Copy();
+                chuyen.CNG_SO(ngay_c.Text),b_ma_bchinh };
+            b_ds = dbsql.Fds_LKE(arr, "CPN_BC_TINH_TDO_PHAT_TH");
+            c = b_ds.Tables[0];
+            dt_bk = c.Copy();
             // Renumbers the first column 1..n, for example 4 rows become 1 to 4.
-            for (int i = 1; i <= opy_copy.Rows.Count; i++) {
-                opy_copy.Rows[i - 1][0] = i;
+            for (int i = 1; i <= dt_bk.Rows.Count; i++) {
+                dt_bk.Rows[i - 1][0] = i;
             }
-            a.Tables.Add(opy_copy);
+            a.Tables.Add(dt_bk);
 
             DataTable dt_thamso1 = new DataTable();
             dt_thamso1.Columns.Add("ngay_d", typeof(string));
@@ -566,7 +566,7 @@ namespace QuameFen.Forms {
             dt_thamso1.Rows[0][1] = ngay_c.Text;
             // The header shows the code as typed, while the procedure received the translated
             // value.
-            dt_thamso1.Rows[0][2] = _nortedex;
+            dt_thamso1.Rows[0][2] = b_tinh;
             dt_thamso1.Rows[0][3] = nsd.ten_dvi;
             dt_thamso1.AcceptChanges();
             a.Tables.Add(dt_thamso1);
@@ -581,20 +581,20 @@ namespace QuameFen.Forms {
         /// </summary>
         private void tien_do_bao_phat_kh() {
             DataSet a = new DataSet();
-            DataSet opy_set = new DataSet();
+            DataSet b_ds = new DataSet();
             DataTable c = new DataTable();
-            DataTable opy_copy = new DataTable();
-            string _nortedex = ma_kh.Text;
+            DataTable dt_bk = new DataTable();
+            string b_ma_kh = ma_kh.Text;
             object[] arr = new object[] { chuyen.CNG_SO(ngay_d.Text),
                 chuyen.CNG_SO(ngay_c.Text),ma_kh.Text };
-            opy_set = dbsql.Fds_LKE(arr, "CPN_BC_KH_TDO_PHAT_TH");
-            c = opy_set.Tables[0];
-            opy_copy = c.Copy();
+            b_ds = dbsql.Fds_LKE(arr, "CPN_BC_KH_TDO_PHAT_TH");
+            c = b_ds.Tables[0];
+            dt_bk = c.Copy();
             // Renumbers the first column of each row with its 1-based position.
-            for (int i = 1; i <= opy_copy.Rows.Count; i++) {
-                opy_copy.Rows[i - 1][0] = i;
+            for (int i = 1; i <= dt_bk.Rows.Count; i++) {
+                dt_bk.Rows[i - 1][0] = i;
             }
-            a.Tables.Add(opy_copy);
+            a.Tables.Add(dt_bk);
            
             DataTable dt_thamso1 = new DataTable();
             dt_thamso1.Columns.Add("ngay_d", typeof(string));
@@ -605,7 +605,7 @@ namespace QuameFen.Forms {
             se.se_nsd nsd = se.Fse_KTRA();
             dt_thamso1.Rows[0][0] = ngay_d.Text;
             dt_thamso1.Rows[0][1] = ngay_c.Text;
-            dt_thamso1.Rows[0][2] = _nortedex;
+            dt_thamso1.Rows[0][2] = b_ma_kh;
             dt_thamso1.Rows[0][3] = nsd.ten_dvi;
             dt_thamso1.AcceptChanges();
             
@@ -621,20 +621,20 @@ namespace QuameFen.Forms {
         /// </summary>
         private void tien_do_bao_phat_dtac() {
             DataSet a = new DataSet();
-            DataSet opy_set = new DataSet();
+            DataSet b_ds = new DataSet();
             DataTable c = new DataTable();
-            DataTable opy_copy = new DataTable();
-            string _nortedex = ma_dtac.Text;
+            DataTable dt_bk = new DataTable();
+            string b_ma_dtac = ma_dtac.Text;
             object[] arr = new object[] { chuyen.CNG_SO(ngay_d.Text),
                 chuyen.CNG_SO(ngay_c.Text),ma_dtac.Text };
-            opy_set = dbsql.Fds_LKE(arr, "CPN_BC_DTAC_TDO_PHAT_TH");
-            c = opy_set.Tables[0];
-            opy_copy = c.Copy();
+            b_ds = dbsql.Fds_LKE(arr, "CPN_BC_DTAC_TDO_PHAT_TH");
+            c = b_ds.Tables[0];
+            dt_bk = c.Copy();
             // Renumbers the first column of each row with its 1-based position.
-            for (int i = 1; i <= opy_copy.Rows.Count; i++) {
-                opy_copy.Rows[i - 1][0] = i;
+            for (int i = 1; i <= dt_bk.Rows.Count; i++) {
+                dt_bk.Rows[i - 1][0] = i;
             }
-            a.Tables.Add(opy_copy);
+            a.Tables.Add(dt_bk);
             DataTable dt_thamso1 = new DataTable();
             dt_thamso1.Columns.Add("ngay_d", typeof(string));
             dt_thamso1.Columns.Add("ngay_c", typeof(string));
@@ -644,7 +644,7 @@ namespace QuameFen.Forms {
             se.se_nsd nsd = se.Fse_KTRA();
             dt_thamso1.Rows[0][0] = ngay_d.Text;
             dt_thamso1.Rows[0][1] = ngay_c.Text;
-            dt_thamso1.Rows[0][2] = _nortedex;
+            dt_thamso1.Rows[0][2] = b_ma_dtac;
             dt_thamso1.Rows[0][3] = nsd.ten_dvi;
             dt_thamso1.AcceptChanges();
             
@@ -662,9 +662,9 @@ namespace QuameFen.Forms {
             DataTable b = new DataTable();
             DataTable c = new DataTable();
             DataTable d = new DataTable();
-            string _nortedex = ma_kh.Text;
+            string b_ma_kh = ma_kh.Text;
             object[] arr = new object[] { chuyen.CNG_SO(ngay_d.Text),
-                chuyen.CNG_SO(ngay_c.Text),_nortedex };
+                chuyen.CNG_SO(ngay_c.Text),b_ma_kh };
             try {
                 b = dbsql.Fdt_LKE(arr, "CPN_BC_COD_CT");
                 if (b.Rows.Count == 0) {
@@ -828,13 +828,13 @@ namespace QuameFen.Forms {
         private void Xem_tt_ct() { //Thống kê chi tiết tra cứu vận đơn
             try {
                 se.se_nsd nsd = new se.se_nsd();
-                int _ngaydi = 0;
+                int b_ngay_d = 0;
                 // An empty start date sends 0 instead of calling chuyen.CNG_SO, and an empty
                 // customer code sends an empty string.
-                if (ngay_d.Text != "") { _ngaydi = chuyen.CNG_SO(ngay_d.Text); }
-                string _nortedex = "";
-                if (ma_kh.Text != "") { _nortedex = ma_kh.Text; }
-                object[] arr = new object[] { _ngaydi, _nortedex };
+                if (ngay_d.Text != "") { b_ngay_d = chuyen.CNG_SO(ngay_d.Text); }
+                string b_ma_kh = "";
+                if (ma_kh.Text != "") { b_ma_kh = ma_kh.Text; }
+                object[] arr = new object[] { b_ngay_d, b_ma_kh };
                 DataTable dt0 = dbsql.Fdt_LKE(arr, "CPN_BP_THEO_DOI_CHUYEN_THU_GIAO");
                 // The grid is rebound on every search, so an empty result clears the previous
                 // contents from the screen. Any exception is shown in a message.
