@@ -95,7 +95,7 @@ namespace QuameFen.Forms
             string v_ten_bao_cao = "DT_CL_CT";
             try
             {
-                DataTable dt_bc = dbsql.Fdt_LKE((object)"DT_CL_CT", "PBP_KIEU_BC");
+                DataTable dt_bc = dbsql.Fdt_LKE("DT_CL_CT", "PBP_KIEU_BC");
                 v_ten_bao_cao = dt_bc.Rows[0]["ten_bc"].ToString();
             }
             catch { }
@@ -214,7 +214,7 @@ namespace QuameFen.Forms
             string v_ten_bao_cao = "doanh_thu_th";
             try
             {
-                DataTable dt_bc = dbsql.Fdt_LKE((object)"DT_NGAY_TH", "PBP_KIEU_BC");
+                DataTable dt_bc = dbsql.Fdt_LKE("DT_NGAY_TH", "PBP_KIEU_BC");
                 v_ten_bao_cao = dt_bc.Rows[0]["ten_bc"].ToString();
             }
             catch { }
@@ -626,7 +626,7 @@ namespace QuameFen.Forms
             string v_ten_bao_cao = "cong_no_th";
             try
             {
-                DataTable dt_bc = dbsql.Fdt_LKE((object)"DT_KH_TH", "PBP_KIEU_BC");
+                DataTable dt_bc = dbsql.Fdt_LKE("DT_KH_TH", "PBP_KIEU_BC");
                 v_ten_bao_cao = dt_bc.Rows[0]["ten_bc"].ToString();
             }
             catch { }

@@ -319,7 +319,7 @@ namespace QuameFen.Forms
 
             // The account is the text of loai_dt (cast to kieu) followed by the code in ma_dt; for
             // example "C" and "123" give "C123".
-            string so_tk = ((kieu)loai_dt).Text + ma_dt.Text;
+            string so_tk = loai_dt.Text + ma_dt.Text;
             string b_kieu = "K";
             // The sixth procedure argument is "C" when chk_tt is ticked and "K" otherwise.
             if (chk_tt.Checked)
@@ -328,7 +328,7 @@ namespace QuameFen.Forms
 
             // Unit "370" with type "C" uses BCN_THOP_DK_PS_TON_KH; the parameters are the same in
             // both branches, and only the procedure name differs.
-            if (rse.ma_dvi == "370" && ((kieu)loai_dt).Text == "C")
+            if (rse.ma_dvi == "370" && loai_dt.Text == "C")
             {
                 // Returns before any query or window when the session nsd is "HCM" and the account
                 // is not "D371". The single & evaluates both comparisons, which has no side effect
@@ -383,7 +383,7 @@ namespace QuameFen.Forms
             ds.Tables.Add(dt1);
             // This repeats the test at the top, so the _370 template is used only with data from
             // BCN_THOP_DK_PS_TON_KH; change both places together.
-            if (rse.ma_dvi == "370" && ((kieu)loai_dt).Text == "C")
+            if (rse.ma_dvi == "370" && loai_dt.Text == "C")
             {
                 BC_KT frm = new BC_KT(ds, "r_cn_thop_noite_lke_370.rpt", "");
                 frm.Show();
@@ -407,13 +407,13 @@ namespace QuameFen.Forms
             DataTable dt2 = new DataTable();
             DataTable dset = new DataTable();
 
-            string so_tk = ((kieu)loai_dt).Text + ma_dt.Text;
+            string so_tk = loai_dt.Text + ma_dt.Text;
             string b_kieu = "K";
             if (chk_tt.Checked)
                 b_kieu = "C";
             Cthuvien.se.se_nsd rse = Cthuvien.se.Fse_KTRA();
 
-            if (rse.ma_dvi == "370" && ((kieu)loai_dt).Text == "C")
+            if (rse.ma_dvi == "370" && loai_dt.Text == "C")
             {
                 if (rse.nsd == "HCM" & so_tk != "D371") return;
                 object[] p_api ={ 
@@ -463,7 +463,7 @@ namespace QuameFen.Forms
             dt1.AcceptChanges();
 
             ds.Tables.Add(dt1);
-            if (rse.ma_dvi == "370" && ((kieu)loai_dt).Text == "C")
+            if (rse.ma_dvi == "370" && loai_dt.Text == "C")
             {
                 BC_KT frm = new BC_KT(ds, "r_cn_thop_noite_lke_370.rpt", "");
                 frm.Show();
