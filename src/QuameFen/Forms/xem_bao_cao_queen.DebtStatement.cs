@@ -32,7 +32,7 @@ namespace QuameFen.Forms
                 if (m_ten_bao_cao == "cong_no_ps") b_kieu_bc = "C";
                 if (m_ten_bao_cao == "cong_no_treo") b_kieu_bc = "T";
 
-                object[] obj2 = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text,
+                object[] b_thamso = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text,
                         b_loai, kvuc.Value.ToString(), b_gia_dv, b_kieu_ctu,b_kieu_bc};
                 string ma_th = "CPN_BC_CONG_NO_CTIET";
                 if(psd.ma_dvi=="250") ma_th="CPN_BC_CONG_NO_CTIET_250";
@@ -53,7 +53,7 @@ namespace QuameFen.Forms
                     dt_in = dbsql.Fdt_LKE(obj_3, ma_th);
                 }
                 else {
-                    dt_in = dbsql.Fdt_LKE(obj2, ma_th);
+                    dt_in = dbsql.Fdt_LKE(b_thamso, ma_th);
                 }
 
                 string s_do="";double sum_kluong=0; 
@@ -106,33 +106,33 @@ namespace QuameFen.Forms
                 {
                     if (sum_tong < sum_dt_lt)
                     {
-                        int b_kg = (int)System.Math.Round(sum_dt_lt - System.Math.Round(sum_tong));
-                        if (b_kg < dt_in.Rows.Count)
+                        int b_chenh = (int)System.Math.Round(sum_dt_lt - System.Math.Round(sum_tong));
+                        if (b_chenh < dt_in.Rows.Count)
                         {
-                            for (int n1 = 0; n1 < b_kg; n1++)
+                            for (int n1 = 0; n1 < b_chenh; n1++)
                             {
                                 if (n1 < dt_in.Rows.Count)
                                 {
                                     dt_in.Rows[n1]["tong"] = int.Parse(System.Math.Round(double.Parse(dt_in.Rows[n1]["tong"].ToString())).ToString()) + 1;
                                     dt_in.Rows[n1]["cuoc_chinh"] = int.Parse(System.Math.Round(double.Parse(dt_in.Rows[n1]["cuoc_chinh"].ToString())).ToString()) + 1;
                                 }
-                                else n1 = b_kg;
+                                else n1 = b_chenh;
                             }
                         }
                     }
                     if (sum_tong > sum_dt_lt)
                     {
-                        int b_kg = (int)System.Math.Round(System.Math.Round(sum_tong) - sum_dt_lt);
-                        if (b_kg < dt_in.Rows.Count)
+                        int b_chenh = (int)System.Math.Round(System.Math.Round(sum_tong) - sum_dt_lt);
+                        if (b_chenh < dt_in.Rows.Count)
                         {
-                            for (int n1 = 0; n1 < b_kg; n1++)
+                            for (int n1 = 0; n1 < b_chenh; n1++)
                             {
                                 if (n1 < dt_in.Rows.Count)
                                 {
                                     dt_in.Rows[n1]["tong"] = int.Parse(System.Math.Round(double.Parse(dt_in.Rows[n1]["tong"].ToString())).ToString()) - 1;
                                     dt_in.Rows[n1]["cuoc_chinh"] = int.Parse(System.Math.Round(double.Parse(dt_in.Rows[n1]["cuoc_chinh"].ToString())).ToString()) - 1;
                                 }
-                                else n1 = b_kg;
+                                else n1 = b_chenh;
                             }
                         }
                     }
@@ -163,33 +163,33 @@ namespace QuameFen.Forms
                 {
                     if (sum_vat < sum_vat_xl)
                     {
-                        int b_kg = (int)System.Math.Round(sum_vat_xl - sum_vat);
-                        if (b_kg < dt_in.Rows.Count)
+                        int b_chenh = (int)System.Math.Round(sum_vat_xl - sum_vat);
+                        if (b_chenh < dt_in.Rows.Count)
                         {
-                            for (int n1 = 0; n1 < b_kg; n1++)
+                            for (int n1 = 0; n1 < b_chenh; n1++)
                             {
                                 if (n1 < dt_in.Rows.Count)
                                 {
                                     dt_in.Rows[n1]["vat"] = int.Parse(dt_in.Rows[n1]["vat"].ToString()) + 1;
                                     dt_in.Rows[n1]["ppnl"] = int.Parse(dt_in.Rows[n1]["ppnl"].ToString()) - 1;
                                 }
-                                else n1 = b_kg;
+                                else n1 = b_chenh;
                             }
                         }
                     }
                     if (sum_vat > sum_vat_xl)
                     {
-                        int b_kg = (int)System.Math.Round(sum_vat - sum_vat_xl);
-                        if (b_kg < dt_in.Rows.Count)
+                        int b_chenh = (int)System.Math.Round(sum_vat - sum_vat_xl);
+                        if (b_chenh < dt_in.Rows.Count)
                         {
-                            for (int n1 = 0; n1 < b_kg; n1++)
+                            for (int n1 = 0; n1 < b_chenh; n1++)
                             {
                                 if (n1 < dt_in.Rows.Count)
                                 {
                                     dt_in.Rows[n1]["vat"] =int.Parse(dt_in.Rows[n1]["vat"].ToString())-1;
                                     dt_in.Rows[n1]["ppnl"] = int.Parse(dt_in.Rows[n1]["ppnl"].ToString()) + 1;
                                 }
-                                else n1 = b_kg;
+                                else n1 = b_chenh;
                             }
                         }
                     }
