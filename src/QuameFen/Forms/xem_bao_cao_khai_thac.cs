@@ -159,7 +159,7 @@ namespace QuameFen.Forms
                   loai_bc = dt2x.Rows[0]["ten_bc"].ToString();
                 }
                 catch { }
-                string bc_tha = "";
+                string b_file = "";
                 if (b_kieu_in == "E")
                 {
                     try
@@ -168,7 +168,7 @@ namespace QuameFen.Forms
                         float cot = 0;
                         try { dong = float.Parse(lse.ten_db); cot = float.Parse(lse.ten_dbo); }
                         catch { }
-                        c_excelmau.InputExcel(ds1, loai_bc + ".xml", "output/", ref bc_tha, lse.ten_sv, dong, cot, 0f, 0f);
+                        c_excelmau.InputExcel(ds1, loai_bc + ".xml", "output/", ref b_file, lse.ten_sv, dong, cot, 0f, 0f);
                     }
                     catch (Exception ex)
                     {
@@ -177,8 +177,8 @@ namespace QuameFen.Forms
                 }
                 else
                 {
-                    BC_KT frm21 = new BC_KT(ds1, loai_bc + ".rpt", "");
-                    frm21.Show();
+                    BC_KT frm = new BC_KT(ds1, loai_bc + ".rpt", "");
+                    frm.Show();
                 }
             }
         }
@@ -216,7 +216,7 @@ namespace QuameFen.Forms
                 dt.TableName = "CH";
                 ds.Tables.Add(dt);
                 string loai_bc = "KNAI_CT";
-                string bc_tha = "";
+                string b_file = "";
                 if (b_kieu_in == "E")
                 {
                     try
@@ -231,7 +231,7 @@ namespace QuameFen.Forms
                         float cot = 0;
                         try { dong = float.Parse(lse.ten_db); cot = float.Parse(lse.ten_dbo); }
                         catch { }
-                        c_excelmau.InputExcel(ds, loai_bc + ".xml", "output/", ref bc_tha, lse.ten_sv, dong, cot, 0f, 0f);
+                        c_excelmau.InputExcel(ds, loai_bc + ".xml", "output/", ref b_file, lse.ten_sv, dong, cot, 0f, 0f);
                     }
                     catch (Exception ex)
                     {
@@ -240,8 +240,8 @@ namespace QuameFen.Forms
                 }
                 else
                 {
-                    BC_KT frm21 = new BC_KT(ds, "tien_do_bao_phat_dtac.rpt", "");
-                    frm21.Show();
+                    BC_KT frm = new BC_KT(ds, "tien_do_bao_phat_dtac.rpt", "");
+                    frm.Show();
                 }
             }
         }
@@ -302,7 +302,7 @@ namespace QuameFen.Forms
                 dt.TableName = "CH";
                 ds.Tables.Add(dt);
                 string loai_bc = "sl_khai_thac_th";
-                string bc_tha = "";
+                string b_file = "";
                 if (b_kieu_in == "E")
                 {
                     try
@@ -311,7 +311,7 @@ namespace QuameFen.Forms
                         float cot = 0;
                         try { dong = float.Parse(lse.ten_db); cot = float.Parse(lse.ten_dbo); }
                         catch { }
-                        c_excelmau.InputExcel(ds, loai_bc + ".xml", "output/", ref bc_tha, lse.ten_sv, dong, cot, 0f, 0f);
+                        c_excelmau.InputExcel(ds, loai_bc + ".xml", "output/", ref b_file, lse.ten_sv, dong, cot, 0f, 0f);
                     }
                     catch (Exception ex)
                     {
@@ -320,8 +320,8 @@ namespace QuameFen.Forms
                 }
                 else
                 {
-                    BC_KT frm21 = new BC_KT(ds, "tien_do_bao_phat_dtac.rpt", "");
-                    frm21.Show();
+                    BC_KT frm = new BC_KT(ds, "tien_do_bao_phat_dtac.rpt", "");
+                    frm.Show();
                 }
             }
         }
@@ -396,7 +396,7 @@ namespace QuameFen.Forms
                 dt.TableName = "CH";
                 ds.Tables.Add(dt);
                 string loai_bc = "tien_do_bao_phat_dtac_th";
-                string bc_tha = "";
+                string b_file = "";
                 if (b_kieu_in == "E")
                 {
                     try
@@ -411,7 +411,7 @@ namespace QuameFen.Forms
                         float cot = 0;
                         try { dong = float.Parse(lse.ten_db); cot = float.Parse(lse.ten_dbo); }
                         catch { }
-                        c_excelmau.InputExcel(ds, loai_bc + ".xml", "output/", ref bc_tha, lse.ten_sv, dong, cot, 0f, 0f);
+                        c_excelmau.InputExcel(ds, loai_bc + ".xml", "output/", ref b_file, lse.ten_sv, dong, cot, 0f, 0f);
                     }
                     catch (Exception ex)
                     {
@@ -420,8 +420,8 @@ namespace QuameFen.Forms
                 }
                 else
                 {
-                    BC_KT frm21 = new BC_KT(ds, loai_bc + ".rpt", "");
-                    frm21.Show();
+                    BC_KT frm = new BC_KT(ds, loai_bc + ".rpt", "");
+                    frm.Show();
                 }
             }
         }
@@ -485,7 +485,7 @@ namespace QuameFen.Forms
                 dt.TableName = "CH";
                 ds.Tables.Add(dt);
                 string loai_bc = "tien_do_bao_phat_dtac_th";
-                string bc_tha = "";
+                string b_file = "";
                 if (b_kieu_in == "E")
                 {
                     try
@@ -494,7 +494,7 @@ namespace QuameFen.Forms
                         float cot = 0;
                         try { dong = float.Parse(lse.ten_db); cot = float.Parse(lse.ten_dbo); }
                         catch { }
-                        c_excelmau.InputExcel(ds, loai_bc + ".xml", "output/", ref bc_tha, lse.ten_sv, dong, cot, 0f, 0f);
+                        c_excelmau.InputExcel(ds, loai_bc + ".xml", "output/", ref b_file, lse.ten_sv, dong, cot, 0f, 0f);
                     }
                     catch (Exception ex)
                     {
@@ -503,8 +503,8 @@ namespace QuameFen.Forms
                 }
                 else
                 {
-                    BC_KT frm21 = new BC_KT(ds, loai_bc + ".rpt", "");
-                    frm21.Show();
+                    BC_KT frm = new BC_KT(ds, loai_bc + ".rpt", "");
+                    frm.Show();
                 }
             }
         }
@@ -595,7 +595,7 @@ namespace QuameFen.Forms
                     }
                 }
                 catch { }
-                string bc_tha = "";
+                string b_file = "";
                 if (b_kieu_in == "E")
                 {
                     try
@@ -604,7 +604,7 @@ namespace QuameFen.Forms
                         float cot = 0;
                         try { dong = float.Parse(lse.ten_db); cot = float.Parse(lse.ten_dbo); }
                         catch { }
-                        c_excelmau.InputExcel(ds, loai_bc + ".xml", "output/", ref bc_tha, lse.ten_sv, dong, cot, 0f, 0f);
+                        c_excelmau.InputExcel(ds, loai_bc + ".xml", "output/", ref b_file, lse.ten_sv, dong, cot, 0f, 0f);
                     }
                     catch (Exception ex)
                     {
@@ -613,8 +613,8 @@ namespace QuameFen.Forms
                 }
                 else
                 {
-                    BC_KT frm21 = new BC_KT(ds, "tien_do_bao_phat_dtac.rpt", "");
-                    frm21.Show();
+                    BC_KT frm = new BC_KT(ds, "tien_do_bao_phat_dtac.rpt", "");
+                    frm.Show();
                 }
             }
         }
