@@ -9,8 +9,8 @@ namespace QuameFen.Forms {
 	public partial class xem_bao_bke : fnhap {
 
 		private void bk_cl_ngay(string b_kieu) {
-			DataSet oBd = new DataSet();
-			DataTable rBs = new DataTable();
+			DataSet oDS = new DataSet();
+			DataTable odas = new DataTable();
 			DataTable oB = new DataTable();
 
 			string l_dv = "-1";
@@ -37,55 +37,55 @@ namespace QuameFen.Forms {
 
 			object[] oPs = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, l_dc_tinh, gio.Value,
 										  l_dv, loai_bp.Value, l_cach_tinh };
-			rBs = dbsql.Fdt_LKE(oPs, "CPN_BC_DT_CL_CT");
+			odas = dbsql.Fdt_LKE(oPs, "CPN_BC_DT_CL_CT");
 
 			string l_ngay_ht = "";
-			for(int i = 0; i < rBs.Rows.Count; i++) {
-				rBs.Rows[i]["stt"] = i + 1;
-				l_ngay_ht = rBs.Rows[i]["ngay_ht"].ToString();
-				rBs.Rows[i]["ngay_ht"] = l_ngay_ht.Substring(6, 2) + "/" + l_ngay_ht.Substring(4, 2) + "/" + l_ngay_ht.Substring(0, 4);//sua lai ngay thang
+			for(int i = 0; i < odas.Rows.Count; i++) {
+				odas.Rows[i]["stt"] = i + 1;
+				l_ngay_ht = odas.Rows[i]["ngay_ht"].ToString();
+				odas.Rows[i]["ngay_ht"] = l_ngay_ht.Substring(6, 2) + "/" + l_ngay_ht.Substring(4, 2) + "/" + l_ngay_ht.Substring(0, 4);//sua lai ngay thang
 			}
 
-			oB = rBs.Copy();
+			oB = odas.Copy();
 			oB.TableName = "BK";
-			oBd.Tables.Add(oB);
+			oDS.Tables.Add(oB);
 
-			DataTable rB = new DataTable();
-			rB.TableName = "CH";
-			rB.Columns.Add("ngay_d", typeof(string));
-			rB.Columns.Add("ngay_c", typeof(string));
-			rB.Columns.Add("so_kien_goc", typeof(string));
-			rB.Columns.Add("kluong_goc", typeof(string));
-			rB.Columns.Add("dt_goc", typeof(string));
-			rB.Columns.Add("so_kien_cl", typeof(string));
-			rB.Columns.Add("kluong_cl", typeof(string));
-			rB.Columns.Add("dt_cl", typeof(string));
-			rB.Columns.Add("so_kien_moi", typeof(string));
-			rB.Columns.Add("kluong_moi", typeof(string));
-			rB.Columns.Add("dt_moi", typeof(string));
-			rB.Rows.Add();
+			DataTable ods1 = new DataTable();
+			ods1.TableName = "CH";
+			ods1.Columns.Add("ngay_d", typeof(string));
+			ods1.Columns.Add("ngay_c", typeof(string));
+			ods1.Columns.Add("so_kien_goc", typeof(string));
+			ods1.Columns.Add("kluong_goc", typeof(string));
+			ods1.Columns.Add("dt_goc", typeof(string));
+			ods1.Columns.Add("so_kien_cl", typeof(string));
+			ods1.Columns.Add("kluong_cl", typeof(string));
+			ods1.Columns.Add("dt_cl", typeof(string));
+			ods1.Columns.Add("so_kien_moi", typeof(string));
+			ods1.Columns.Add("kluong_moi", typeof(string));
+			ods1.Columns.Add("dt_moi", typeof(string));
+			ods1.Rows.Add();
 
-			se.se_nsd ceT = se.Fse_KTRA();
+			se.se_nsd l_nsd = se.Fse_KTRA();
 
-			rB.Rows[0][0] = ngay_d.Text;
-			rB.Rows[0][1] = ngay_c.Text;
-			rB.Rows[0][2] = chuyen.SO_CSO(bang.Fn_TIM_TONG(rBs, "so_kien_goc"), 1);
-			rB.Rows[0][3] = chuyen.SO_CSO(bang.Fn_TIM_TONG(rBs, "kluong_goc"), 1);
-			rB.Rows[0][4] = chuyen.SO_CSO(bang.Fn_TIM_TONG(rBs, "dt_goc"), 1);
-			rB.Rows[0][5] = chuyen.SO_CSO(bang.Fn_TIM_TONG(rBs, "so_kien_cl"), 1);
-			rB.Rows[0][6] = chuyen.SO_CSO(bang.Fn_TIM_TONG(rBs, "kluong_cl"), 1);
-			rB.Rows[0][7] = chuyen.SO_CSO(bang.Fn_TIM_TONG(rBs, "dt_cl"), 1);
-			rB.Rows[0][8] = chuyen.SO_CSO(bang.Fn_TIM_TONG(rBs, "so_kien_moi"), 1);
-			rB.Rows[0][9] = chuyen.SO_CSO(bang.Fn_TIM_TONG(rBs, "kluong_moi"), 1);
-			rB.Rows[0][10] = chuyen.SO_CSO(bang.Fn_TIM_TONG(rBs, "dt_moi"), 1);
-			rB.AcceptChanges();
+			ods1.Rows[0][0] = ngay_d.Text;
+			ods1.Rows[0][1] = ngay_c.Text;
+			ods1.Rows[0][2] = chuyen.SO_CSO(bang.Fn_TIM_TONG(odas, "so_kien_goc"), 1);
+			ods1.Rows[0][3] = chuyen.SO_CSO(bang.Fn_TIM_TONG(odas, "kluong_goc"), 1);
+			ods1.Rows[0][4] = chuyen.SO_CSO(bang.Fn_TIM_TONG(odas, "dt_goc"), 1);
+			ods1.Rows[0][5] = chuyen.SO_CSO(bang.Fn_TIM_TONG(odas, "so_kien_cl"), 1);
+			ods1.Rows[0][6] = chuyen.SO_CSO(bang.Fn_TIM_TONG(odas, "kluong_cl"), 1);
+			ods1.Rows[0][7] = chuyen.SO_CSO(bang.Fn_TIM_TONG(odas, "dt_cl"), 1);
+			ods1.Rows[0][8] = chuyen.SO_CSO(bang.Fn_TIM_TONG(odas, "so_kien_moi"), 1);
+			ods1.Rows[0][9] = chuyen.SO_CSO(bang.Fn_TIM_TONG(odas, "kluong_moi"), 1);
+			ods1.Rows[0][10] = chuyen.SO_CSO(bang.Fn_TIM_TONG(odas, "dt_moi"), 1);
+			ods1.AcceptChanges();
 
-			oBd.Tables.Add(rB);
+			oDS.Tables.Add(ods1);
 
 			string l_bc_type = "DT_CL_CT";
 			try {
-				DataTable lrT = dbsql.Fdt_LKE("DT_CL_CT", "PBP_KIEU_BC");
-				l_bc_type = lrT.Rows[0]["ten_bc"].ToString();
+				DataTable odt_kieu_bc = dbsql.Fdt_LKE("DT_CL_CT", "PBP_KIEU_BC");
+				l_bc_type = odt_kieu_bc.Rows[0]["ten_bc"].ToString();
 			} catch { }
 
 			string l_xmlout = "";
@@ -95,15 +95,15 @@ namespace QuameFen.Forms {
 					float f_db = 0, f_dbo = 0, f_ip = 0, f_htoan = 0;
 
 					try {
-						f_db = float.Parse(ceT.ten_db);
-						f_dbo = float.Parse(ceT.ten_dbo);
-						f_ip = float.Parse(ceT.ip);
+						f_db = float.Parse(l_nsd.ten_db);
+						f_dbo = float.Parse(l_nsd.ten_dbo);
+						f_ip = float.Parse(l_nsd.ip);
 					}
 					catch { }
 
 					try {
 
-						c_excelmau.InputExcel(oBd, l_bc_type + ".xml", "output/", ref l_xmlout, ceT.ten_sv, f_db, f_dbo, f_ip, f_htoan);
+						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_nsd.ten_sv, f_db, f_dbo, f_ip, f_htoan);
 					}
 					catch { throw; }
 				}
@@ -113,7 +113,7 @@ namespace QuameFen.Forms {
 
 			}
 			else {//report
-				BC_KT ofr_bc = new BC_KT(oBd, l_bc_type + ".rpt", "");
+				BC_KT ofr_bc = new BC_KT(oDS, l_bc_type + ".rpt", "");
 				ofr_bc.Show();
 			}
 		}
@@ -189,9 +189,9 @@ namespace QuameFen.Forms {
 
 			ods1.Rows[0][0] = ngay_d.Text;
 			ods1.Rows[0][1] = ngay_c.Text;
-			se.se_nsd l_ceT = se.Fse_KTRA();
-			ods1.Rows[0][2] = l_ceT.dchi_dvi;
-			ods1.Rows[0][3] = l_ceT.ten_dvi;
+			se.se_nsd l_nsd = se.Fse_KTRA();
+			ods1.Rows[0][2] = l_nsd.dchi_dvi;
+			ods1.Rows[0][3] = l_nsd.ten_dvi;
 
 			ods1.AcceptChanges();
 			ods1.TableName = "CH";
@@ -201,8 +201,8 @@ namespace QuameFen.Forms {
 			string l_xmlout = "";
 			string l_bc_type = "doanh_thu_th";
 			try {
-				DataTable lrT = dbsql.Fdt_LKE("DT_NGAY_TH", "PBP_KIEU_BC");
-				l_bc_type = lrT.Rows[0]["ten_bc"].ToString();
+				DataTable odt_kieu_bc = dbsql.Fdt_LKE("DT_NGAY_TH", "PBP_KIEU_BC");
+				l_bc_type = odt_kieu_bc.Rows[0]["ten_bc"].ToString();
 			}
 			catch { }
 
@@ -212,15 +212,15 @@ namespace QuameFen.Forms {
 					float f_db = 0, f_dbo = 0, f_ip = 0, f_htoan = 0;
 
 					try {
-						f_db = float.Parse(l_ceT.ten_db);
-						f_dbo = float.Parse(l_ceT.ten_dbo);
-						f_ip = float.Parse(l_ceT.ip);
+						f_db = float.Parse(l_nsd.ten_db);
+						f_dbo = float.Parse(l_nsd.ten_dbo);
+						f_ip = float.Parse(l_nsd.ip);
 					}
 					catch { }
 
 					try {
 
-						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_ceT.ten_sv, f_db, f_dbo, f_ip, f_htoan);
+						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_nsd.ten_sv, f_db, f_dbo, f_ip, f_htoan);
 					}
 					catch { throw; }
 				}
@@ -268,9 +268,9 @@ namespace QuameFen.Forms {
 
 			ods1.Rows[0][0] = ngay_d.Text;
 			ods1.Rows[0][1] = ngay_c.Text;
-			se.se_nsd l_ceT = se.Fse_KTRA();
-			ods1.Rows[0][2] = l_ceT.dchi_dvi;
-			ods1.Rows[0][3] = l_ceT.ten_dvi;
+			se.se_nsd l_nsd = se.Fse_KTRA();
+			ods1.Rows[0][2] = l_nsd.dchi_dvi;
+			ods1.Rows[0][3] = l_nsd.ten_dvi;
 
 			ods1.AcceptChanges();
 			oDS.Tables.Add(ods1);
@@ -307,9 +307,9 @@ namespace QuameFen.Forms {
 
 			ods1.Rows[0][0] = ngay_d.Text;
 			ods1.Rows[0][1] = ngay_c.Text;
-			se.se_nsd l_ceT = se.Fse_KTRA();
-			ods1.Rows[0][2] = l_ceT.dchi_dvi;
-			ods1.Rows[0][3] = l_ceT.ten_dvi;
+			se.se_nsd l_nsd = se.Fse_KTRA();
+			ods1.Rows[0][2] = l_nsd.dchi_dvi;
+			ods1.Rows[0][3] = l_nsd.ten_dvi;
 
 			ods1.AcceptChanges();
 
@@ -358,9 +358,9 @@ namespace QuameFen.Forms {
 
 			ods1.Rows[0][0] = ngay_d.Text;
 			ods1.Rows[0][1] = ngay_c.Text;
-			se.se_nsd l_ceT = se.Fse_KTRA();
-			ods1.Rows[0][2] = l_ceT.dchi_dvi;
-			ods1.Rows[0][3] = l_ceT.ten_dvi;
+			se.se_nsd l_nsd = se.Fse_KTRA();
+			ods1.Rows[0][2] = l_nsd.dchi_dvi;
+			ods1.Rows[0][3] = l_nsd.ten_dvi;
 
 			ods1.AcceptChanges();
 			oDS.Tables.Add(ods1);
@@ -371,15 +371,15 @@ namespace QuameFen.Forms {
 					float f_db = 0, f_dbo = 0, f_ip = 0, f_htoan = 0;
 
 					try {
-						f_db = float.Parse(l_ceT.ten_db);
-						f_dbo = float.Parse(l_ceT.ten_dbo);
-						f_ip = float.Parse(l_ceT.ip);
+						f_db = float.Parse(l_nsd.ten_db);
+						f_dbo = float.Parse(l_nsd.ten_dbo);
+						f_ip = float.Parse(l_nsd.ip);
 					}
 					catch { }
 
 					try {
 
-						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_ceT.ten_sv, f_db, f_dbo, f_ip, f_htoan);
+						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_nsd.ten_sv, f_db, f_dbo, f_ip, f_htoan);
 					}
 					catch { throw; }
 				}
@@ -432,9 +432,9 @@ namespace QuameFen.Forms {
 
 			ods1.Rows[0][0] = ngay_d.Text;
 			ods1.Rows[0][1] = ngay_c.Text;
-			se.se_nsd l_ceT = se.Fse_KTRA();
-			ods1.Rows[0][2] = l_ceT.dchi_dvi;
-			ods1.Rows[0][3] = l_ceT.ten_dvi;
+			se.se_nsd l_nsd = se.Fse_KTRA();
+			ods1.Rows[0][2] = l_nsd.dchi_dvi;
+			ods1.Rows[0][3] = l_nsd.ten_dvi;
 
 			ods1.AcceptChanges();
 			oDS.Tables.Add(ods1);
@@ -445,15 +445,15 @@ namespace QuameFen.Forms {
 					float f_db = 0, f_dbo = 0, f_ip = 0, f_htoan = 0;
 
 					try {
-						f_db = float.Parse(l_ceT.ten_db);
-						f_dbo = float.Parse(l_ceT.ten_dbo);
-						f_ip = float.Parse(l_ceT.ip);
+						f_db = float.Parse(l_nsd.ten_db);
+						f_dbo = float.Parse(l_nsd.ten_dbo);
+						f_ip = float.Parse(l_nsd.ip);
 					}
 					catch { }
 
 					try {
 
-						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_ceT.ten_sv, f_db, f_dbo, f_ip, f_htoan);
+						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_nsd.ten_sv, f_db, f_dbo, f_ip, f_htoan);
 					}
 					catch { throw; }
 				}
@@ -507,9 +507,9 @@ namespace QuameFen.Forms {
 
 			ods1.Rows[0][0] = ngay_d.Text;
 			ods1.Rows[0][1] = ngay_c.Text;
-			se.se_nsd l_ceT = se.Fse_KTRA();
-			ods1.Rows[0][2] = l_ceT.dchi_dvi;
-			ods1.Rows[0][3] = l_ceT.ten_dvi;
+			se.se_nsd l_nsd = se.Fse_KTRA();
+			ods1.Rows[0][2] = l_nsd.dchi_dvi;
+			ods1.Rows[0][3] = l_nsd.ten_dvi;
 			ods1.Rows[0][4] = ma_cbo.ten;
 
 			ods1.Rows[0][5] = bang.Fn_TIM_TONG(odas, "cuoc_chinh");
@@ -528,15 +528,15 @@ namespace QuameFen.Forms {
 					float f_db = 0, f_dbo = 0, f_ip = 0, f_htoan = 0;
 
 					try {
-						f_db = float.Parse(l_ceT.ten_db);
-						f_dbo = float.Parse(l_ceT.ten_dbo);
-						f_ip = float.Parse(l_ceT.ip);
+						f_db = float.Parse(l_nsd.ten_db);
+						f_dbo = float.Parse(l_nsd.ten_dbo);
+						f_ip = float.Parse(l_nsd.ip);
 					}
 					catch { }
 
 					try {
 
-						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_ceT.ten_sv, f_db, f_dbo, f_ip, f_htoan);
+						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_nsd.ten_sv, f_db, f_dbo, f_ip, f_htoan);
 					}
 					catch { throw; }
 				}
@@ -593,9 +593,9 @@ namespace QuameFen.Forms {
 
 			ods1.Rows[0][0] = ngay_d.Text;
 			ods1.Rows[0][1] = ngay_c.Text;
-			se.se_nsd l_ceT = se.Fse_KTRA();
-			ods1.Rows[0][2] = l_ceT.dchi_dvi;
-			ods1.Rows[0][3] = l_ceT.ten_dvi;
+			se.se_nsd l_nsd = se.Fse_KTRA();
+			ods1.Rows[0][2] = l_nsd.dchi_dvi;
+			ods1.Rows[0][3] = l_nsd.ten_dvi;
 
 			ods1.Rows[0][4] = bang.Fn_TIM_TONG(odas, "tong");
 			try {
@@ -611,8 +611,8 @@ namespace QuameFen.Forms {
 			oDS.Tables.Add(ods1);
 			string l_bc_type = "cong_no_th";
 			try {
-				DataTable lrT = dbsql.Fdt_LKE("DT_KH_TH", "PBP_KIEU_BC");
-				l_bc_type = lrT.Rows[0]["ten_bc"].ToString();
+				DataTable odt_kieu_bc = dbsql.Fdt_LKE("DT_KH_TH", "PBP_KIEU_BC");
+				l_bc_type = odt_kieu_bc.Rows[0]["ten_bc"].ToString();
 			}
 			catch { }
 
@@ -622,15 +622,15 @@ namespace QuameFen.Forms {
 					float f_db = 0, f_dbo = 0, f_ip = 0, f_htoan = 0;
 
 					try {
-						f_db = float.Parse(l_ceT.ten_db);
-						f_dbo = float.Parse(l_ceT.ten_dbo);
-						f_ip = float.Parse(l_ceT.ip);
+						f_db = float.Parse(l_nsd.ten_db);
+						f_dbo = float.Parse(l_nsd.ten_dbo);
+						f_ip = float.Parse(l_nsd.ip);
 					}
 					catch { }
 
 					try {
 
-						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_ceT.ten_sv, f_db, f_dbo, f_ip, f_htoan);
+						c_excelmau.InputExcel(oDS, l_bc_type + ".xml", "output/", ref l_xmlout, l_nsd.ten_sv, f_db, f_dbo, f_ip, f_htoan);
 					}
 					catch { throw; }
 				}
@@ -671,12 +671,12 @@ namespace QuameFen.Forms {
 			ods1.Columns.Add("ten_cty", typeof(string));
 
 			ods1.Rows.Add();
-			se.se_nsd l_ceT = se.Fse_KTRA();
+			se.se_nsd l_nsd = se.Fse_KTRA();
 
 			ods1.Rows[0][0] = ngay_d.Text;
 			ods1.Rows[0][1] = ngay_c.Text;
-			ods1.Rows[0][2] = l_ceT.dchi_dvi;
-			ods1.Rows[0][3] = l_ceT.ten_dvi;
+			ods1.Rows[0][2] = l_nsd.dchi_dvi;
+			ods1.Rows[0][3] = l_nsd.ten_dvi;
 
 			ods1.AcceptChanges();
 			oDS.Tables.Add(ods1);
