@@ -31,16 +31,16 @@ namespace QuameFen.Forms
         private void tien_do_bao_phat(string b_kieu_in)
         {
             DataSet b_ds = new DataSet();
-            DataSet b = new DataSet();   
+            DataSet b_kq = new DataSet();   
             DataTable b_dt = new DataTable(), dt =new DataTable();
             string  b_kh = ma_kh.Text;
             // Arguments go in this order: start date number, end date number, the customer code as
             // typed, and a fixed "0" in fourth place.
             object[] b_mang = new object[] { Cthuvien.chuyen.CNG_SO(ngay_d.Text), Cthuvien.chuyen.CNG_SO(ngay_c.Text), b_kh,"0" };
-            b=Cthuvien.dbsql.Fds_LKE(b_mang, "CPN_BC_TINH_TDO_PHAT");
+            b_kq=Cthuvien.dbsql.Fds_LKE(b_mang, "CPN_BC_TINH_TDO_PHAT");
             // The first result table is copied because a DataTable can belong to only one DataSet.
-            // Adding b.Tables[0] itself to b_ds would throw while it is still owned by b.
-            b_dt = b.Tables[0]; dt = b_dt.Copy(); dt.TableName = "BK";
+            // Adding b_kq.Tables[0] itself to b_ds would throw while it is still owned by b_kq.
+            b_dt = b_kq.Tables[0]; dt = b_dt.Copy(); dt.TableName = "BK";
             // Overwrites column 0 of every row with its 1-based position, whatever the procedure
             // put there. For example, three rows get 1, 2 and 3. If the result is empty the loop
             // does not run, and the report gets an empty BK table.
@@ -108,7 +108,7 @@ namespace QuameFen.Forms
         private void tien_do_bao_phat_khct(string b_kieu_in)
         {
             DataSet b_ds = new DataSet();
-            DataSet b = new DataSet();
+            DataSet b_kq = new DataSet();
             DataTable b_dt = new DataTable(), dt = new DataTable();
             string b_kh = ma_kh.Text;
             // Area and status are read only when their controls are visible. Otherwise the fixed
@@ -125,8 +125,8 @@ namespace QuameFen.Forms
             }
             // Arguments go in this order: start date, end date, customer code, status, area.
             object[] b_mang = new object[] { Cthuvien.chuyen.CNG_SO(ngay_d.Text), Cthuvien.chuyen.CNG_SO(ngay_c.Text), b_kh,b_trang_thai,b_kvuc };
-            b = Cthuvien.dbsql.Fds_LKE(b_mang, "CPN_BC_KH_TDO_PHAT_1");
-            b_dt = b.Tables[0]; dt = b_dt.Copy(); 
+            b_kq = Cthuvien.dbsql.Fds_LKE(b_mang, "CPN_BC_KH_TDO_PHAT_1");
+            b_dt = b_kq.Tables[0]; dt = b_dt.Copy(); 
             for (int i = 1; i <= dt.Rows.Count; i++)
             {
                 dt.Rows[i - 1][0] = i;
@@ -198,7 +198,7 @@ namespace QuameFen.Forms
         private void tien_do_bao_phat_dtac_ct(string b_kieu_in)
         {
             DataSet b_ds = new DataSet();
-            DataSet b = new DataSet();
+            DataSet b_kq = new DataSet();
             DataTable b_dt = new DataTable(), dt = new DataTable();
             string b_kh = ma_dtac.Text;
             string b_trang_thai = "0";
@@ -209,8 +209,8 @@ namespace QuameFen.Forms
                 b_trang_thai = trang_thai.Value.ToString();
             }catch {  }
             object[] b_mang = new object[] { Cthuvien.chuyen.CNG_SO(ngay_d.Text), Cthuvien.chuyen.CNG_SO(ngay_c.Text), b_kh,b_trang_thai };
-            b = Cthuvien.dbsql.Fds_LKE(b_mang, "CPN_BC_DTAC_TDO_PHAT");
-            b_dt = b.Tables[0]; dt = b_dt.Copy(); dt.TableName = "BK";
+            b_kq = Cthuvien.dbsql.Fds_LKE(b_mang, "CPN_BC_DTAC_TDO_PHAT");
+            b_dt = b_kq.Tables[0]; dt = b_dt.Copy(); dt.TableName = "BK";
             for (int i = 1; i <= dt.Rows.Count; i++)
             {
                 dt.Rows[i - 1][0] = i;
@@ -266,7 +266,7 @@ namespace QuameFen.Forms
         private void tien_do_bao_phat_th()
         {
             DataSet b_ds = new DataSet();
-            DataSet b = new DataSet();
+            DataSet b_kq = new DataSet();
             DataTable b_dt = new DataTable(), dt = new DataTable();
             string tinh = noi_den.Text;
             string ma_tinh = tinh;
@@ -285,8 +285,8 @@ namespace QuameFen.Forms
                 ma_tinh = t_tinh.Rows[0][0].ToString();
             }
             object[] b_mang = new object[] { Cthuvien.chuyen.CNG_SO(ngay_d.Text), Cthuvien.chuyen.CNG_SO(ngay_c.Text), ma_tinh };
-            b = Cthuvien.dbsql.Fds_LKE(b_mang, "CPN_BC_TINH_TDO_PHAT_TH");
-            b_dt = b.Tables[0]; dt = b_dt.Copy();
+            b_kq = Cthuvien.dbsql.Fds_LKE(b_mang, "CPN_BC_TINH_TDO_PHAT_TH");
+            b_dt = b_kq.Tables[0]; dt = b_dt.Copy();
             for (int i = 1; i <= dt.Rows.Count; i++)
             {
                 dt.Rows[i - 1][0] = i;
@@ -317,12 +317,12 @@ namespace QuameFen.Forms
         private void tien_do_bao_phat_kh()
         {
             DataSet b_ds = new DataSet();
-            DataSet b = new DataSet();
+            DataSet b_kq = new DataSet();
             DataTable b_dt = new DataTable(), dt = new DataTable();
             string b_kh = ma_kh.Text;
             object[] b_mang = new object[] { Cthuvien.chuyen.CNG_SO(ngay_d.Text), Cthuvien.chuyen.CNG_SO(ngay_c.Text), ma_kh.Text };
-            b = Cthuvien.dbsql.Fds_LKE(b_mang, "CPN_BC_KH_TDO_PHAT_TH");
-            b_dt = b.Tables[0]; dt = b_dt.Copy();
+            b_kq = Cthuvien.dbsql.Fds_LKE(b_mang, "CPN_BC_KH_TDO_PHAT_TH");
+            b_dt = b_kq.Tables[0]; dt = b_dt.Copy();
             for (int i = 1; i <= dt.Rows.Count; i++)
             {
                 dt.Rows[i - 1][0] = i;
@@ -351,12 +351,12 @@ namespace QuameFen.Forms
         private void tien_do_bao_phat_dtac()
         {
             DataSet b_ds = new DataSet();
-            DataSet b = new DataSet();
+            DataSet b_kq = new DataSet();
             DataTable b_dt = new DataTable(), dt = new DataTable();
             string b_kh = ma_dtac.Text;
             object[] b_mang = new object[] { Cthuvien.chuyen.CNG_SO(ngay_d.Text), Cthuvien.chuyen.CNG_SO(ngay_c.Text), ma_dtac.Text };
-            b = Cthuvien.dbsql.Fds_LKE(b_mang, "CPN_BC_DTAC_TDO_PHAT_TH");
-            b_dt = b.Tables[0]; dt = b_dt.Copy();
+            b_kq = Cthuvien.dbsql.Fds_LKE(b_mang, "CPN_BC_DTAC_TDO_PHAT_TH");
+            b_dt = b_kq.Tables[0]; dt = b_dt.Copy();
             for (int i = 1; i <= dt.Rows.Count; i++)
             {
                 dt.Rows[i - 1][0] = i;
@@ -388,7 +388,7 @@ namespace QuameFen.Forms
             DataSet b_ds = new DataSet();
             DataTable dt_tt = new DataTable();
             DataTable dt = new DataTable();
-            DataTable b = new DataTable();
+            DataTable b_tt = new DataTable();
             string b_kh = ma_kh.Text;
             object[] b_mang = new object[] { Cthuvien.chuyen.CNG_SO(ngay_d.Text), Cthuvien.chuyen.CNG_SO(ngay_c.Text), b_kh };
             try
@@ -423,24 +423,24 @@ namespace QuameFen.Forms
             {
                 b_ds.Tables.Add(dt_tt);
             }
-            b = new DataTable();
-            b.TableName = "CH";
-            b.Columns.Add("ngay_d", typeof(string));
-            b.Columns.Add("ngay_c", typeof(string));
+            b_tt = new DataTable();
+            b_tt.TableName = "CH";
+            b_tt.Columns.Add("ngay_d", typeof(string));
+            b_tt.Columns.Add("ngay_c", typeof(string));
             // ngay_bc joins the two date texts with a hyphen. For example, X and Y give "X-Y".
-            b.Columns.Add("ngay_bc", typeof(string));
-            b.Columns.Add("ten_dvi", typeof(string));
-            b.Columns.Add("dchi_dvi", typeof(string));
-            b.Rows.Add();
-            b.Rows[0][0] = ngay_d.Text;
-            b.Rows[0][1] = ngay_c.Text;
-            b.Rows[0][2] = ngay_d.Text + "-" + ngay_c.Text;
+            b_tt.Columns.Add("ngay_bc", typeof(string));
+            b_tt.Columns.Add("ten_dvi", typeof(string));
+            b_tt.Columns.Add("dchi_dvi", typeof(string));
+            b_tt.Rows.Add();
+            b_tt.Rows[0][0] = ngay_d.Text;
+            b_tt.Rows[0][1] = ngay_c.Text;
+            b_tt.Rows[0][2] = ngay_d.Text + "-" + ngay_c.Text;
             Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-            b.Rows[0][3] = se.ten_dvi;
+            b_tt.Rows[0][3] = se.ten_dvi;
             // This header also carries dchi_dvi from the object that Fse_KTRA returns, next to
             // ten_dvi.
-            b.Rows[0][4] = se.dchi_dvi;
-            b_ds.Tables.Add(b);
+            b_tt.Rows[0][4] = se.dchi_dvi;
+            b_ds.Tables.Add(b_tt);
             // Here the configured name from the PBP_KIEU_BC lookup drives both the Excel template
             // and the .rpt file name. On a failed lookup both fall back to DT_COD_CT.
             string duong_dan_c = "DT_COD_CT";
@@ -487,7 +487,7 @@ namespace QuameFen.Forms
             DataSet b_ds = new DataSet();
             DataTable dt = new DataTable();
             DataTable dt_tt = new DataTable();
-            DataTable b = new DataTable();
+            DataTable b_tt = new DataTable();
             try
             {
                 dt_tt = Cthuvien.dbsql.Fdt_LKE(new object[] { Cthuvien.chuyen.CNG_SO(ngay_d.Text), Cthuvien.chuyen.CNG_SO(ngay_c.Text) },"CPN_BC_CHI_PHI_TH");
@@ -517,16 +517,16 @@ namespace QuameFen.Forms
             }
             // The header has three columns: the two date texts and ten_dvi. There is no joined
             // range and no address.
-            b = new DataTable(); b.TableName = "CH";
-            b.Columns.Add("ngay_d", typeof(string));
-            b.Columns.Add("ngay_c", typeof(string));
-            b.Columns.Add("ten_dvi", typeof(string));
-            b.Rows.Add();
-            b.Rows[0][0] = ngay_d.Text;
-            b.Rows[0][1] = ngay_c.Text;
+            b_tt = new DataTable(); b_tt.TableName = "CH";
+            b_tt.Columns.Add("ngay_d", typeof(string));
+            b_tt.Columns.Add("ngay_c", typeof(string));
+            b_tt.Columns.Add("ten_dvi", typeof(string));
+            b_tt.Rows.Add();
+            b_tt.Rows[0][0] = ngay_d.Text;
+            b_tt.Rows[0][1] = ngay_c.Text;
             Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-            b.Rows[0][2] = se.ten_dvi;
-            b_ds.Tables.Add(b);
+            b_tt.Rows[0][2] = se.ten_dvi;
+            b_ds.Tables.Add(b_tt);
             string duong_dan_c = "CHI_PHI_TH";
             try
             {
