@@ -505,7 +505,7 @@ namespace QuameFen.Forms
         object[] p = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text, a_ma_tinh, gio.Value,a_ttoan,loai_bp.Value,a_ma_kh };
         g_dt = dbsql.Fdt_LKE(p, "CPN_BC_DT_TT_NGAY_TH");
 
-        string iii = "";
+        string a_ngay_ht = "";
         // stt is renumbered from 1 in row order. ngay_ht is read as an 8-character string laid out
         // year, month, day, so characters 6-7, 4-5 and 0-3 become dd/MM/yyyy. A shorter value
         // makes Substring throw, and nothing here catches that.
@@ -513,8 +513,8 @@ namespace QuameFen.Forms
         {
             g_dt.Rows[ii]["stt"] = ii + 1;
 
-            iii = g_dt.Rows[ii]["ngay_ht"].ToString();
-            g_dt.Rows[ii]["ngay_ht"] = iii.Substring(6, 2) + "/" + iii.Substring(4, 2) + "/" + iii.Substring(0, 4);
+            a_ngay_ht = g_dt.Rows[ii]["ngay_ht"].ToString();
+            g_dt.Rows[ii]["ngay_ht"] = a_ngay_ht.Substring(6, 2) + "/" + a_ngay_ht.Substring(4, 2) + "/" + a_ngay_ht.Substring(0, 4);
 
             
         }
@@ -676,15 +676,15 @@ namespace QuameFen.Forms
         bang.P_CHEN_HANG(ref g_dt2, g_dt, 0);
         
 
-        string iii = "";
+        string a_ngay_ht = "";
         for (int ii = 0; ii < g_dt2.Rows.Count; ii++)
         {
             g_dt2.Rows[ii]["stt"] = ii + 1;
 
-            iii = g_dt2.Rows[ii]["ngay_ht"].ToString();
+            a_ngay_ht = g_dt2.Rows[ii]["ngay_ht"].ToString();
             // ngay_ht is read as year then month in its first six characters, so characters 4-5
             // and 0-3 become MM/yyyy. A value shorter than six characters makes Substring throw.
-            g_dt2.Rows[ii]["ngay_ht"] = iii.Substring(4, 2) + "/" + iii.Substring(0, 4);
+            g_dt2.Rows[ii]["ngay_ht"] = a_ngay_ht.Substring(4, 2) + "/" + a_ngay_ht.Substring(0, 4);
 
 
         }
