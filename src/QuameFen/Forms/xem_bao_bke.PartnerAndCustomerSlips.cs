@@ -380,18 +380,18 @@ namespace QuameFen.Forms
 
             // One-row header table; its first five columns are always at indexes 0 to 4, and any
             // unit-specific columns added next start at index 5.
-            DataTable dt35 = new DataTable();
-            dt35.TableName = "CH";
-            dt35.Columns.Add("tinh", typeof(string));
-            dt35.Columns.Add("tong", typeof(string));
-            dt35.Columns.Add("ngay_ht", typeof(string));
-            dt35.Columns.Add("ten_dvi", typeof(string));
-            dt35.Columns.Add("ten_bc", typeof(string));
+            DataTable dt_ch = new DataTable();
+            dt_ch.TableName = "CH";
+            dt_ch.Columns.Add("tinh", typeof(string));
+            dt_ch.Columns.Add("tong", typeof(string));
+            dt_ch.Columns.Add("ngay_ht", typeof(string));
+            dt_ch.Columns.Add("ten_dvi", typeof(string));
+            dt_ch.Columns.Add("ten_bc", typeof(string));
             // nv_phat and dtac take indexes 5 and 6 for these two units.
             if (nsd.ma_dvi == "200" || nsd.ma_dvi == "210")
             {
-                dt35.Columns.Add("nv_phat", typeof(string));
-                dt35.Columns.Add("dtac", typeof(string));
+                dt_ch.Columns.Add("nv_phat", typeof(string));
+                dt_ch.Columns.Add("dtac", typeof(string));
             }
             // In single-column mode these units get so_bke, tong_kl, tong_sl, dtac and cod at
             // indexes 5 to 9, which the block further down fills by position.
@@ -405,33 +405,33 @@ namespace QuameFen.Forms
             {
                 if (b_so_cot == 1)
                 {
-                    dt35.Columns.Add("so_bke", typeof(string));
-                    dt35.Columns.Add("tong_kl", typeof(string));
-                    dt35.Columns.Add("tong_sl", typeof(string));
-                    dt35.Columns.Add("dtac", typeof(string));
-                    dt35.Columns.Add("cod", typeof(string));
+                    dt_ch.Columns.Add("so_bke", typeof(string));
+                    dt_ch.Columns.Add("tong_kl", typeof(string));
+                    dt_ch.Columns.Add("tong_sl", typeof(string));
+                    dt_ch.Columns.Add("dtac", typeof(string));
+                    dt_ch.Columns.Add("cod", typeof(string));
                 }
             }
             // Added last, so it is always read and written by name rather than index.
-            dt35.Columns.Add("barcode", typeof(string));
-            dt35.Rows.Add();
-            try { dt35.Rows[0][0] = dt1_ttin.Rows[0][0].ToString(); } catch { dt35.Rows[0][0] = ""; }
+            dt_ch.Columns.Add("barcode", typeof(string));
+            dt_ch.Rows.Add();
+            try { dt_ch.Rows[0][0] = dt1_ttin.Rows[0][0].ToString(); } catch { dt_ch.Rows[0][0] = ""; }
             // "tong" is the number of source rows, not the number of body rows; with 5 waybills in
             // two columns it is 5, though only 3 body rows exist.
-            dt35.Rows[0][1] = dt.Rows.Count;
-            dt35.Rows[0][2] = ngay_d.Text;
-            dt35.Rows[0][3] = nsd.ten_dvi;
-            dt35.Rows[0][4] = "BẢN KÊ ĐỐI TÁC";
+            dt_ch.Rows[0][1] = dt.Rows.Count;
+            dt_ch.Rows[0][2] = ngay_d.Text;
+            dt_ch.Rows[0][3] = nsd.ten_dvi;
+            dt_ch.Rows[0][4] = "BẢN KÊ ĐỐI TÁC";
             // Fills the employee line and the partner's branch name; an empty employee box leaves
             // the line blank.
             if (nsd.ma_dvi == "200" || nsd.ma_dvi == "210")
             {
                 if (ma_nv.Text != "")
                 {
-                    dt35.Rows[0][5] = "Nhân viên phát: " + ma_nv.Text;
+                    dt_ch.Rows[0][5] = "Nhân viên phát: " + ma_nv.Text;
                 }
                 else
-                    dt35.Rows[0][5] = "";
+                    dt_ch.Rows[0][5] = "";
                 // Branch lookup keyed by "K" followed by the partner code; if it fails or returns
                 // no row the name stays blank.
                 try
@@ -439,11 +439,11 @@ namespace QuameFen.Forms
                     object[] p_truy = { "K" + ma_dtac.Text };
                     DataTable dt_truy = new DataTable();
                     dt_truy = dbsql.Fdt_LKE(p_truy, "CPN_MA_CN_CT");
-                    dt35.Rows[0][6] = dt_truy.Rows[0]["ten"].ToString();
+                    dt_ch.Rows[0][6] = dt_truy.Rows[0]["ten"].ToString();
                 }
                 catch
                 {
-                    dt35.Rows[0][6] = "";
+                    dt_ch.Rows[0][6] = "";
                 }
             }
             if (nsd.ma_dvi == "560" || nsd.ma_dvi == "141"
@@ -462,24 +462,24 @@ namespace QuameFen.Forms
                     {
                         // These units print the list number exactly as typed; the others compose
                         // it from four characters of each converted date plus the partner code.
-                        dt35.Rows[0][5] = so_bke.Text;
+                        dt_ch.Rows[0][5] = so_bke.Text;
                     }
                     else
                     {
-                        dt35.Rows[0][5] = Cthuvien.chuyen.CNG_CSO(ngay_d.Text).Substring(4, 4) +
+                        dt_ch.Rows[0][5] = Cthuvien.chuyen.CNG_CSO(ngay_d.Text).Substring(4, 4) +
                             Cthuvien.chuyen.CNG_CSO(ngay_c.Text).Substring(4, 4) +ma_doi_tac;
                     }
                     // Total weight is summed over the raw query rows, so it is the same for either
                     // layout.
-                    dt35.Rows[0][6] = Cthuvien.bang.Fn_TIM_TONG(dt, "kluong");
-                    dt35.Rows[0][7] = dt.Rows.Count;
+                    dt_ch.Rows[0][6] = Cthuvien.bang.Fn_TIM_TONG(dt, "kluong");
+                    dt_ch.Rows[0][7] = dt.Rows.Count;
                     object[] p_truy = { "K" + ma_dtac.Text };
                     DataTable dt_truy = new DataTable();
                     // A failed branch lookup leaves the dtac cell empty without a message.
                     try
                     {
                         dt_truy = dbsql.Fdt_LKE(p_truy, "CPN_MA_CN_CT");
-                        dt35.Rows[0][8] = dt_truy.Rows[0]["ten"].ToString();
+                        dt_ch.Rows[0][8] = dt_truy.Rows[0]["ten"].ToString();
                     }
                     catch
                     {
@@ -489,18 +489,18 @@ namespace QuameFen.Forms
             // Uses the same date-plus-partner composition as the composed list number above,
             // wrapped in asterisks; units that print the typed number still get this composed
             // barcode.
-            dt35.Rows[0]["barcode"] = "*" + 
+            dt_ch.Rows[0]["barcode"] = "*" + 
                 Cthuvien.chuyen.CNG_CSO(ngay_d.Text).Substring(4, 4) +
                             Cthuvien.chuyen.CNG_CSO(ngay_c.Text).Substring(4, 4) + ma_doi_tac + "*";
             // Only some header layouts have a "cod" column, and the query may lack one; either
             // case throws here and the cod total is left out.
             try
             {
-                dt35.Rows[0]["cod"] = Cthuvien.chuyen.CH_CSO(Cthuvien.bang.Fn_TIM_TONG(dt, "cod").ToString(), 1);
+                dt_ch.Rows[0]["cod"] = Cthuvien.chuyen.CH_CSO(Cthuvien.bang.Fn_TIM_TONG(dt, "cod").ToString(), 1);
             }
             catch
             { }
-            ds1.Tables.Add(dt35);
+            ds1.Tables.Add(dt_ch);
             // The template name defaults to "bd3_dtac", may be replaced by the name stored for
             // "BD3_DTAC" in PBP_KIEU_BC, and then gets the chosen layout suffix; for example
             // "bd3_dtac" with layout "2" becomes "bd3_dtac_2". The same base name gets ".xml" for
@@ -508,8 +508,8 @@ namespace QuameFen.Forms
             string tenbc = "bd3_dtac";
             try
             {
-                DataTable dt19 = dbsql.Fdt_LKE("BD3_DTAC", "PBP_KIEU_BC");
-                tenbc = dt19.Rows[0]["ten_bc"].ToString();
+                DataTable dt_kieu_bc = dbsql.Fdt_LKE("BD3_DTAC", "PBP_KIEU_BC");
+                tenbc = dt_kieu_bc.Rows[0]["ten_bc"].ToString();
             }
             catch
             { }
@@ -568,7 +568,7 @@ namespace QuameFen.Forms
             DataSet ds1 = new DataSet();
             DataSet bc = new DataSet();
             DataTable dt = new DataTable();
-            DataTable dt4 = new DataTable();
+            DataTable dt_bk = new DataTable();
             int so_tui = 0;
             try
             {
@@ -648,7 +648,7 @@ namespace QuameFen.Forms
                 da.Rows.Add(r1);
                 da.AcceptChanges();
             }
-            dt4 = da.Copy();
+            dt_bk = da.Copy();
             // Excel gets one row per waybill: a copy of the query table named "BK" with an "STT"
             // column appended at the end and numbered from 1.
             if (b_kieu == "E")
@@ -666,32 +666,32 @@ namespace QuameFen.Forms
             {
                 // The report path uses the two-column table, which keeps its default empty table
                 // name.
-                ds1.Tables.Add(dt4);
+                ds1.Tables.Add(dt_bk);
             }
-            DataTable dt35 = new DataTable();
-            dt35.TableName = "CH";
-            dt35.Columns.Add("tinh", typeof(string));
-            dt35.Columns.Add("tong", typeof(string));
-            dt35.Columns.Add("ngay_ht", typeof(string));
-            dt35.Columns.Add("ten_dvi", typeof(string));
-            dt35.Columns.Add("ten_bc", typeof(string));
-            dt35.Rows.Add();
+            DataTable dt_ch = new DataTable();
+            dt_ch.TableName = "CH";
+            dt_ch.Columns.Add("tinh", typeof(string));
+            dt_ch.Columns.Add("tong", typeof(string));
+            dt_ch.Columns.Add("ngay_ht", typeof(string));
+            dt_ch.Columns.Add("ten_dvi", typeof(string));
+            dt_ch.Columns.Add("ten_bc", typeof(string));
+            dt_ch.Rows.Add();
             // No province is shown for this list; "tong" counts waybills, not body rows, and the
             // date cell shows the range as from-date, a dash, then to-date.
-            dt35.Rows[0][0] = "";
-            dt35.Rows[0][1] = dt.Rows.Count;
-            dt35.Rows[0][2] = ngay_d.Text + "-" + ngay_c.Text;
+            dt_ch.Rows[0][0] = "";
+            dt_ch.Rows[0][1] = dt.Rows.Count;
+            dt_ch.Rows[0][2] = ngay_d.Text + "-" + ngay_c.Text;
             Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
-            dt35.Rows[0][3] = nsd.ten_dvi;
-            dt35.Rows[0][4] = "BẢN KÊ VẬN ĐƠN CÓ GHI CHÚ";
-            ds1.Tables.Add(dt35);
+            dt_ch.Rows[0][3] = nsd.ten_dvi;
+            dt_ch.Rows[0][4] = "BẢN KÊ VẬN ĐƠN CÓ GHI CHÚ";
+            ds1.Tables.Add(dt_ch);
             // The template name defaults to "bd3_gchu" unless PBP_KIEU_BC holds a name for
             // "BD3_GCHU"; no layout suffix is added here.
             string tenbc = "bd3_gchu";
             try
             {
-                DataTable dt19 = Cthuvien.dbsql.Fdt_LKE("BD3_GCHU", "PBP_KIEU_BC");
-                tenbc = dt19.Rows[0]["ten_bc"].ToString();
+                DataTable dt_kieu_bc = Cthuvien.dbsql.Fdt_LKE("BD3_GCHU", "PBP_KIEU_BC");
+                tenbc = dt_kieu_bc.Rows[0]["ten_bc"].ToString();
             }
             catch
             { }
@@ -733,7 +733,7 @@ namespace QuameFen.Forms
             DataSet ds1 = new DataSet();
             DataSet bc = new DataSet();
             DataTable dt = new DataTable();
-            DataTable dt4 = new DataTable();
+            DataTable dt_bk = new DataTable();
        
 
             // The from-date is sent as both bounds, so the to-date box is never used by this list.
@@ -796,25 +796,25 @@ namespace QuameFen.Forms
                 da.Rows.Add(r1);
                 da.AcceptChanges();
             }
-            dt4 = da.Copy();
-            ds1.Tables.Add(dt4);
+            dt_bk = da.Copy();
+            ds1.Tables.Add(dt_bk);
             // The customer name from this lookup fills both "tinh" and "ten_kh"; an empty result
             // would throw at Rows[0], and nothing in this method catches it.
             DataTable dt1 = Cthuvien.dbsql.Fdt_LKE(ma_kh.Text, "CPN_MA_KH_TEN");
-            DataTable dt35 = new DataTable();
-            dt35.Columns.Add("tinh", typeof(string));
-            dt35.Columns.Add("tong", typeof(string));
-            dt35.Columns.Add("ngay_ht", typeof(string));
-            dt35.Columns.Add("ten_dvi", typeof(string));
-            dt35.Columns.Add("ten_kh", typeof(string));
-            dt35.Rows.Add();
-            dt35.Rows[0][0] = dt1.Rows[0][0].ToString();
-            dt35.Rows[0][1] = dt.Rows.Count;
-            dt35.Rows[0][2] = ngay_d.Text;
+            DataTable dt_ch = new DataTable();
+            dt_ch.Columns.Add("tinh", typeof(string));
+            dt_ch.Columns.Add("tong", typeof(string));
+            dt_ch.Columns.Add("ngay_ht", typeof(string));
+            dt_ch.Columns.Add("ten_dvi", typeof(string));
+            dt_ch.Columns.Add("ten_kh", typeof(string));
+            dt_ch.Rows.Add();
+            dt_ch.Rows[0][0] = dt1.Rows[0][0].ToString();
+            dt_ch.Rows[0][1] = dt.Rows.Count;
+            dt_ch.Rows[0][2] = ngay_d.Text;
             Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
-            dt35.Rows[0][3] = nsd.ten_dvi;
-            dt35.Rows[0][4] = dt1.Rows[0][0].ToString();
-            ds1.Tables.Add(dt35);
+            dt_ch.Rows[0][3] = nsd.ten_dvi;
+            dt_ch.Rows[0][4] = dt1.Rows[0][0].ToString();
+            ds1.Tables.Add(dt_ch);
 
             // The report file name is fixed here and is not looked up in PBP_KIEU_BC.
             BC_KT fBaocao = new BC_KT(ds1, "BD3_KH.rpt", "");
@@ -830,7 +830,7 @@ namespace QuameFen.Forms
             DataSet ds1 = new DataSet();
             DataSet bc = new DataSet();
             DataTable dt = new DataTable();
-            DataTable dt4 = new DataTable();
+            DataTable dt_bk = new DataTable();
 
             // The third parameter is always "0".
             object[] strSql = {
@@ -842,31 +842,31 @@ namespace QuameFen.Forms
             // empty result still opens the report with zero totals.
             bc = Cthuvien.dbsql.Fds_LKE(strSql, "CPN_TINH_DOANH_THU_TH_TAT");
             dt = bc.Tables[0];
-            dt4 = dt.Copy();
-            ds1.Tables.Add(dt4);
-            DataTable dt35 = new DataTable();
-            dt35.Columns.Add("ngay_d", typeof(string));
-            dt35.Columns.Add("ngay_c", typeof(string));
-            dt35.Columns.Add("tong_1", typeof(string));
-            dt35.Columns.Add("tong_2", typeof(string));
-            dt35.Columns.Add("tong_3", typeof(string));
-            dt35.Columns.Add("tong_4", typeof(string));
-            dt35.Columns.Add("tong", typeof(string));
-            dt35.Columns.Add("tong_5", typeof(string));
-            dt35.Rows.Add();
-            dt35.Rows[0][0] = ngay_d.Text;
-            dt35.Rows[0][1] = ngay_c.Text;
+            dt_bk = dt.Copy();
+            ds1.Tables.Add(dt_bk);
+            DataTable dt_ch = new DataTable();
+            dt_ch.Columns.Add("ngay_d", typeof(string));
+            dt_ch.Columns.Add("ngay_c", typeof(string));
+            dt_ch.Columns.Add("tong_1", typeof(string));
+            dt_ch.Columns.Add("tong_2", typeof(string));
+            dt_ch.Columns.Add("tong_3", typeof(string));
+            dt_ch.Columns.Add("tong_4", typeof(string));
+            dt_ch.Columns.Add("tong", typeof(string));
+            dt_ch.Columns.Add("tong_5", typeof(string));
+            dt_ch.Rows.Add();
+            dt_ch.Rows[0][0] = ngay_d.Text;
+            dt_ch.Rows[0][1] = ngay_c.Text;
             // Header names don't follow the summed columns one to one: so_du goes to tong_4, tien
             // goes to "tong" and the source "tong" goes to tong_5. The template reads these by
             // name, so the mapping must stay as written.
-            dt35.Rows[0][2] = Cthuvien.bang.Fn_TIM_TONG(dt, "sluong1");
-            dt35.Rows[0][3] = Cthuvien.bang.Fn_TIM_TONG(dt, "sluong2");
-            dt35.Rows[0][4] = Cthuvien.bang.Fn_TIM_TONG(dt, "sluong3");
-            dt35.Rows[0][5] = Cthuvien.bang.Fn_TIM_TONG(dt, "so_du");
-            dt35.Rows[0][6] = Cthuvien.bang.Fn_TIM_TONG(dt, "tien");
-            dt35.Rows[0][7] = Cthuvien.bang.Fn_TIM_TONG(dt, "tong");
-            dt35.AcceptChanges();
-            ds1.Tables.Add(dt35);
+            dt_ch.Rows[0][2] = Cthuvien.bang.Fn_TIM_TONG(dt, "sluong1");
+            dt_ch.Rows[0][3] = Cthuvien.bang.Fn_TIM_TONG(dt, "sluong2");
+            dt_ch.Rows[0][4] = Cthuvien.bang.Fn_TIM_TONG(dt, "sluong3");
+            dt_ch.Rows[0][5] = Cthuvien.bang.Fn_TIM_TONG(dt, "so_du");
+            dt_ch.Rows[0][6] = Cthuvien.bang.Fn_TIM_TONG(dt, "tien");
+            dt_ch.Rows[0][7] = Cthuvien.bang.Fn_TIM_TONG(dt, "tong");
+            dt_ch.AcceptChanges();
+            ds1.Tables.Add(dt_ch);
             BC_KT fBaocao = new BC_KT(ds1, "cong_no_th_ttinh.rpt", "");
             fBaocao.Show();
         }
