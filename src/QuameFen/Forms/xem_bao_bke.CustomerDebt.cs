@@ -553,36 +553,36 @@ namespace QuameFen.Forms
                         try
                         {
 
-                            float font1, font2, font3, font4;
-                            font1 = 0;
-                            font2 = 0;
-                            font3 = 0;
-                            font4 = 0;
+                            float chieu_x_max, chieu_y_max, chieu_x, chieu_h;
+                            chieu_x_max = 0;
+                            chieu_y_max = 0;
+                            chieu_x = 0;
+                            chieu_h = 0;
                             try
                             {
-                                font1 = float.Parse(dlt.ten_db);
-                                font2 = float.Parse(dlt.ten_dbo);
-                                font3 = float.Parse(dlt.ip);
+                                chieu_x_max = float.Parse(dlt.ten_db);
+                                chieu_y_max = float.Parse(dlt.ten_dbo);
+                                chieu_x = float.Parse(dlt.ip);
 
                             }
                             catch { }
                             try
                             {
-                                string excel = dlt.ten_sv;
+                                string duong_dan_logo = dlt.ten_sv;
                                 if (ten_ham == "DT_KH_CT_231_1")
-                                    excel = "az.png";//logo
+                                    duong_dan_logo = "az.png";//logo
                                 if (ten_ham == "DT_KH_CT_101_1")
-                                    excel = "TDT.png";//logo
+                                    duong_dan_logo = "TDT.png";//logo
 
                                 if (dlt.ma_dvi == "530" || dlt.ma_dvi == "533" || dlt.ma_dvi == "534" || dlt.ma_dvi == "535"    || dlt.ma_dvi == "531")
                                 {
-                                    font4 = 20;
+                                    chieu_h = 20;
                                 }
 
                             if (dlt.ma_dvi == "530" || dlt.ma_dvi == "533" || dlt.ma_dvi == "534" || dlt.ma_dvi == "535")
-                                 c_excelmau.InputExcel_goc(ds, ten_ham + ".xml", "output/", ref ket_qua, excel, font1, font2, font3, font4);
+                                 c_excelmau.InputExcel_goc(ds, ten_ham + ".xml", "output/", ref ket_qua, duong_dan_logo, chieu_x_max, chieu_y_max, chieu_x, chieu_h);
                             else
-                                c_excelmau.InputExcel(ds, ten_ham + ".xml", "output/", ref ket_qua, excel, font1, font2, font3, font4);
+                                c_excelmau.InputExcel(ds, ten_ham + ".xml", "output/", ref ket_qua, duong_dan_logo, chieu_x_max, chieu_y_max, chieu_x, chieu_h);
 
 
 

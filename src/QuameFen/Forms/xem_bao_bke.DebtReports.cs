@@ -497,32 +497,32 @@ namespace QuameFen.Forms
 					try
 					{
 
-						float x=0;
-						float y=0;
-						float tra_loi=0;
-						float xoay=0;
+						float chieu_x_max=0;
+						float chieu_y_max=0;
+						float chieu_x=0;
+						float chieu_h=0;
 						try
 						{
-							x =float.Parse(se.ten_db);
-							y =float.Parse(se.ten_dbo);
-							tra_loi =float.Parse(se.ip);
+							chieu_x_max =float.Parse(se.ten_db);
+							chieu_y_max =float.Parse(se.ten_dbo);
+							chieu_x =float.Parse(se.ip);
 						}
 						catch{}
 
 						try
 						{
-							string bien_khoi_tao=se.ten_sv;
-							if (ten_rpt== "DT_KH_CT_231_1") bien_khoi_tao= "az.png";
-							if (ten_rpt== "DT_KH_CT_101_1") bien_khoi_tao= "TDT.png";
+							string duong_dan_logo=se.ten_sv;
+							if (ten_rpt== "DT_KH_CT_231_1") duong_dan_logo= "az.png";
+							if (ten_rpt== "DT_KH_CT_101_1") duong_dan_logo= "TDT.png";
 							if (se.ma_dvi=="530" || se.ma_dvi=="533" || se.ma_dvi=="534" || se.ma_dvi=="535" || se.ma_dvi=="531" ) 
 							{
-								xoay=20;
+								chieu_h=20;
 							}
 
 							if (se.ma_dvi=="530" || se.ma_dvi=="533" || se.ma_dvi=="534" || se.ma_dvi=="535" ) 
-								c_excelmau.InputExcel_goc(d_taso,ten_rpt+".xml","output/",ref ketqua,bien_khoi_tao,x,y,tra_loi,xoay);
+								c_excelmau.InputExcel_goc(d_taso,ten_rpt+".xml","output/",ref ketqua,duong_dan_logo,chieu_x_max,chieu_y_max,chieu_x,chieu_h);
 							else
-								c_excelmau.InputExcel(d_taso,ten_rpt+".xml","output/",ref ketqua,bien_khoi_tao,x,y,tra_loi,xoay);
+								c_excelmau.InputExcel(d_taso,ten_rpt+".xml","output/",ref ketqua,duong_dan_logo,chieu_x_max,chieu_y_max,chieu_x,chieu_h);
 							
 						}
 						catch(Exception ex)
@@ -628,15 +628,15 @@ namespace QuameFen.Forms
 						try
 						{
 
-							float x=0;
-							float y=0;
+							float chieu_x_max=0;
+							float chieu_y_max=0;
 							try
 							{
-								x =float.Parse(se.ten_db);
-								y =float.Parse(se.ten_dbo);
+								chieu_x_max =float.Parse(se.ten_db);
+								chieu_y_max =float.Parse(se.ten_dbo);
 							}
 							catch{}
-							c_excelmau.InputExcel(d_taso,ten_rpt+".xml","output/",ref ketqua,se.ten_sv,x,y,0,0);
+							c_excelmau.InputExcel(d_taso,ten_rpt+".xml","output/",ref ketqua,se.ten_sv,chieu_x_max,chieu_y_max,0,0);
 
 					
 						}
