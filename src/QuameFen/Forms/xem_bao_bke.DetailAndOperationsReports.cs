@@ -201,8 +201,8 @@ namespace QuameFen.Forms
                 catch { }
 
                 // BC_KT is given the whole DataSet and the file name l_rpt + .rpt, then shown.
-                BC_KT ck_bm = new BC_KT(g_ds, l_rpt + ".rpt", "");
-                ck_bm.Show();
+                BC_KT frm = new BC_KT(g_ds, l_rpt + ".rpt", "");
+                frm.Show();
             }
         }
         //2014
@@ -344,8 +344,8 @@ namespace QuameFen.Forms
                 catch { }
 
 
-                BC_KT ck_bm = new BC_KT(g_ds, l_rpt + ".rpt", "");
-                ck_bm.Show();
+                BC_KT frm = new BC_KT(g_ds, l_rpt + ".rpt", "");
+                frm.Show();
             }
         }
         
@@ -452,8 +452,8 @@ namespace QuameFen.Forms
             c_tso.AcceptChanges();
             l_ds.Tables.Add(c_tso.Copy());
       
-            BC_KT ck_bmm = new BC_KT(l_ds, "phieu_giao_tui_thu.rpt", "");
-            ck_bmm.Show();
+            BC_KT frm = new BC_KT(l_ds, "phieu_giao_tui_thu.rpt", "");
+            frm.Show();
         }
         private void BC_28()
         {
@@ -699,8 +699,8 @@ namespace QuameFen.Forms
             }
             else
             {
-                BC_KT ck_bm = new BC_KT(g_ds, l_rpt + ".rpt", "");
-                ck_bm.Show();
+                BC_KT frm = new BC_KT(g_ds, l_rpt + ".rpt", "");
+                frm.Show();
             }
         }
         private void kqkd_ct(String b_kieu)
@@ -835,8 +835,8 @@ namespace QuameFen.Forms
             }
             else
             {
-                BC_KT ck_bm = new BC_KT(g_ds, l_rpt + ".rpt", "");
-                ck_bm.Show();
+                BC_KT frm = new BC_KT(g_ds, l_rpt + ".rpt", "");
+                frm.Show();
             }
         }
         private void tt_ct_ngay(String b_kieu)
@@ -999,8 +999,8 @@ namespace QuameFen.Forms
             }
             else
             {
-                BC_KT ck_bm = new BC_KT(g_ds, l_rpt + ".rpt", "");
-                ck_bm.Show();
+                BC_KT frm = new BC_KT(g_ds, l_rpt + ".rpt", "");
+                frm.Show();
             }
         }
     }
