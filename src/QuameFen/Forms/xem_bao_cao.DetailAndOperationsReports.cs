@@ -98,14 +98,14 @@ using transporter;
                             ten_bc = ten_bc + "_1";
                     }
                     catch { }
-                    string tvao = "";
+                    string file_p = "";
                     try
                     {
 
                         float db = 0.0f;
                         float dbo = 0.0f;
                         float ip = 0.0f;
-                        float DIADIEM_XUATFILE = 0.0f;
+                        float chieu_h = 0.0f;
                         try
                         {
                             db = float.Parse(user_info.ten_db);
@@ -116,7 +116,7 @@ using transporter;
 
                         try
                         {
-                            c_excelmau.InputExcel(ds, ten_bc + ".xml", @"output/", ref tvao, user_info.ten_sv, db, dbo, ip, DIADIEM_XUATFILE);
+                            c_excelmau.InputExcel(ds, ten_bc + ".xml", @"output/", ref file_p, user_info.ten_sv, db, dbo, ip, chieu_h);
                         }
                         catch (Exception) { throw; }
                     }
@@ -210,14 +210,14 @@ using transporter;
                         ten_bc = dt2_kt.Rows[0]["ten_bc"].ToString();
                     }
                     catch { }
-                    string tvao = "";
+                    string file_p = "";
                     try
                     {
 
                         float db = 0.0f;
                         float dbo = 0.0f;
                         float ip = 0.0f;
-                        float DIADIEM_XUATFILE = 0.0f;
+                        float chieu_h = 0.0f;
                         try
                         {
                             db = float.Parse(user_info.ten_db);
@@ -227,7 +227,7 @@ using transporter;
                         catch { }
                         try
                         {
-                            c_excelmau.InputExcel(ds, ten_bc + ".xml", @"output/", ref tvao, user_info.ten_sv, db, dbo, ip, DIADIEM_XUATFILE);
+                            c_excelmau.InputExcel(ds, ten_bc + ".xml", @"output/", ref file_p, user_info.ten_sv, db, dbo, ip, chieu_h);
                         }
                         catch (Exception) { throw; }
                     }
@@ -534,7 +534,7 @@ using transporter;
                     }
                 }
                 catch { }
-                string tvao = "";
+                string file_p = "";
                 if (b_kieu == "E")
                 {
                     try
@@ -542,7 +542,7 @@ using transporter;
                         float db = 0.0f;
                         float dbo = 0.0f;
                         float ip = 0.0f;
-                        float DIADIEM_XUATFILE = 0.0f;
+                        float chieu_h = 0.0f;
                         try
                         {
                             db = float.Parse(user_info.ten_db);
@@ -552,7 +552,7 @@ using transporter;
                         catch { }
                         try
                         {
-                            c_excelmau.InputExcel(ds, ten_bc + ".xml", @"output/", ref tvao, user_info.ten_sv, db, dbo, ip, DIADIEM_XUATFILE);
+                            c_excelmau.InputExcel(ds, ten_bc + ".xml", @"output/", ref file_p, user_info.ten_sv, db, dbo, ip, chieu_h);
                         }
                         catch (Exception) { throw; }
                     }
@@ -667,7 +667,7 @@ using transporter;
                     ten_bc = dt2_kt.Rows[0]["ten_bc"].ToString();
                 }
                 catch { }
-                string tvao = "";
+                string file_p = "";
                 if (b_kieu == "E")
                 {
                     try
@@ -675,7 +675,7 @@ using transporter;
                         float db = 0.0f;
                         float dbo = 0.0f;
                         float ip = 0.0f;
-                        float DIADIEM_XUATFILE = 0.0f;
+                        float chieu_h = 0.0f;
                         try
                         {
                             db = float.Parse(user_info.ten_db);
@@ -685,7 +685,7 @@ using transporter;
                         catch { }
                         try
                         {
-                            c_excelmau.InputExcel(ds, ten_bc + ".xml", @"output/", ref tvao, user_info.ten_sv, db, dbo, ip, DIADIEM_XUATFILE);
+                            c_excelmau.InputExcel(ds, ten_bc + ".xml", @"output/", ref file_p, user_info.ten_sv, db, dbo, ip, chieu_h);
                         }
                         catch { throw; }
                     }
