@@ -524,7 +524,7 @@ namespace QuameFen.Forms
 
                 try
                 {
-                    DataTable dtr = dbsql.Fdt_LKE((object)"DT_KH_CT", "PBP_KIEU_BC");
+                    DataTable dtr = dbsql.Fdt_LKE("DT_KH_CT", "PBP_KIEU_BC");
                     ten_ham = dtr.Rows[0]["ten_bc"].ToString();
 
 

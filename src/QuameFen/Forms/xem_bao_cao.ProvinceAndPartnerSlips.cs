@@ -76,7 +76,7 @@ namespace QuameFen.Forms
                 dt.Columns.Add("kluong_1", typeof(string));
                 dt.Columns.Add("ghi_chu_1", typeof(string));
                 
-                double d_tb=(double)dt_dl.Rows.Count/(double)2;
+                double d_tb=(double)dt_dl.Rows.Count/2;
                
               
                 int So_lan_1 = (int)Math.Floor(d_tb);
@@ -167,8 +167,8 @@ namespace QuameFen.Forms
                     float gia_tri_2 = 0;
                     try
                     {
-                        gia_tri_1 = (float)float.Parse(d_nsd.ten_db);
-                        gia_tri_2 = (float)float.Parse(d_nsd.ten_dbo);
+                        gia_tri_1 = float.Parse(d_nsd.ten_db);
+                        gia_tri_2 = float.Parse(d_nsd.ten_dbo);
                     }
                     catch { }
                     c_excelmau.InputExcel(ds, File_bc + ".xml", "output/", ref dir, d_nsd.ten_sv, gia_tri_1, gia_tri_2, 0, 0);
@@ -270,8 +270,8 @@ namespace QuameFen.Forms
                     float gia_tri_2 = 0;
                     try
                     {
-                        gia_tri_1 = (float)float.Parse(d_nsd.ten_db);
-                        gia_tri_2 = (float)float.Parse(d_nsd.ten_dbo);
+                        gia_tri_1 = float.Parse(d_nsd.ten_db);
+                        gia_tri_2 = float.Parse(d_nsd.ten_dbo);
                     }
                     catch { }
                     c_excelmau.InputExcel(ds, File_bc + ".xml", "output/", ref dir, d_nsd.ten_sv, gia_tri_1, gia_tri_2, 0, 0);
@@ -398,8 +398,8 @@ namespace QuameFen.Forms
                     float gia_tri_2 = 0;
                     try
                     {
-                        gia_tri_1 = (float)float.Parse(d_nsd.ten_db);
-                        gia_tri_2 = (float)float.Parse(d_nsd.ten_dbo);
+                        gia_tri_1 = float.Parse(d_nsd.ten_db);
+                        gia_tri_2 = float.Parse(d_nsd.ten_dbo);
                     }
                     catch { }
                     c_excelmau.InputExcel(ds, File_bc + ".xml", "output/", ref dir, d_nsd.ten_sv, gia_tri_1, gia_tri_2, 0, 0);
@@ -587,7 +587,7 @@ namespace QuameFen.Forms
                 dt.Columns.Add("ghi_chu_1", typeof(string));
 
 
-                double d_tb = (double)dt_dl.Rows.Count / (double)2;
+                double d_tb = (double)dt_dl.Rows.Count / 2;
 
 
                 int So_lan_1 = (int)Math.Floor(d_tb);
@@ -829,8 +829,8 @@ namespace QuameFen.Forms
                     float gia_tri_2 = 0;
                     try
                     {
-                        gia_tri_1 = (float)float.Parse(d_nsd.ten_db);
-                        gia_tri_2 = (float)float.Parse(d_nsd.ten_dbo);
+                        gia_tri_1 = float.Parse(d_nsd.ten_db);
+                        gia_tri_2 = float.Parse(d_nsd.ten_dbo);
                     }
                     catch { }
                     c_excelmau.InputExcel(ds, File_bc + ".xml", "output/", ref dir, d_nsd.ten_sv, gia_tri_1, gia_tri_2, 0, 0);

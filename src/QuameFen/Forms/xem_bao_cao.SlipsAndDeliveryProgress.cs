@@ -83,7 +83,7 @@ namespace QuameFen.Forms
                 dt_bk2.Rows.Add(dr);
                 dt_bk2.AcceptChanges();
             }
-             if ((double)l_sodong < Math.Ceiling(sodong))
+             if (l_sodong < Math.Ceiling(sodong))
             {
                 DataRow dr2 = dt_bk2.NewRow();
 
@@ -233,7 +233,7 @@ namespace QuameFen.Forms
                 dt_bk2.Rows.Add(dr);
                 dt_bk2.AcceptChanges();
             }
-            if ((double)l_sodong < Math.Ceiling(sodong))
+            if (l_sodong < Math.Ceiling(sodong))
             {
                 DataRow dr2 = dt_bk2.NewRow();
 
