@@ -502,14 +502,14 @@ namespace QuameFen.Forms
 	
 		/// <summary>
 		/// Builds the form. InitializeComponent must run first: before it, ma_kh is null and
-		/// setting CharacterCasing on it would throw a NullReferenceException. After the cast,
+		/// setting CharacterCasing on it would throw a NullReferenceException. After that,
 		/// CharacterCasing.Upper makes letters typed into ma_kh come out as capitals.
 		/// </summary>
 		public xem_bao_cao()
 		{
 			// Required for Windows Form Designer support
 			InitializeComponent();
-			((Infragistics.Win.UltraWinGrid.UltraCombo)ma_kh).CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+			ma_kh.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
 		}
 		#endregion
 	}
