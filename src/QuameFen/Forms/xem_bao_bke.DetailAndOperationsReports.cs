@@ -521,11 +521,11 @@ namespace QuameFen.Forms
                 // is converted by TRAN_KT.ma_tinh_bchinh.
                 if (dich_vu.Visible)
                 {
-                    pDvu = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)dich_vu).Value.ToString();
-                    pTinh = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)tinh).Value.ToString();
+                    pDvu = dich_vu.Value.ToString();
+                    pTinh = tinh.Value.ToString();
                     if (pTinh == "HCM") pTinh = "700000";
                     if (pTinh == "DNG") pTinh = "550000";
-                    pHang = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)giao_hang).Value.ToString();
+                    pHang = giao_hang.Value.ToString();
                 }
                 else
                 {
@@ -541,7 +541,7 @@ namespace QuameFen.Forms
             {
                 if (dich_vu.Visible)
                 {
-                    pHang = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)giao_hang).Value.ToString();
+                    pHang = giao_hang.Value.ToString();
                 }
             }
             catch
@@ -575,7 +575,7 @@ namespace QuameFen.Forms
             {
                 try
                 {                    
-                    pkvuc = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)kvuc).Value.ToString();
+                    pkvuc = kvuc.Value.ToString();
                 }
                 catch { }
             }
@@ -584,7 +584,7 @@ namespace QuameFen.Forms
             // gio, service, the raw Value of loai_bp, delivery type, bag number, pLoai and area.
             // gio and loai_bp go in as objects, not strings.
             object[] p_bpm = new object[]{chuyen.CNG_SO(ngay_d.Text),chuyen.CNG_SO(ngay_c.Text),ma_kh.Text,
-                            pTinh,((Infragistics.Win.UltraWinEditors.TextEditorControlBase)gio).Value,pDvu,((Infragistics.Win.UltraWinEditors.TextEditorControlBase)loai_bp).Value
+                            pTinh,gio.Value,pDvu,loai_bp.Value
                 ,pHang,pTui_so, pLoai,pkvuc};
 
             string cpn = "CPN_BC_DT_NGAY_CT_1";
@@ -657,7 +657,7 @@ namespace QuameFen.Forms
             {
                 // A nonzero index in dr_mau picks a variant: index 2 on the default name gives
                 // DT_NGAY_CT_2, while index 0 keeps the base name.
-                String ds_chon_in = ((Infragistics.Win.UltraWinEditors.UltraComboEditor)dr_mau).SelectedIndex.ToString();
+                String ds_chon_in = dr_mau.SelectedIndex.ToString();
 
                 if (ds_chon_in != "0")
                 {
@@ -721,12 +721,12 @@ namespace QuameFen.Forms
             {
                 if (dich_vu.Visible)
                 {
-                    pDvu = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)dich_vu).Value.ToString();
+                    pDvu = dich_vu.Value.ToString();
                    
-                    pTinh = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)tinh).Value.ToString();
+                    pTinh = tinh.Value.ToString();
                     if (pTinh == "HCM") pTinh = "700000";
                     if (pTinh == "DNG") pTinh = "550000";
-                    pHang = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)giao_hang).Value.ToString();
+                    pHang = giao_hang.Value.ToString();
                 }
                 else
                 {
@@ -740,7 +740,7 @@ namespace QuameFen.Forms
             {
                 if (dich_vu.Visible)
                 {
-                    pHang = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)giao_hang).Value.ToString();
+                    pHang = giao_hang.Value.ToString();
                 }
             }
             catch
@@ -758,7 +758,7 @@ namespace QuameFen.Forms
 
             // These nine values match the first nine of the doanh_thu list, in the same order.
             object[] p_bpm = new object[]{chuyen.CNG_SO(ngay_d.Text),chuyen.CNG_SO(ngay_c.Text),this.ma_kh.Text,
-                            pTinh,((Infragistics.Win.UltraWinEditors.TextEditorControlBase)gio).Value,pDvu,((Infragistics.Win.UltraWinEditors.TextEditorControlBase)loai_bp).Value
+                            pTinh,gio.Value,pDvu,loai_bp.Value
                 ,pHang,pTui_so};
 
             try
@@ -857,12 +857,12 @@ namespace QuameFen.Forms
             {
                 if (dich_vu.Visible)
                 {
-                    pDvu = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)dich_vu).Value.ToString();
+                    pDvu = dich_vu.Value.ToString();
 
-                    pTinh = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)tinh).Value.ToString();
+                    pTinh = tinh.Value.ToString();
                     if (pTinh == "HCM") pTinh = "700000";
                     if (pTinh == "DNG") pTinh = "550000";
-                    pHang = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)giao_hang).Value.ToString();
+                    pHang = giao_hang.Value.ToString();
                 }
             }
             catch { }
@@ -871,7 +871,7 @@ namespace QuameFen.Forms
             {
                 if (dich_vu.Visible)
                 {
-                    pHang = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)giao_hang).Value.ToString();
+                    pHang = giao_hang.Value.ToString();
                 }
             }
             catch
@@ -881,7 +881,7 @@ namespace QuameFen.Forms
                                     
             // Eight values, without bag number, pLoai or area.
             object[] p_bpm = new object[]{chuyen.CNG_SO(ngay_d.Text),chuyen.CNG_SO(ngay_c.Text),ma_kh.Text,
-                            pTinh,((Infragistics.Win.UltraWinEditors.TextEditorControlBase)gio).Value,pDvu,((Infragistics.Win.UltraWinEditors.TextEditorControlBase)loai_bp).Value
+                            pTinh,gio.Value,pDvu,loai_bp.Value
                 ,pHang};
             
             // No try here, so a query failure propagates out of the method instead of being shown
