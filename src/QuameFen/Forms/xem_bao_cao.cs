@@ -450,8 +450,8 @@ namespace QuameFen.Forms
         private Infragistics.Win.UltraWinToolTip.UltraToolTipManager ultraToolTipManager1;
         private Cthuvien.DR_nhapE giao_hang;
         /// <summary>
-        /// Declared as DR_nhapW but cast to UltraCombo in the constructor, so at run time this
-        /// instance must be an UltraCombo or the cast throws InvalidCastException.
+        /// A DR_nhapW, which is an UltraCombo; the constructor sets its CharacterCasing to Upper
+        /// once InitializeComponent has created it.
         /// </summary>
         private Cthuvien.DR_nhapW ma_kh;
         private Cthuvien.DR_nhapW ma_dtac;
