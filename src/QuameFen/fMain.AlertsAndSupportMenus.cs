@@ -21,14 +21,14 @@ namespace QuameFen
 
         private void BC_DTPS_KH_Click(object sender, System.EventArgs e)
         {
-            DataTable a = P_KTRA_QU("BC", "BDT", "X");
+            DataTable dt = P_KTRA_QU("BC", "BDT", "X");
 
-            if (a.Rows[0][0].ToString() == "")
+            if (dt.Rows[0][0].ToString() == "")
             {
-                se.se_nsd b = se.Fse_KTRA();
-                if (b.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (b.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -40,7 +40,7 @@ namespace QuameFen
                 c.visible6 = true;
                 c.visible7 = false;
 
-                if (b.ma_dvi == "250" || b.ma_dvi == "251" || b.ma_dvi == "252" || b.ma_dvi == "253" || b.ma_dvi == "254" || b.ma_dvi == "255")
+                if (nsd.ma_dvi == "250" || nsd.ma_dvi == "251" || nsd.ma_dvi == "252" || nsd.ma_dvi == "253" || nsd.ma_dvi == "254" || nsd.ma_dvi == "255")
                 {
                     c.visible17 = true;
                 }
@@ -61,7 +61,7 @@ namespace QuameFen
             }
             else
             {
-                MessageBox.Show(a.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
 
         }
@@ -70,14 +70,14 @@ namespace QuameFen
 
         private void toolStripMenuItem4_Click_1(object sender, EventArgs e)
         {
-            DataTable a = P_KTRA_QU("BC", "BDT", "X");
+            DataTable dt = P_KTRA_QU("BC", "BDT", "X");
 
-            if (a.Rows[0][0].ToString() == "")
+            if (dt.Rows[0][0].ToString() == "")
             {
-                se.se_nsd b = se.Fse_KTRA();
-                if (b.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (b.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -89,7 +89,7 @@ namespace QuameFen
                 c.visible6 = true;
                 c.visible7 = false;
 
-                if (b.ma_dvi == "250" || b.ma_dvi == "251" || b.ma_dvi == "252" || b.ma_dvi == "253" || b.ma_dvi == "254" || b.ma_dvi == "255")
+                if (nsd.ma_dvi == "250" || nsd.ma_dvi == "251" || nsd.ma_dvi == "252" || nsd.ma_dvi == "253" || nsd.ma_dvi == "254" || nsd.ma_dvi == "255")
                 {
                     c.visible17 = true;
                 }
@@ -110,20 +110,20 @@ namespace QuameFen
             }
             else
             {
-                MessageBox.Show(a.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
         }
 
         private void BC_DT_TINH_Click(object sender, System.EventArgs e)
         {
-            DataTable a = P_KTRA_QU("BC", "BDT", "X");
+            DataTable dt = P_KTRA_QU("BC", "BDT", "X");
 
-            if (a.Rows[0][0].ToString() == "")
+            if (dt.Rows[0][0].ToString() == "")
             {
-                se.se_nsd b = se.Fse_KTRA();
-                if (b.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (b.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -145,7 +145,7 @@ namespace QuameFen
             }
             else
             {
-                MessageBox.Show(a.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
 
         }
@@ -161,19 +161,19 @@ namespace QuameFen
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            se.se_nsd b = se.Fse_KTRA();
+            se.se_nsd nsd = se.Fse_KTRA();
             try
             {
 
-                if (b.ma_dvi == "650" || b.ma_dvi == "680" || b.ma_dvi == "660" || b.ma_dvi == "730" || b.ma_dvi == "150")
+                if (nsd.ma_dvi == "650" || nsd.ma_dvi == "680" || nsd.ma_dvi == "660" || nsd.ma_dvi == "730" || nsd.ma_dvi == "150")
                 {
-                    DataTable ds = new DataTable();
-                    ds = dbsql.Fdt_LKE("cpn_chat_moi");
-                    if (ds.Rows.Count > 0)
+                    DataTable dt = new DataTable();
+                    dt = dbsql.Fdt_LKE("cpn_chat_moi");
+                    if (dt.Rows.Count > 0)
                     {
-                        for (int i = 0; i < ds.Rows.Count; i++)
+                        for (int i = 0; i < dt.Rows.Count; i++)
                         {
-                            alert1.Show("Khách hàng " + ds.Rows[i]["nsd"].ToString(), ds.Rows[i]["nd"].ToString());
+                            alert1.Show("Khách hàng " + dt.Rows[i]["nsd"].ToString(), dt.Rows[i]["nd"].ToString());
                         }
                     }
                 }
@@ -183,7 +183,7 @@ namespace QuameFen
             {
 
             }
-            if (b.ma_dvi == "530" || b.ma_dvi == "531" || b.ma_dvi == "532" || b.ma_dvi == "533" || b.ma_dvi == "534" || b.ma_dvi == "539")
+            if (nsd.ma_dvi == "530" || nsd.ma_dvi == "531" || nsd.ma_dvi == "532" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "539")
             {
                 KH_TAO_DON();
             }
@@ -221,20 +221,20 @@ namespace QuameFen
 
         private void CN_PTTT_THANG_Click(object sender, System.EventArgs e)
         {
-            DataTable a = P_KTRA_QU("BC", "BCN", "X");
+            DataTable dt = P_KTRA_QU("BC", "BCN", "X");
 
-            if (a.Rows[0][0].ToString() == "")
+            if (dt.Rows[0][0].ToString() == "")
             {
                 QuameFen.Forms.xem_bao_cao c = new Forms.xem_bao_cao();
                 c.lable2 = "Từ ngày";
                 c.lable3 = "Đến ngày";
                 c.lable4 = "Mã CN";
                 c.lable1 = "Tổng hợp doanh thu thanh toán theo tháng";
-                se.se_nsd b = se.Fse_KTRA();
-                if (b.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
                     c.visible8 = true;
-                    if (b.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -249,7 +249,7 @@ namespace QuameFen
             }
             else
             {
-                MessageBox.Show(a.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
         }
 
@@ -282,9 +282,9 @@ namespace QuameFen
 
         private void HOAN_CT_Click(object sender, System.EventArgs e)
         {
-            DataTable a = P_KTRA_QU("CPN", "KTC", "X");
+            DataTable dt = P_KTRA_QU("CPN", "KTC", "X");
 
-            if (a.Rows[0][0].ToString() == "")
+            if (dt.Rows[0][0].ToString() == "")
             {
                 QuameFen.Forms.xem_bao_cao_khai_thac c = new Forms.xem_bao_cao_khai_thac();
 
@@ -292,10 +292,10 @@ namespace QuameFen
                 c.lable2 = "Từ ngày";
                 c.lable3 = "Đến ngày";
                 c.visible3 = true;
-                se.se_nsd b = se.Fse_KTRA();
-                if (b.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (b.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -308,26 +308,26 @@ namespace QuameFen
             }
             else
             {
-                MessageBox.Show(a.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
 
         }
 
         private void DT_CP_CT_Click(object sender, System.EventArgs e)
         {
-            DataTable a = P_KTRA_QU("BC", "BDT", "X");
+            DataTable dt = P_KTRA_QU("BC", "BDT", "X");
 
-            if (a.Rows[0][0].ToString() == "")
+            if (dt.Rows[0][0].ToString() == "")
             {
                 QuameFen.Forms.xem_bao_cao c = new Forms.xem_bao_cao();
 
                 c.lable1 = "Báo Cáo KQKD chi tiết";
 
-                se.se_nsd b = se.Fse_KTRA();
+                se.se_nsd nsd = se.Fse_KTRA();
 
-                if (b.ma_dvi == "370")
+                if (nsd.ma_dvi == "370")
                 {
-                    if (b.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -340,26 +340,26 @@ namespace QuameFen
             }
             else
             {
-                MessageBox.Show(a.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
 
         }
 
         private void DT_CP_TH_Click(object sender, System.EventArgs e)
         {
-            DataTable a = P_KTRA_QU("BC", "BDT", "X");
+            DataTable dt = P_KTRA_QU("BC", "BDT", "X");
 
-            if (a.Rows[0][0].ToString() == "")
+            if (dt.Rows[0][0].ToString() == "")
             {
                 QuameFen.Forms.xem_bao_cao c = new Forms.xem_bao_cao();
 
                 c.lable1 = "Báo Cáo KQKD tổng hợp";
 
-                se.se_nsd b = se.Fse_KTRA();
+                se.se_nsd nsd = se.Fse_KTRA();
 
-                if (b.ma_dvi == "370")
+                if (nsd.ma_dvi == "370")
                 {
-                    if (b.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -372,7 +372,7 @@ namespace QuameFen
             }
             else
             {
-                MessageBox.Show(a.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
 
         }
@@ -416,26 +416,26 @@ namespace QuameFen
 
         private void HTO_NHAP_BILL_Click(object sender, System.EventArgs e)
         {
-            se.se_nsd b = se.Fse_KTRA();
+            se.se_nsd nsd = se.Fse_KTRA();
             string bao_phat;
-            if (b.ma_dvi == "650")
+            if (nsd.ma_dvi == "650")
             {
                 bao_phat = Application.StartupPath + @"\bc\file_mau_650.xls";
             }
-            else if (b.ma_dvi == "740" || b.ma_dvi == "741" || b.ma_dvi == "170" || b.ma_dvi == "171" || b.ma_dvi == "760" || b.ma_dvi == "110" || b.ma_dvi == "120" || b.ma_dvi == "180" || b.ma_dvi == "181" || b.ma_dvi == "182" || b.ma_dvi == "183" || b.ma_dvi == "184")
+            else if (nsd.ma_dvi == "740" || nsd.ma_dvi == "741" || nsd.ma_dvi == "170" || nsd.ma_dvi == "171" || nsd.ma_dvi == "760" || nsd.ma_dvi == "110" || nsd.ma_dvi == "120" || nsd.ma_dvi == "180" || nsd.ma_dvi == "181" || nsd.ma_dvi == "182" || nsd.ma_dvi == "183" || nsd.ma_dvi == "184")
             {
                 bao_phat = Application.StartupPath + @"\bc\file_mau_740.xls";
             }
-            else if (b.ma_dvi == "150")
+            else if (nsd.ma_dvi == "150")
             {
                 bao_phat = Application.StartupPath + @"\bc\file_mau_150.xls";
 
             }
-            else if (b.ma_dvi == "680" || b.ma_dvi == "681" || b.ma_dvi == "682" || b.ma_dvi == "683" || b.ma_dvi == "684")
+            else if (nsd.ma_dvi == "680" || nsd.ma_dvi == "681" || nsd.ma_dvi == "682" || nsd.ma_dvi == "683" || nsd.ma_dvi == "684")
             {
                 bao_phat = Application.StartupPath + @"\bc\file_mau_680.xls";
             }
-            else if (b.ma_dvi == "730")
+            else if (nsd.ma_dvi == "730")
             {
                 bao_phat = Application.StartupPath + @"\bc\file_mau_730.xls";
             }
@@ -486,7 +486,7 @@ namespace QuameFen
 
         private void HTO_BILL_DTAC_Click(object sender, System.EventArgs e)
         {
-            se.se_nsd b = se.Fse_KTRA();
+            se.se_nsd nsd = se.Fse_KTRA();
             string bao_phat;
 
             bao_phat = Application.StartupPath + @"\bc\bill_dtac_mau.xls";
@@ -531,7 +531,7 @@ namespace QuameFen
 
         private void HTO_BA_PHAT_Click(object sender, System.EventArgs e)
         {
-            se.se_nsd b = se.Fse_KTRA();
+            se.se_nsd nsd = se.Fse_KTRA();
             string bao_phat;
 
             bao_phat = Application.StartupPath + @"\bc\bao_phat_mau.xls";
@@ -581,9 +581,9 @@ namespace QuameFen
 
         private void TCT_DT_Click(object sender, System.EventArgs e)
         {
-            DataTable a = P_KTRA_QU("BC", "BDT", "X");
+            DataTable dt = P_KTRA_QU("BC", "BDT", "X");
 
-            if (a.Rows[0][0].ToString() == "")
+            if (dt.Rows[0][0].ToString() == "")
             {
                 QuameFen.Forms.xem_bao_cao c = new Forms.xem_bao_cao();
 
@@ -595,10 +595,10 @@ namespace QuameFen
 
                 c.lable5 = "Đơn vị";
                 c.lable4 = "Nơi đến";
-                se.se_nsd b = se.Fse_KTRA();
-                if (b.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (b.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -612,15 +612,15 @@ namespace QuameFen
             }
             else
             {
-                MessageBox.Show(a.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
         }
 
         private void TCN_CN_Click(object sender, System.EventArgs e)
         {
-            DataTable a = P_KTRA_QU("BC", "BCN", "X");
+            DataTable dt = P_KTRA_QU("BC", "BCN", "X");
 
-            if (a.Rows[0][0].ToString() == "")
+            if (dt.Rows[0][0].ToString() == "")
             {
                 QuameFen.Forms.xem_bao_cao c = new Forms.xem_bao_cao();
 
@@ -639,7 +639,7 @@ namespace QuameFen
             }
             else
             {
-                MessageBox.Show(a.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
         }
 
@@ -647,27 +647,27 @@ namespace QuameFen
 
         private void TCT_DT_CT_Click(object sender, System.EventArgs e)
         {
-            DataTable a = P_KTRA_QU("BC", "BDT", "X");
-            se.se_nsd b = se.Fse_KTRA();
+            DataTable dt = P_KTRA_QU("BC", "BDT", "X");
+            se.se_nsd nsd = se.Fse_KTRA();
 
-            if (a.Rows[0][0].ToString() == "")
+            if (dt.Rows[0][0].ToString() == "")
             {
 
-                if (b.ma_dvi != "720")
+                if (nsd.ma_dvi != "720")
                 {
                     QuameFen.Forms.xem_bao_cao c = new Forms.xem_bao_cao();
                     c.lable1 = "Doanh thu chi tiết theo ngày ";
                     c.lable2 = "Từ ngày";
                     c.lable3 = "Đến ngày";
-                    if (b.ma_dvi == "250")
+                    if (nsd.ma_dvi == "250")
                     {
                         c.visible17 = true;
                     }
                     c.ten_bao_cao = "doanh_thu_tct";
 
-                    if (b.ma_dvi == "370")
+                    if (nsd.ma_dvi == "370")
                     {
-                        if (b.nsd == "HCM")
+                        if (nsd.nsd == "HCM")
                         {
                             MessageBox.Show("loi:khong vuot quyen:loi");
                             return;
@@ -681,7 +681,7 @@ namespace QuameFen
                     {
                         c.visible5 = true;
                         c.visible13 = true;
-                        if (b.ma_dvi == "682")
+                        if (nsd.ma_dvi == "682")
                         {
                             c.visible18 = true;
 
@@ -713,7 +713,7 @@ namespace QuameFen
             }
             else
             {
-                MessageBox.Show(a.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
 
         }
@@ -748,7 +748,7 @@ namespace QuameFen
 
         private void billĐốiTácbillGốcToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            se.se_nsd b = se.Fse_KTRA();
+            se.se_nsd nsd = se.Fse_KTRA();
             string bao_phat;
 
             bao_phat = Application.StartupPath + @"\bc\bill_dtac_mau.xlsx";
@@ -791,9 +791,9 @@ namespace QuameFen
 
         private void BD3_TINH_TH_Click(object sender, System.EventArgs e)
         {
-            DataTable a = P_KTRA_QU("BKE", "BKE", "X");
+            DataTable dt = P_KTRA_QU("BKE", "BKE", "X");
 
-            if (a.Rows[0][0].ToString() == "")
+            if (dt.Rows[0][0].ToString() == "")
             {
                 QuameFen.Forms.xem_bao_bke c = new Forms.xem_bao_bke();
                 c.lable2 = "Ngày CT";
@@ -802,7 +802,7 @@ namespace QuameFen
                 c.visible7 = false;
                 c.visible9 = true;
                 c.MdiParent = this;
-                se.se_nsd b = se.Fse_KTRA();
+                se.se_nsd nsd = se.Fse_KTRA();
                 c.ngay_dau = DateTime.Now.ToString("dd/MM/yyyy");
                 c.lable1 = "Sản lượng đi tỉnh tổng hợp";
                 c.ten_bao_cao = "bd3_tinh_th";
@@ -811,7 +811,7 @@ namespace QuameFen
             }
             else
             {
-                MessageBox.Show(a.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
 
         }
@@ -838,11 +838,11 @@ namespace QuameFen
 
         private void toolStripMenuItem5_Click(object sender, System.EventArgs e)
         {
-            DataTable a = P_KTRA_QU("CPN", "KTC", "X");
-            se.se_nsd b = se.Fse_KTRA();
-            if (a.Rows[0][0].ToString() == "")
+            DataTable dt = P_KTRA_QU("CPN", "KTC", "X");
+            se.se_nsd nsd = se.Fse_KTRA();
+            if (dt.Rows[0][0].ToString() == "")
             {
-                if (b.ma_dvi == "530" || b.ma_dvi == "531" || b.ma_dvi == "532" || b.ma_dvi == "533" || b.ma_dvi == "534" || b.ma_dvi == "535" || b.ma_dvi == "536" || b.ma_dvi == "537" || b.ma_dvi == "538" || b.ma_dvi == "539")
+                if (nsd.ma_dvi == "530" || nsd.ma_dvi == "531" || nsd.ma_dvi == "532" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535" || nsd.ma_dvi == "536" || nsd.ma_dvi == "537" || nsd.ma_dvi == "538" || nsd.ma_dvi == "539")
                 {
                     transporter.Forms.KT.nhap_kho_530 c = (transporter.Forms.KT.nhap_kho_530)form2.Ff_MO("nhap_kho_530");
                     if (c == null) c = new transporter.Forms.KT.nhap_kho_530();
@@ -864,7 +864,7 @@ namespace QuameFen
             }
             else
             {
-                MessageBox.Show(a.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
 
         }
@@ -872,19 +872,19 @@ namespace QuameFen
         #region Khiếu nại
         private void khiếuNạiToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataTable a = P_KTRA_QU("CPN", "KTC", "X");
+            DataTable dt = P_KTRA_QU("CPN", "KTC", "X");
 
-            if (a.Rows[0][0].ToString() == "")
+            if (dt.Rows[0][0].ToString() == "")
             {
                 QuameFen.Forms.xem_bao_cao_khai_thac c = new Forms.xem_bao_cao_khai_thac();
 
                 c.lable1 = "Báo cáo khiếu nại";
                 c.lable2 = "Từ ngày";
                 c.lable3 = "Đến ngày";
-                se.se_nsd b = se.Fse_KTRA();
-                if (b.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (b.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -898,7 +898,7 @@ namespace QuameFen
             }
             else
             {
-                MessageBox.Show(a.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
 
         }

@@ -27,8 +27,8 @@ namespace QuameFen {
                 M.visible5 = false;
                 M.visible14 = true;
                 M.lable4 = "Mã KH";
-                se_nsd p = Fse_KTRA();
-                if (p.ma_dvi == "682") { M.visible18 = true; }
+                se_nsd nsd = Fse_KTRA();
+                if (nsd.ma_dvi == "682") { M.visible18 = true; }
                 M.lable1 = "Tiến độ nhập báo phát";
                 M.ten_bao_cao = "tien_do_bao_phat_khct";
                 M.Show();
@@ -45,8 +45,8 @@ namespace QuameFen {
         }
 
         private void TIM_KIEM_Click(object sender, EventArgs e) {
-            se_nsd p = Fse_KTRA();
-            if (p.ma_dvi == "530") {
+            se_nsd nsd = Fse_KTRA();
+            if (nsd.ma_dvi == "530") {
                 Timkiem_530 form_current = (Timkiem_530)form2.Ff_MO("Timkiem_530");
                 if (form_current == null) form_current = new Timkiem_530();
                 form_current.MdiParent = this;
@@ -75,9 +75,9 @@ namespace QuameFen {
                 M.visible6 = false;
                 M.visible7 = false;
                 M.visible9 = true;
-                se_nsd p = Fse_KTRA();
+                se_nsd nsd = Fse_KTRA();
 
-                if (p.ma_dvi == "370") { M.visible7 = true; M.visible5 = false; M.visible8 = true; M.visible2 = false; }
+                if (nsd.ma_dvi == "370") { M.visible7 = true; M.visible5 = false; M.visible8 = true; M.visible2 = false; }
                 M.lable5 = "Túi số";
                 M.MdiParent = this;
                 M.ngay_dau = DateTime.Now.ToString("dd/MM/yyyy");
@@ -95,9 +95,9 @@ namespace QuameFen {
             string ma_ct = "X";
             dt = P_KTRA_QU(ma_dvi, nghiep_vu, ma_ct);
             if (dt.Rows[0][0].ToString() == "") {
-                se_nsd p = Fse_KTRA();
-                if (p.ma_dvi == "370") {
-                    if (p.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                se_nsd nsd = Fse_KTRA();
+                if (nsd.ma_dvi == "370") {
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                 }
 
                 xem_bao_bke M = new xem_bao_bke();
@@ -122,9 +122,9 @@ namespace QuameFen {
             string ma_ct = "X";
             dt = P_KTRA_QU(ma_dvi, nghiep_vu, ma_ct);
             if (dt.Rows[0][0].ToString() == "") {
-                se_nsd p = Fse_KTRA();
-                if (p.ma_dvi == "370") {
-                    if (p.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                se_nsd nsd = Fse_KTRA();
+                if (nsd.ma_dvi == "370") {
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                 }
                 xem_bao_bke M = new xem_bao_bke();
                 M.lable2 = "Từ ngày";
@@ -155,9 +155,9 @@ namespace QuameFen {
             string ma_ct = "X";
             dt = P_KTRA_QU(ma_dvi, nghiep_vu, ma_ct);
             if (dt.Rows[0][0].ToString() == "") {
-                se_nsd p = Fse_KTRA();
-                if (p.ma_dvi == "370") {
-                    if (p.nsd == "HCM") { return; }
+                se_nsd nsd = Fse_KTRA();
+                if (nsd.ma_dvi == "370") {
+                    if (nsd.nsd == "HCM") { return; }
                 }
                 xem_bao_bke M = new xem_bao_bke();
                 M.lable2 = "Từ ngày";
@@ -255,23 +255,23 @@ namespace QuameFen {
         }
 
         private void SL_DEN_Click(object sender, EventArgs e) {
-            se_nsd p = Fse_KTRA();
+            se_nsd nsd = Fse_KTRA();
             DataTable dt;
             string ma_dvi = "CPN";
             string nghiep_vu = "KTC";
             string ma_ct = "X";
             dt = P_KTRA_QU(ma_dvi, nghiep_vu, ma_ct);
             if (dt.Rows[0][0].ToString() == "") {
-                if ((p.ma_dvi == "680") ||
-                    (p.ma_dvi == "681") ||
-                    (p.ma_dvi == "682") ||
-                    (p.ma_dvi == "683") ||
-                    (p.ma_dvi == "684") ||
-                    (p.ma_dvi == "685") ||
-                    (p.ma_dvi == "686") ||
-                    (p.ma_dvi == "687") ||
-                    (p.ma_dvi == "688") ||
-                    (p.ma_dvi == "689")
+                if ((nsd.ma_dvi == "680") ||
+                    (nsd.ma_dvi == "681") ||
+                    (nsd.ma_dvi == "682") ||
+                    (nsd.ma_dvi == "683") ||
+                    (nsd.ma_dvi == "684") ||
+                    (nsd.ma_dvi == "685") ||
+                    (nsd.ma_dvi == "686") ||
+                    (nsd.ma_dvi == "687") ||
+                    (nsd.ma_dvi == "688") ||
+                    (nsd.ma_dvi == "689")
 
                     ) {
                     transporter.Forms.KT.bke_di_sgp form_current = (transporter.Forms.KT.bke_di_sgp)form2.Ff_MO("bke_di_sgp");
@@ -280,14 +280,14 @@ namespace QuameFen {
                     form_current.Show();
                     form_current.Activate();
                 }
-                else if ((p.ma_dvi == "260") || (p.ma_dvi == "261")) {
+                else if ((nsd.ma_dvi == "260") || (nsd.ma_dvi == "261")) {
                     transporter.Forms.KT.bke_di_260 form_current = (transporter.Forms.KT.bke_di_260)form2.Ff_MO("bke_di_260");
                     if (form_current == null) form_current = new transporter.Forms.KT.bke_di_260();
                     form_current.MdiParent = this;
                     form_current.Show();
                     form_current.Activate();
                 }
-                else if ((p.ma_dvi == "100") || (p.ma_dvi == "101") || (p.ma_dvi == "102")) {
+                else if ((nsd.ma_dvi == "100") || (nsd.ma_dvi == "101") || (nsd.ma_dvi == "102")) {
                     transporter.Forms.KT.bke_di_100 form_current = (transporter.Forms.KT.bke_di_100)form2.Ff_MO("bke_di_100");
                     if (form_current == null) form_current = new transporter.Forms.KT.bke_di_100();
                     form_current.MdiParent = this;
@@ -312,9 +312,9 @@ namespace QuameFen {
             string ma_ct = "X";
             dt = P_KTRA_QU(ma_dvi, nghiep_vu, ma_ct);
             if (dt.Rows[0][0].ToString() == "") {
-                se_nsd p = Fse_KTRA();
-                if (p.ma_dvi == "370") {
-                    if (p.nsd == "HCM") { return; }
+                se_nsd nsd = Fse_KTRA();
+                if (nsd.ma_dvi == "370") {
+                    if (nsd.nsd == "HCM") { return; }
                 }
 
 
@@ -338,9 +338,9 @@ namespace QuameFen {
             string nghiep_vu = "BCN";
             string ma_ct = "X";
             dt = P_KTRA_QU(ma_dvi, nghiep_vu, ma_ct);
-            se_nsd p = Fse_KTRA();
+            se_nsd nsd = Fse_KTRA();
             if (dt.Rows[0][0].ToString() == "") {
-                if (p.ma_dvi == "370") {
+                if (nsd.ma_dvi == "370") {
                     xem_bao_cao_queen M = new xem_bao_cao_queen();
                     M.lable2 = "Từ ngày";
                     M.lable3 = "Đến ngày";
@@ -401,9 +401,9 @@ namespace QuameFen {
             string ma_ct = "X";
             dt = P_KTRA_QU(ma_dvi, nghiep_vu, ma_ct);
             if (dt.Rows[0][0].ToString() == "") {
-                se_nsd p = Fse_KTRA();
-                if (p.ma_dvi == "370") {
-                    if (p.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                se_nsd nsd = Fse_KTRA();
+                if (nsd.ma_dvi == "370") {
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                 }
                 xem_bao_cao M = new xem_bao_cao();
                 M.lable2 = "Từ ngày";
@@ -441,9 +441,9 @@ namespace QuameFen {
             string ma_ct = "X";
             dt = P_KTRA_QU(ma_dvi, nghiep_vu, ma_ct);
             if (dt.Rows[0][0].ToString() == "") {
-                se_nsd p = Fse_KTRA();
-                if (p.ma_dvi == "370") {
-                    if (p.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                se_nsd nsd = Fse_KTRA();
+                if (nsd.ma_dvi == "370") {
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                 }
 
                 Forms.GD.cpn_tt form_current = (Forms.GD.cpn_tt)form2.Ff_MO("cpn_tt");
@@ -463,9 +463,9 @@ namespace QuameFen {
             string ma_ct = "X";
             dt = P_KTRA_QU(ma_dvi, nghiep_vu, ma_ct);
             if (dt.Rows[0][0].ToString() == "") {
-                se_nsd p = Fse_KTRA();
-                if (p.ma_dvi == "370") {
-                    if (p.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                se_nsd nsd = Fse_KTRA();
+                if (nsd.ma_dvi == "370") {
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                 }
                 xem_bao_cao M = new xem_bao_cao();
                 M.lable1 = "Doanh thu tổng hợp theo nghiệp vụ";
@@ -478,22 +478,22 @@ namespace QuameFen {
         }
 
         private void HANG_KHONG_Click(object sender, EventArgs e) {
-            se_nsd p = Fse_KTRA();
-            if (p.ma_dvi == "290") {
+            se_nsd nsd = Fse_KTRA();
+            if (nsd.ma_dvi == "290") {
                 duong_sat form_current = (duong_sat)form2.Ff_MO("duong_sat");
                 if (form_current == null) form_current = new duong_sat();
                 form_current.MdiParent = this;
                 form_current.Show();
                 form_current.Activate();
             }
-            else if (p.ma_dvi == "375" || p.ma_dvi == "376" || p.ma_dvi == "377") {
+            else if (nsd.ma_dvi == "375" || nsd.ma_dvi == "376" || nsd.ma_dvi == "377") {
                 hang_khong_vsa form_current = (hang_khong_vsa)form2.Ff_MO("hang_khong_vsa");
                 if (form_current == null) form_current = new hang_khong_vsa();
                 form_current.MdiParent = this;
                 form_current.Show();
                 form_current.Activate();
             }
-            else if (p.ma_dvi == "247" || p.ma_dvi == "248" || p.ma_dvi == "249") {
+            else if (nsd.ma_dvi == "247" || nsd.ma_dvi == "248" || nsd.ma_dvi == "249") {
                 hang_khong_welvaza form_current = (hang_khong_welvaza)form2.Ff_MO("hang_khong_welvaza");
                 if (form_current == null) form_current = new hang_khong_welvaza();
                 form_current.MdiParent = this;
@@ -532,9 +532,9 @@ namespace QuameFen {
                 M.visible7 = false;
                 M.lable5 = "Đơn vị";
                 M.lable4 = "Nơi đến";
-                se_nsd p = Fse_KTRA();
-                if (p.ma_dvi == "370") {
-                    if (p.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                se_nsd nsd = Fse_KTRA();
+                if (nsd.ma_dvi == "370") {
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     M.visible8 = true;
                 }
                 M.ten_bao_cao = "doanh_thu_th_cd";
@@ -549,9 +549,9 @@ namespace QuameFen {
             string nghiep_vu = "NBP";
             string ma_ct = "X";
             dt = P_KTRA_QU(ma_dvi, nghiep_vu, ma_ct);
-            se_nsd p = Fse_KTRA();
+            se_nsd nsd = Fse_KTRA();
             if (dt.Rows[0][0].ToString() == "") {
-                if (p.ma_dvi == "375") {
+                if (nsd.ma_dvi == "375") {
                     lo_trinh_375 form_current = (lo_trinh_375)form2.Ff_MO("lo_trinh_375");
                     if (form_current == null) form_current = new lo_trinh_375();
                     form_current.MdiParent = this;
@@ -589,10 +589,10 @@ namespace QuameFen {
                 M.lable3 = "Đến ngày";
                 M.lable4 = "Mã CN";
                 M.lable1 = "Tổng hợp doanh thu thanh toán";
-                se_nsd p = Fse_KTRA();
-                if (p.ma_dvi == "370") {
+                se_nsd nsd = Fse_KTRA();
+                if (nsd.ma_dvi == "370") {
                     M.visible8 = true;
-                    if (p.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                 }
 
                 M.visible5 = false;
@@ -616,9 +616,9 @@ namespace QuameFen {
                 M.lable4 = "Mã CN";
                 M.lable1 = "Chi tiết doanh thu thanh toán";
                 M.visible5 = false;
-                se_nsd p = Fse_KTRA();
-                if (p.ma_dvi == "370") {
-                    if (p.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                se_nsd nsd = Fse_KTRA();
+                if (nsd.ma_dvi == "370") {
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     M.visible8 = true;
                 }
                 M.visible3 = true;
@@ -637,10 +637,10 @@ namespace QuameFen {
             M.visible5 = false;
             M.MdiParent = this;
 
-            se_nsd p = Fse_KTRA();
-            if (p.ma_dvi == "370") {
+            se_nsd nsd = Fse_KTRA();
+            if (nsd.ma_dvi == "370") {
                 M.visible8 = true;
-                if (p.nsd == "HCM") { M.Dispose(); return; }
+                if (nsd.nsd == "HCM") { M.Dispose(); return; }
             }
 
             M.visible3 = true;
@@ -656,9 +656,9 @@ namespace QuameFen {
             string ma_ct = "X";
             dt = P_KTRA_QU(ma_dvi, nghiep_vu, ma_ct);
             if (dt.Rows[0][0].ToString() == "") {
-                se_nsd p = Fse_KTRA();
-                if (p.ma_dvi == "370") {
-                    if (p.nsd == "HCM") {
+                se_nsd nsd = Fse_KTRA();
+                if (nsd.ma_dvi == "370") {
+                    if (nsd.nsd == "HCM") {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
                     }

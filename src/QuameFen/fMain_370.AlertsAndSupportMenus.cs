@@ -21,16 +21,16 @@ namespace QuameFen
             DataTable dtQu = P_KTRA_QU("BC", "BDT", "X");
             if (dtQu.Rows[0][0].ToString() == "")
             {
-                Cthuvien.se.se_nsd obuc1 = Cthuvien.se.Fse_KTRA();
-                if (obuc1.ma_dvi == "370")
-                    if (obuc1.nsd == "HCM")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
+                    if (nsd.nsd == "HCM")
                     { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                 xem_bao_cao c = new xem_bao_cao();
                 c.visible3 = true;
                 c.visible6 = true;
                 c.visible7 = false;
-                if (obuc1.ma_dvi == "250" || obuc1.ma_dvi == "251" || obuc1.ma_dvi == "252" || obuc1.ma_dvi == "253"
-                    || obuc1.ma_dvi == "254" || obuc1.ma_dvi == "255")
+                if (nsd.ma_dvi == "250" || nsd.ma_dvi == "251" || nsd.ma_dvi == "252" || nsd.ma_dvi == "253"
+                    || nsd.ma_dvi == "254" || nsd.ma_dvi == "255")
                 { c.visible17 = true; }
                 c.lable2 = "Từ ngày";
                 c.lable3 = "Đến ngày";
@@ -50,16 +50,16 @@ namespace QuameFen
             DataTable dtQu = P_KTRA_QU("BC", "BDT", "X");
             if (dtQu.Rows[0][0].ToString() == "")
             {
-                Cthuvien.se.se_nsd obuc1 = Cthuvien.se.Fse_KTRA();
-                if (obuc1.ma_dvi == "370")
-                    if (obuc1.nsd == "HCM")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
+                    if (nsd.nsd == "HCM")
                     { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                 xem_bao_cao c = new xem_bao_cao();
                 c.visible3 = true;
                 c.visible6 = true;
                 c.visible7 = false;
-                if (obuc1.ma_dvi == "250" || obuc1.ma_dvi == "251" || obuc1.ma_dvi == "252" || obuc1.ma_dvi == "253"
-                    || obuc1.ma_dvi == "254" || obuc1.ma_dvi == "255")
+                if (nsd.ma_dvi == "250" || nsd.ma_dvi == "251" || nsd.ma_dvi == "252" || nsd.ma_dvi == "253"
+                    || nsd.ma_dvi == "254" || nsd.ma_dvi == "255")
                 { c.visible17 = true; }
                 c.lable2 = "Từ ngày";
                 c.lable3 = "Đến ngày";
@@ -80,9 +80,9 @@ namespace QuameFen
             if (dtQu.Rows[0][0].ToString() == "")
             {
 
-                Cthuvien.se.se_nsd obuc1 = Cthuvien.se.Fse_KTRA();
-                if (obuc1.ma_dvi == "370")
-                    if (obuc1.nsd == "HCM")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
+                    if (nsd.nsd == "HCM")
                     { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                 xem_bao_cao c = new xem_bao_cao();
                 c.lable1 = "Doanh thu tổng hợp theo tỉnh";
@@ -98,48 +98,48 @@ namespace QuameFen
         }
         private void timer1_Tick(object sender, EventArgs e)
         {
-            Cthuvien.se.se_nsd obuc55 = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
             try
             {
-                if (obuc55.ma_dvi == "650" || obuc55.ma_dvi == "680" || obuc55.ma_dvi == "730"
-                    || obuc55.ma_dvi == "150" || obuc55.ma_dvi == "660")
+                if (nsd.ma_dvi == "650" || nsd.ma_dvi == "680" || nsd.ma_dvi == "730"
+                    || nsd.ma_dvi == "150" || nsd.ma_dvi == "660")
                 {
-                    DataTable dt1 = Cthuvien.dbsql.Fdt_LKE("cpn_chat_moi");
-                    if (dt1.Rows.Count > 0)
+                    DataTable dt = Cthuvien.dbsql.Fdt_LKE("cpn_chat_moi");
+                    if (dt.Rows.Count > 0)
                     {
-                        for (int k = 0; k < dt1.Rows.Count; k++)
+                        for (int k = 0; k < dt.Rows.Count; k++)
                         {
-                            alert1.Show("Khách hàng " + dt1.Rows[k]["nsd"].ToString(),
-                                 dt1.Rows[k]["nd"].ToString());
+                            alert1.Show("Khách hàng " + dt.Rows[k]["nsd"].ToString(),
+                                 dt.Rows[k]["nd"].ToString());
                         }
                     }
                 }
             }
             catch { }
-            if (obuc55.ma_dvi == "530" || obuc55.ma_dvi == "531" || obuc55.ma_dvi == "532" || obuc55.ma_dvi == "533"
-                || obuc55.ma_dvi == "534" || obuc55.ma_dvi == "539")
+            if (nsd.ma_dvi == "530" || nsd.ma_dvi == "531" || nsd.ma_dvi == "532" || nsd.ma_dvi == "533"
+                || nsd.ma_dvi == "534" || nsd.ma_dvi == "539")
             { KH_TAO_DON();
             }
         }
         private void KH_NGUNG_DV()
         {
-            DataTable dt1 = Cthuvien.dbsql.Fdt_LKE(0, "cpn_kh_ngung_dv");
+            DataTable dt = Cthuvien.dbsql.Fdt_LKE(0, "cpn_kh_ngung_dv");
             UltraDesktopAlertShowWindowInfo info = new UltraDesktopAlertShowWindowInfo();
             info.Caption = "<span style=\"font-weight:bold_x003B_\">Top 20 khách hàng không phát sinh dịch vụ</span><br/>";
-            for (int k = 0; k < dt1.Rows.Count; k++)
+            for (int k = 0; k < dt.Rows.Count; k++)
             {
-                info.Text = info.Text + dt1.Rows[k]["ma_kh"].ToString() +
-                    " (" + dt1.Rows[k]["so_ngay"].ToString() + ")<br/>";
+                info.Text = info.Text + dt.Rows[k]["ma_kh"].ToString() +
+                    " (" + dt.Rows[k]["so_ngay"].ToString() + ")<br/>";
             }
             alert2.Show(info);
         }
         private void BANG_THONG_BAO()
         {
-            DataTable dt1 = Cthuvien.dbsql.Fdt_LKE("CPN_TBAO_TH");
+            DataTable dt = Cthuvien.dbsql.Fdt_LKE("CPN_TBAO_TH");
             UltraDesktopAlertShowWindowInfo info = new UltraDesktopAlertShowWindowInfo();
             info.Caption = "<span style=\"font-weight:bold_x003B_\">Bảng thông tin tổng hợp 30 Ngày</span><br/>";
-            info.Text = info.Text + "Bill treo:" + dt1.Rows[0]["treo"].ToString() + "<br/>";
-            info.Text = info.Text + "Bill chưa phát hơn 4 ngày:" + dt1.Rows[0]["chua_phat"].ToString() + "<br/>";
+            info.Text = info.Text + "Bill treo:" + dt.Rows[0]["treo"].ToString() + "<br/>";
+            info.Text = info.Text + "Bill chưa phát hơn 4 ngày:" + dt.Rows[0]["chua_phat"].ToString() + "<br/>";
             alert2.Show(info);
         }
 
@@ -154,9 +154,9 @@ namespace QuameFen
                 c.lable3 = "Đến ngày";
                 c.lable4 = "Mã CN";
                 c.lable1 = "Tổng hợp doanh thu thanh toán theo tháng";
-                Cthuvien.se.se_nsd obuc1 = Cthuvien.se.Fse_KTRA();
-                if (obuc1.ma_dvi == "370")
-                { c.visible8 = true; if (obuc1.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; } }
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
+                { c.visible8 = true; if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; } }
 
                 c.visible5 = false;
                 c.visible3 = true;
@@ -197,9 +197,9 @@ namespace QuameFen
                 c.lable2 = "Từ ngày";
                 c.lable3 = "Đến ngày";
                 c.visible3 = true;
-                Cthuvien.se.se_nsd obuc1 = Cthuvien.se.Fse_KTRA();
-                if (obuc1.ma_dvi == "370")
-                { if (obuc1.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; } c.visible8 = true; }
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
+                { if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; } c.visible8 = true; }
                 c.ten_bao_cao = "sl_hoan_ct";
                 c.Show();
             }
@@ -215,9 +215,9 @@ namespace QuameFen
             {
                 xem_bao_cao c = new xem_bao_cao();
                 c.lable1 = "Báo Cáo KQKD chi tiết";
-                Cthuvien.se.se_nsd obuc1 = Cthuvien.se.Fse_KTRA();
-                if (obuc1.ma_dvi == "370")
-                { if (obuc1.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; } c.visible8 = true; }
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
+                { if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; } c.visible8 = true; }
                 c.ten_bao_cao = "kqkd_ct";
                 c.Show();
             }
@@ -232,9 +232,9 @@ namespace QuameFen
             {
                 xem_bao_cao c = new xem_bao_cao();
                 c.lable1 = "Báo Cáo KQKD tổng hợp";
-                Cthuvien.se.se_nsd obuc1 = Cthuvien.se.Fse_KTRA();
-                if (obuc1.ma_dvi == "370")
-                { if (obuc1.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; } c.visible8 = true; }
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
+                { if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; } c.visible8 = true; }
                 c.ten_bao_cao = "kqkd_th";
                 c.Show();
             }
@@ -273,22 +273,22 @@ namespace QuameFen
 
         private void HTO_NHAP_BILL_Click(object sender, EventArgs e)
         {
-            Cthuvien.se.se_nsd obuc_1 = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
             string fileExcel = "";
-            if (obuc_1.ma_dvi == "650")
+            if (nsd.ma_dvi == "650")
             { fileExcel = System.Windows.Forms.Application.StartupPath + "\\bc\\file_mau_650.xls"; }
-            else if (obuc_1.ma_dvi == "740" || obuc_1.ma_dvi == "741" || obuc_1.ma_dvi == "170" || obuc_1.ma_dvi == "171"
-                || obuc_1.ma_dvi == "760" || obuc_1.ma_dvi == "110" || obuc_1.ma_dvi == "120"
-                || obuc_1.ma_dvi == "180" || obuc_1.ma_dvi == "181" || obuc_1.ma_dvi == "182"
-                || obuc_1.ma_dvi == "183" || obuc_1.ma_dvi == "184")
+            else if (nsd.ma_dvi == "740" || nsd.ma_dvi == "741" || nsd.ma_dvi == "170" || nsd.ma_dvi == "171"
+                || nsd.ma_dvi == "760" || nsd.ma_dvi == "110" || nsd.ma_dvi == "120"
+                || nsd.ma_dvi == "180" || nsd.ma_dvi == "181" || nsd.ma_dvi == "182"
+                || nsd.ma_dvi == "183" || nsd.ma_dvi == "184")
             { fileExcel = System.Windows.Forms.Application.StartupPath + "\\bc\\file_mau_740.xls"; }
 
-            else if (obuc_1.ma_dvi == "150")
+            else if (nsd.ma_dvi == "150")
             { fileExcel = System.Windows.Forms.Application.StartupPath + "\\bc\\file_mau_150.xls"; }
-            else if (obuc_1.ma_dvi == "680" || obuc_1.ma_dvi == "681" || obuc_1.ma_dvi == "682" || obuc_1.ma_dvi == "683"
-                    || obuc_1.ma_dvi == "684")
+            else if (nsd.ma_dvi == "680" || nsd.ma_dvi == "681" || nsd.ma_dvi == "682" || nsd.ma_dvi == "683"
+                    || nsd.ma_dvi == "684")
             { fileExcel = System.Windows.Forms.Application.StartupPath + "\\bc\\file_mau_680.xls"; }
-            else if (obuc_1.ma_dvi == "730")
+            else if (nsd.ma_dvi == "730")
             { fileExcel = System.Windows.Forms.Application.StartupPath + "\\bc\\file_mau_730.xls"; }
             else { fileExcel = System.Windows.Forms.Application.StartupPath + "\\bc\\file_mau.xls"; }
             try
@@ -322,7 +322,7 @@ namespace QuameFen
         }
         private void HTO_BILL_DTAC_Click(object sender, EventArgs e)
         {
-            Cthuvien.se.se_nsd obuc_1 = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
             string fileExcel = "";
             fileExcel = System.Windows.Forms.Application.StartupPath + "\\bc\\bill_dtac_mau.xls";
             try
@@ -359,7 +359,7 @@ namespace QuameFen
 
         private void HTO_BA_PHAT_Click(object sender, EventArgs e)
         {
-            Cthuvien.se.se_nsd obuc_1 = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
             string fileExcel = "";
             fileExcel = System.Windows.Forms.Application.StartupPath + "\\bc\\bao_phat_mau.xls";
             try
@@ -405,10 +405,10 @@ namespace QuameFen
                 c.visible7 = false;
                 c.lable5 = "Đơn vị";
                 c.lable4 = "Nơi đến";
-                Cthuvien.se.se_nsd obuc1 = Cthuvien.se.Fse_KTRA();
-                if (obuc1.ma_dvi == "370")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (obuc1.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     c.visible8 = true;
                 }
@@ -446,22 +446,22 @@ namespace QuameFen
         private void TCT_DT_CT_Click(object sender, EventArgs e)
         {
             DataTable dtQu = P_KTRA_QU("BC", "BDT", "X");
-            Cthuvien.se.se_nsd obuc1 = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
             if (dtQu.Rows[0][0].ToString() == "")
             {
-                if (obuc1.ma_dvi != "720")
+                if (nsd.ma_dvi != "720")
                 {
                     xem_bao_cao c = new xem_bao_cao();
                     c.lable1 = "Doanh thu chi tiết theo ngày ";
 
                     c.lable2 = "Từ ngày";
                     c.lable3 = "Đến ngày";
-                    if (obuc1.ma_dvi == "250") { c.visible17 = true; }
+                    if (nsd.ma_dvi == "250") { c.visible17 = true; }
 
                     c.ten_bao_cao = "doanh_thu_tct";
-                    if (obuc1.ma_dvi == "370")
+                    if (nsd.ma_dvi == "370")
                     {
-                        if (obuc1.nsd == "HCM")
+                        if (nsd.nsd == "HCM")
                         { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                         c.visible8 = true; c.visible4 = true; c.visible5 = false;
                         c.lable5 = "Giao hàng";
@@ -470,7 +470,7 @@ namespace QuameFen
                     {
                         c.visible5 = true;
                         c.visible13 = true;
-                        if (obuc1.ma_dvi == "682")
+                        if (nsd.ma_dvi == "682")
                         {
 
                             c.visible18 = true;
@@ -520,7 +520,7 @@ namespace QuameFen
 
         private void billĐốiTácbillGốcToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Cthuvien.se.se_nsd obuc_1 = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
             string fileExcel = "";
 
             fileExcel = System.Windows.Forms.Application.StartupPath + "\\bc\\bill_dtac_mau.xlsx";
@@ -566,7 +566,7 @@ namespace QuameFen
                 c.visible6 = false;
                 c.visible7 = false;
                 c.visible9 = true;
-                Cthuvien.se.se_nsd obuc1 = Cthuvien.se.Fse_KTRA();
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
                 c.ngay_dau = System.DateTime.Now.ToString("dd/MM/yyyy");
                 c.lable1 = "Sản lượng đi tỉnh tổng hợp";
                 c.ten_bao_cao = "bd3_tinh_th";
@@ -596,12 +596,12 @@ namespace QuameFen
         private void toolStripMenuItem5_Click(object sender, EventArgs e)
         {
             DataTable dtQu = P_KTRA_QU("CPN", "KTC", "X");
-            Cthuvien.se.se_nsd obuc = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
             if (dtQu.Rows[0][0].ToString() == "")
             {
-                if (obuc.ma_dvi == "530" || obuc.ma_dvi == "531" || obuc.ma_dvi == "532" || obuc.ma_dvi == "533"
-                     || obuc.ma_dvi == "534" || obuc.ma_dvi == "535" || obuc.ma_dvi == "536"
-                                    || obuc.ma_dvi == "537" || obuc.ma_dvi == "538" || obuc.ma_dvi == "539")
+                if (nsd.ma_dvi == "530" || nsd.ma_dvi == "531" || nsd.ma_dvi == "532" || nsd.ma_dvi == "533"
+                     || nsd.ma_dvi == "534" || nsd.ma_dvi == "535" || nsd.ma_dvi == "536"
+                                    || nsd.ma_dvi == "537" || nsd.ma_dvi == "538" || nsd.ma_dvi == "539")
                 {
                     transporter.Forms.KT.nhap_kho_530 item = (transporter.Forms.KT.nhap_kho_530)Cthuvien.form2.Ff_MO("nhap_kho_530");
                     if (item == null)
@@ -634,9 +634,9 @@ namespace QuameFen
                 c.lable1 = "Báo cáo khiếu nại";
                 c.lable2 = "Từ ngày";
                 c.lable3 = "Đến ngày";
-                Cthuvien.se.se_nsd obuc1 = Cthuvien.se.Fse_KTRA();
-                if (obuc1.ma_dvi == "370")
-                { if (obuc1.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; } c.visible8 = true; }
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
+                { if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; } c.visible8 = true; }
                 c.ten_bao_cao = "knai_ct";
                 c.Show();
             }

@@ -25,10 +25,10 @@ namespace QuameFen
                 nb.lable4 = "Mã kh";
                 nb.visible4 = true;
                 nb.visible10 = true;
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                 }
                 nb.ten_bao_cao = "doanh_thu_cod";
@@ -64,10 +64,10 @@ namespace QuameFen
             DataTable ktra = P_KTRA_QU("BC", "BDT", "X");
             if (ktra.Rows[0][0].ToString() == "")
             {
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { return; }
+                    if (nsd.nsd == "HCM") { return; }
                 }
                 QuameFen.Forms.xem_bao_cao nb = new Forms.xem_bao_cao();
                 nb.lable2 = "Từ ngày";
@@ -96,10 +96,10 @@ namespace QuameFen
                 nb.lable3 = "Đến ngày";
                 nb.visible6 = true;
                 nb.visible7 = false;
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                 }
                 nb.ten_bao_cao = "BKE_CP_CT";
@@ -135,10 +135,10 @@ namespace QuameFen
                 nb.lable3 = "Đến ngày";
 
                 nb.ten_bao_cao = "kqkd_ct";
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                     nb.visible4 = true;
                     nb.visible5 = false;
@@ -164,10 +164,10 @@ namespace QuameFen
             DataTable ktra = P_KTRA_QU("BC", "BDT", "X");
             if (ktra.Rows[0][0].ToString() == "")
             {
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { return; }
+                    if (nsd.nsd == "HCM") { return; }
                 }
                 QuameFen.Forms.xem_bao_cao nb = new Forms.xem_bao_cao();
                 nb.lable2 = "Từ ngày";
@@ -273,10 +273,10 @@ namespace QuameFen
                 nb.lable3 = "Đến ngày";
                 nb.visible6 = true;
                 nb.visible7 = false;
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                 }
                 nb.ten_bao_cao = "BC_HD_QTOAN";
@@ -303,10 +303,10 @@ namespace QuameFen
             DataTable ktra = P_KTRA_QU("BC", "BDT", "X");
             if (ktra.Rows[0][0].ToString() == "")
             {
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                 }
                 QuameFen.Forms.xem_bao_cao nb = new Forms.xem_bao_cao();
                 
@@ -339,10 +339,10 @@ namespace QuameFen
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";
               
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                 }
                 nb.ten_bao_cao = "sl_khai_thac_th";
@@ -365,10 +365,10 @@ namespace QuameFen
                 nb.lable3 = "Đến ngày";
                 nb.visible6 = true;
                 nb.visible7 = true;
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                 }
                 nb.ten_bao_cao = "BC_HD_TON";
@@ -395,10 +395,10 @@ namespace QuameFen
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";
                 
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                 }
                 nb.ten_bao_cao = "sl_khai_thac_di_th";
@@ -422,10 +422,10 @@ namespace QuameFen
                 nb.lable3 = "Đến ngày";
                 nb.visible3 = true;
                 nb.MdiParent = this;
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); nb.Dispose(); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); nb.Dispose(); return; }
                     nb.visible8 = true;
                 }
                 nb.ten_bao_cao = "sl_khai_thac_di_ct";
@@ -451,10 +451,10 @@ namespace QuameFen
                 nb.lable1 = "Báo cáo khai thác đến";
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                 }
                 nb.ten_bao_cao = "sl_khai_thac_den_th";
@@ -476,10 +476,10 @@ namespace QuameFen
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";
                 nb.visible3 = true;
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                 }
                 nb.MdiParent = this;
@@ -520,10 +520,10 @@ namespace QuameFen
                 nb.visible6 = true;
                 nb.visible8 = true;
                 nb.visible7 = false;
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                 }
                 nb.ten_bao_cao = "BC_HD_TON_CT";
@@ -545,10 +545,10 @@ namespace QuameFen
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";
                 nb.visible3 = true;
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                 }
                 nb.MdiParent = this;
@@ -571,10 +571,10 @@ namespace QuameFen
                 nb.lable2 = "Từ ngày";
                 nb.lable3 = "Đến ngày";
                 nb.visible3 = true;
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                 }
                 nb.MdiParent = this;
@@ -629,10 +629,10 @@ namespace QuameFen
                 nb.visible6 = true;
                 nb.visible7 = false;
                 nb.visible8 = true;
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                 }
                 nb.ten_bao_cao = "BC_HD_QTOAN_KH";
                 nb.Show();
@@ -659,10 +659,10 @@ namespace QuameFen
                 nb.lable3 = "Đến ngày";
                 nb.visible6 = true;
                 nb.visible7 = false;
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                 }
                 nb.ten_bao_cao = "BKE_CP_CT";
@@ -685,10 +685,10 @@ namespace QuameFen
                 nb.lable3 = "Đến ngày";
                 nb.visible6 = true;
                 nb.visible7 = false;
-                se.se_nsd fse = se.Fse_KTRA();
-                if (fse.ma_dvi == "370")
+                se.se_nsd nsd = se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (fse.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
+                    if (nsd.nsd == "HCM") { MessageBox.Show("loi:khong vuot quyen:loi"); return; }
                     nb.visible8 = true;
                 }
                 nb.ten_bao_cao = "BKE_CP_TH";
@@ -732,11 +732,11 @@ namespace QuameFen
         private void BILL_KH_TEMP_Click(object sender, EventArgs e)
         {
             DataTable ktra = P_KTRA_QU("CPN", "KTC", "X");
-            se.se_nsd nse;
-            nse = se.Fse_KTRA();           
+            se.se_nsd nsd;
+            nsd = se.Fse_KTRA();           
             if (ktra.Rows[0][0].ToString() == "")
             {
-                if (nse.ma_dvi == "141" || nse.ma_dvi == "148" || nse.ma_dvi == "142" || nse.ma_dvi == "143" || nse.ma_dvi == "146")
+                if (nsd.ma_dvi == "141" || nsd.ma_dvi == "148" || nsd.ma_dvi == "142" || nsd.ma_dvi == "143" || nsd.ma_dvi == "146")
                 {
                     transporter.Forms.KT.bke_kh_temp_141 n = (transporter.Forms.KT.bke_kh_temp_141)form2.Ff_MO("bke_kh_temp_141");
                     if (n == null) n = new transporter.Forms.KT.bke_kh_temp_141();

@@ -28,8 +28,8 @@ namespace QuameFen
         }
         private void TIM_KIEM_Click(object sender, System.EventArgs e)
         {
-            Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-            if (se.ma_dvi == "530")
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+            if (nsd.ma_dvi == "530")
             {
                 Timkiem_530 frm_tim = (Timkiem_530)Cthuvien.form2.Ff_MO("Timkiem_530");
                 if (frm_tim == null)
@@ -61,8 +61,8 @@ namespace QuameFen
                 _xembk.visible6 = false;
                 _xembk.visible7 = false;
                 _xembk.visible9 = true;
-                Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-                if (se.ma_dvi == "370")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 { _xembk.visible7 = true; _xembk.visible5 = false; _xembk.visible8 = true; _xembk.visible2 = false; }
                 _xembk.lable5 = "Túi số";
                 _xembk.MdiParent = this;
@@ -83,10 +83,10 @@ namespace QuameFen
             System.Data.DataTable dtt_kt = P_KTRA_QU("BKE", "BKE", "X");
             if (dtt_kt.Rows[0][0].ToString() == "")
             {
-                Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-                if (se.ma_dvi == "370")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (se.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -117,10 +117,10 @@ namespace QuameFen
             System.Data.DataTable dtt_kt = P_KTRA_QU("BKE", "DTC", "X");
             if (dtt_kt.Rows[0][0].ToString() == "")
             {
-                Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-                if (se.ma_dvi == "370")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (se.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -158,10 +158,10 @@ namespace QuameFen
             System.Data.DataTable dtt_kt = P_KTRA_QU("BKE", "BKE", "X");
             if (dtt_kt.Rows[0][0].ToString() == "")
             {
-                Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-                if (se.ma_dvi == "370")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (se.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                         return;
                 }
                 QuameFen.Forms.xem_bao_bke _xembk = new QuameFen.Forms.xem_bao_bke();
@@ -292,11 +292,11 @@ namespace QuameFen
         private void SL_DEN_Click(object sender, System.EventArgs e)
         {
             //tao moi
-            Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
             System.Data.DataTable dtt_kt = P_KTRA_QU("CPN", "KTC", "X");
             if (dtt_kt.Rows[0][0].ToString() == "")
             {
-                if (se.ma_dvi=="680" || se.ma_dvi=="681" || se.ma_dvi=="682" || se.ma_dvi=="683" || se.ma_dvi=="684" || se.ma_dvi=="685" || se.ma_dvi=="686" || se.ma_dvi=="687" || se.ma_dvi=="688" || se.ma_dvi=="689")
+                if (nsd.ma_dvi=="680" || nsd.ma_dvi=="681" || nsd.ma_dvi=="682" || nsd.ma_dvi=="683" || nsd.ma_dvi=="684" || nsd.ma_dvi=="685" || nsd.ma_dvi=="686" || nsd.ma_dvi=="687" || nsd.ma_dvi=="688" || nsd.ma_dvi=="689")
                 {
                     transporter.Forms.KT.bke_di_sgp bke_ct = (transporter.Forms.KT.bke_di_sgp)Cthuvien.form2.Ff_MO("bke_di_sgp");
                     if (bke_ct == null)
@@ -305,7 +305,7 @@ namespace QuameFen
                     bke_ct.Show();
                     bke_ct.Activate();
                 }
-                else if (se.ma_dvi == "260" || se.ma_dvi == "261")
+                else if (nsd.ma_dvi == "260" || nsd.ma_dvi == "261")
                 {
                     transporter.Forms.KT.bke_di_260 bke_ct = (transporter.Forms.KT.bke_di_260)Cthuvien.form2.Ff_MO("bke_di_260");
                     if (bke_ct == null)
@@ -314,7 +314,7 @@ namespace QuameFen
                     bke_ct.Show();
                     bke_ct.Activate();
                 }
-                else if(se.ma_dvi == "100" || se.ma_dvi =="101" || se.ma_dvi == "102")
+                else if(nsd.ma_dvi == "100" || nsd.ma_dvi =="101" || nsd.ma_dvi == "102")
                 {
                     transporter.Forms.KT.bke_di_100 bke_ct = (transporter.Forms.KT.bke_di_100)Cthuvien.form2.Ff_MO("bke_di_100");
                     if (bke_ct == null)
@@ -346,10 +346,10 @@ namespace QuameFen
             System.Data.DataTable dtt_kt = P_KTRA_QU("BC", "BDT", "X");
             if (dtt_kt.Rows[0][0].ToString() == "")
             {
-                Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-                if (se.ma_dvi == "370")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (se.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                         return;
                 }
                 QuameFen.Forms.xem_bao_cao xem = new QuameFen.Forms.xem_bao_cao();
@@ -373,10 +373,10 @@ namespace QuameFen
         private void CN_KH_TH_Click(object sender, System.EventArgs e)
         {
             System.Data.DataTable dtt_kt = P_KTRA_QU("BC", "BCN", "X");
-            Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
             if (dtt_kt.Rows[0][0].ToString() == "")
             {
-                if (se.ma_dvi == "370")
+                if (nsd.ma_dvi == "370")
                 {
                     QuameFen.Forms.xem_bao_cao_queen xem = new QuameFen.Forms.xem_bao_cao_queen();
                     xem.lable2 = "Từ ngày";
@@ -442,10 +442,10 @@ namespace QuameFen
             System.Data.DataTable dtt_kt = P_KTRA_QU("BC", "BCN", "X");
             if (dtt_kt.Rows[0][0].ToString() == "")
             {
-                Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-                if (se.ma_dvi == "370")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (se.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -494,10 +494,10 @@ namespace QuameFen
             System.Data.DataTable dtt_kt = P_KTRA_QU("CPN", "NCN", "X");
             if (dtt_kt.Rows[0][0].ToString() == "")
             {
-                Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-                if (se.ma_dvi == "370")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (se.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -522,10 +522,10 @@ namespace QuameFen
             System.Data.DataTable dtt_kt = P_KTRA_QU("BC", "BDT", "X");
             if (dtt_kt.Rows[0][0].ToString() == "")
             {
-                Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-                if (se.ma_dvi == "370")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (se.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -548,8 +548,8 @@ namespace QuameFen
         #region hang_khong
         private void HANG_KHONG_Click(object sender, System.EventArgs e)
         {
-            Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-            if (se.ma_dvi == "290")
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+            if (nsd.ma_dvi == "290")
             {
                 QuameFen.Forms.GD.duong_sat hang_kt = (QuameFen.Forms.GD.duong_sat)Cthuvien.form2.Ff_MO("duong_sat");
                 if (hang_kt == null)
@@ -558,7 +558,7 @@ namespace QuameFen
                 hang_kt.Show();
                 hang_kt.Activate();
             }
-            else if (se.ma_dvi == "375" || se.ma_dvi == "376" || se.ma_dvi == "377")
+            else if (nsd.ma_dvi == "375" || nsd.ma_dvi == "376" || nsd.ma_dvi == "377")
             {
                 QuameFen.Forms.GD.hang_khong_vsa hang_kt = (QuameFen.Forms.GD.hang_khong_vsa)Cthuvien.form2.Ff_MO("hang_khong_vsa");
                 if (hang_kt == null)
@@ -567,7 +567,7 @@ namespace QuameFen
                 hang_kt.Show();
                 hang_kt.Activate();
             }
-            else if (se.ma_dvi=="247" || se.ma_dvi=="248" || se.ma_dvi=="249")
+            else if (nsd.ma_dvi=="247" || nsd.ma_dvi=="248" || nsd.ma_dvi=="249")
             {
                 QuameFen.Forms.GD.hang_khong_welvaza hang_kt = (QuameFen.Forms.GD.hang_khong_welvaza)Cthuvien.form2.Ff_MO("hang_khong_welvaza");
                 if (hang_kt == null)
@@ -613,10 +613,10 @@ namespace QuameFen
                 xem.visible7 = false;
                 xem.lable5 = "Đơn vị";
                 xem.lable4 = "Nơi đến";
-                Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-                if (se.ma_dvi == "370")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (se.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -636,10 +636,10 @@ namespace QuameFen
         private void LO_TRINH_Click(object sender, System.EventArgs e)
         {
             System.Data.DataTable dtt_kt = P_KTRA_QU("CPN", "NBP", "X");
-            Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
             if (dtt_kt.Rows[0][0].ToString() == "")
             {
-                if (se.ma_dvi == "375")
+                if (nsd.ma_dvi == "375")
                 {
                     QuameFen.Forms.lo_trinh_375 xem = (QuameFen.Forms.lo_trinh_375)Cthuvien.form2.Ff_MO("lo_trinh_375");
                     if (xem == null)
@@ -685,11 +685,11 @@ namespace QuameFen
                 xem.lable3 = "Đến ngày";
                 xem.lable4 = "Mã CN";
                 xem.lable1 = "Tổng hợp doanh thu thanh toán";
-                Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-                if (se.ma_dvi == "370")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
                     xem.visible8 = true;
-                    if (se.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -718,10 +718,10 @@ namespace QuameFen
                 xem.lable4 = "Mã CN";
                 xem.lable1 = "Chi tiết doanh thu thanh toán";
                 xem.visible5 = false;
-                Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-                if (se.ma_dvi == "370")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (se.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;
@@ -748,10 +748,10 @@ namespace QuameFen
             _xembk.lable1 = "BẢNG KÊ CẮT LẠI";
             _xembk.visible5 = false;
             _xembk.MdiParent = this;
-            Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-            if (se.ma_dvi == "370")
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+            if (nsd.ma_dvi == "370")
             {
-                _xembk.visible8 = true; if (se.nsd == "HCM")
+                _xembk.visible8 = true; if (nsd.nsd == "HCM")
                 { _xembk.Dispose(); return; }
             }
             _xembk.visible3 = true;
@@ -764,10 +764,10 @@ namespace QuameFen
             System.Data.DataTable dtt_kt = P_KTRA_QU("CPN", "NTN", "X");
             if (dtt_kt.Rows[0][0].ToString() == "")
             {
-                Cthuvien.se.se_nsd se = Cthuvien.se.Fse_KTRA();
-                if (se.ma_dvi == "370")
+                Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
+                if (nsd.ma_dvi == "370")
                 {
-                    if (se.nsd == "HCM")
+                    if (nsd.nsd == "HCM")
                     {
                         MessageBox.Show("loi:khong vuot quyen:loi");
                         return;

@@ -56,10 +56,10 @@ namespace QuameFen
 
         private void thốngKêTrạngTháiPhátToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataTable truyvan = P_KTRA_QU("CPN", "KTC", "X");
+            DataTable dt = P_KTRA_QU("CPN", "KTC", "X");
             // Empty text in the first cell lets the report open; any other text is shown to the
             // user instead of the report.
-            if (truyvan.Rows[0][0].ToString() =="")
+            if (dt.Rows[0][0].ToString() =="")
             {
             // Unlike the other handlers, this one always creates a new window, so each click adds
             // another report window.
@@ -68,14 +68,14 @@ namespace QuameFen
             FL.lable2 = "Từ ngày";
             FL.lable3 = "Đến ngày";
             FL.visible3 = true;
-            Cthuvien.se.se_nsd vse_nsd = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
             FL.MdiParent = this;
             FL.ten_bao_cao = "tinh_trang_bill";
             FL.Show();
             }
             else
             {
-                MessageBox.Show(truyvan.Rows[0][0].ToString());
+                MessageBox.Show(dt.Rows[0][0].ToString());
             }
         }
 

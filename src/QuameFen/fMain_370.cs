@@ -250,11 +250,11 @@ namespace QuameFen
         {
 
             //Xóa các file output
-                   string s1 = Application.StartupPath;
-            string[] str = Directory.Exists(s1 + "\\output") ? Directory.GetFiles(s1 + "\\output") : new string[0];
-            foreach (string str2 in str)
+                   string path = Application.StartupPath;
+            string[] fs = Directory.Exists(path + "\\output") ? Directory.GetFiles(path + "\\output") : new string[0];
+            foreach (string f in fs)
             {
-                FileInfo fi = new FileInfo(str2);
+                FileInfo fi = new FileInfo(f);
 
                 if (fi.CreationTime < DateTime.Now.AddDays(-1))
                 {
@@ -268,9 +268,9 @@ namespace QuameFen
             string ngay = DateTime.Now.ToString("yyyyMMdd");
 
             //Load
-            se.se_nsd User = se.Fse_KTRA();
+            se.se_nsd nsd = se.Fse_KTRA();
 
-            if (User.ma_dvi == "490")
+            if (nsd.ma_dvi == "490")
             {
                 KH_NGUNG_DV();
             }
@@ -282,7 +282,7 @@ namespace QuameFen
             fileMenu.DropDown.Items["MC_HUYEN"].Visible = true;
 
             DataTable dt = null;
-            if (User.ma_dvi == "530")
+            if (nsd.ma_dvi == "530")
             {
                 dt = dbsql.Fdt_LKE("CPN_DVI_MODULE_NSD_LKE");
             }
@@ -343,12 +343,12 @@ namespace QuameFen
 
                 
 
-                if (User.ma_dvi == "290" || User.ma_dvi == "247" || User.ma_dvi == "248")
+                if (nsd.ma_dvi == "290" || nsd.ma_dvi == "247" || nsd.ma_dvi == "248")
                 {
                     this.HANG_KHONG.Text = "Nhập đơn hàng";
                 }
 
-                if (User.ma_dvi == "530")
+                if (nsd.ma_dvi == "530")
                 {
                     nhan_gui_huyen.Visible = true;
                 }
@@ -555,7 +555,7 @@ namespace QuameFen
                private void GD_N_Click(object sender, EventArgs e)
                {
                    
-                   Cthuvien.se.se_nsd User = Cthuvien.se.Fse_KTRA();
+                   Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
                    string kieu_560 = "";
                    string kieu_141 = "";
                    try
@@ -584,17 +584,17 @@ namespace QuameFen
 
 
 
-                   if (User.ma_dvi == "530" ||   User.ma_dvi == "533" || User.ma_dvi == "531" || User.ma_dvi == "532" || User.ma_dvi == "534" || User.ma_dvi == "535" || User.ma_dvi == "536" || User.ma_dvi == "537" || User.ma_dvi == "538" || User.ma_dvi == "539")
+                   if (nsd.ma_dvi == "530" ||   nsd.ma_dvi == "533" || nsd.ma_dvi == "531" || nsd.ma_dvi == "532" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535" || nsd.ma_dvi == "536" || nsd.ma_dvi == "537" || nsd.ma_dvi == "538" || nsd.ma_dvi == "539")
                    {
                        kieu_141 = "141";
                    }
                    //Them kiểm tra xem có được phép gửi đến vùng X mã NBO hay ko?
-                   DataTable dt3 = P_KTRA_QU("CPN", "NBO", "X");
+                   DataTable dt = P_KTRA_QU("CPN", "NBO", "X");
 
-                   if (dt3.Rows[0][0].ToString() == "")
+                   if (dt.Rows[0][0].ToString() == "")
                    {
 
-                       if (User.ma_dvi == "680" || User.ma_dvi == "681" || User.ma_dvi == "682" || User.ma_dvi == "683" || User.ma_dvi == "684" || User.ma_dvi == "685" || User.ma_dvi == "686" || User.ma_dvi == "687" || User.ma_dvi == "688" || User.ma_dvi == "689" || User.ma_dvi == "694" || User.ma_dvi == "695" || User.ma_dvi == "696" || User.ma_dvi == "697" || User.ma_dvi == "698" || User.ma_dvi == "699" || User.ma_dvi == "701")
+                       if (nsd.ma_dvi == "680" || nsd.ma_dvi == "681" || nsd.ma_dvi == "682" || nsd.ma_dvi == "683" || nsd.ma_dvi == "684" || nsd.ma_dvi == "685" || nsd.ma_dvi == "686" || nsd.ma_dvi == "687" || nsd.ma_dvi == "688" || nsd.ma_dvi == "689" || nsd.ma_dvi == "694" || nsd.ma_dvi == "695" || nsd.ma_dvi == "696" || nsd.ma_dvi == "697" || nsd.ma_dvi == "698" || nsd.ma_dvi == "699" || nsd.ma_dvi == "701")
                        {
                            QuameFen.Forms.GD.giao_dich_sgp f = (QuameFen.Forms.GD.giao_dich_sgp)form2.Ff_MO("giao_dich_sgp");
                            if (f == null) f = new QuameFen.Forms.GD.giao_dich_sgp();
@@ -602,7 +602,7 @@ namespace QuameFen
                            f.Show();
                            f.Activate();
                        }
-                       else if (User.ma_dvi == "260")
+                       else if (nsd.ma_dvi == "260")
                        {
                            QuameFen.Forms.GD.giao_dich_260 f = (QuameFen.Forms.GD.giao_dich_260)form2.Ff_MO("giao_dich_260");
                            if (f == null) f = new QuameFen.Forms.GD.giao_dich_260();
@@ -610,7 +610,7 @@ namespace QuameFen
                            f.Show();
                            f.Activate();
                        }
-                       else if (User.ma_dvi == "542")
+                       else if (nsd.ma_dvi == "542")
                        {
                            QuameFen.Forms.GD.giao_dich_542 f = (QuameFen.Forms.GD.giao_dich_542)form2.Ff_MO("giao_dich_542");
                            if (f == null) f = new QuameFen.Forms.GD.giao_dich_542();
@@ -620,7 +620,7 @@ namespace QuameFen
                        }
                     
                   
-                       else if (User.ma_dvi == "570" || User.ma_dvi == "571") 
+                       else if (nsd.ma_dvi == "570" || nsd.ma_dvi == "571") 
             {
                 QuameFen.Forms.GD.giao_dich_570 f = (QuameFen.Forms.GD.giao_dich_570)form2.Ff_MO("giao_dich_570");
                 if (f == null) f = new QuameFen.Forms.GD.giao_dich_570();
@@ -629,7 +629,7 @@ namespace QuameFen
                 f.Activate();
             }
             
-                       else if (User.ma_dvi == "141" || kieu_141 == "141" || User.ma_dvi == "100" )
+                       else if (nsd.ma_dvi == "141" || kieu_141 == "141" || nsd.ma_dvi == "100" )
             {
                 QuameFen.Forms.GD.giao_dich_dha f = (QuameFen.Forms.GD.giao_dich_dha)form2.Ff_MO("giao_dich_dha");
                 if (f == null) f = new QuameFen.Forms.GD.giao_dich_dha();
@@ -637,7 +637,7 @@ namespace QuameFen
                 f.Show();
                 f.Activate();
             }
-                       else if (User.ma_dvi == "360")
+                       else if (nsd.ma_dvi == "360")
             {
                 QuameFen.Forms.GD.giao_dich_360 f = (QuameFen.Forms.GD.giao_dich_360)form2.Ff_MO("giao_dich_360");
                 if (f == null) f = new QuameFen.Forms.GD.giao_dich_360();
@@ -645,7 +645,7 @@ namespace QuameFen
                 f.Show();
                 f.Activate();
             }
-                       else if (User.ma_dvi == "361")
+                       else if (nsd.ma_dvi == "361")
                        {
                            QuameFen.Forms.GD.giao_dich_361 f = (QuameFen.Forms.GD.giao_dich_361)form2.Ff_MO("giao_dich_361");
                            if (f == null) f = new QuameFen.Forms.GD.giao_dich_361();
@@ -653,7 +653,7 @@ namespace QuameFen
                            f.Show();
                            f.Activate();
                        }
-                       else if (User.ma_dvi == "890")
+                       else if (nsd.ma_dvi == "890")
                        {
                            QuameFen.Forms.GD.giao_dich_ad f = (QuameFen.Forms.GD.giao_dich_ad)form2.Ff_MO("giao_dich_ad");
                            if (f == null) f = new QuameFen.Forms.GD.giao_dich_ad();
@@ -684,7 +684,7 @@ namespace QuameFen
 
                    else
                    {
-                       MessageBox.Show(dt3.Rows[0][0].ToString());
+                       MessageBox.Show(dt.Rows[0][0].ToString());
                    }
 
                }
