@@ -92,7 +92,7 @@ namespace QuameFen
                     return;
                 }
 
-                url = System.Windows.Forms.Application.StartupPath + "\\BC\\" + DateTime.Now.ToString("yyyyMMddmmss").ToString() + b_ten;
+                url = System.Windows.Forms.Application.StartupPath + "\\BC\\" + DateTime.Now.ToString("yyyyMMddmmss") + b_ten;
                 dbxly.SaveStreamToFile(url, stream);
                 se.b_bc_goc_url = se.b_bc_goc_url + "***" + url;
             }

@@ -69,7 +69,7 @@ namespace QuameFen
                 {
                     se.b_bc_goc_url = b_ten1;
                 }
-                if ((string)b_rpo.FileName == "") { b_loaded = "K"; }
+                if (b_rpo.FileName == "") { b_loaded = "K"; }
             }
             catch
             {
@@ -103,7 +103,7 @@ namespace QuameFen
                         System.Windows.Forms.MessageBox.Show(System.Windows.Forms.Application.StartupPath + "\\BC\\" + b_ten);
                         return;
                     }
-                    url = System.Windows.Forms.Application.StartupPath + "\\BC\\" + DateTime.Now.ToString("yyyyMMddmmss").ToString() + b_ten;
+                    url = System.Windows.Forms.Application.StartupPath + "\\BC\\" + DateTime.Now.ToString("yyyyMMddmmss") + b_ten;
                     dbxly.SaveStreamToFile(url, stream);
                     se.b_bc_goc_url = url;
                     cryRpt.Load(url);
@@ -113,7 +113,7 @@ namespace QuameFen
             else
             {
                 url = se.b_bc_goc_url.Replace(b_ten + "***", "");
-                if ((string)cryRpt.FileName == "") { cryRpt.Load(b_ten); }
+                if (cryRpt.FileName == "") { cryRpt.Load(b_ten); }
             }
             try
             {
@@ -270,7 +270,7 @@ namespace QuameFen
                         System.Windows.Forms.MessageBox.Show(System.Windows.Forms.Application.StartupPath + "\\BC\\" + b_ten);
                         return;
                     }
-                    url = System.Windows.Forms.Application.StartupPath + "\\BC\\" + DateTime.Now.ToString("yyyyMMddmmss").ToString() + b_ten;
+                    url = System.Windows.Forms.Application.StartupPath + "\\BC\\" + DateTime.Now.ToString("yyyyMMddmmss") + b_ten;
                     dbxly.SaveStreamToFile(url, stream);
                     se.b_bc_goc_url = url;
                     cryRpt.Load(url);

@@ -80,7 +80,7 @@ namespace QuameFen
                         System.Windows.Forms.MessageBox.Show(System.Windows.Forms.Application.StartupPath + "\\BC\\" + b_ten);
                         return;
                     }
-                    url = System.Windows.Forms.Application.StartupPath + "\\BC\\" + DateTime.Now.ToString("yyyyMMddmmss").ToString() + b_ten;
+                    url = System.Windows.Forms.Application.StartupPath + "\\BC\\" + DateTime.Now.ToString("yyyyMMddmmss") + b_ten;
                     dbxly.SaveStreamToFile(url, stream);
                     se.b_bc_goc_url = se.b_bc_goc_url + "***" + url;
                     cryRpt.Load(url);

@@ -71,16 +71,16 @@ namespace QuameFen.Classes
                     P_ROW_TEXT(b_dr, ctr);
                 if (ctr.GetType() == typeof(textTB))
                     if (P_KTRA_CONTROL(ctr, b_dt) == true)
-                        ((textTB)ctr).Text = chuyen.OBJ_S(b_dr[ctr.Name]);
+                        ctr.Text = chuyen.OBJ_S(b_dr[ctr.Name]);
                 if (ctr.GetType() == typeof(soTB))
                     if (P_KTRA_CONTROL(ctr, b_dt) == true)
-                        ((soTB)ctr).Text = chuyen.OBJ_S(b_dr[ctr.Name]);
+                        ctr.Text = chuyen.OBJ_S(b_dr[ctr.Name]);
                 if (ctr.GetType() == typeof(TextBox))
                     if (P_KTRA_CONTROL(ctr, b_dt) == true)
-                        ((TextBox)ctr).Text = chuyen.OBJ_S(b_dr[ctr.Name]);
+                        ctr.Text = chuyen.OBJ_S(b_dr[ctr.Name]);
                 if (ctr.GetType() == typeof(MaskedTextBox))
                     if (P_KTRA_CONTROL(ctr, b_dt) == true)
-                        ((MaskedTextBox)ctr).Text = chuyen.OBJ_S(b_dr[ctr.Name]);
+                        ctr.Text = chuyen.OBJ_S(b_dr[ctr.Name]);
                 if (ctr.GetType() == typeof(ComboBox))
                     if (P_KTRA_CONTROL(ctr, b_dt) == true)
                         ((ComboBox)ctr).SelectedValue = chuyen.OBJ_S(b_dr[ctr.Name]);
@@ -102,7 +102,7 @@ namespace QuameFen.Classes
                     P_MOI(ctr);
                 if (ctr.GetType() == typeof(TextBox))
                 {
-                    ((TextBox)ctr).Text = "";
+                    ctr.Text = "";
                 }
                 if (ctr.GetType() == typeof(ComboBox) && ((ComboBox)ctr).Items.Count > 0)
                 {
