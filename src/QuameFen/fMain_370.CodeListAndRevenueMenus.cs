@@ -421,8 +421,7 @@ namespace QuameFen
         {
             object[] cMang = new object[] { b_md,b_nv,b_qu };
 
-            System.Data.DataTable dt = Cthuvien.dbsql.Fdt_LKE(cMang, "CPN_MA_NSD_HOI_Q");
-            return dt;
+            return Cthuvien.dbsql.Fdt_LKE(cMang, "CPN_MA_NSD_HOI_Q");
         }
 
         private void DT_CT_NGAY_Click(object sender, System.EventArgs e)

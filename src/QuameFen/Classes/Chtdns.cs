@@ -22,8 +22,7 @@ namespace QuameFen.Classes
        }
        public static DataTable Fdt_LKE(string b_ma)
        {
-           DataTable dt = lxml.P_XmlLKe(Application.StartupPath + "\\htdns.xml");
-           return dt;
+           return lxml.P_XmlLKe(Application.StartupPath + "\\htdns.xml");
        }
        public static DataRow P_TIM(string b_ma)
        {
