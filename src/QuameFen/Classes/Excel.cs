@@ -14,14 +14,14 @@ namespace QuameFen.Classes
     {       
         public static void P_DOC_EXCEL(string b_file_temp, ref DataTable b_dt, string b_ten_sheet)
         {
-            string sheetName = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};"
+            string connectionString = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};"
                                   + "Extended Properties=\"Excel 8.0;HDR=YES;IMEX=1\"",
                 b_file_temp);
             System.Data.Common.DbProviderFactory dbfactory
                 = System.Data.Common.DbProviderFactories.GetFactory("System.Data.OleDb");
             using (System.Data.Common.DbConnection dbcon = dbfactory.CreateConnection())
             {
-                dbcon.ConnectionString = sheetName;
+                dbcon.ConnectionString = connectionString;
                 using (System.Data.Common.DbCommand dbcmd = dbcon.CreateCommand())
                 {
                     try
