@@ -355,8 +355,8 @@ namespace QuameFen
                     windowInfo.Text += "<br/>";
                     windowInfo.Text += "<br/>";
                 }
-				((UltraDesktopAlert)alert2).CloseAll();
-                ((UltraDesktopAlert)alert2).Show(windowInfo);
+				alert2.CloseAll();
+                alert2.Show(windowInfo);
 			 }
 
         }
