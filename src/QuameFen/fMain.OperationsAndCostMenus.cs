@@ -928,15 +928,15 @@ namespace QuameFen
         private void BILL_KH_TEMP_Click(object sender, EventArgs e)
         {
             DataTable p_result = P_KTRA_QU("CPN", "KTC", "X");
-            // f_nsd1 is read before the permission result is tested, so it is fetched even when
+            // f_nsd is read before the permission result is tested, so it is fetched even when
             // the command is then refused.
-            se.se_nsd f_nsd1 = se.Fse_KTRA();
+            se.se_nsd f_nsd = se.Fse_KTRA();
             if (p_result.Rows[0][0].ToString().Equals(""))
             {
                 // The five ma_dvi values listed here open bke_kh_temp_141 and every other unit
                 // opens bke_kh_temp; for example ma_dvi "146" gets bke_kh_temp_141 and "370" gets
                 // bke_kh_temp.
-                if (f_nsd1.ma_dvi == "141" || f_nsd1.ma_dvi == "148" || f_nsd1.ma_dvi == "142" || f_nsd1.ma_dvi == "143" || f_nsd1.ma_dvi == "146")
+                if (f_nsd.ma_dvi == "141" || f_nsd.ma_dvi == "148" || f_nsd.ma_dvi == "142" || f_nsd.ma_dvi == "143" || f_nsd.ma_dvi == "146")
                 {
                     // Each of the two screen types is looked up by its own name, so one copy of
                     // each can be open at the same time.
