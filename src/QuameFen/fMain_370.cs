@@ -329,8 +329,7 @@ namespace QuameFen
                     {
                         try
                         {
-                            string cap_truocs = cap_tren;
-                            String[] codes = cap_truocs.Split(new char[] { ',' });
+                            String[] codes = cap_tren.Split(new char[] { ',' });
                             ToolStripMenuItem fileMenu3 = (ToolStripMenuItem)this.menuStrip1.Items[codes[0]];
                             ToolStripDropDownItem fileMenu2_3 = (ToolStripDropDownItem)fileMenu3.DropDownItems[codes[1]];
 
