@@ -300,9 +300,9 @@ namespace QuameFen
                         }
                         if (cap == 3)
                         {
-                            string[] capll = cap_tren.Split(new char[] { ',' });
-                            ToolStripMenuItem iteml = (ToolStripMenuItem)menuStrip1.Items[capll[0]];
-                            ToolStripDropDownItem ittm3 = (ToolStripDropDownItem)iteml.DropDownItems[capll[1]];
+                            string[] codes = cap_tren.Split(new char[] { ',' });
+                            ToolStripMenuItem iteml = (ToolStripMenuItem)menuStrip1.Items[codes[0]];
+                            ToolStripDropDownItem ittm3 = (ToolStripDropDownItem)iteml.DropDownItems[codes[1]];
                             ittm3.DropDown.Items[modul].Visible = h;
                         }
                     }
