@@ -10,173 +10,173 @@ namespace transporter.Forms.KT
 	{
 		private void bd3_doitac(string b_kieu_in, int b_so_cot, string b_so_bke)
 		{
-			se.se_nsd fnhap = se.Fse_KTRA();
-			DataSet dataSet = new DataSet();
-			DataSet dataSet2 = new DataSet();
-			DataTable dataTable = new DataTable();
-			DataTable dataTable2 = new DataTable();
-			string text = ((Control)ten_ctu).Text;
-			string text2 = ((Control)ngay_dk_den).Text;
-			object[] array = new object[8] { "", "0", "0", "0", "", "1", "", b_so_bke };
+			se.se_nsd b_nsd = se.Fse_KTRA();
+			DataSet b_ds = new DataSet();
+			DataSet b_ds_temp = new DataSet();
+			DataTable b_tbl01 = new DataTable();
+			DataTable b_tbl_in = new DataTable();
+			string b_ten_ctu = ((Control)ten_ctu).Text;
+			string b_ngay_dk_den = ((Control)ngay_dk_den).Text;
+			object[] p1 = new object[8] { "", "0", "0", "0", "", "1", "", b_so_bke };
 			try
 			{
-				dataSet2 = dbsql.Fds_LKE(array, "CPN_DTAC_BK_CT");
-				dataTable = dataSet2.Tables[0];
-				if (dataTable.Rows.Count == 0)
+				b_ds_temp = dbsql.Fds_LKE(p1, "CPN_DTAC_BK_CT");
+				b_tbl01 = b_ds_temp.Tables[0];
+				if (b_tbl01.Rows.Count == 0)
 				{
 					MessageBox.Show("Không có số liệu");
 					return;
 				}
 			}
-			catch (Exception expr_F9)
+			catch (Exception ex)
 			{
-				MessageBox.Show("Lỗi: " + expr_F9.Message);
+				MessageBox.Show("Lỗi: " + ex.Message);
 				return;
 			}
-			DataTable dataTable3 = new DataTable();
-			dataTable3.Columns.Add("stt", typeof(string));
-			dataTable3.Columns.Add("so_hieu", typeof(string));
-			dataTable3.Columns.Add("ma_kh", typeof(string));
-			dataTable3.Columns.Add("kluong", typeof(float));
-			dataTable3.Columns.Add("tinh", typeof(string));
-			dataTable3.Columns.Add("ghi_chu", typeof(string));
-			if ((fnhap.ma_dvi == "200" || fnhap.ma_dvi == "141" || fnhap.ma_dvi == "148" || fnhap.ma_dvi == "142" || fnhap.ma_dvi == "140" || fnhap.ma_dvi == "210" || fnhap.ma_dvi == "230" || fnhap.ma_dvi == "250" || fnhap.ma_dvi == "251" || fnhap.ma_dvi == "252" || fnhap.ma_dvi == "253" || fnhap.ma_dvi == "254" || fnhap.ma_dvi == "255" || fnhap.ma_dvi == "530" || fnhap.ma_dvi == "531" || fnhap.ma_dvi == "533" || fnhap.ma_dvi == "534" || fnhap.ma_dvi == "535" || fnhap.ma_dvi == "610" || fnhap.ma_dvi == "611" || fnhap.ma_dvi == "630" || fnhap.ma_dvi == "631" || fnhap.ma_dvi == "650" || fnhap.ma_dvi == "260" || fnhap.ma_dvi == "261" || fnhap.ma_dvi == "262" || fnhap.ma_dvi == "570" || fnhap.ma_dvi == "571" || fnhap.ma_dvi == "572" || fnhap.ma_dvi == "710" || fnhap.ma_dvi == "720" || fnhap.ma_dvi == "650" || fnhap.ma_dvi == "590" || fnhap.ma_dvi == "730" || fnhap.ma_dvi == "740" || fnhap.ma_dvi == "741" || fnhap.ma_dvi == "680" || fnhap.ma_dvi == "681" || fnhap.ma_dvi == "682" || fnhap.ma_dvi == "683" || fnhap.ma_dvi == "684" || fnhap.ma_dvi == "694" || fnhap.ma_dvi == "685" || fnhap.ma_dvi == "694" || fnhap.ma_dvi == "150" || fnhap.ma_dvi == "260" || fnhap.ma_dvi == "300" || fnhap.ma_dvi == "460" || fnhap.ma_dvi == "360" || fnhap.ma_dvi == "642" || fnhap.ma_dvi == "320" || fnhap.ma_dvi == "340" || fnhap.ma_dvi == "380" || fnhap.ma_dvi == "390" || fnhap.ma_dvi == "400" || fnhap.ma_dvi == "290" || fnhap.ma_dvi == "420" || fnhap.ma_dvi == "430" || fnhap.ma_dvi == "310" || fnhap.ma_dvi == "450" || fnhap.ma_dvi == "460" || fnhap.ma_dvi == "190" || fnhap.ma_dvi == "500" || fnhap.ma_dvi == "460" || fnhap.ma_dvi == "330" || fnhap.ma_dvi == "331" || fnhap.ma_dvi == "332" || fnhap.ma_dvi == "280" || fnhap.ma_dvi == "510" || fnhap.ma_dvi == "660" || fnhap.ma_dvi == "100" || fnhap.ma_dvi == "820" || fnhap.ma_dvi == "890" || fnhap.ma_dvi == "950" || fnhap.ma_dvi == "480" || fnhap.ma_dvi == "150" || fnhap.ma_dvi == "560" || fnhap.ma_dvi == "800") & b_so_cot == 1)
+			DataTable b_tbl02 = new DataTable();
+			b_tbl02.Columns.Add("stt", typeof(string));
+			b_tbl02.Columns.Add("so_hieu", typeof(string));
+			b_tbl02.Columns.Add("ma_kh", typeof(string));
+			b_tbl02.Columns.Add("kluong", typeof(float));
+			b_tbl02.Columns.Add("tinh", typeof(string));
+			b_tbl02.Columns.Add("ghi_chu", typeof(string));
+			if ((b_nsd.ma_dvi == "200" || b_nsd.ma_dvi == "141" || b_nsd.ma_dvi == "148" || b_nsd.ma_dvi == "142" || b_nsd.ma_dvi == "140" || b_nsd.ma_dvi == "210" || b_nsd.ma_dvi == "230" || b_nsd.ma_dvi == "250" || b_nsd.ma_dvi == "251" || b_nsd.ma_dvi == "252" || b_nsd.ma_dvi == "253" || b_nsd.ma_dvi == "254" || b_nsd.ma_dvi == "255" || b_nsd.ma_dvi == "530" || b_nsd.ma_dvi == "531" || b_nsd.ma_dvi == "533" || b_nsd.ma_dvi == "534" || b_nsd.ma_dvi == "535" || b_nsd.ma_dvi == "610" || b_nsd.ma_dvi == "611" || b_nsd.ma_dvi == "630" || b_nsd.ma_dvi == "631" || b_nsd.ma_dvi == "650" || b_nsd.ma_dvi == "260" || b_nsd.ma_dvi == "261" || b_nsd.ma_dvi == "262" || b_nsd.ma_dvi == "570" || b_nsd.ma_dvi == "571" || b_nsd.ma_dvi == "572" || b_nsd.ma_dvi == "710" || b_nsd.ma_dvi == "720" || b_nsd.ma_dvi == "650" || b_nsd.ma_dvi == "590" || b_nsd.ma_dvi == "730" || b_nsd.ma_dvi == "740" || b_nsd.ma_dvi == "741" || b_nsd.ma_dvi == "680" || b_nsd.ma_dvi == "681" || b_nsd.ma_dvi == "682" || b_nsd.ma_dvi == "683" || b_nsd.ma_dvi == "684" || b_nsd.ma_dvi == "694" || b_nsd.ma_dvi == "685" || b_nsd.ma_dvi == "694" || b_nsd.ma_dvi == "150" || b_nsd.ma_dvi == "260" || b_nsd.ma_dvi == "300" || b_nsd.ma_dvi == "460" || b_nsd.ma_dvi == "360" || b_nsd.ma_dvi == "642" || b_nsd.ma_dvi == "320" || b_nsd.ma_dvi == "340" || b_nsd.ma_dvi == "380" || b_nsd.ma_dvi == "390" || b_nsd.ma_dvi == "400" || b_nsd.ma_dvi == "290" || b_nsd.ma_dvi == "420" || b_nsd.ma_dvi == "430" || b_nsd.ma_dvi == "310" || b_nsd.ma_dvi == "450" || b_nsd.ma_dvi == "460" || b_nsd.ma_dvi == "190" || b_nsd.ma_dvi == "500" || b_nsd.ma_dvi == "460" || b_nsd.ma_dvi == "330" || b_nsd.ma_dvi == "331" || b_nsd.ma_dvi == "332" || b_nsd.ma_dvi == "280" || b_nsd.ma_dvi == "510" || b_nsd.ma_dvi == "660" || b_nsd.ma_dvi == "100" || b_nsd.ma_dvi == "820" || b_nsd.ma_dvi == "890" || b_nsd.ma_dvi == "950" || b_nsd.ma_dvi == "480" || b_nsd.ma_dvi == "150" || b_nsd.ma_dvi == "560" || b_nsd.ma_dvi == "800") & b_so_cot == 1)
 			{
-				dataTable3.Columns.Add("bill_dtac", typeof(string));
-				dataTable3.Columns.Add("dchi", typeof(string));
-				dataTable3.Columns.Add("ten_kh", typeof(string));
-				dataTable3.Columns.Add("ten_nnhan", typeof(string));
-				dataTable3.Columns.Add("dt_nnhan", typeof(string));
-				dataTable3.Columns.Add("loai_thu", typeof(string));
+				b_tbl02.Columns.Add("bill_dtac", typeof(string));
+				b_tbl02.Columns.Add("dchi", typeof(string));
+				b_tbl02.Columns.Add("ten_kh", typeof(string));
+				b_tbl02.Columns.Add("ten_nnhan", typeof(string));
+				b_tbl02.Columns.Add("dt_nnhan", typeof(string));
+				b_tbl02.Columns.Add("loai_thu", typeof(string));
 			}
-			if (fnhap.ma_dvi == "650" || fnhap.ma_dvi == "710" || fnhap.ma_dvi == "590" || fnhap.ma_dvi == "730" || fnhap.ma_dvi == "740" || fnhap.ma_dvi == "741" || fnhap.ma_dvi == "680" || fnhap.ma_dvi == "681" || fnhap.ma_dvi == "682" || fnhap.ma_dvi == "683" || fnhap.ma_dvi == "684" || fnhap.ma_dvi == "694" || fnhap.ma_dvi == "685" || fnhap.ma_dvi == "694" || fnhap.ma_dvi == "150" || fnhap.ma_dvi == "260" || fnhap.ma_dvi == "300" || fnhap.ma_dvi == "360" || fnhap.ma_dvi == "642" || fnhap.ma_dvi == "320" || fnhap.ma_dvi == "380" || fnhap.ma_dvi == "390" || fnhap.ma_dvi == "400" || fnhap.ma_dvi == "290" || fnhap.ma_dvi == "420" || fnhap.ma_dvi == "430" || fnhap.ma_dvi == "310" || fnhap.ma_dvi == "450" || fnhap.ma_dvi == "460" || fnhap.ma_dvi == "190" || fnhap.ma_dvi == "500" || fnhap.ma_dvi == "330" || fnhap.ma_dvi == "331" || fnhap.ma_dvi == "332" || fnhap.ma_dvi == "280" || fnhap.ma_dvi == "340" || fnhap.ma_dvi == "510" || fnhap.ma_dvi == "140" || fnhap.ma_dvi == "950")
+			if (b_nsd.ma_dvi == "650" || b_nsd.ma_dvi == "710" || b_nsd.ma_dvi == "590" || b_nsd.ma_dvi == "730" || b_nsd.ma_dvi == "740" || b_nsd.ma_dvi == "741" || b_nsd.ma_dvi == "680" || b_nsd.ma_dvi == "681" || b_nsd.ma_dvi == "682" || b_nsd.ma_dvi == "683" || b_nsd.ma_dvi == "684" || b_nsd.ma_dvi == "694" || b_nsd.ma_dvi == "685" || b_nsd.ma_dvi == "694" || b_nsd.ma_dvi == "150" || b_nsd.ma_dvi == "260" || b_nsd.ma_dvi == "300" || b_nsd.ma_dvi == "360" || b_nsd.ma_dvi == "642" || b_nsd.ma_dvi == "320" || b_nsd.ma_dvi == "380" || b_nsd.ma_dvi == "390" || b_nsd.ma_dvi == "400" || b_nsd.ma_dvi == "290" || b_nsd.ma_dvi == "420" || b_nsd.ma_dvi == "430" || b_nsd.ma_dvi == "310" || b_nsd.ma_dvi == "450" || b_nsd.ma_dvi == "460" || b_nsd.ma_dvi == "190" || b_nsd.ma_dvi == "500" || b_nsd.ma_dvi == "330" || b_nsd.ma_dvi == "331" || b_nsd.ma_dvi == "332" || b_nsd.ma_dvi == "280" || b_nsd.ma_dvi == "340" || b_nsd.ma_dvi == "510" || b_nsd.ma_dvi == "140" || b_nsd.ma_dvi == "950")
 			{
-				dataTable3.Columns.Add("dthoai_gui", typeof(string));
-				dataTable3.Columns.Add("tien_thu", typeof(string));
-				dataTable3.Columns.Add("tien_cod", typeof(string));
-				dataTable3.Columns.Add("ttdn", typeof(int));
-				dataTable3.Columns.Add("barcode", typeof(int));
+				b_tbl02.Columns.Add("dthoai_gui", typeof(string));
+				b_tbl02.Columns.Add("tien_thu", typeof(string));
+				b_tbl02.Columns.Add("tien_cod", typeof(string));
+				b_tbl02.Columns.Add("ttdn", typeof(int));
+				b_tbl02.Columns.Add("barcode", typeof(int));
 			}
-			int count = dataTable.Rows.Count;
-			for (int num = 0; num < count; num++)
+			int count = b_tbl01.Rows.Count;
+			for (int b_i = 0; b_i < count; b_i++)
 			{
-				DataRow dataRow = dataTable3.NewRow();
-				dataRow[0] = num + 1;
-				dataRow[1] = dataTable.Rows[num][1].ToString();
-				dataRow[2] = dataTable.Rows[num][2].ToString();
-				dataRow[3] = dataTable.Rows[num][3].ToString();
-				dataRow[4] = dataTable.Rows[num][4].ToString();
-				dataRow[5] = dataTable.Rows[num][5].ToString();
-				if (fnhap.ma_dvi == "200" || fnhap.ma_dvi == "210" || fnhap.ma_dvi == "230" || fnhap.ma_dvi == "141" || fnhap.ma_dvi == "148" || fnhap.ma_dvi == "142" || fnhap.ma_dvi == "140" || fnhap.ma_dvi == "250" || fnhap.ma_dvi == "251" || fnhap.ma_dvi == "252" || fnhap.ma_dvi == "253" || fnhap.ma_dvi == "254" || fnhap.ma_dvi == "255" || fnhap.ma_dvi == "531" || fnhap.ma_dvi == "530" || fnhap.ma_dvi == "535" || fnhap.ma_dvi == "533" || fnhap.ma_dvi == "534" || fnhap.ma_dvi == "610" || fnhap.ma_dvi == "611" || fnhap.ma_dvi == "630" || fnhap.ma_dvi == "631" || fnhap.ma_dvi == "650" || fnhap.ma_dvi == "260" || fnhap.ma_dvi == "261" || fnhap.ma_dvi == "262" || fnhap.ma_dvi == "570" || fnhap.ma_dvi == "571" || fnhap.ma_dvi == "572" || fnhap.ma_dvi == "710" || fnhap.ma_dvi == "720" || fnhap.ma_dvi == "650" || fnhap.ma_dvi == "590" || fnhap.ma_dvi == "730" || fnhap.ma_dvi == "740" || fnhap.ma_dvi == "741" || fnhap.ma_dvi == "680" || fnhap.ma_dvi == "681" || fnhap.ma_dvi == "682" || fnhap.ma_dvi == "683" || fnhap.ma_dvi == "684" || fnhap.ma_dvi == "694" || fnhap.ma_dvi == "685" || fnhap.ma_dvi == "150" || fnhap.ma_dvi == "260" || fnhap.ma_dvi == "300" || fnhap.ma_dvi == "460" || fnhap.ma_dvi == "360" || fnhap.ma_dvi == "642" || fnhap.ma_dvi == "320" || fnhap.ma_dvi == "380" || fnhap.ma_dvi == "390" || fnhap.ma_dvi == "400" || fnhap.ma_dvi == "290" || fnhap.ma_dvi == "420" || fnhap.ma_dvi == "430" || fnhap.ma_dvi == "460" || fnhap.ma_dvi == "400" || fnhap.ma_dvi == "310" || fnhap.ma_dvi == "450" || fnhap.ma_dvi == "190" || fnhap.ma_dvi == "500" || fnhap.ma_dvi == "330" || fnhap.ma_dvi == "331" || fnhap.ma_dvi == "332" || fnhap.ma_dvi == "280" || fnhap.ma_dvi == "340" || fnhap.ma_dvi == "510" || fnhap.ma_dvi == "660" || fnhap.ma_dvi == "100" || fnhap.ma_dvi == "820" || fnhap.ma_dvi == "890" || fnhap.ma_dvi == "950" || fnhap.ma_dvi == "480" || fnhap.ma_dvi == "150" || fnhap.ma_dvi == "560" || fnhap.ma_dvi == "800")
+				DataRow b_row01 = b_tbl02.NewRow();
+				b_row01[0] = b_i + 1;
+				b_row01[1] = b_tbl01.Rows[b_i][1].ToString();
+				b_row01[2] = b_tbl01.Rows[b_i][2].ToString();
+				b_row01[3] = b_tbl01.Rows[b_i][3].ToString();
+				b_row01[4] = b_tbl01.Rows[b_i][4].ToString();
+				b_row01[5] = b_tbl01.Rows[b_i][5].ToString();
+				if (b_nsd.ma_dvi == "200" || b_nsd.ma_dvi == "210" || b_nsd.ma_dvi == "230" || b_nsd.ma_dvi == "141" || b_nsd.ma_dvi == "148" || b_nsd.ma_dvi == "142" || b_nsd.ma_dvi == "140" || b_nsd.ma_dvi == "250" || b_nsd.ma_dvi == "251" || b_nsd.ma_dvi == "252" || b_nsd.ma_dvi == "253" || b_nsd.ma_dvi == "254" || b_nsd.ma_dvi == "255" || b_nsd.ma_dvi == "531" || b_nsd.ma_dvi == "530" || b_nsd.ma_dvi == "535" || b_nsd.ma_dvi == "533" || b_nsd.ma_dvi == "534" || b_nsd.ma_dvi == "610" || b_nsd.ma_dvi == "611" || b_nsd.ma_dvi == "630" || b_nsd.ma_dvi == "631" || b_nsd.ma_dvi == "650" || b_nsd.ma_dvi == "260" || b_nsd.ma_dvi == "261" || b_nsd.ma_dvi == "262" || b_nsd.ma_dvi == "570" || b_nsd.ma_dvi == "571" || b_nsd.ma_dvi == "572" || b_nsd.ma_dvi == "710" || b_nsd.ma_dvi == "720" || b_nsd.ma_dvi == "650" || b_nsd.ma_dvi == "590" || b_nsd.ma_dvi == "730" || b_nsd.ma_dvi == "740" || b_nsd.ma_dvi == "741" || b_nsd.ma_dvi == "680" || b_nsd.ma_dvi == "681" || b_nsd.ma_dvi == "682" || b_nsd.ma_dvi == "683" || b_nsd.ma_dvi == "684" || b_nsd.ma_dvi == "694" || b_nsd.ma_dvi == "685" || b_nsd.ma_dvi == "150" || b_nsd.ma_dvi == "260" || b_nsd.ma_dvi == "300" || b_nsd.ma_dvi == "460" || b_nsd.ma_dvi == "360" || b_nsd.ma_dvi == "642" || b_nsd.ma_dvi == "320" || b_nsd.ma_dvi == "380" || b_nsd.ma_dvi == "390" || b_nsd.ma_dvi == "400" || b_nsd.ma_dvi == "290" || b_nsd.ma_dvi == "420" || b_nsd.ma_dvi == "430" || b_nsd.ma_dvi == "460" || b_nsd.ma_dvi == "400" || b_nsd.ma_dvi == "310" || b_nsd.ma_dvi == "450" || b_nsd.ma_dvi == "190" || b_nsd.ma_dvi == "500" || b_nsd.ma_dvi == "330" || b_nsd.ma_dvi == "331" || b_nsd.ma_dvi == "332" || b_nsd.ma_dvi == "280" || b_nsd.ma_dvi == "340" || b_nsd.ma_dvi == "510" || b_nsd.ma_dvi == "660" || b_nsd.ma_dvi == "100" || b_nsd.ma_dvi == "820" || b_nsd.ma_dvi == "890" || b_nsd.ma_dvi == "950" || b_nsd.ma_dvi == "480" || b_nsd.ma_dvi == "150" || b_nsd.ma_dvi == "560" || b_nsd.ma_dvi == "800")
 				{
-					dataRow[6] = dataTable.Rows[num][6].ToString();
-					dataRow[7] = dataTable.Rows[num][7].ToString();
-					dataRow[8] = dataTable.Rows[num]["ten_kh"].ToString();
-					dataRow[9] = dataTable.Rows[num]["ten_nnhan"].ToString();
-					dataRow[10] = dataTable.Rows[num]["dt_nnhan"].ToString();
-					dataRow[11] = dataTable.Rows[num]["loai_thu"].ToString();
+					b_row01[6] = b_tbl01.Rows[b_i][6].ToString();
+					b_row01[7] = b_tbl01.Rows[b_i][7].ToString();
+					b_row01[8] = b_tbl01.Rows[b_i]["ten_kh"].ToString();
+					b_row01[9] = b_tbl01.Rows[b_i]["ten_nnhan"].ToString();
+					b_row01[10] = b_tbl01.Rows[b_i]["dt_nnhan"].ToString();
+					b_row01[11] = b_tbl01.Rows[b_i]["loai_thu"].ToString();
 				}
-				if (fnhap.ma_dvi == "650" || fnhap.ma_dvi == "710" || fnhap.ma_dvi == "590" || fnhap.ma_dvi == "730" || fnhap.ma_dvi == "740" || fnhap.ma_dvi == "741" || fnhap.ma_dvi == "680" || fnhap.ma_dvi == "681" || fnhap.ma_dvi == "682" || fnhap.ma_dvi == "683" || fnhap.ma_dvi == "684" || fnhap.ma_dvi == "685" || fnhap.ma_dvi == "694" || fnhap.ma_dvi == "150" || fnhap.ma_dvi == "260" || fnhap.ma_dvi == "300" || fnhap.ma_dvi == "460" || fnhap.ma_dvi == "360" || fnhap.ma_dvi == "642" || fnhap.ma_dvi == "320" || fnhap.ma_dvi == "380" || fnhap.ma_dvi == "390" || fnhap.ma_dvi == "400" || fnhap.ma_dvi == "290" || fnhap.ma_dvi == "420" || fnhap.ma_dvi == "430" || fnhap.ma_dvi == "310" || fnhap.ma_dvi == "450" || fnhap.ma_dvi == "460" || fnhap.ma_dvi == "190" || fnhap.ma_dvi == "500" || fnhap.ma_dvi == "330" || fnhap.ma_dvi == "331" || fnhap.ma_dvi == "332" || fnhap.ma_dvi == "280" || fnhap.ma_dvi == "340" || fnhap.ma_dvi == "510" || fnhap.ma_dvi == "140" || fnhap.ma_dvi == "950")
+				if (b_nsd.ma_dvi == "650" || b_nsd.ma_dvi == "710" || b_nsd.ma_dvi == "590" || b_nsd.ma_dvi == "730" || b_nsd.ma_dvi == "740" || b_nsd.ma_dvi == "741" || b_nsd.ma_dvi == "680" || b_nsd.ma_dvi == "681" || b_nsd.ma_dvi == "682" || b_nsd.ma_dvi == "683" || b_nsd.ma_dvi == "684" || b_nsd.ma_dvi == "685" || b_nsd.ma_dvi == "694" || b_nsd.ma_dvi == "150" || b_nsd.ma_dvi == "260" || b_nsd.ma_dvi == "300" || b_nsd.ma_dvi == "460" || b_nsd.ma_dvi == "360" || b_nsd.ma_dvi == "642" || b_nsd.ma_dvi == "320" || b_nsd.ma_dvi == "380" || b_nsd.ma_dvi == "390" || b_nsd.ma_dvi == "400" || b_nsd.ma_dvi == "290" || b_nsd.ma_dvi == "420" || b_nsd.ma_dvi == "430" || b_nsd.ma_dvi == "310" || b_nsd.ma_dvi == "450" || b_nsd.ma_dvi == "460" || b_nsd.ma_dvi == "190" || b_nsd.ma_dvi == "500" || b_nsd.ma_dvi == "330" || b_nsd.ma_dvi == "331" || b_nsd.ma_dvi == "332" || b_nsd.ma_dvi == "280" || b_nsd.ma_dvi == "340" || b_nsd.ma_dvi == "510" || b_nsd.ma_dvi == "140" || b_nsd.ma_dvi == "950")
 				{
-					dataRow[12] = dataTable.Rows[num]["dthoai_gui"].ToString();
-					dataRow[13] = dataTable.Rows[num]["tien_thu"].ToString();
-					dataRow[14] = dataTable.Rows[num]["tien_cod"].ToString();
-					dataRow[15] = dataTable.Rows[num]["ttdn"].ToString();
+					b_row01[12] = b_tbl01.Rows[b_i]["dthoai_gui"].ToString();
+					b_row01[13] = b_tbl01.Rows[b_i]["tien_thu"].ToString();
+					b_row01[14] = b_tbl01.Rows[b_i]["tien_cod"].ToString();
+					b_row01[15] = b_tbl01.Rows[b_i]["ttdn"].ToString();
 				}
-				dataTable3.Rows.Add(dataRow);
-				dataTable3.AcceptChanges();
+				b_tbl02.Rows.Add(b_row01);
+				b_tbl02.AcceptChanges();
 			}
-			if (fnhap.ma_dvi == "560")
+			if (b_nsd.ma_dvi == "560")
 			{
-				for (int num2 = 0; num2 < dataTable.Rows.Count; num2++)
+				for (int b_i = 0; b_i < b_tbl01.Rows.Count; b_i++)
 				{
-					dataTable.Rows[num2][0] = (num2 + 1).ToString();
+					b_tbl01.Rows[b_i][0] = (b_i + 1).ToString();
 				}
-				dataTable2 = dataTable.Copy();
+				b_tbl_in = b_tbl01.Copy();
 			}
-			else if ((fnhap.ma_dvi == "740" || fnhap.ma_dvi == "741") & dr_mau.SelectedIndex == 1)
+			else if ((b_nsd.ma_dvi == "740" || b_nsd.ma_dvi == "741") & dr_mau.SelectedIndex == 1)
 			{
-				for (int num3 = 0; num3 < dataTable.Rows.Count; num3++)
+				for (int b_i = 0; b_i < b_tbl01.Rows.Count; b_i++)
 				{
-					dataTable.Rows[num3]["so_hieu"] = "*" + dataTable.Rows[num3]["so_hieu"].ToString() + "*";
+					b_tbl01.Rows[b_i]["so_hieu"] = "*" + b_tbl01.Rows[b_i]["so_hieu"].ToString() + "*";
 				}
-				dataTable2 = dataTable.Copy();
+				b_tbl_in = b_tbl01.Copy();
 			}
-			else if (fnhap.ma_dvi == "300" & dr_mau.SelectedIndex == 1)
+			else if (b_nsd.ma_dvi == "300" & dr_mau.SelectedIndex == 1)
 			{
-				dataTable.Columns.Add("barcode", typeof(string));
-				for (int num4 = 0; num4 < dataTable.Rows.Count; num4++)
+				b_tbl01.Columns.Add("barcode", typeof(string));
+				for (int b_i = 0; b_i < b_tbl01.Rows.Count; b_i++)
 				{
 					try
 					{
-						dataTable.Rows[num4]["barcode"] = "*" + dataTable.Rows[num4]["so_hieu"].ToString() + "*";
+						b_tbl01.Rows[b_i]["barcode"] = "*" + b_tbl01.Rows[b_i]["so_hieu"].ToString() + "*";
 					}
 					catch
 					{
 					}
 				}
-				dataTable2 = dataTable.Copy();
+				b_tbl_in = b_tbl01.Copy();
 			}
 			else
 			{
-				dataTable2 = dataTable3.Copy();
+				b_tbl_in = b_tbl02.Copy();
 			}
-			dataTable2.TableName = "BK";
-			dataSet.Tables.Add(dataTable2);
-			string umte = ((Control)ma_dtac).Text;
-			DataTable dataTable4 = new DataTable();
-			dataTable4.TableName = "CH";
-			dataTable4.Columns.Add("tinh", typeof(string));
-			dataTable4.Columns.Add("tong", typeof(string));
-			dataTable4.Columns.Add("ngay_ht", typeof(string));
-			dataTable4.Columns.Add("ten_dvi", typeof(string));
-			dataTable4.Columns.Add("ten_bc", typeof(string));
-			if (fnhap.ma_dvi == "200" || fnhap.ma_dvi == "210")
+			b_tbl_in.TableName = "BK";
+			b_ds.Tables.Add(b_tbl_in);
+			string b_ma_dtac = ((Control)ma_dtac).Text;
+			DataTable b_tcha = new DataTable();
+			b_tcha.TableName = "CH";
+			b_tcha.Columns.Add("tinh", typeof(string));
+			b_tcha.Columns.Add("tong", typeof(string));
+			b_tcha.Columns.Add("ngay_ht", typeof(string));
+			b_tcha.Columns.Add("ten_dvi", typeof(string));
+			b_tcha.Columns.Add("ten_bc", typeof(string));
+			if (b_nsd.ma_dvi == "200" || b_nsd.ma_dvi == "210")
 			{
-				dataTable4.Columns.Add("nv_phat", typeof(string));
-				dataTable4.Columns.Add("dtac", typeof(string));
+				b_tcha.Columns.Add("nv_phat", typeof(string));
+				b_tcha.Columns.Add("dtac", typeof(string));
 			}
-			if ((fnhap.ma_dvi == "560" || fnhap.ma_dvi == "141" || fnhap.ma_dvi == "140" || fnhap.ma_dvi == "230" || fnhap.ma_dvi == "148" || fnhap.ma_dvi == "142" || fnhap.ma_dvi == "250" || fnhap.ma_dvi == "251" || fnhap.ma_dvi == "252" || fnhap.ma_dvi == "253" || fnhap.ma_dvi == "254" || fnhap.ma_dvi == "255" || fnhap.ma_dvi == "531" || fnhap.ma_dvi == "533" || fnhap.ma_dvi == "534" || fnhap.ma_dvi == "535" || fnhap.ma_dvi == "530" || fnhap.ma_dvi == "610" || fnhap.ma_dvi == "611" || fnhap.ma_dvi == "630" || fnhap.ma_dvi == "631" || fnhap.ma_dvi == "650" || fnhap.ma_dvi == "260" || fnhap.ma_dvi == "261" || fnhap.ma_dvi == "262" || fnhap.ma_dvi == "570" || fnhap.ma_dvi == "571" || fnhap.ma_dvi == "572" || fnhap.ma_dvi == "710" || fnhap.ma_dvi == "720" || fnhap.ma_dvi == "590" || fnhap.ma_dvi == "730" || fnhap.ma_dvi == "740" || fnhap.ma_dvi == "741" || fnhap.ma_dvi == "680" || fnhap.ma_dvi == "681" || fnhap.ma_dvi == "682" || fnhap.ma_dvi == "683" || fnhap.ma_dvi == "684" || fnhap.ma_dvi == "685" || fnhap.ma_dvi == "694" || fnhap.ma_dvi == "150" || fnhap.ma_dvi == "260" || fnhap.ma_dvi == "300" || fnhap.ma_dvi == "460" || fnhap.ma_dvi == "360" || fnhap.ma_dvi == "300" || fnhap.ma_dvi == "642" || fnhap.ma_dvi == "320" || fnhap.ma_dvi == "380" || fnhap.ma_dvi == "390" || fnhap.ma_dvi == "400" || fnhap.ma_dvi == "290" || fnhap.ma_dvi == "420" || fnhap.ma_dvi == "430" || fnhap.ma_dvi == "310" || fnhap.ma_dvi == "450" || fnhap.ma_dvi == "460" || fnhap.ma_dvi == "190" || fnhap.ma_dvi == "500" || fnhap.ma_dvi == "330" || fnhap.ma_dvi == "331" || fnhap.ma_dvi == "332" || fnhap.ma_dvi == "280" || fnhap.ma_dvi == "340" || fnhap.ma_dvi == "510" || fnhap.ma_dvi == "660" || fnhap.ma_dvi == "100" || fnhap.ma_dvi == "820" || fnhap.ma_dvi == "890" || fnhap.ma_dvi == "950" || fnhap.ma_dvi == "480" || fnhap.ma_dvi == "150" || fnhap.ma_dvi == "560") & b_so_cot == 1)
+			if ((b_nsd.ma_dvi == "560" || b_nsd.ma_dvi == "141" || b_nsd.ma_dvi == "140" || b_nsd.ma_dvi == "230" || b_nsd.ma_dvi == "148" || b_nsd.ma_dvi == "142" || b_nsd.ma_dvi == "250" || b_nsd.ma_dvi == "251" || b_nsd.ma_dvi == "252" || b_nsd.ma_dvi == "253" || b_nsd.ma_dvi == "254" || b_nsd.ma_dvi == "255" || b_nsd.ma_dvi == "531" || b_nsd.ma_dvi == "533" || b_nsd.ma_dvi == "534" || b_nsd.ma_dvi == "535" || b_nsd.ma_dvi == "530" || b_nsd.ma_dvi == "610" || b_nsd.ma_dvi == "611" || b_nsd.ma_dvi == "630" || b_nsd.ma_dvi == "631" || b_nsd.ma_dvi == "650" || b_nsd.ma_dvi == "260" || b_nsd.ma_dvi == "261" || b_nsd.ma_dvi == "262" || b_nsd.ma_dvi == "570" || b_nsd.ma_dvi == "571" || b_nsd.ma_dvi == "572" || b_nsd.ma_dvi == "710" || b_nsd.ma_dvi == "720" || b_nsd.ma_dvi == "590" || b_nsd.ma_dvi == "730" || b_nsd.ma_dvi == "740" || b_nsd.ma_dvi == "741" || b_nsd.ma_dvi == "680" || b_nsd.ma_dvi == "681" || b_nsd.ma_dvi == "682" || b_nsd.ma_dvi == "683" || b_nsd.ma_dvi == "684" || b_nsd.ma_dvi == "685" || b_nsd.ma_dvi == "694" || b_nsd.ma_dvi == "150" || b_nsd.ma_dvi == "260" || b_nsd.ma_dvi == "300" || b_nsd.ma_dvi == "460" || b_nsd.ma_dvi == "360" || b_nsd.ma_dvi == "300" || b_nsd.ma_dvi == "642" || b_nsd.ma_dvi == "320" || b_nsd.ma_dvi == "380" || b_nsd.ma_dvi == "390" || b_nsd.ma_dvi == "400" || b_nsd.ma_dvi == "290" || b_nsd.ma_dvi == "420" || b_nsd.ma_dvi == "430" || b_nsd.ma_dvi == "310" || b_nsd.ma_dvi == "450" || b_nsd.ma_dvi == "460" || b_nsd.ma_dvi == "190" || b_nsd.ma_dvi == "500" || b_nsd.ma_dvi == "330" || b_nsd.ma_dvi == "331" || b_nsd.ma_dvi == "332" || b_nsd.ma_dvi == "280" || b_nsd.ma_dvi == "340" || b_nsd.ma_dvi == "510" || b_nsd.ma_dvi == "660" || b_nsd.ma_dvi == "100" || b_nsd.ma_dvi == "820" || b_nsd.ma_dvi == "890" || b_nsd.ma_dvi == "950" || b_nsd.ma_dvi == "480" || b_nsd.ma_dvi == "150" || b_nsd.ma_dvi == "560") & b_so_cot == 1)
 			{
-				dataTable4.Columns.Add("so_bke", typeof(string));
-				dataTable4.Columns.Add("tong_kl", typeof(string));
-				dataTable4.Columns.Add("tong_sl", typeof(string));
-				dataTable4.Columns.Add("dtac", typeof(string));
-				dataTable4.Columns.Add("barcode", typeof(string));
+				b_tcha.Columns.Add("so_bke", typeof(string));
+				b_tcha.Columns.Add("tong_kl", typeof(string));
+				b_tcha.Columns.Add("tong_sl", typeof(string));
+				b_tcha.Columns.Add("dtac", typeof(string));
+				b_tcha.Columns.Add("barcode", typeof(string));
 			}
-			dataTable4.Columns.Add("ten_bke", typeof(string));
-			dataTable4.Columns.Add("ngay_dk_den", typeof(string));
-			dataTable4.Rows.Add();
-			dataTable4.Rows[0][0] = umte;
-			dataTable4.Rows[0][1] = dataTable.Rows.Count;
-			dataTable4.Rows[0][2] = ((Control)ngay_ht).Text;
-			dataTable4.Rows[0][3] = fnhap.ten_dvi;
-			dataTable4.Rows[0][4] = "BẢN KÊ ĐỐI TÁC";
+			b_tcha.Columns.Add("ten_bke", typeof(string));
+			b_tcha.Columns.Add("ngay_dk_den", typeof(string));
+			b_tcha.Rows.Add();
+			b_tcha.Rows[0][0] = b_ma_dtac;
+			b_tcha.Rows[0][1] = b_tbl01.Rows.Count;
+			b_tcha.Rows[0][2] = ((Control)ngay_ht).Text;
+			b_tcha.Rows[0][3] = b_nsd.ten_dvi;
+			b_tcha.Rows[0][4] = "BẢN KÊ ĐỐI TÁC";
 			try
 			{
-				if (fnhap.ma_dvi == "330" || fnhap.ma_dvi == "331")
+				if (b_nsd.ma_dvi == "330" || b_nsd.ma_dvi == "331")
 				{
-					dataTable4.Rows[0][4] = dataSet2.Tables[1].Rows[0]["ten_nsd"].ToString();
+					b_tcha.Rows[0][4] = b_ds_temp.Tables[1].Rows[0]["ten_nsd"].ToString();
 				}
 			}
 			catch
 			{
 			}
-			if ((fnhap.ma_dvi == "560" || fnhap.ma_dvi == "141" || fnhap.ma_dvi == "140" || fnhap.ma_dvi == "230" || fnhap.ma_dvi == "148" || fnhap.ma_dvi == "142" || fnhap.ma_dvi == "251" || fnhap.ma_dvi == "250" || fnhap.ma_dvi == "252" || fnhap.ma_dvi == "253" || fnhap.ma_dvi == "254" || fnhap.ma_dvi == "255" || fnhap.ma_dvi == "530" || fnhap.ma_dvi == "533" || fnhap.ma_dvi == "534" || fnhap.ma_dvi == "535" || fnhap.ma_dvi == "531" || fnhap.ma_dvi == "610" || fnhap.ma_dvi == "611" || fnhap.ma_dvi == "630" || fnhap.ma_dvi == "631" || fnhap.ma_dvi == "650" || fnhap.ma_dvi == "260" || fnhap.ma_dvi == "261" || fnhap.ma_dvi == "262" || fnhap.ma_dvi == "570" || fnhap.ma_dvi == "571" || fnhap.ma_dvi == "572" || fnhap.ma_dvi == "720" || fnhap.ma_dvi == "590" || fnhap.ma_dvi == "730" || fnhap.ma_dvi == "740" || fnhap.ma_dvi == "741" || fnhap.ma_dvi == "680" || fnhap.ma_dvi == "681" || fnhap.ma_dvi == "682" || fnhap.ma_dvi == "683" || fnhap.ma_dvi == "684" || fnhap.ma_dvi == "685" || fnhap.ma_dvi == "694" || fnhap.ma_dvi == "150" || fnhap.ma_dvi == "260" || fnhap.ma_dvi == "300" || fnhap.ma_dvi == "460" || fnhap.ma_dvi == "360" || fnhap.ma_dvi == "642" || fnhap.ma_dvi == "320" || fnhap.ma_dvi == "380" || fnhap.ma_dvi == "390" || fnhap.ma_dvi == "400" || fnhap.ma_dvi == "290" || fnhap.ma_dvi == "420" || fnhap.ma_dvi == "430" || fnhap.ma_dvi == "310" || fnhap.ma_dvi == "450" || fnhap.ma_dvi == "190" || fnhap.ma_dvi == "500" || fnhap.ma_dvi == "330" || fnhap.ma_dvi == "331" || fnhap.ma_dvi == "332" || fnhap.ma_dvi == "280" || fnhap.ma_dvi == "340" || fnhap.ma_dvi == "510" || fnhap.ma_dvi == "660" || fnhap.ma_dvi == "100" || fnhap.ma_dvi == "820" || fnhap.ma_dvi == "890" || fnhap.ma_dvi == "950" || fnhap.ma_dvi == "480" || fnhap.ma_dvi == "150" || fnhap.ma_dvi == "560") & b_so_cot == 1)
+			if ((b_nsd.ma_dvi == "560" || b_nsd.ma_dvi == "141" || b_nsd.ma_dvi == "140" || b_nsd.ma_dvi == "230" || b_nsd.ma_dvi == "148" || b_nsd.ma_dvi == "142" || b_nsd.ma_dvi == "251" || b_nsd.ma_dvi == "250" || b_nsd.ma_dvi == "252" || b_nsd.ma_dvi == "253" || b_nsd.ma_dvi == "254" || b_nsd.ma_dvi == "255" || b_nsd.ma_dvi == "530" || b_nsd.ma_dvi == "533" || b_nsd.ma_dvi == "534" || b_nsd.ma_dvi == "535" || b_nsd.ma_dvi == "531" || b_nsd.ma_dvi == "610" || b_nsd.ma_dvi == "611" || b_nsd.ma_dvi == "630" || b_nsd.ma_dvi == "631" || b_nsd.ma_dvi == "650" || b_nsd.ma_dvi == "260" || b_nsd.ma_dvi == "261" || b_nsd.ma_dvi == "262" || b_nsd.ma_dvi == "570" || b_nsd.ma_dvi == "571" || b_nsd.ma_dvi == "572" || b_nsd.ma_dvi == "720" || b_nsd.ma_dvi == "590" || b_nsd.ma_dvi == "730" || b_nsd.ma_dvi == "740" || b_nsd.ma_dvi == "741" || b_nsd.ma_dvi == "680" || b_nsd.ma_dvi == "681" || b_nsd.ma_dvi == "682" || b_nsd.ma_dvi == "683" || b_nsd.ma_dvi == "684" || b_nsd.ma_dvi == "685" || b_nsd.ma_dvi == "694" || b_nsd.ma_dvi == "150" || b_nsd.ma_dvi == "260" || b_nsd.ma_dvi == "300" || b_nsd.ma_dvi == "460" || b_nsd.ma_dvi == "360" || b_nsd.ma_dvi == "642" || b_nsd.ma_dvi == "320" || b_nsd.ma_dvi == "380" || b_nsd.ma_dvi == "390" || b_nsd.ma_dvi == "400" || b_nsd.ma_dvi == "290" || b_nsd.ma_dvi == "420" || b_nsd.ma_dvi == "430" || b_nsd.ma_dvi == "310" || b_nsd.ma_dvi == "450" || b_nsd.ma_dvi == "190" || b_nsd.ma_dvi == "500" || b_nsd.ma_dvi == "330" || b_nsd.ma_dvi == "331" || b_nsd.ma_dvi == "332" || b_nsd.ma_dvi == "280" || b_nsd.ma_dvi == "340" || b_nsd.ma_dvi == "510" || b_nsd.ma_dvi == "660" || b_nsd.ma_dvi == "100" || b_nsd.ma_dvi == "820" || b_nsd.ma_dvi == "890" || b_nsd.ma_dvi == "950" || b_nsd.ma_dvi == "480" || b_nsd.ma_dvi == "150" || b_nsd.ma_dvi == "560") & b_so_cot == 1)
 			{
-				dataTable4.Rows[0][5] = b_so_bke;
-				dataTable4.Rows[0][6] = bang.Fn_TIM_TONG(dataTable, "kluong");
-				dataTable4.Rows[0][7] = dataTable.Rows.Count;
-				dataTable4.Rows[0][8] = umte;
-				dataTable4.Rows[0][9] = "*" + b_so_bke + "*";
+				b_tcha.Rows[0][5] = b_so_bke;
+				b_tcha.Rows[0][6] = bang.Fn_TIM_TONG(b_tbl01, "kluong");
+				b_tcha.Rows[0][7] = b_tbl01.Rows.Count;
+				b_tcha.Rows[0][8] = b_ma_dtac;
+				b_tcha.Rows[0][9] = "*" + b_so_bke + "*";
 			}
-			dataTable4.Rows[0]["ten_bke"] = ((Control)ten_ctu).Text;
-			dataTable4.Rows[0]["ngay_dk_den"] = text2;
-			dataSet.Tables.Add(dataTable4);
-			string text3 = "bd3_dtac";
+			b_tcha.Rows[0]["ten_bke"] = ((Control)ten_ctu).Text;
+			b_tcha.Rows[0]["ngay_dk_den"] = b_ngay_dk_den;
+			b_ds.Tables.Add(b_tcha);
+			string b_bc = "bd3_dtac";
 			try
 			{
-				text3 = dbsql.Fdt_LKE("BD3_DTAC", "PBP_KIEU_BC").Rows[0]["ten_bc"].ToString();
+				b_bc = dbsql.Fdt_LKE("BD3_DTAC", "PBP_KIEU_BC").Rows[0]["ten_bc"].ToString();
 			}
 			catch
 			{
@@ -185,10 +185,10 @@ namespace transporter.Forms.KT
 			{
 				try
 				{
-					string text4 = dr_mau.SelectedIndex.ToString();
-					if (text4 != "0")
+					string b_ma_excel = dr_mau.SelectedIndex.ToString();
+					if (b_ma_excel != "0")
 					{
-						text3 = text3 + "_" + text4;
+						b_bc = b_bc + "_" + b_ma_excel;
 					}
 				}
 				catch
@@ -204,13 +204,13 @@ namespace transporter.Forms.KT
 					float d_linespace_dbase = 0f;
 					try
 					{
-						d_width_dbase = float.Parse(fnhap.ten_db);
-						d_linespace_dbase = float.Parse(fnhap.ten_dbo);
+						d_width_dbase = float.Parse(b_nsd.ten_db);
+						d_linespace_dbase = float.Parse(b_nsd.ten_dbo);
 					}
 					catch
 					{
 					}
-					c_excelmau.InputExcel(dataSet, text3 + ".xml", "output/", ref excelXML_name, fnhap.ten_sv, d_width_dbase, d_linespace_dbase, 0f, 0f);
+					c_excelmau.InputExcel(b_ds, b_bc + ".xml", "output/", ref excelXML_name, b_nsd.ten_sv, d_width_dbase, d_linespace_dbase, 0f, 0f);
 					return;
 				}
 				catch (Exception ex)
@@ -223,26 +223,26 @@ namespace transporter.Forms.KT
 			{
 				try
 				{
-					float d_width_dbase2 = 0f;
-					float d_linespace_dbase2 = 0f;
+					float d_width_dbase = 0f;
+					float d_linespace_dbase = 0f;
 					try
 					{
-						d_width_dbase2 = float.Parse(fnhap.ten_db);
-						d_linespace_dbase2 = float.Parse(fnhap.ten_dbo);
+						d_width_dbase = float.Parse(b_nsd.ten_db);
+						d_linespace_dbase = float.Parse(b_nsd.ten_dbo);
 					}
 					catch
 					{
 					}
-					c_excelmau.PrintExcel(dataSet, text3 + ".xml", "output/", ref excelXML_name, fnhap.ten_sv, d_width_dbase2, d_linespace_dbase2, 0f, 0f);
+					c_excelmau.PrintExcel(b_ds, b_bc + ".xml", "output/", ref excelXML_name, b_nsd.ten_sv, d_width_dbase, d_linespace_dbase, 0f, 0f);
 					return;
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					MessageBox.Show(ex2.Message);
+					MessageBox.Show(ex.Message);
 					return;
 				}
 			}
-			new QuameFen.BC_KT(dataSet, text3 + ".rpt", "").Show();
+			new QuameFen.BC_KT(b_ds, b_bc + ".rpt", "").Show();
 		}
 	}
 }
