@@ -24,7 +24,7 @@ namespace transporter.Forms.KT
             try
             {
                 myDSE_pb = Cthuvien.dbsql.Fds_LKE(my_value, "CPN_DTAC_BK_CT");
-                tableE = (DataTable)myDSE_pb.Tables[0];
+                tableE = myDSE_pb.Tables[0];
                 if (tableE.Rows.Count == 0) { MessageBox.Show("Không có số liệu"); return; }
             }
             catch (Exception ex)

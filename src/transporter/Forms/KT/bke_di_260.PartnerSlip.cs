@@ -15,8 +15,8 @@ namespace transporter.Forms.KT
 			DataSet b_ds_temp = new DataSet();
 			DataTable b_tbl01 = new DataTable();
 			DataTable b_tbl_in = new DataTable();
-			string b_ten_ctu = ((Control)ten_ctu).Text;
-			string b_ngay_dk_den = ((Control)ngay_dk_den).Text;
+			string b_ten_ctu = ten_ctu.Text;
+			string b_ngay_dk_den = ngay_dk_den.Text;
 			object[] p1 = new object[8] { "", "0", "0", "0", "", "1", "", b_so_bke };
 			try
 			{
@@ -123,7 +123,7 @@ namespace transporter.Forms.KT
 			}
 			b_tbl_in.TableName = "BK";
 			b_ds.Tables.Add(b_tbl_in);
-			string b_ma_dtac = ((Control)ma_dtac).Text;
+			string b_ma_dtac = ma_dtac.Text;
 			DataTable b_tcha = new DataTable();
 			b_tcha.TableName = "CH";
 			b_tcha.Columns.Add("tinh", typeof(string));
@@ -149,7 +149,7 @@ namespace transporter.Forms.KT
 			b_tcha.Rows.Add();
 			b_tcha.Rows[0][0] = b_ma_dtac;
 			b_tcha.Rows[0][1] = b_tbl01.Rows.Count;
-			b_tcha.Rows[0][2] = ((Control)ngay_ht).Text;
+			b_tcha.Rows[0][2] = ngay_ht.Text;
 			b_tcha.Rows[0][3] = b_nsd.ten_dvi;
 			b_tcha.Rows[0][4] = "BẢN KÊ ĐỐI TÁC";
 			try
@@ -170,7 +170,7 @@ namespace transporter.Forms.KT
 				b_tcha.Rows[0][8] = b_ma_dtac;
 				b_tcha.Rows[0][9] = "*" + b_so_bke + "*";
 			}
-			b_tcha.Rows[0]["ten_bke"] = ((Control)ten_ctu).Text;
+			b_tcha.Rows[0]["ten_bke"] = ten_ctu.Text;
 			b_tcha.Rows[0]["ngay_dk_den"] = b_ngay_dk_den;
 			b_ds.Tables.Add(b_tcha);
 			string b_bc = "bd3_dtac";
@@ -181,7 +181,7 @@ namespace transporter.Forms.KT
 			catch
 			{
 			}
-			if (((Control)dr_mau).Visible)
+			if (dr_mau.Visible)
 			{
 				try
 				{

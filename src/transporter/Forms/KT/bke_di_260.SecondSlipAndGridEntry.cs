@@ -209,7 +209,7 @@ namespace transporter.Forms.KT
             b_ds.Tables.Add(b_dtx_1);
 
             // xử lý bảng chung
-            DataTable b_dt_doitac = dbsql.Fdt_LKE((object)ma_dtac.Value.ToString(), "CPN_MA_KH_TEN");
+            DataTable b_dt_doitac = dbsql.Fdt_LKE(ma_dtac.Value.ToString(), "CPN_MA_KH_TEN");
             DataTable b_dt_ch = new DataTable();
             b_dt_ch.TableName = "CH";
             b_dt_ch.Columns.Add("tinh", typeof(string));
@@ -258,7 +258,7 @@ namespace transporter.Forms.KT
 
             try
             {
-                DataTable b_dt1 = dbsql.Fdt_LKE((object)"BD3_DTAC", "PBP_KIEU_BC");
+                DataTable b_dt1 = dbsql.Fdt_LKE("BD3_DTAC", "PBP_KIEU_BC");
                 b_ten_bc = b_dt1.Rows[0]["ten_bc"].ToString();
             }
             catch { }
