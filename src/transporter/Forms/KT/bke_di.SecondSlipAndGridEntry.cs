@@ -175,7 +175,7 @@ namespace transporter.Forms.KT
 
             // data CH
 
-            DataTable b_dt_dtac = Cthuvien.dbsql.Fdt_LKE(((Infragistics.Win.UltraWinGrid.UltraCombo)ma_dtac).Value.ToString(), "CPN_MA_KH_TEN");
+            DataTable b_dt_dtac = Cthuvien.dbsql.Fdt_LKE(ma_dtac.Value.ToString(), "CPN_MA_KH_TEN");
             DataTable b_dt_firt = new DataTable();
             b_dt_firt.TableName = "CH";
             b_dt_firt.Columns.Add("tinh", typeof(string));
@@ -532,7 +532,7 @@ namespace transporter.Forms.KT
         }
         private bool P_CUOC_COD()
         {
-            String b_ma = ((Infragistics.Win.UltraWinGrid.UltraCombo)ma_dtac).Value.ToString();
+            String b_ma = ma_dtac.Value.ToString();
             Int32 b_tien_cod=0;
             try
                 { String b_cod = Convert.ToString(gr_lke.ActiveRow.Cells["cod"].Value).Replace(",", "").Trim(); if (b_cod != "") b_tien_cod=Int32.Parse(b_cod);}
@@ -554,7 +554,7 @@ namespace transporter.Forms.KT
         }
         private Int32 P_HOI_CUOC_COD(Int32 b_tien_cod, String b_tinh,String b_huyen)
         {
-            String b_ma = ((Infragistics.Win.UltraWinGrid.UltraCombo)ma_dtac).Value.ToString();
+            String b_ma = ma_dtac.Value.ToString();
             
             if (b_huyen == "") b_huyen = "0";
             String b_bp_dv = "0";
@@ -674,7 +674,7 @@ namespace transporter.Forms.KT
         {
             DataTable b_dt_cc = null;
             string b_so_id = gr_lke.ActiveRow.Cells["so_id"].Text;
-            String b_ma_dtac = ((Infragistics.Win.UltraWinGrid.UltraCombo)ma_dtac).Value.ToString();
+            String b_ma_dtac = ma_dtac.Value.ToString();
             string b_trongluong = gr_lke.ActiveRow.Cells["kluong_phat"].Text.Replace(",", "").Trim();
             if (b_trongluong == "") b_trongluong = "0";
             string b_noi_den = gr_lke.ActiveRow.Cells["tinh"].Text;
@@ -696,7 +696,7 @@ namespace transporter.Forms.KT
             }
             else
             {
-                Object[] b_plke = { b_so_id,((Infragistics.Win.UltraWinGrid.UltraCombo)ma_dtac).Value,Cthuvien.chuyen.CNG_CSO(ngay_ht.Text),b_trongluong, b_noi_den, b_loai_bp_ngoa_de,b_bphat_dd,b_huyen};
+                Object[] b_plke = { b_so_id,ma_dtac.Value,Cthuvien.chuyen.CNG_CSO(ngay_ht.Text),b_trongluong, b_noi_den, b_loai_bp_ngoa_de,b_bphat_dd,b_huyen};
                 if (!chk_lactuyen.Checked)
                 {
                     try

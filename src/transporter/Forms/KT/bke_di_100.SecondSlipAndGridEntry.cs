@@ -352,7 +352,7 @@ namespace transporter.Forms.KT
                 string b_cot = "";
                 try
                 {
-                    b_cot = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveCell.Column.Key;
+                    b_cot = gr_lke.ActiveCell.Column.Key;
                 }
                 catch
                 {
@@ -362,7 +362,7 @@ namespace transporter.Forms.KT
                     case "ma_kh":
                         try
                         {
-                            string b_ma_kh = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ma_kh"].Text;
+                            string b_ma_kh = gr_lke.ActiveRow.Cells["ma_kh"].Text;
                             string b_tt = "K";
                             for (int i = 0; i < se.b_dt_ma_kh.Rows.Count; i++)
                             {
@@ -388,7 +388,7 @@ namespace transporter.Forms.KT
                     case "kluong":
                         try
                         {
-                            int b_kluong = int.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["kluong"].Text.Replace(",", ""));
+                            int b_kluong = int.Parse(gr_lke.ActiveRow.Cells["kluong"].Text.Replace(",", ""));
                             grid2.next_cell(gr_lke);
                             P_DI_CHUYEN(b_cot);
                         }
@@ -421,7 +421,7 @@ namespace transporter.Forms.KT
                             if (gr_lke.ActiveRow.HasNextSibling() & gr_lke.ActiveRow.Index > 0)
                             {
                                 gr_lke.PerformAction(UltraGridAction.FirstRowInBlock);
-                                ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["kluong"].Activate();
+                                gr_lke.ActiveRow.Cells["kluong"].Activate();
                                 grid2.next_cell(gr_lke);
                             }
                             else
@@ -435,29 +435,29 @@ namespace transporter.Forms.KT
                         }
                         break;
                     case "cuoc_phat":
-                        if (((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_phat"].Text == "")
+                        if (gr_lke.ActiveRow.Cells["cuoc_phat"].Text == "")
                         {
-                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_phat"].Value = "0";
+                            gr_lke.ActiveRow.Cells["cuoc_phat"].Value = "0";
                         }
-                        if (((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ppnl"].Text == "")
+                        if (gr_lke.ActiveRow.Cells["ppnl"].Text == "")
                         {
-                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ppnl"].Value = "0";
+                            gr_lke.ActiveRow.Cells["ppnl"].Value = "0";
                         }
-                        if (((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_bs"].Value.ToString() == "")
+                        if (gr_lke.ActiveRow.Cells["cuoc_bs"].Value.ToString() == "")
                         {
-                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_bs"].Value = "0";
+                            gr_lke.ActiveRow.Cells["cuoc_bs"].Value = "0";
                         }
-                        if (((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["vat"].Value.ToString() == "")
+                        if (gr_lke.ActiveRow.Cells["vat"].Value.ToString() == "")
                         {
-                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["vat"].Value = "0";
+                            gr_lke.ActiveRow.Cells["vat"].Value = "0";
                         }
-                        if (((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ma_nt"].Value.ToString() == "VND")
+                        if (gr_lke.ActiveRow.Cells["ma_nt"].Value.ToString() == "VND")
                         {
-                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["tong"].Value = Math.Round(double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_phat"].Value.ToString()) + double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ppnl"].Value.ToString()) + double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_bs"].Value.ToString()) + double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["vat"].Value.ToString()), 0);
+                            gr_lke.ActiveRow.Cells["tong"].Value = Math.Round(double.Parse(gr_lke.ActiveRow.Cells["cuoc_phat"].Value.ToString()) + double.Parse(gr_lke.ActiveRow.Cells["ppnl"].Value.ToString()) + double.Parse(gr_lke.ActiveRow.Cells["cuoc_bs"].Value.ToString()) + double.Parse(gr_lke.ActiveRow.Cells["vat"].Value.ToString()), 0);
                         }
                         else
                         {
-                            ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["tong"].Value = double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_phat"].Value.ToString()) + double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ppnl"].Value.ToString()) + double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_bs"].Value.ToString()) + double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["vat"].Value.ToString());
+                            gr_lke.ActiveRow.Cells["tong"].Value = double.Parse(gr_lke.ActiveRow.Cells["cuoc_phat"].Value.ToString()) + double.Parse(gr_lke.ActiveRow.Cells["ppnl"].Value.ToString()) + double.Parse(gr_lke.ActiveRow.Cells["cuoc_bs"].Value.ToString()) + double.Parse(gr_lke.ActiveRow.Cells["vat"].Value.ToString());
                         }
                         grid2.next_cell(gr_lke);
                         P_DI_CHUYEN(b_cot);
@@ -472,22 +472,22 @@ namespace transporter.Forms.KT
                         break;
                     case "cod":
                         if (!P_CUOC_COD()) break;
-                        if (((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cod"].Text.ToString().Trim() != "0" & ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cod"].Text.ToString() != "")
+                        if (gr_lke.ActiveRow.Cells["cod"].Text.ToString().Trim() != "0" & gr_lke.ActiveRow.Cells["cod"].Text.ToString() != "")
                         {
                             string ghi_chu_cod = "";
                             if (nsd.ma_dvi == "740" || nsd.ma_dvi == "741" || nsd.ma_dvi == "730"
                                 || nsd.ma_dvi == "170" || nsd.ma_dvi == "171"
                                  || nsd.ma_dvi == "172")
                             {
-                                ghi_chu_cod = " Thu " + Cthuvien.chuyen.CH_CSO(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cod"].Text.ToString().Replace(",", ""), -1) + "; ";
+                                ghi_chu_cod = " Thu " + Cthuvien.chuyen.CH_CSO(gr_lke.ActiveRow.Cells["cod"].Text.ToString().Replace(",", ""), -1) + "; ";
                             }
                             else
                             {
-                                ghi_chu_cod = "Thu " + (int.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cod"].Text.ToString().Replace(",", "")) / 1000).ToString() + "K";
+                                ghi_chu_cod = "Thu " + (int.Parse(gr_lke.ActiveRow.Cells["cod"].Text.ToString().Replace(",", "")) / 1000).ToString() + "K";
                             }
-                            if (!((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ghi_chu"].Value.ToString().Contains(ghi_chu_cod))
+                            if (!gr_lke.ActiveRow.Cells["ghi_chu"].Value.ToString().Contains(ghi_chu_cod))
                             {
-                                ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ghi_chu"].Value = ghi_chu_cod + " " + ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ghi_chu"].Value.ToString();
+                                gr_lke.ActiveRow.Cells["ghi_chu"].Value = ghi_chu_cod + " " + gr_lke.ActiveRow.Cells["ghi_chu"].Value.ToString();
                             }
                         }
                         grid2.next_cell(gr_lke);
@@ -506,15 +506,15 @@ namespace transporter.Forms.KT
                         P_DI_CHUYEN(b_cot);
                         break;
                     case "tong":
-                        string c_test = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_phat"].Text;
+                        string c_test = gr_lke.ActiveRow.Cells["cuoc_phat"].Text;
                         if (c_test == "")
                             c_test = "0";
                         double cuoc_1 = double.Parse(c_test);
-                        string c_test_2 = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ppnl"].Text;
+                        string c_test_2 = gr_lke.ActiveRow.Cells["ppnl"].Text;
                         if (c_test_2 == "")
                             c_test_2 = "0";
                         double cuoc_2 = double.Parse(c_test_2);
-                        double cuoc_tong = double.Parse(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["tong"].Text);
+                        double cuoc_tong = double.Parse(gr_lke.ActiveRow.Cells["tong"].Text);
                         double cuoc_phu_thu_ph = 0;
                         if (cuoc_1 > 0)
                         {
@@ -522,8 +522,8 @@ namespace transporter.Forms.KT
                         }
                         cuoc_1 = cuoc_tong / (1 + cuoc_phu_thu_ph);
                         cuoc_2 = cuoc_tong - cuoc_1;
-                        ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_phat"].Value = (cuoc_1);
-                        ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["ppnl"].Value = (cuoc_2);
+                        gr_lke.ActiveRow.Cells["cuoc_phat"].Value = (cuoc_1);
+                        gr_lke.ActiveRow.Cells["ppnl"].Value = (cuoc_2);
                         grid2.next_cell(gr_lke);
                         P_DI_CHUYEN(b_cot);
                         break;
@@ -532,7 +532,7 @@ namespace transporter.Forms.KT
         }
         private void P_DI_CHUYEN(string b_cot)
         {
-            string key = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveCell.Column.Key;
+            string key = gr_lke.ActiveCell.Column.Key;
             //khi enter het cot, nhay sanh cot so
             if (b_cot == key)
             {
@@ -546,7 +546,7 @@ namespace transporter.Forms.KT
             int b_tien_cod = 0;
             try
             {
-                string b_cod = Convert.ToString(((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cod"].Value).Replace(",", "").Trim();
+                string b_cod = Convert.ToString(gr_lke.ActiveRow.Cells["cod"].Value).Replace(",", "").Trim();
                 if (b_cod != "") b_tien_cod = int.Parse(b_cod);
             }
             catch
@@ -554,15 +554,15 @@ namespace transporter.Forms.KT
                 MessageBox.Show("Lỗi: tiền COD không hợp lệ");
                 return false;
             }
-            string b_tinh = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["tinh"].Value.ToString();
-            string b_huyen = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["huyen"].Value.ToString();
+            string b_tinh = gr_lke.ActiveRow.Cells["tinh"].Value.ToString();
+            string b_huyen = gr_lke.ActiveRow.Cells["huyen"].Value.ToString();
             string b_bao_gia = "0";
             try
             {
                 object[] _p1 = new object[] { b_ma_khachhang, b_tien_cod, b_tinh, b_huyen, b_bao_gia };
                 DataTable dt_cod = Cthuvien.dbsql.Fdt_LKE(_p1, "CPN_MA_COD_CT");
                 int b_tongcuoc = int.Parse(dt_cod.Rows[0][0].ToString().Replace(",", "")) + int.Parse(dt_cod.Rows[0][1].ToString().Replace(",", ""));
-                ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_bs"].Value = b_tongcuoc.ToString();
+                gr_lke.ActiveRow.Cells["cuoc_bs"].Value = b_tongcuoc.ToString();
             }
             catch (Exception ex)
             {
@@ -594,11 +594,11 @@ namespace transporter.Forms.KT
             int chiso = gr.ActiveCell.Column.Index;
             for (int i = chiso + 1; i < b_so_cot; i++)
             {
-                if (((Infragistics.Win.UltraWinGrid.UltraGridBase)gr).DisplayLayout.Bands[0].Columns[i].CellActivation == Infragistics.Win.UltraWinGrid.Activation.AllowEdit)
+                if (gr.DisplayLayout.Bands[0].Columns[i].CellActivation == Infragistics.Win.UltraWinGrid.Activation.AllowEdit)
                 {
-                    if (!((Infragistics.Win.UltraWinGrid.UltraGridBase)gr).DisplayLayout.Bands[0].Columns[i].Hidden)
+                    if (!gr.DisplayLayout.Bands[0].Columns[i].Hidden)
                     {
-                        ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr).ActiveRow.Cells[i].Activate();
+                        gr.ActiveRow.Cells[i].Activate();
                         gr.PerformAction(UltraGridAction.EnterEditMode);
                         i = b_so_cot;
                     }
@@ -612,7 +612,7 @@ namespace transporter.Forms.KT
             se.se_nsd nsd = se.Fse_KTRA();
             if (chk_tn.Checked)
             {
-                string tinh = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr).ActiveRow.Cells["tinh"].Text.ToString().Trim();
+                string tinh = gr.ActiveRow.Cells["tinh"].Text.ToString().Trim();
                 int b_row = bang.Fi_TIM_ROW(se.b_dt_tinh, "ma_tinh", tinh.ToUpper());
                 if (b_row >= 0)
                 {
@@ -644,7 +644,7 @@ namespace transporter.Forms.KT
             }
             else
             {
-                string tinh = ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr).ActiveRow.Cells["tinh"].Text.ToString().Trim();
+                string tinh = gr.ActiveRow.Cells["tinh"].Text.ToString().Trim();
 
                 try
                 {
@@ -669,7 +669,7 @@ namespace transporter.Forms.KT
                 }
                 else
                 {
-                    ((Infragistics.Win.UltraWinGrid.UltraGridBase)gr).ActiveRow.Cells["tinh"].Value = tinh;
+                    gr.ActiveRow.Cells["tinh"].Value = tinh;
                 }
             }
         }

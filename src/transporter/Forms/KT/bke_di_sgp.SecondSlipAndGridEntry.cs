@@ -308,7 +308,7 @@ namespace transporter.Forms.KT
                     case "kluong":
                         try
                         {
-                            int b_kl = int.Parse(((UltraGridBase)gr_lke).ActiveRow.Cells["kluong"].Text.Replace(",", ""));
+                            int b_kl = int.Parse(gr_lke.ActiveRow.Cells["kluong"].Text.Replace(",", ""));
                             grid2.next_cell(gr_lke);
                             P_DI_CHUYEN(b_cot);
                         }
@@ -615,21 +615,21 @@ namespace transporter.Forms.KT
         private void cuoc_chinh()
         {
             DataTable b_dt_kq = null;
-            string b_so_id = ((UltraGridBase)gr_lke).ActiveRow.Cells["so_id"].Text;
+            string b_so_id = gr_lke.ActiveRow.Cells["so_id"].Text;
             string b_ma_dt = ma_dtac.Value.ToString();
-            string b_kluong2 = ((UltraGridBase)gr_lke).ActiveRow.Cells["kluong_phat"].Text.Replace(",", "").Trim();
+            string b_kluong2 = gr_lke.ActiveRow.Cells["kluong_phat"].Text.Replace(",", "").Trim();
             if (b_kluong2 == "") b_kluong2 = "0";
-            string b_tinh1 = ((UltraGridBase)gr_lke).ActiveRow.Cells["tinh"].Text;
+            string b_tinh1 = gr_lke.ActiveRow.Cells["tinh"].Text;
             if (b_tinh1.Length == 2)
             {
                 string b_mask1 = "###.###.###";
                 b_mask1 += ".##";
-                ((UltraGridBase)gr_lke).DisplayLayout.Bands[0].Columns["cuoc_phat"].Format = b_mask1;
-                ((UltraGridBase)gr_lke).DisplayLayout.Bands[0].Columns["cuoc_bs"].Format = b_mask1;
+                gr_lke.DisplayLayout.Bands[0].Columns["cuoc_phat"].Format = b_mask1;
+                gr_lke.DisplayLayout.Bands[0].Columns["cuoc_bs"].Format = b_mask1;
             }
-            string b_loai_thu = ((UltraGridBase)gr_lke).ActiveRow.Cells["loai_bp_phat"].Text;
-            string b_dv_bs = ((UltraGridBase)gr_lke).ActiveRow.Cells["dv_bs"].Text;
-            string b_huyen = ((UltraGridBase)gr_lke).ActiveRow.Cells["huyen"].Text;
+            string b_loai_thu = gr_lke.ActiveRow.Cells["loai_bp_phat"].Text;
+            string b_dv_bs = gr_lke.ActiveRow.Cells["dv_bs"].Text;
+            string b_huyen = gr_lke.ActiveRow.Cells["huyen"].Text;
             if (b_kluong2 == "0" || b_tinh1 == "" || b_loai_thu == "") return;
             object[] b_goi = new object[]{b_so_id,((UltraCombo)this.ma_dtac).Value,chuyen.CNG_CSO(ngay_ht.Text),
                 b_kluong2,b_tinh1,b_loai_thu,b_dv_bs,b_huyen};
@@ -638,9 +638,9 @@ namespace transporter.Forms.KT
                 try
                 {
                     b_dt_kq = dbsql.Fdt_LKE(b_goi, "CPN_BILL_DI_CUOC_PHAT_CT_XEM");
-                    ((UltraGridBase)gr_lke).ActiveRow.Cells["cuoc_phat"].Value = b_dt_kq.Rows[0]["cuoc_phat"].ToString();
-                    ((UltraGridBase)gr_lke).ActiveRow.Cells["ma_nt"].Value = b_dt_kq.Rows[0]["ma_nt"].ToString();
-                    ((UltraGridBase)gr_lke).ActiveRow.Cells["ppnl"].Value = b_dt_kq.Rows[0]["ppnl"].ToString();
+                    gr_lke.ActiveRow.Cells["cuoc_phat"].Value = b_dt_kq.Rows[0]["cuoc_phat"].ToString();
+                    gr_lke.ActiveRow.Cells["ma_nt"].Value = b_dt_kq.Rows[0]["ma_nt"].ToString();
+                    gr_lke.ActiveRow.Cells["ppnl"].Value = b_dt_kq.Rows[0]["ppnl"].ToString();
                     if (chk_vat.Checked)
                     {
                         if (b_dt_kq.Rows[0]["vat"].ToString().Trim() == "0.0000" || b_dt_kq.Rows[0]["vat"].ToString().Trim() == "")
@@ -660,7 +660,7 @@ namespace transporter.Forms.KT
                         }
                         this.gr_lke.ActiveRow.Cells["vat"].Value = b_dt_kq.Rows[0]["vat"].ToString();
                     }
-                    ((UltraGridBase)gr_lke).ActiveRow.Cells["tong"].Value = b_dt_kq.Rows[0]["tong"].ToString();
+                    gr_lke.ActiveRow.Cells["tong"].Value = b_dt_kq.Rows[0]["tong"].ToString();
                 }
                 catch (Exception ex)
                 {
