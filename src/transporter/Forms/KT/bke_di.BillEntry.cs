@@ -468,8 +468,8 @@ namespace transporter.Forms.KT
                 //------
                 try
                 {
-                    string chuso_ag = gr_lke.ActiveRow.Cells["tinh"].Text;
-                    if (chuso_ag.Length == 2)
+                    string ctinh = gr_lke.ActiveRow.Cells["tinh"].Text;
+                    if (ctinh.Length == 2)
                     {
                         string fm = "";
                         fm = "###.###.###";
@@ -505,10 +505,10 @@ namespace transporter.Forms.KT
                         {
                             if ((dt.Rows[0]["cod"].ToString().Trim() != "") & (dt.Rows[0]["cod"].ToString().Trim() != "0"))
                             {
-                                int cod_ag = int.Parse(dt.Rows[0]["cod"].ToString().Trim());
-                                string tinh_ag = dt.Rows[0]["tinh"].ToString().Trim();
-                                string huyen_ag = dt.Rows[0]["huyen"].ToString().Trim();
-                                int cp = P_HOI_CUOC_COD(cod_ag, tinh_ag, huyen_ag);
+                                int b_tien_cod = int.Parse(dt.Rows[0]["cod"].ToString().Trim());
+                                string b_tinh = dt.Rows[0]["tinh"].ToString().Trim();
+                                string b_huyen = dt.Rows[0]["huyen"].ToString().Trim();
+                                int cp = P_HOI_CUOC_COD(b_tien_cod, b_tinh, b_huyen);
                                 dt.Rows[0]["cuoc_bs"] = cp.ToString();
                             }
                             else

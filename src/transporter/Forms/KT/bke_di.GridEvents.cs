@@ -127,9 +127,9 @@ namespace transporter.Forms.KT
             {
                 ma_dtac.Value = ma_dtac.SelectedRow.Cells["ma"].Text.ToUpper();
                 DataTable dt;
-                dt = dbsql.Fdt_LKE(new string[] { ma_dtac.SelectedRow.Cells["ma"].Text.ToUpper() }, "CPN_BANG_CUOC_HOI"); string ust_vat;
-                ust_vat = dt.Rows[0][0].ToString();
-                if (ust_vat == "K")
+                dt = dbsql.Fdt_LKE(new string[] { ma_dtac.SelectedRow.Cells["ma"].Text.ToUpper() }, "CPN_BANG_CUOC_HOI"); string b_co_vat;
+                b_co_vat = dt.Rows[0][0].ToString();
+                if (b_co_vat == "K")
                 {
                     chk_vat.Checked = false;
                 }

@@ -687,16 +687,16 @@ namespace transporter.Forms.KT
                 
             }
 
-            string b_loai_bp_ngoa_de = gr_lke.ActiveRow.Cells["loai_bp_phat"].Text;
+            string b_loai_bp = gr_lke.ActiveRow.Cells["loai_bp_phat"].Text;
             string b_bphat_dd = gr_lke.ActiveRow.Cells["dv_bs"].Text;
             string b_huyen = gr_lke.ActiveRow.Cells["huyen"].Text;
-            if ((b_trongluong == "0") | (b_noi_den == "") | (b_loai_bp_ngoa_de == ""))
+            if ((b_trongluong == "0") | (b_noi_den == "") | (b_loai_bp == ""))
             {
 
             }
             else
             {
-                Object[] b_plke = { b_so_id,ma_dtac.Value,Cthuvien.chuyen.CNG_CSO(ngay_ht.Text),b_trongluong, b_noi_den, b_loai_bp_ngoa_de,b_bphat_dd,b_huyen};
+                Object[] b_plke = { b_so_id,ma_dtac.Value,Cthuvien.chuyen.CNG_CSO(ngay_ht.Text),b_trongluong, b_noi_den, b_loai_bp,b_bphat_dd,b_huyen};
                 if (!chk_lactuyen.Checked)
                 {
                     try

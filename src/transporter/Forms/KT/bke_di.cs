@@ -245,11 +245,11 @@ namespace transporter.Forms.KT
 		private void P_LKE_XN()
 		{
 			string nam_cs=chuyen.CNG_CSO(ngay_ht.Text);//nam + chuki
-			int vvv=0;;String b_loai_tp="0";
-			try{vvv=loai_tp.SelectedIndex;}catch{}
-			if(vvv==1)b_loai_tp="1";
-			else if(vvv==2) b_loai_tp="2";
-			else if(vvv==3) b_loai_tp="3";
+			int b_vtri=0;;String b_loai_tp="0";
+			try{b_vtri=loai_tp.SelectedIndex;}catch{}
+			if(b_vtri==1)b_loai_tp="1";
+			else if(b_vtri==2) b_loai_tp="2";
+			else if(b_vtri==3) b_loai_tp="3";
 			else b_loai_tp="0";
 			DataTable dt=dbsql.Fdt_LKE(new object[]{nam_cs,b_loai_tp},"CPN_BP_DI_XN_LKE_2_1");
 			gr_ctu_xn.DataSource=dt;
@@ -260,9 +260,9 @@ namespace transporter.Forms.KT
 			gr_lke.DisplayLayout.Bands[0].Columns["tinh"].CellActivation=UltraWinGrid.Activation.NoEdit;
 			gr_lke.DisplayLayout.Bands[0].Columns["kluong"].CellActivation=UltraWinGrid.Activation.NoEdit;
 			b_so_id_ctu=b_so_id_ct;
-			object[] args_xn_xxx=new Object[]{b_so_id_ctu};
-			DataTable dt_xn_xxx=Cthuvien.dbsql.Fdt_LKE(args_xn_xxx,"CPN_CTU_DI_CUOC_PHAT_XN_CT");
-			Cthuvien.bang.bang_ultra(ref ultraDataSource1,dt_xn_xxx);
+			object[] args_xn=new Object[]{b_so_id_ctu};
+			DataTable dt_xn=Cthuvien.dbsql.Fdt_LKE(args_xn,"CPN_CTU_DI_CUOC_PHAT_XN_CT");
+			Cthuvien.bang.bang_ultra(ref ultraDataSource1,dt_xn);
 			gr_lke.DataSource=ultraDataSource1;
 			DataTable dt_bangkek=grid2.Fdt_GRID_BANG(this.gr_ctu_xn);
 			int vt=bang.Fi_TIM_ROW(dt_bangkek,"so_id_ctu",b_so_id_ctu);

@@ -55,7 +55,7 @@ namespace transporter.Forms.KT
             DataSet dsk = new DataSet();
             DataTable dt = new DataTable();
             DataTable dta = new DataTable();
-            string siddx = ten_ctu.Text;
+            string b_ten_ctu = ten_ctu.Text;
             string ngay_dk_denx = ngay_dk_den.Text;
             object[] p = { "", "0", "0", "0", "", "1", "", b_so_bke };
             try
@@ -188,10 +188,10 @@ namespace transporter.Forms.KT
             {
                 try
                 {
-                    string aan = dr_mau.SelectedIndex.ToString();
-                    if (aan != "0")
+                    string b_ma_excel = dr_mau.SelectedIndex.ToString();
+                    if (b_ma_excel != "0")
                     {
-                        l_mau = l_mau + "_" + aan;
+                        l_mau = l_mau + "_" + b_ma_excel;
                     }
 
                 }

@@ -354,7 +354,7 @@ namespace transporter.Forms.KT
         {
             string b_ngay_bd = chuyen.CNG_CSO(ngay_ht.Text);
             int b_gui_hay_nhan = 0;
-            string gui_bang_ke_hangg_hoa = "0";
+            string b_loai_tp = "0";
             try
             {
                 b_gui_hay_nhan = loai_tp.SelectedIndex;
@@ -363,22 +363,22 @@ namespace transporter.Forms.KT
 
             if (b_gui_hay_nhan == 1)
             {
-                gui_bang_ke_hangg_hoa = "1";
+                b_loai_tp = "1";
             }
             else if (b_gui_hay_nhan == 2)
             {
-                gui_bang_ke_hangg_hoa = "2";
+                b_loai_tp = "2";
             }
             else if (b_gui_hay_nhan == 3)
             {
-                gui_bang_ke_hangg_hoa = "3";
+                b_loai_tp = "3";
             }
             else
             {
-                gui_bang_ke_hangg_hoa = "0";
+                b_loai_tp = "0";
             }
 
-            DataTable b_ke = dbsql.Fdt_LKE(new object[] { b_ngay_bd, gui_bang_ke_hangg_hoa }, "CPN_BP_DI_XN_LKE_2_1");
+            DataTable b_ke = dbsql.Fdt_LKE(new object[] { b_ngay_bd, b_loai_tp }, "CPN_BP_DI_XN_LKE_2_1");
             gr_ctu_xn.DataSource = b_ke;
         }
         #endregion

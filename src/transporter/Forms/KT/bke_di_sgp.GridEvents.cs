@@ -30,11 +30,11 @@ namespace transporter.Forms.KT
 
        private void gr_lke_BeforeCellActivate(object sender, CancelableCellEventArgs e)
        {
-           se.se_nsd utt = se.Fse_KTRA();
+           se.se_nsd b_nsd = se.Fse_KTRA();
            int i_row = grid2.Fi_TIM_ROW(this.gr_lke);
-           if ((utt.ma_dvi == "530") || (utt.ma_dvi == "531") || (utt.ma_dvi == "532") || (utt.ma_dvi == "533") || (utt.ma_dvi == "534") || (utt.ma_dvi == "535") || (utt.ma_dvi == "350") || (utt.ma_dvi == "360") || (utt.ma_dvi == "141") || (utt.ma_dvi == "142") || (utt.ma_dvi == "148") || (utt.ma_dvi == "140") || (utt.ma_dvi == "100") || (utt.ma_dvi == "820") || (utt.ma_dvi == "890") || (utt.ma_dvi == "950") || (utt.ma_dvi == "480"))
+           if ((b_nsd.ma_dvi == "530") || (b_nsd.ma_dvi == "531") || (b_nsd.ma_dvi == "532") || (b_nsd.ma_dvi == "533") || (b_nsd.ma_dvi == "534") || (b_nsd.ma_dvi == "535") || (b_nsd.ma_dvi == "350") || (b_nsd.ma_dvi == "360") || (b_nsd.ma_dvi == "141") || (b_nsd.ma_dvi == "142") || (b_nsd.ma_dvi == "148") || (b_nsd.ma_dvi == "140") || (b_nsd.ma_dvi == "100") || (b_nsd.ma_dvi == "820") || (b_nsd.ma_dvi == "890") || (b_nsd.ma_dvi == "950") || (b_nsd.ma_dvi == "480"))
            {
-               if ((gr_lke.Rows[i_row].Cells["so_id"].Text == "0") & ((utt.ma_dvi == "530") || (utt.ma_dvi == "531") || (utt.ma_dvi == "532") || (utt.ma_dvi == "533") || (utt.ma_dvi == "534") || (utt.ma_dvi == "535") || (utt.ma_dvi == "350") || (utt.ma_dvi == "360") || (utt.ma_dvi == "141") || (utt.ma_dvi == "142") || (utt.ma_dvi == "148") || (utt.ma_dvi == "140") || (utt.ma_dvi == "100") || (utt.ma_dvi == "820") || (utt.ma_dvi == "890") || (utt.ma_dvi == "950") || (utt.ma_dvi == "480")))
+               if ((gr_lke.Rows[i_row].Cells["so_id"].Text == "0") & ((b_nsd.ma_dvi == "530") || (b_nsd.ma_dvi == "531") || (b_nsd.ma_dvi == "532") || (b_nsd.ma_dvi == "533") || (b_nsd.ma_dvi == "534") || (b_nsd.ma_dvi == "535") || (b_nsd.ma_dvi == "350") || (b_nsd.ma_dvi == "360") || (b_nsd.ma_dvi == "141") || (b_nsd.ma_dvi == "142") || (b_nsd.ma_dvi == "148") || (b_nsd.ma_dvi == "140") || (b_nsd.ma_dvi == "100") || (b_nsd.ma_dvi == "820") || (b_nsd.ma_dvi == "890") || (b_nsd.ma_dvi == "950") || (b_nsd.ma_dvi == "480")))
                {
                    this.gr_lke.DisplayLayout.Bands[0].Columns["tinh"].CellActivation = Activation.AllowEdit;
                    this.gr_lke.DisplayLayout.Bands[0].Columns["cod"].CellActivation = Activation.AllowEdit;
@@ -42,7 +42,7 @@ namespace transporter.Forms.KT
                else
                {
                    chon_cot(this.cod, this.gr_lke);
-                   if (!((utt.ma_dvi == "141") || (utt.ma_dvi == "142") || (utt.ma_dvi == "148") || (utt.ma_dvi == "140") || (utt.ma_dvi == "480")))
+                   if (!((b_nsd.ma_dvi == "141") || (b_nsd.ma_dvi == "142") || (b_nsd.ma_dvi == "148") || (b_nsd.ma_dvi == "140") || (b_nsd.ma_dvi == "480")))
                    {
                        this.gr_lke.DisplayLayout.Bands[0].Columns["tinh"].CellActivation = Activation.NoEdit;
                        this.gr_lke.DisplayLayout.Bands[0].Columns["kluong"].CellActivation = Activation.NoEdit;
@@ -59,7 +59,7 @@ namespace transporter.Forms.KT
            }
            else
            {
-               se.se_nsd utt = se.Fse_KTRA();
+               se.se_nsd b_nsd = se.Fse_KTRA();
                string filename = string.Empty;
                b_dt_excel.Columns.Clear();
                b_dt_excel.Rows.Clear();
@@ -298,7 +298,7 @@ private void ultraLabel8_Click(object sender, EventArgs e)
 
 private void gr_lke_AfterCellActivate(object sender, EventArgs e)
 {
-    se.se_nsd utt = se.Fse_KTRA();
+    se.se_nsd b_nsd = se.Fse_KTRA();
     string s_key = gr_lke.ActiveCell.Column.Key;
     string s_ma_kh = gr_lke.ActiveCell.Row.Cells["ma_kh"].Value.ToString();
     if (b_enter)

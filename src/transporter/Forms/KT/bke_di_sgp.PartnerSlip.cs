@@ -16,8 +16,8 @@ namespace transporter.Forms.KT
             DataSet DsInput = new DataSet();
             DataTable DtPara = new DataTable();
             DataTable Dt = new DataTable();
-            string v_giong_akm = ten_ctu.Text;
-            string v_giong_akm_den = ngay_dk_den.Text;
+            string b_ten_ctu = ten_ctu.Text;
+            string b_ngay_dk_den = ngay_dk_den.Text;
             object[] txt = { "", "0", "0", "0", "", "1", "", b_so_bke };
             try
             {
@@ -292,7 +292,7 @@ namespace transporter.Forms.KT
                 D.Rows[0][9] = "*" + b_so_bke + "*";
             }
             D.Rows[0]["ten_bke"] = ten_ctu.Text;
-            D.Rows[0]["ngay_dk_den"] = v_giong_akm_den;
+            D.Rows[0]["ngay_dk_den"] = b_ngay_dk_den;
             DsBC.Tables.Add(D);
             string tenfile = "bd3_dtac";
             try

@@ -70,66 +70,66 @@ namespace transporter.Forms.KT
             if (b_so_cot == 2)
             {
                 // tinh tong so dong
-                double b_8 = dt_inc.Rows.Count / 2d;
-                int b_7 = Convert.ToInt32(Math.Floor(b_8));
-                for (int b_2 = 0; b_2 < b_7; b_2++)
+                double b_nua = dt_inc.Rows.Count / 2d;
+                int b_so_dong_dau = Convert.ToInt32(Math.Floor(b_nua));
+                for (int b_i = 0; b_i < b_so_dong_dau; b_i++)
                 {
                     DataRow r1 = tbl_in.NewRow();
-                    r1[0] = b_2 + 1;
-                    r1[1] = dt_inc.Rows[b_2][1].ToString();
-                    r1[2] = dt_inc.Rows[b_2][2].ToString();
-                    r1[3] = dt_inc.Rows[b_2][3].ToString();
-                    r1[4] = dt_inc.Rows[b_2][4].ToString();
-                    r1[5] = dt_inc.Rows[b_2][5].ToString();
-                    r1[6] = dt_inc.Rows[b_2]["ttdn"].ToString();
-                    r1[7] = dt_inc.Rows[b_2]["bill_dtac"].ToString();
+                    r1[0] = b_i + 1;
+                    r1[1] = dt_inc.Rows[b_i][1].ToString();
+                    r1[2] = dt_inc.Rows[b_i][2].ToString();
+                    r1[3] = dt_inc.Rows[b_i][3].ToString();
+                    r1[4] = dt_inc.Rows[b_i][4].ToString();
+                    r1[5] = dt_inc.Rows[b_i][5].ToString();
+                    r1[6] = dt_inc.Rows[b_i]["ttdn"].ToString();
+                    r1[7] = dt_inc.Rows[b_i]["bill_dtac"].ToString();
                     if (b_nsd.ma_dvi == "181" || b_nsd.ma_dvi == "180" || b_nsd.ma_dvi == "182" || b_nsd.ma_dvi == "183" || b_nsd.ma_dvi == "184" || b_nsd.ma_dvi == "185" || b_nsd.ma_dvi == "186")
                     {
-                        try { r1[8] = dt_inc.Rows[b_2]["dthu"].ToString(); }
+                        try { r1[8] = dt_inc.Rows[b_i]["dthu"].ToString(); }
                         catch { }
-                        r1[9] = dt_inc.Rows[b_2]["dvu"].ToString();
-                        r1[10] = dt_inc.Rows[b_2]["dchi"].ToString();
+                        r1[9] = dt_inc.Rows[b_i]["dvu"].ToString();
+                        r1[10] = dt_inc.Rows[b_i]["dchi"].ToString();
                     }
                     else
                     {
-                        try { r1[8] = dt_inc.Rows[b_2]["dthu"].ToString(); }
+                        try { r1[8] = dt_inc.Rows[b_i]["dthu"].ToString(); }
                         catch { }
                     }
 
                     if (b_nsd.ma_dvi == "181" || b_nsd.ma_dvi == "180" || b_nsd.ma_dvi == "182" || b_nsd.ma_dvi == "183" || b_nsd.ma_dvi == "184" || b_nsd.ma_dvi == "185" || b_nsd.ma_dvi == "186")
                     {
-                        r1[11] = (b_2 + b_7 + 1);
-                        r1[12] = dt_inc.Rows[b_2 + b_7][1].ToString();
-                        r1[13] = dt_inc.Rows[b_2 + b_7][2].ToString();
-                        r1[14] = dt_inc.Rows[b_2 + b_7][3].ToString();
-                        r1[15] = dt_inc.Rows[b_2 + b_7][4].ToString();
-                        r1[16] = dt_inc.Rows[b_2 + b_7][5].ToString();
-                        try { r1[19] = dt_inc.Rows[b_2 + b_7]["dthu"].ToString(); }
+                        r1[11] = (b_i + b_so_dong_dau + 1);
+                        r1[12] = dt_inc.Rows[b_i + b_so_dong_dau][1].ToString();
+                        r1[13] = dt_inc.Rows[b_i + b_so_dong_dau][2].ToString();
+                        r1[14] = dt_inc.Rows[b_i + b_so_dong_dau][3].ToString();
+                        r1[15] = dt_inc.Rows[b_i + b_so_dong_dau][4].ToString();
+                        r1[16] = dt_inc.Rows[b_i + b_so_dong_dau][5].ToString();
+                        try { r1[19] = dt_inc.Rows[b_i + b_so_dong_dau]["dthu"].ToString(); }
                         catch { }
 
-                        r1[17] = dt_inc.Rows[b_2 + b_7]["ttdn"].ToString();
-                        r1[18] = dt_inc.Rows[b_2 + b_7]["bill_dtac"].ToString();
-                        r1[20] = dt_inc.Rows[b_2 + b_7]["dvu"].ToString();
-                        r1[21] = dt_inc.Rows[b_2 + b_7]["dchi"].ToString();
+                        r1[17] = dt_inc.Rows[b_i + b_so_dong_dau]["ttdn"].ToString();
+                        r1[18] = dt_inc.Rows[b_i + b_so_dong_dau]["bill_dtac"].ToString();
+                        r1[20] = dt_inc.Rows[b_i + b_so_dong_dau]["dvu"].ToString();
+                        r1[21] = dt_inc.Rows[b_i + b_so_dong_dau]["dchi"].ToString();
                     }
                     else
                     {
-                        r1[9] = (b_2 + b_7 + 1);
-                        r1[10] = dt_inc.Rows[b_2 + b_7][1].ToString();
-                        r1[11] = dt_inc.Rows[b_2 + b_7][2].ToString();
-                        r1[12] = dt_inc.Rows[b_2 + b_7][3].ToString();
-                        r1[13] = dt_inc.Rows[b_2 + b_7][4].ToString();
-                        r1[14] = dt_inc.Rows[b_2 + b_7][5].ToString();
-                        r1[15] = dt_inc.Rows[b_2 + b_7]["ttdn"].ToString();
-                        r1[16] = dt_inc.Rows[b_2 + b_7]["bill_dtac"].ToString();
-                        try { r1[17] = dt_inc.Rows[b_2 + b_7]["dthu"].ToString(); }
+                        r1[9] = (b_i + b_so_dong_dau + 1);
+                        r1[10] = dt_inc.Rows[b_i + b_so_dong_dau][1].ToString();
+                        r1[11] = dt_inc.Rows[b_i + b_so_dong_dau][2].ToString();
+                        r1[12] = dt_inc.Rows[b_i + b_so_dong_dau][3].ToString();
+                        r1[13] = dt_inc.Rows[b_i + b_so_dong_dau][4].ToString();
+                        r1[14] = dt_inc.Rows[b_i + b_so_dong_dau][5].ToString();
+                        r1[15] = dt_inc.Rows[b_i + b_so_dong_dau]["ttdn"].ToString();
+                        r1[16] = dt_inc.Rows[b_i + b_so_dong_dau]["bill_dtac"].ToString();
+                        try { r1[17] = dt_inc.Rows[b_i + b_so_dong_dau]["dthu"].ToString(); }
                         catch { }
                     }
                     tbl_in.Rows.Add(r1); tbl_in.AcceptChanges();
                 }
 
                 // neu chan le
-                if (b_7 < Math.Ceiling(b_8))
+                if (b_so_dong_dau < Math.Ceiling(b_nua))
                 {
                     DataRow r1 = tbl_in.NewRow();
                     if (b_nsd.ma_dvi == "181" || b_nsd.ma_dvi == "180" || b_nsd.ma_dvi == "182" || b_nsd.ma_dvi == "183" || b_nsd.ma_dvi == "184" || b_nsd.ma_dvi == "185" || b_nsd.ma_dvi == "186")
@@ -444,12 +444,12 @@ namespace transporter.Forms.KT
                         P_DI_CHUYEN(b_cot);
                         break;
                     case "tong":
-                        string b_5 = gr_lke.ActiveRow.Cells["cuoc_phat"].Text;
-                        if (b_5 == "") b_5 = "0";
-                        double b_cuocchinh = double.Parse(b_5);
-                        string b_6 = gr_lke.ActiveRow.Cells["ppnl"].Text;
-                        if (b_6 == "") b_6 = "0";
-                        double b_ppnl = double.Parse(b_6);
+                        string b_cuoc_phat = gr_lke.ActiveRow.Cells["cuoc_phat"].Text;
+                        if (b_cuoc_phat == "") b_cuoc_phat = "0";
+                        double b_cuocchinh = double.Parse(b_cuoc_phat);
+                        string b_ppnl_text = gr_lke.ActiveRow.Cells["ppnl"].Text;
+                        if (b_ppnl_text == "") b_ppnl_text = "0";
+                        double b_ppnl = double.Parse(b_ppnl_text);
                         double b_tonggia = double.Parse(gr_lke.ActiveRow.Cells["tong"].Text);
                         double b_phantram = 0;
                         if (b_cuocchinh > 0)

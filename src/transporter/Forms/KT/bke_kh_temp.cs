@@ -561,15 +561,15 @@ namespace transporter.Forms.KT
             se.se_nsd nsd = se.Fse_KTRA();
             DataSet ds = new DataSet();
             DataSet ds_temp = new DataSet();
-            DataTable dt54 = new DataTable();
-            DataTable dt55 = new DataTable();
+            DataTable dt_ct = new DataTable();
+            DataTable dt_bk = new DataTable();
             string ma_kh1 = ma_kh.Text;
             object[] pas = new object[] { b_so_bke };
             try
             {
                 ds_temp = dbsql.Fds_LKE(pas, "CPN_KH_BK_CT");
-                dt54 = ds_temp.Tables[0];
-                if (dt54.Rows.Count == 0)
+                dt_ct = ds_temp.Tables[0];
+                if (dt_ct.Rows.Count == 0)
                 {
                     MessageBox.Show("loi:Chưa chọn bảng kê:loi");
                     return;
@@ -581,21 +581,21 @@ namespace transporter.Forms.KT
                 return;
             }
 
-            dt55 = dt54.Copy();
-            dt55.TableName = "BK";
-            ds.Tables.Add(dt55);
+            dt_bk = dt_ct.Copy();
+            dt_bk.TableName = "BK";
+            ds.Tables.Add(dt_bk);
 
-            DataTable dt35;
-            dt35 = new System.Data.DataTable();
-            dt35.TableName = "CH";
-            dt35.Columns.Add("ngay_ht", typeof(string));
-            dt35.Columns.Add("tong_sl", typeof(string));
-            dt35.Columns.Add("buu_ta", typeof(string));
-            dt35.Rows.Add();
-            dt35.Rows[0]["ngay_ht"] = ngay_ht.Text;
-            dt35.Rows[0]["tong_sl"] = dt54.Rows.Count;
-            dt35.Rows[0]["buu_ta"] = ma_nvgn.Text;
-            ds.Tables.Add(dt35);
+            DataTable dt_ch;
+            dt_ch = new System.Data.DataTable();
+            dt_ch.TableName = "CH";
+            dt_ch.Columns.Add("ngay_ht", typeof(string));
+            dt_ch.Columns.Add("tong_sl", typeof(string));
+            dt_ch.Columns.Add("buu_ta", typeof(string));
+            dt_ch.Rows.Add();
+            dt_ch.Rows[0]["ngay_ht"] = ngay_ht.Text;
+            dt_ch.Rows[0]["tong_sl"] = dt_ct.Rows.Count;
+            dt_ch.Rows[0]["buu_ta"] = ma_nvgn.Text;
+            ds.Tables.Add(dt_ch);
 
             string ten_bc_word = "bd3_kh";
             try

@@ -48,17 +48,17 @@ namespace transporter.Forms.KT
         }
         private void Get_trang_thai1()
         {
-            System.Data.DataTable tudb = new System.Data.DataTable();
-            tudb.Columns.Add("ma", typeof(string));
-            tudb.Columns.Add("ten", typeof(string));
+            System.Data.DataTable dt_trangthai = new System.Data.DataTable();
+            dt_trangthai.Columns.Add("ma", typeof(string));
+            dt_trangthai.Columns.Add("ten", typeof(string));
 
-            tudb.Rows.Add(); tudb.Rows[0]["ma"] = "0"; tudb.Rows[0]["ten"] = "Chọn tất";
-            tudb.Rows.Add(); tudb.Rows[1]["ma"] = "1"; tudb.Rows[1]["ten"] = "Đã phân công đi lấy";
-            tudb.Rows.Add(); tudb.Rows[2]["ma"] = "2"; tudb.Rows[2]["ten"] = "Xác nhận đi lấy";
-            tudb.Rows.Add(); tudb.Rows[3]["ma"] = "3"; tudb.Rows[3]["ten"] = "Chưa lấy hàng";
-            tudb.Rows.Add(); tudb.Rows[4]["ma"] = "4"; tudb.Rows[4]["ten"] = "Đã lấy hàng";
-            tudb.Rows.Add(); tudb.Rows[5]["ma"] = "5"; tudb.Rows[5]["ten"] = "Từ chối lấy hàng";
-            dr_trangthai.DataSource = tudb;
+            dt_trangthai.Rows.Add(); dt_trangthai.Rows[0]["ma"] = "0"; dt_trangthai.Rows[0]["ten"] = "Chọn tất";
+            dt_trangthai.Rows.Add(); dt_trangthai.Rows[1]["ma"] = "1"; dt_trangthai.Rows[1]["ten"] = "Đã phân công đi lấy";
+            dt_trangthai.Rows.Add(); dt_trangthai.Rows[2]["ma"] = "2"; dt_trangthai.Rows[2]["ten"] = "Xác nhận đi lấy";
+            dt_trangthai.Rows.Add(); dt_trangthai.Rows[3]["ma"] = "3"; dt_trangthai.Rows[3]["ten"] = "Chưa lấy hàng";
+            dt_trangthai.Rows.Add(); dt_trangthai.Rows[4]["ma"] = "4"; dt_trangthai.Rows[4]["ten"] = "Đã lấy hàng";
+            dt_trangthai.Rows.Add(); dt_trangthai.Rows[5]["ma"] = "5"; dt_trangthai.Rows[5]["ten"] = "Từ chối lấy hàng";
+            dr_trangthai.DataSource = dt_trangthai;
 
             dr_trangthai.DisplayMember = "ten";
             dr_trangthai.ValueMember = "ma";
@@ -68,11 +68,11 @@ namespace transporter.Forms.KT
         {
             StringWriter writer = new StringWriter();
             dt.WriteXml(writer, XmlWriteMode.IgnoreSchema);
-            string homertable = writer.ToString();
-            homertable = homertable.Replace("    <", "<");
-            homertable = homertable.Replace("  <", "<");
-            homertable = homertable.Replace("\r\n", "");
-            return homertable;
+            string b_xml = writer.ToString();
+            b_xml = b_xml.Replace("    <", "<");
+            b_xml = b_xml.Replace("  <", "<");
+            b_xml = b_xml.Replace("\r\n", "");
+            return b_xml;
         }
      
         private void bke_kh_temp_yc_Load(object sender, EventArgs e)
@@ -469,7 +469,7 @@ namespace transporter.Forms.KT
             se.se_nsd ngd = se.Fse_KTRA();
             int so_ct = chuyen.CNG_SO(ngay_c.Text);
             string ma_kh = this.ma_kh.Value.ToString();
-            string tdpq = ma_dtac.Value.ToString();
+            string b_ma_dtac = ma_dtac.Value.ToString();
             string nd_yc = this.nd_yc.Text;
             string nd_tl = this.nd_tl.Text;
             string sl = so_luong.Value.ToString().Replace(",","").Replace(".","");
@@ -479,12 +479,12 @@ namespace transporter.Forms.KT
                 m_sl = int.Parse(sl);
             }
             string trang_thai1 = "0";
-            object[] key_loi1 = new object[] { 'N', so_id.Text, ma_kh, tdpq,so_ct,nd_yc, trang_thai1, m_sl, nd_tl };
+            object[] key_loi1 = new object[] { 'N', so_id.Text, ma_kh, b_ma_dtac,so_ct,nd_yc, trang_thai1, m_sl, nd_tl };
             System.Data.DataTable dt1 = dbsql.Fdt_LKE(key_loi1, "CPN_BP_KH_YC_NH");
             if (dt1.Rows[0]["trang_thai"].ToString() == "1")
             {
                 MessageBox.Show("Lưu số liệu thành công!");
-                api.P_CALL_API_APP("http://notify.example/api/thinItems/" + "TBPLBT❖" + tdpq + "❖" + ngd.ma_dvi + "❖" + "Yêu cầu lấy hàng" + "❖" + "Bạn được phân công đi lấy hàng của khách " + ma_kh + "❖" + "XacNhanDiLayView" + "❖" + "id_user"); 
+                api.P_CALL_API_APP("http://notify.example/api/thinItems/" + "TBPLBT❖" + b_ma_dtac + "❖" + ngd.ma_dvi + "❖" + "Yêu cầu lấy hàng" + "❖" + "Bạn được phân công đi lấy hàng của khách " + ma_kh + "❖" + "XacNhanDiLayView" + "❖" + "id_user"); 
                 P_LKE();
                 P_MOI();
             }
