@@ -506,14 +506,14 @@ namespace transporter.Forms.KT
                         P_DI_CHUYEN(b_cot);
                         break;
                     case "tong":
-                        string c_test = gr_lke.ActiveRow.Cells["cuoc_phat"].Text;
-                        if (c_test == "")
-                            c_test = "0";
-                        double cuoc_1 = double.Parse(c_test);
-                        string c_test_2 = gr_lke.ActiveRow.Cells["ppnl"].Text;
-                        if (c_test_2 == "")
-                            c_test_2 = "0";
-                        double cuoc_2 = double.Parse(c_test_2);
+                        string c_cuoc_phat = gr_lke.ActiveRow.Cells["cuoc_phat"].Text;
+                        if (c_cuoc_phat == "")
+                            c_cuoc_phat = "0";
+                        double cuoc_1 = double.Parse(c_cuoc_phat);
+                        string c_ppnl = gr_lke.ActiveRow.Cells["ppnl"].Text;
+                        if (c_ppnl == "")
+                            c_ppnl = "0";
+                        double cuoc_2 = double.Parse(c_ppnl);
                         double cuoc_tong = double.Parse(gr_lke.ActiveRow.Cells["tong"].Text);
                         double cuoc_phu_thu_ph = 0;
                         if (cuoc_1 > 0)
