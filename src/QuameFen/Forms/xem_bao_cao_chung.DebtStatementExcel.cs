@@ -220,124 +220,124 @@ namespace QuameFen.Forms
                 ds.Tables.Add(dt_bk);
                 object[] a = new object[] { ma_kh.Text };
                 DataTable dt_kh = new DataTable();
-                DataTable ip2 = new DataTable();
+                DataTable dt_ch = new DataTable();
                 try { dt_kh = dbsql.Fdt_LKE(a, "CPN_MA_KH_CT"); } catch { }
                 try
                 {
-                    ip2.TableName = "CH";
-                    ip2.Columns.Add("ngay_d", typeof(String));
-                    ip2.Columns.Add("ngay_c", typeof(String));
-                    ip2.Columns.Add("ma_kh", typeof(String));
-                    ip2.Columns.Add("ten_kh", typeof(String));
-                    ip2.Columns.Add("dchi", typeof(String));
-                    ip2.Columns.Add("ngay_bc", typeof(String));
-                    ip2.Columns.Add("ten_cty", typeof(String));
-                    ip2.Columns.Add("dchi_cty", typeof(String));
-                    ip2.Columns.Add("ngaybc", typeof(String));
-                    ip2.Columns.Add("ten_tat", typeof(String));
+                    dt_ch.TableName = "CH";
+                    dt_ch.Columns.Add("ngay_d", typeof(String));
+                    dt_ch.Columns.Add("ngay_c", typeof(String));
+                    dt_ch.Columns.Add("ma_kh", typeof(String));
+                    dt_ch.Columns.Add("ten_kh", typeof(String));
+                    dt_ch.Columns.Add("dchi", typeof(String));
+                    dt_ch.Columns.Add("ngay_bc", typeof(String));
+                    dt_ch.Columns.Add("ten_cty", typeof(String));
+                    dt_ch.Columns.Add("dchi_cty", typeof(String));
+                    dt_ch.Columns.Add("ngaybc", typeof(String));
+                    dt_ch.Columns.Add("ten_tat", typeof(String));
 
                 }
                 catch { }
                 if (b_kieu == "E")
                 {
-                    ip2.Columns.Add("kluong", typeof(String));
-                    ip2.Columns.Add("cuoc_chinh", typeof(String));
+                    dt_ch.Columns.Add("kluong", typeof(String));
+                    dt_ch.Columns.Add("cuoc_chinh", typeof(String));
 
-                    ip2.Columns.Add("phu_phi", typeof(String));
-                    ip2.Columns.Add("tong", typeof(String));
-                    ip2.Columns.Add("ppnl", typeof(String));
-                    ip2.Columns.Add("vat", typeof(String));
-                    ip2.Columns.Add("dthu", typeof(String));
-                    ip2.Columns.Add("mst", typeof(String));
-                    ip2.Columns.Add("tong_phi", typeof(String));
-                    ip2.Columns.Add("so_dt", typeof(String));
-                    ip2.Columns.Add("tong_cc_pp", typeof(String));
-                    ip2.Columns.Add("ppnl_tn", typeof(String));
-                    ip2.Columns.Add("ppnl_qt", typeof(String));
-                    ip2.Columns.Add("cuoc_chinh_tt", typeof(String));
-                    ip2.Columns.Add("cuoc_hx", typeof(String));
-                    ip2.Columns.Add("dthu_chu", typeof(String));
+                    dt_ch.Columns.Add("phu_phi", typeof(String));
+                    dt_ch.Columns.Add("tong", typeof(String));
+                    dt_ch.Columns.Add("ppnl", typeof(String));
+                    dt_ch.Columns.Add("vat", typeof(String));
+                    dt_ch.Columns.Add("dthu", typeof(String));
+                    dt_ch.Columns.Add("mst", typeof(String));
+                    dt_ch.Columns.Add("tong_phi", typeof(String));
+                    dt_ch.Columns.Add("so_dt", typeof(String));
+                    dt_ch.Columns.Add("tong_cc_pp", typeof(String));
+                    dt_ch.Columns.Add("ppnl_tn", typeof(String));
+                    dt_ch.Columns.Add("ppnl_qt", typeof(String));
+                    dt_ch.Columns.Add("cuoc_chinh_tt", typeof(String));
+                    dt_ch.Columns.Add("cuoc_hx", typeof(String));
+                    dt_ch.Columns.Add("dthu_chu", typeof(String));
 
-                    ip2.Columns.Add("tong_cuoc_qt", typeof(String));
-                    ip2.Columns.Add("p_phi_qt", typeof(String));
-                    ip2.Columns.Add("vat_qt", typeof(String));
-                    ip2.Columns.Add("dthu_qt", typeof(String));
-                    ip2.Columns.Add("tong_phi_qt", typeof(String));
-                    ip2.Columns.Add("tong_phi_qd", typeof(String));
-                    ip2.Columns.Add("tong_vat_xl", typeof(String));
-                    ip2.Columns.Add("tong_dt_xl", typeof(String));
-                    ip2.Columns.Add("tong_cc_bs", typeof(String));
-                    ip2.Columns.Add("dt_lam_tron", typeof(String));
-                    ip2.Columns.Add("phi_lam_tron", typeof(String));
-                    ip2.Columns.Add("vat_lam_tron", typeof(String));
-                    ip2.Columns.Add("dt_lam_tron_chu", typeof(String));
-                    ip2.Columns.Add("tong_cc_ppnl", typeof(String));
-                    ip2.Columns.Add("lien_he", typeof(String));
-                    ip2.Columns.Add("cod", typeof(String));
-                    ip2.Columns.Add("phi", typeof(String));
-                    ip2.Columns.Add("dchi_lh", typeof(String));
-                    ip2.Columns.Add("tong_dt_cod", typeof(String));
-                    ip2.Columns.Add("tong_dt_cod_chu", typeof(String));
-                    ip2.Columns.Add("tong_phi_chu", typeof(String));
+                    dt_ch.Columns.Add("tong_cuoc_qt", typeof(String));
+                    dt_ch.Columns.Add("p_phi_qt", typeof(String));
+                    dt_ch.Columns.Add("vat_qt", typeof(String));
+                    dt_ch.Columns.Add("dthu_qt", typeof(String));
+                    dt_ch.Columns.Add("tong_phi_qt", typeof(String));
+                    dt_ch.Columns.Add("tong_phi_qd", typeof(String));
+                    dt_ch.Columns.Add("tong_vat_xl", typeof(String));
+                    dt_ch.Columns.Add("tong_dt_xl", typeof(String));
+                    dt_ch.Columns.Add("tong_cc_bs", typeof(String));
+                    dt_ch.Columns.Add("dt_lam_tron", typeof(String));
+                    dt_ch.Columns.Add("phi_lam_tron", typeof(String));
+                    dt_ch.Columns.Add("vat_lam_tron", typeof(String));
+                    dt_ch.Columns.Add("dt_lam_tron_chu", typeof(String));
+                    dt_ch.Columns.Add("tong_cc_ppnl", typeof(String));
+                    dt_ch.Columns.Add("lien_he", typeof(String));
+                    dt_ch.Columns.Add("cod", typeof(String));
+                    dt_ch.Columns.Add("phi", typeof(String));
+                    dt_ch.Columns.Add("dchi_lh", typeof(String));
+                    dt_ch.Columns.Add("tong_dt_cod", typeof(String));
+                    dt_ch.Columns.Add("tong_dt_cod_chu", typeof(String));
+                    dt_ch.Columns.Add("tong_phi_chu", typeof(String));
                 }
                 else
                 {
-                    ip2.Columns.Add("mst", typeof(String));
-                    ip2.Columns.Add("so_dt", typeof(String));
-                    ip2.Columns.Add("lien_he", typeof(String));
-                    ip2.Columns.Add("tong_vat_xl", typeof(String));
-                    ip2.Columns.Add("tong_dt_xl", typeof(String));
-                    ip2.Columns.Add("dthu_chu", typeof(String));
+                    dt_ch.Columns.Add("mst", typeof(String));
+                    dt_ch.Columns.Add("so_dt", typeof(String));
+                    dt_ch.Columns.Add("lien_he", typeof(String));
+                    dt_ch.Columns.Add("tong_vat_xl", typeof(String));
+                    dt_ch.Columns.Add("tong_dt_xl", typeof(String));
+                    dt_ch.Columns.Add("dthu_chu", typeof(String));
                 }
 
-                ip2.Rows.Add();
+                dt_ch.Rows.Add();
                 if (b_kieu == "E")
                 {
                     try
                     {
-                        ip2.Rows[0][10] = Cthuvien.chuyen.SO_CSO(m_kluong, 1);
-                        ip2.Rows[0][11] = Cthuvien.chuyen.SO_CSO(m_phi, 1);
+                        dt_ch.Rows[0][10] = Cthuvien.chuyen.SO_CSO(m_kluong, 1);
+                        dt_ch.Rows[0][11] = Cthuvien.chuyen.SO_CSO(m_phi, 1);
 
 
 
 
-                        ip2.Rows[0][12] = Cthuvien.chuyen.SO_CSO(m_phu_phi, 1);
-                        ip2.Rows[0][13] = Cthuvien.chuyen.SO_CSO(m_tong, 1);
+                        dt_ch.Rows[0][12] = Cthuvien.chuyen.SO_CSO(m_phu_phi, 1);
+                        dt_ch.Rows[0][13] = Cthuvien.chuyen.SO_CSO(m_tong, 1);
 
-                        ip2.Rows[0][14] = Cthuvien.chuyen.SO_CSO(m_ppnl, 1);
-                        ip2.Rows[0][15] = Cthuvien.chuyen.SO_CSO(m_vat, 1);
-                        ip2.Rows[0][16] = Cthuvien.chuyen.SO_CSO(m_dt, 1);
+                        dt_ch.Rows[0][14] = Cthuvien.chuyen.SO_CSO(m_ppnl, 1);
+                        dt_ch.Rows[0][15] = Cthuvien.chuyen.SO_CSO(m_vat, 1);
+                        dt_ch.Rows[0][16] = Cthuvien.chuyen.SO_CSO(m_dt, 1);
                     }
                     catch { }
                     try
                     {
-                        try { ip2.Rows[0][17] = dt_kh.Rows[0]["mst"].ToString(); } catch { }
+                        try { dt_ch.Rows[0][17] = dt_kh.Rows[0]["mst"].ToString(); } catch { }
 
-                        ip2.Rows[0][18] = Cthuvien.chuyen.SO_CSO(m_ttoan, 1);
-                        try { ip2.Rows[0][19] = dt_kh.Rows[0]["so_dt"].ToString(); } catch { }
-                        ip2.Rows[0][20] = Cthuvien.chuyen.SO_CSO(m_dtung, 1);
-                        ip2.Rows[0][21] = Cthuvien.chuyen.SO_CSO(m_ppnl_tt, 1);
-                        ip2.Rows[0][22] = Cthuvien.chuyen.SO_CSO(m_ppnl_qt, 1);
-                        ip2.Rows[0][23] = Cthuvien.chuyen.SO_CSO(m_tong_ck, 1);
+                        dt_ch.Rows[0][18] = Cthuvien.chuyen.SO_CSO(m_ttoan, 1);
+                        try { dt_ch.Rows[0][19] = dt_kh.Rows[0]["so_dt"].ToString(); } catch { }
+                        dt_ch.Rows[0][20] = Cthuvien.chuyen.SO_CSO(m_dtung, 1);
+                        dt_ch.Rows[0][21] = Cthuvien.chuyen.SO_CSO(m_ppnl_tt, 1);
+                        dt_ch.Rows[0][22] = Cthuvien.chuyen.SO_CSO(m_ppnl_qt, 1);
+                        dt_ch.Rows[0][23] = Cthuvien.chuyen.SO_CSO(m_tong_ck, 1);
 
-                        ip2.Rows[0][24] = Cthuvien.chuyen.SO_CSO(m_ncc, 1);
-                        ip2.Rows[0][25] = Cthuvien.chuyen.Fs_SO_CHU("VND", m_dt.ToString(), "đồng");
+                        dt_ch.Rows[0][24] = Cthuvien.chuyen.SO_CSO(m_ncc, 1);
+                        dt_ch.Rows[0][25] = Cthuvien.chuyen.Fs_SO_CHU("VND", m_dt.ToString(), "đồng");
                     }
                     catch { }
                     try
                     {
-                        ip2.Rows[0][26] = Cthuvien.chuyen.SO_CSO(m_tongqt,2);
-                        ip2.Rows[0][27] = Cthuvien.chuyen.SO_CSO(m_pphi, 2);
-                        ip2.Rows[0][28] = Cthuvien.chuyen.SO_CSO(m_vatqt, 2);
-                        ip2.Rows[0][29] = Cthuvien.chuyen.SO_CSO(m_dtqt, 2);
-                        ip2.Rows[0][30] = Cthuvien.chuyen.SO_CSO(m_tphi_qt, 2);
-                        ip2.Rows[0][31] = Cthuvien.chuyen.SO_CSO(m_tphi_qt_qd, 1);
-                        ip2.Rows[0][32] = Cthuvien.chuyen.SO_CSO(m_vatxl, 1);
-                        ip2.Rows[0][33] = Cthuvien.chuyen.SO_CSO(m_tdtxl, 1);
-                        ip2.Rows[0][34] = Cthuvien.chuyen.SO_CSO(m_cc_bs, 1);
-                        ip2.Rows[0][35] = Cthuvien.chuyen.SO_CSO(m_tcong, 1);
-                        ip2.Rows[0][36] = Cthuvien.chuyen.SO_CSO(m_vat_cc_mo, 1);
-                        ip2.Rows[0][37] = Cthuvien.chuyen.SO_CSO(m_vat_cc, 1);
+                        dt_ch.Rows[0][26] = Cthuvien.chuyen.SO_CSO(m_tongqt,2);
+                        dt_ch.Rows[0][27] = Cthuvien.chuyen.SO_CSO(m_pphi, 2);
+                        dt_ch.Rows[0][28] = Cthuvien.chuyen.SO_CSO(m_vatqt, 2);
+                        dt_ch.Rows[0][29] = Cthuvien.chuyen.SO_CSO(m_dtqt, 2);
+                        dt_ch.Rows[0][30] = Cthuvien.chuyen.SO_CSO(m_tphi_qt, 2);
+                        dt_ch.Rows[0][31] = Cthuvien.chuyen.SO_CSO(m_tphi_qt_qd, 1);
+                        dt_ch.Rows[0][32] = Cthuvien.chuyen.SO_CSO(m_vatxl, 1);
+                        dt_ch.Rows[0][33] = Cthuvien.chuyen.SO_CSO(m_tdtxl, 1);
+                        dt_ch.Rows[0][34] = Cthuvien.chuyen.SO_CSO(m_cc_bs, 1);
+                        dt_ch.Rows[0][35] = Cthuvien.chuyen.SO_CSO(m_tcong, 1);
+                        dt_ch.Rows[0][36] = Cthuvien.chuyen.SO_CSO(m_vat_cc_mo, 1);
+                        dt_ch.Rows[0][37] = Cthuvien.chuyen.SO_CSO(m_vat_cc, 1);
 
 
                         if (nsd.ma_dvi == "680" || nsd.ma_dvi == "682" || nsd.ma_dvi == "170")
@@ -349,93 +349,93 @@ namespace QuameFen.Forms
                             m_tcong = m_tong + Math.Round(m_tong * 0.1);
                           
                         }
-                        ip2.Rows[0][35] = Cthuvien.chuyen.SO_CSO(m_tcong, 1);
-                        ip2.Rows[0][38] = Cthuvien.chuyen.Fs_SO_CHU("VND", m_tcong.ToString(), "đồng");
+                        dt_ch.Rows[0][35] = Cthuvien.chuyen.SO_CSO(m_tcong, 1);
+                        dt_ch.Rows[0][38] = Cthuvien.chuyen.Fs_SO_CHU("VND", m_tcong.ToString(), "đồng");
 
-                        ip2.Rows[0][39] = Cthuvien.chuyen.SO_CSO(m_cc_ppnl, 1);
-                        ip2.Rows[0][41] = m_tphi_qt_cod;
-                        ip2.Rows[0][42] = m_tphi;
-                        ip2.Rows[0][40] = dt_kh.Rows[0]["lien_he"].ToString();
+                        dt_ch.Rows[0][39] = Cthuvien.chuyen.SO_CSO(m_cc_ppnl, 1);
+                        dt_ch.Rows[0][41] = m_tphi_qt_cod;
+                        dt_ch.Rows[0][42] = m_tphi;
+                        dt_ch.Rows[0][40] = dt_kh.Rows[0]["lien_he"].ToString();
                     }
                     catch { }
                     try
                     {
-                        ip2.Rows[0][44] = Cthuvien.chuyen.SO_CSO((m_dt-m_tphi_qt_cod),1);
-                        ip2.Rows[0][45] = Cthuvien.chuyen.Fs_SO_CHU("VND", (m_dt - m_tphi_qt_cod).ToString(), "đồng");
-                        ip2.Rows[0][46] = Cthuvien.chuyen.Fs_SO_CHU("VND", (m_ttoan + m_ttoan * 0.1).ToString(), "đồng");
-                        ip2.Rows[0][43] = dt_kh.Rows[0]["dchi_lh"].ToString();
+                        dt_ch.Rows[0][44] = Cthuvien.chuyen.SO_CSO((m_dt-m_tphi_qt_cod),1);
+                        dt_ch.Rows[0][45] = Cthuvien.chuyen.Fs_SO_CHU("VND", (m_dt - m_tphi_qt_cod).ToString(), "đồng");
+                        dt_ch.Rows[0][46] = Cthuvien.chuyen.Fs_SO_CHU("VND", (m_ttoan + m_ttoan * 0.1).ToString(), "đồng");
+                        dt_ch.Rows[0][43] = dt_kh.Rows[0]["dchi_lh"].ToString();
                     }
                     catch { }
                 }
                 else
                 {
-                    ip2.Rows[0][10] = dt_kh.Rows[0]["mst"].ToString();
-                    ip2.Rows[0][11] = dt_kh.Rows[0]["so_dt"].ToString();
-                    ip2.Rows[0][12] = dt_kh.Rows[0]["lien_he"].ToString();
-                    ip2.Rows[0][13] = Cthuvien.chuyen.SO_CSO(m_vatxl, 1);
-                    ip2.Rows[0][14] = Cthuvien.chuyen.SO_CSO(m_tdtxl, 1);
-                    ip2.Rows[0][15] = Cthuvien.chuyen.Fs_SO_CHU("VND", m_dt.ToString(), "đồng");
+                    dt_ch.Rows[0][10] = dt_kh.Rows[0]["mst"].ToString();
+                    dt_ch.Rows[0][11] = dt_kh.Rows[0]["so_dt"].ToString();
+                    dt_ch.Rows[0][12] = dt_kh.Rows[0]["lien_he"].ToString();
+                    dt_ch.Rows[0][13] = Cthuvien.chuyen.SO_CSO(m_vatxl, 1);
+                    dt_ch.Rows[0][14] = Cthuvien.chuyen.SO_CSO(m_tdtxl, 1);
+                    dt_ch.Rows[0][15] = Cthuvien.chuyen.Fs_SO_CHU("VND", m_dt.ToString(), "đồng");
                 }
 
-                ip2.Rows[0][0] = ngay_d.Text;
-                ip2.Rows[0][1] = ngay_c.Text;
-                ip2.Rows[0][2] = ma_kh.Text;
+                dt_ch.Rows[0][0] = ngay_d.Text;
+                dt_ch.Rows[0][1] = ngay_c.Text;
+                dt_ch.Rows[0][2] = ma_kh.Text;
                 try
                 {
                     if ((nsd.ma_dvi == "740" || nsd.ma_dvi == "741") )
                     {
-                        ip2.Rows[0][3] = "Tên khách hàng (Customer's name): " + dt_kh.Rows[0]["ten"].ToString();
-                        ip2.Rows[0][4] = "Địa chỉ (Address): " + dt_kh.Rows[0]["dchi"].ToString();
-                        ip2.Rows[0]["mst"] = "Mã số thuế /Tax code: " + dt_kh.Rows[0]["mst"].ToString();
+                        dt_ch.Rows[0][3] = "Tên khách hàng (Customer's name): " + dt_kh.Rows[0]["ten"].ToString();
+                        dt_ch.Rows[0][4] = "Địa chỉ (Address): " + dt_kh.Rows[0]["dchi"].ToString();
+                        dt_ch.Rows[0]["mst"] = "Mã số thuế /Tax code: " + dt_kh.Rows[0]["mst"].ToString();
 
-                        ip2.Rows[0]["ngay_d"] = "Cước phí từ ngày " + ngay_d.Text + " đến ngày " + ngay_c.Text;
+                        dt_ch.Rows[0]["ngay_d"] = "Cước phí từ ngày " + ngay_d.Text + " đến ngày " + ngay_c.Text;
                     }
                     else if ((nsd.ma_dvi == "760" || nsd.ma_dvi == "761"))
                     {
-                        ip2.Rows[0][3] = "Kính gửi:" + dt_kh.Rows[0]["ten"].ToString();
-                        ip2.Rows[0][4] = "Địa chỉ:" + dt_kh.Rows[0]["dchi"].ToString();
-                        ip2.Rows[0]["mst"] = "MST:" + dt_kh.Rows[0]["mst"].ToString();
+                        dt_ch.Rows[0][3] = "Kính gửi:" + dt_kh.Rows[0]["ten"].ToString();
+                        dt_ch.Rows[0][4] = "Địa chỉ:" + dt_kh.Rows[0]["dchi"].ToString();
+                        dt_ch.Rows[0]["mst"] = "MST:" + dt_kh.Rows[0]["mst"].ToString();
                     }
                     else
                     {
-                        ip2.Rows[0][3] = dt_kh.Rows[0]["ten"].ToString();
-                        ip2.Rows[0][4] = dt_kh.Rows[0]["dchi"].ToString();
+                        dt_ch.Rows[0][3] = dt_kh.Rows[0]["ten"].ToString();
+                        dt_ch.Rows[0][4] = dt_kh.Rows[0]["dchi"].ToString();
                     }
                    
                     if (nsd.ma_dvi == "170" || nsd.ma_dvi == "171")
                     {
-                        ip2.Rows[0]["ngay_d"] = "Cước phí từ ngày " + ngay_d.Text + " đến ngày " + ngay_c.Text;
+                        dt_ch.Rows[0]["ngay_d"] = "Cước phí từ ngày " + ngay_d.Text + " đến ngày " + ngay_c.Text;
                     }
                     if ((nsd.ma_dvi == "180" || nsd.ma_dvi == "181") || nsd.ma_dvi == "182")
                     {
-                        ip2.Rows[0]["ngay_d"] = "Từ ngày " + ngay_d.Text + " đến ngày " + ngay_c.Text;
+                        dt_ch.Rows[0]["ngay_d"] = "Từ ngày " + ngay_d.Text + " đến ngày " + ngay_c.Text;
                     }
                     if (nsd.ma_dvi == "760" || nsd.ma_dvi == "761")
                     {
                        
-                        ip2.Rows[0]["ngay_d"] = "Bảng kê chi tiết công nợ " + ngay_d.Text + " - " + ngay_c.Text;
+                        dt_ch.Rows[0]["ngay_d"] = "Bảng kê chi tiết công nợ " + ngay_d.Text + " - " + ngay_c.Text;
                     }
 
-                    ip2.Rows[0][5] = DateTime.Now.ToString("dd/MM/yyyy");
+                    dt_ch.Rows[0][5] = DateTime.Now.ToString("dd/MM/yyyy");
                 }
                 catch { }
                 if (nsd.ma_dvi == "320")
                 {
-                    ip2.Rows[0][5] = " Ngày " + DateTime.Now.ToString("dd") + " tháng " + DateTime.Now.ToString("MM") + " năm " + DateTime.Now.ToString("yyyy");
+                    dt_ch.Rows[0][5] = " Ngày " + DateTime.Now.ToString("dd") + " tháng " + DateTime.Now.ToString("MM") + " năm " + DateTime.Now.ToString("yyyy");
                 }
                 try
                 {
                    
-                    ip2.Rows[0][6] = nsd.ten_dvi;
-                    ip2.Rows[0][7] = nsd.dchi_dvi;
-                    ip2.Rows[0][8] = "Từ " + ngay_d.Text + " đến " + ngay_c.Text;
-                    ip2.Rows[0][9] = dt_kh.Rows[0]["ten_tat"].ToString();
+                    dt_ch.Rows[0][6] = nsd.ten_dvi;
+                    dt_ch.Rows[0][7] = nsd.dchi_dvi;
+                    dt_ch.Rows[0][8] = "Từ " + ngay_d.Text + " đến " + ngay_c.Text;
+                    dt_ch.Rows[0][9] = dt_kh.Rows[0]["ten_tat"].ToString();
                 }
                 catch
                 {
                 }
-                ip2.AcceptChanges();
-                ds.Tables.Add(ip2);
+                dt_ch.AcceptChanges();
+                ds.Tables.Add(dt_ch);
 
                 string m_b = "cong_no";
                 try

@@ -57,12 +57,12 @@ namespace QuameFen.Forms
             int b_ngay_c = chuyen.CNG_SO(ngay_c.Text);
             string b_ma_dt = loai_dt.Text + ma_dt.Text;
 
-            se.se_nsd ttin1 = se.Fse_KTRA();
+            se.se_nsd nsd = se.Fse_KTRA();
             // For session unit "370", a user named "HCM" may only run this for code "D371"; any
             // other code returns before any query runs and shows nothing.
-            if (ttin1.ma_dvi == "370")
+            if (nsd.ma_dvi == "370")
             {
-                if (ttin1.nsd == "HCM" & b_ma_dt != "D371") return;
+                if (nsd.nsd == "HCM" & b_ma_dt != "D371") return;
             }
 
             object[] o_dt = { b_ma_dt, b_ngay_d, b_ngay_c };
@@ -126,8 +126,8 @@ namespace QuameFen.Forms
             // The report date is always today's date on this machine, formatted as day/month/year,
             // whatever period was chosen.
             dt.Rows[0]["ngay_bc"] = DateTime.Now.ToString("dd/MM/yyyy");
-            dt.Rows[0]["ten_cty"] = ttin1.ten_dvi;
-            dt.Rows[0]["dchi_cty"] = ttin1.dchi_dvi;
+            dt.Rows[0]["ten_cty"] = nsd.ten_dvi;
+            dt.Rows[0]["dchi_cty"] = nsd.dchi_dvi;
 
             // Each total sums one column over all detail rows and is stored as text formatted by
             // chuyen.CH_CSO.
@@ -184,9 +184,9 @@ namespace QuameFen.Forms
                         // If one parse fails, the ones after it keep 0: a bad ten_db leaves all
                         // three at 0, while a bad ten_dbo keeps dbnum and leaves dbnum_o and inum
                         // at 0.
-                        dbnum = float.Parse(ttin1.ten_db);
-                        dbnum_o = float.Parse(ttin1.ten_dbo);
-                        inum = float.Parse(ttin1.ip);
+                        dbnum = float.Parse(nsd.ten_db);
+                        dbnum_o = float.Parse(nsd.ten_dbo);
+                        inum = float.Parse(nsd.ip);
                     }
                     catch
                     {
@@ -196,7 +196,7 @@ namespace QuameFen.Forms
                     {
                         // Any exception from the Excel export is passed on from the inner block to
                         // the outer one, which shows its message to the user.
-                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref b_file, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
+                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref b_file, nsd.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
                     }
                     catch (Exception ex)
                     {
@@ -264,7 +264,7 @@ namespace QuameFen.Forms
             // The session is read after the query because it is needed only for the header's
             // company fields.
             dt_ct = dbsql.Fdt_LKE(o_dt, "CPN_BP_CN_TH_LKE");
-            se.se_nsd ttin1 = se.Fse_KTRA();
+            se.se_nsd nsd = se.Fse_KTRA();
 
             dt_bk = dt_ct.Copy();
             dt_bk.TableName = "BK";
@@ -311,8 +311,8 @@ namespace QuameFen.Forms
             }
 
             dt_tt.Rows[0]["ngay_bc"] = DateTime.Now.ToString("dd/MM/yyyy");
-            dt_tt.Rows[0]["ten_cty"] = ttin1.ten_dvi;
-            dt_tt.Rows[0]["dchi_cty"] = ttin1.dchi_dvi;
+            dt_tt.Rows[0]["ten_cty"] = nsd.ten_dvi;
+            dt_tt.Rows[0]["dchi_cty"] = nsd.dchi_dvi;
 
             // These totals expect the summary procedure to return the columns kluong, dthu, ttoan
             // and ton; this header has no tien_ung column.
@@ -353,9 +353,9 @@ namespace QuameFen.Forms
                     float dbnum_c = 0;
                     try
                     {
-                        dbnum = float.Parse(ttin1.ten_db);
-                        dbnum_o = float.Parse(ttin1.ten_dbo);
-                        inum = float.Parse(ttin1.ip);
+                        dbnum = float.Parse(nsd.ten_db);
+                        dbnum_o = float.Parse(nsd.ten_dbo);
+                        inum = float.Parse(nsd.ip);
                     }
                     catch
                     {
@@ -363,7 +363,7 @@ namespace QuameFen.Forms
 
                     try
                     {
-                        c_excelmau.InputExcel(ds, ten_bc +".xml", "output/", ref b_file, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
+                        c_excelmau.InputExcel(ds, ten_bc +".xml", "output/", ref b_file, nsd.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
                     }
                     catch (Exception ex)
                     {
@@ -560,7 +560,7 @@ namespace QuameFen.Forms
         /// </summary>
         private void doanh_thu(string b_kieu)
         {
-            se.se_nsd ttin1 = se.Fse_KTRA();
+            se.se_nsd nsd = se.Fse_KTRA();
 
             DataSet ds = new DataSet();
             DataTable dt_ct = new DataTable();
@@ -649,7 +649,7 @@ namespace QuameFen.Forms
             string ten_tbl = "CPN_BC_DT_NGAY_CT_1";
             
             // Session unit "290" reads from a different procedure with the same parameters.
-            if (ttin1.ma_dvi == "290")
+            if (nsd.ma_dvi == "290")
             {
                 ten_tbl = "CPN_BC_DT_NGAY_DS_CT";
             }
@@ -691,7 +691,7 @@ namespace QuameFen.Forms
             dt_tt.Rows.Add(new object[0]);
             dt_tt.Rows[0][0] = ngay_d.Text;
             dt_tt.Rows[0][1] = ngay_c.Text;
-            dt_tt.Rows[0][2] = ttin1.ten_dvi;
+            dt_tt.Rows[0][2] = nsd.ten_dvi;
 
             // The three header totals are sums over every detail row, formatted through
             // chuyen.SO_CSO.
@@ -746,9 +746,9 @@ namespace QuameFen.Forms
                     float dbnum_c = 0;
                     try
                     {
-                        dbnum = float.Parse(ttin1.ten_db);
-                        dbnum_o = float.Parse(ttin1.ten_dbo);
-                        inum = float.Parse(ttin1.ip);
+                        dbnum = float.Parse(nsd.ten_db);
+                        dbnum_o = float.Parse(nsd.ten_dbo);
+                        inum = float.Parse(nsd.ip);
                     }
                     catch
                     {
@@ -756,7 +756,7 @@ namespace QuameFen.Forms
 
                     try
                     {
-                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref b_file, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
+                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref b_file, nsd.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
                     }
                     catch (Exception ex)
                     {
@@ -869,10 +869,10 @@ namespace QuameFen.Forms
 
             // The session is fetched here, after the query, and is also used for the export
             // parameters below.
-            se.se_nsd ttin1 = se.Fse_KTRA();
+            se.se_nsd nsd = se.Fse_KTRA();
             dt_tt.Rows[0][0] = ngay_d.Text;
             dt_tt.Rows[0][1] = ngay_c.Text;
-            dt_tt.Rows[0][2] = ttin1.ten_dvi;
+            dt_tt.Rows[0][2] = nsd.ten_dvi;
 
             dt_tt.Rows[0][3] = chuyen.SO_CSO(bang.Fn_TIM_TONG(dt_ct, "tong_thu"),1);
 
@@ -905,9 +905,9 @@ namespace QuameFen.Forms
                     float dbnum_c = 0;
                     try
                     {
-                        dbnum = float.Parse(ttin1.ten_db);
-                        dbnum_o = float.Parse(ttin1.ten_dbo);
-                        inum = float.Parse(ttin1.ip);
+                        dbnum = float.Parse(nsd.ten_db);
+                        dbnum_o = float.Parse(nsd.ten_dbo);
+                        inum = float.Parse(nsd.ip);
                     }
                     catch
                     {
@@ -915,7 +915,7 @@ namespace QuameFen.Forms
 
                     try
                     {
-                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref b_file, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
+                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref b_file, nsd.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
                     }
                     catch (Exception ex)
                     {
@@ -1018,10 +1018,10 @@ namespace QuameFen.Forms
             dt_tt.Columns.Add("kh_ton", typeof(string));
             dt_tt.Rows.Add(new object[0]);
 
-            se.se_nsd ttin1 = se.Fse_KTRA();
+            se.se_nsd nsd = se.Fse_KTRA();
             dt_tt.Rows[0][0] = ngay_d.Text;
             dt_tt.Rows[0][1] = ngay_c.Text;
-            dt_tt.Rows[0][2] = ttin1.ten_dvi;
+            dt_tt.Rows[0][2] = nsd.ten_dvi;
 
             // Each total is the sum of one column over all detail rows: overall, the two tax
             // columns, then the total, paid and outstanding amounts for each of the three groups.
@@ -1068,9 +1068,9 @@ namespace QuameFen.Forms
                     float dbnum_c = 0;
                     try
                     {
-                        dbnum = float.Parse(ttin1.ten_db);
-                        dbnum_o = float.Parse(ttin1.ten_dbo);
-                        inum = float.Parse(ttin1.ip);
+                        dbnum = float.Parse(nsd.ten_db);
+                        dbnum_o = float.Parse(nsd.ten_dbo);
+                        inum = float.Parse(nsd.ip);
                     }
                     catch
                     {
@@ -1078,7 +1078,7 @@ namespace QuameFen.Forms
 
                     try
                     {
-                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref b_file, ttin1.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
+                        c_excelmau.InputExcel(ds, ten_bc + ".xml", "output/", ref b_file, nsd.ten_sv, dbnum, dbnum_o, inum, dbnum_c);
                     }
                     catch (Exception ex)
                     {

@@ -18,7 +18,7 @@ namespace QuameFen.Forms
                 DataSet dsdl = new DataSet();
                 DataTable dt_in = new DataTable();
                 DataTable dtct = new DataTable();
-                se.se_nsd psd = Cthuvien.se.Fse_KTRA();
+                se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
                 string b_loai = "0";
                 if (chk_tt.Checked) b_loai = "1";
 
@@ -35,9 +35,9 @@ namespace QuameFen.Forms
                 object[] b_thamso = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text,
                         b_loai, kvuc.Value.ToString(), b_gia_dv, b_kieu_ctu,b_kieu_bc};
                 string ma_th = "CPN_BC_CONG_NO_CTIET";
-                if(psd.ma_dvi=="250") ma_th="CPN_BC_CONG_NO_CTIET_250";
-                if(psd.ma_dvi=="100") ma_th="CPN_BC_CONG_NO_CTIET_100";
-                if  ( (psd.ma_dvi=="530")  || (psd.ma_dvi=="533") || (psd.ma_dvi=="534") || (psd.ma_dvi=="535") || (psd.ma_dvi=="531") )
+                if(nsd.ma_dvi=="250") ma_th="CPN_BC_CONG_NO_CTIET_250";
+                if(nsd.ma_dvi=="100") ma_th="CPN_BC_CONG_NO_CTIET_100";
+                if  ( (nsd.ma_dvi=="530")  || (nsd.ma_dvi=="533") || (nsd.ma_dvi=="534") || (nsd.ma_dvi=="535") || (nsd.ma_dvi=="531") )
                     ma_th="CPN_BC_CONG_NO_CTIET_530_1";
                 string s_matt ="";
                 foreach ( UltraGridRow rrow in ds_cn.CheckedRows )
@@ -47,8 +47,8 @@ namespace QuameFen.Forms
             
                 object[] obj_3 = new object[] { chuyen.CNG_SO(ngay_d.Text), chuyen.CNG_SO(ngay_c.Text), ma_kh.Text,
                         b_loai, kvuc.Value.ToString(), b_gia_dv, b_kieu_ctu,b_kieu_bc,s_matt};
-                if (psd.ma_dvi == "230") ma_th="VTAI_BC_CONG_NO_CTIET";
-                if ((psd.ma_dvi == "530") || (psd.ma_dvi == "533") || (psd.ma_dvi == "534") || (psd.ma_dvi == "535") || (psd.ma_dvi == "531") )
+                if (nsd.ma_dvi == "230") ma_th="VTAI_BC_CONG_NO_CTIET";
+                if ((nsd.ma_dvi == "530") || (nsd.ma_dvi == "533") || (nsd.ma_dvi == "534") || (nsd.ma_dvi == "535") || (nsd.ma_dvi == "531") )
                 {
                     dt_in = dbsql.Fdt_LKE(obj_3, ma_th);
                 }
@@ -97,12 +97,12 @@ namespace QuameFen.Forms
                 double sum_dt_xl = sum_dthu;
                 double sum_dt_lt= sum_dthu-sum_vat_xl;
                 /// dieu chinh lam tron
-                if (psd.ma_dvi == "100")
+                if (nsd.ma_dvi == "100")
                 {
                     sum_vat_xl = Math.Round(sum_vat);
                     sum_dt_lt = sum_dthu - sum_vat_xl;
                 }
-                if (psd.ma_dvi == "689")
+                if (nsd.ma_dvi == "689")
                 {
                     if (sum_tong < sum_dt_lt)
                     {
@@ -137,7 +137,7 @@ namespace QuameFen.Forms
                         }
                     }
                 }
-                else if  ( (psd.ma_dvi=="530")  || (psd.ma_dvi=="531") || (psd.ma_dvi==" 532") || (psd.ma_dvi=="533") || (psd.ma_dvi=="534") || (psd.ma_dvi=="535") )
+                else if  ( (nsd.ma_dvi=="530")  || (nsd.ma_dvi=="531") || (nsd.ma_dvi==" 532") || (nsd.ma_dvi=="533") || (nsd.ma_dvi=="534") || (nsd.ma_dvi=="535") )
                 {
                     if (sum_phi < sum_dt_lt)
                     {
@@ -148,7 +148,7 @@ namespace QuameFen.Forms
 
                     }
                 }
-                else if ((psd.ma_dvi == "170") || (psd.ma_dvi == "171"))
+                else if ((nsd.ma_dvi == "170") || (nsd.ma_dvi == "171"))
                 {
                     if (sum_tong < sum_dt_lt)
                     {
@@ -159,7 +159,7 @@ namespace QuameFen.Forms
 
                     }
                 }
-                else if (psd.ma_dvi == "141")
+                else if (nsd.ma_dvi == "141")
                 {
                     if (sum_vat < sum_vat_xl)
                     {
@@ -329,11 +329,11 @@ namespace QuameFen.Forms
                         dt_ch.Rows[0][35] = chuyen.SO_CSO(sum_dt_xl, 1);
                         dt_ch.Rows[0][36] = chuyen.SO_CSO(sum_dt_lt, 1);
                         dt_ch.Rows[0][37] = chuyen.SO_CSO(sum_vat_xl, 1);
-                        if ((psd.ma_dvi == "680") || (psd.ma_dvi == "682") || (psd.ma_dvi == "170"))
+                        if ((nsd.ma_dvi == "680") || (nsd.ma_dvi == "682") || (nsd.ma_dvi == "170"))
                         {
                             sum_dt_xl = sum_tong + Math.Round(sum_tong * 0.1);
                         }
-                        if ((psd.ma_dvi == "530") || (psd.ma_dvi == "531") || (psd.ma_dvi == "532") || (psd.ma_dvi == "533") || (psd.ma_dvi == "534") || (psd.ma_dvi == "535"))
+                        if ((nsd.ma_dvi == "530") || (nsd.ma_dvi == "531") || (nsd.ma_dvi == "532") || (nsd.ma_dvi == "533") || (nsd.ma_dvi == "534") || (nsd.ma_dvi == "535"))
                         {
                             sum_dt_xl = sum_tong + Math.Round(sum_tong * 0.1);
                         }
@@ -373,7 +373,7 @@ namespace QuameFen.Forms
                 dt_ch.Rows[0][2] = ma_kh.Text;
                 try
                 {
-                    if ((psd.ma_dvi == "740") || (psd.ma_dvi == "741"))
+                    if ((nsd.ma_dvi == "740") || (nsd.ma_dvi == "741"))
                     {
                         dt_ch.Rows[0][3] = "Tên khách hàng (Customer's name): " + dt_mst.Rows[0]["ten"].ToString();
                         dt_ch.Rows[0][4] = "Địa chỉ (Address): " + dt_mst.Rows[0]["dchi"].ToString();
@@ -381,7 +381,7 @@ namespace QuameFen.Forms
                         dt_ch.Rows[0]["ngay_d"] = "Cước phí từ ngày " + ngay_d.Text + " đến ngày " + ngay_c.Text;
 
                     }
-                    else if ((psd.ma_dvi == "760") || (psd.ma_dvi == "761"))
+                    else if ((nsd.ma_dvi == "760") || (nsd.ma_dvi == "761"))
                     {
                         dt_ch.Rows[0][3] = "Kính gửi:" + dt_mst.Rows[0]["ten"].ToString();
                         dt_ch.Rows[0][4] = "Địa chỉ:" + dt_mst.Rows[0]["dchi"].ToString();
@@ -393,29 +393,29 @@ namespace QuameFen.Forms
                         dt_ch.Rows[0][4] = dt_mst.Rows[0]["dchi"].ToString();
                     }
 
-                    if ((psd.ma_dvi == "170") || (psd.ma_dvi == "171"))
+                    if ((nsd.ma_dvi == "170") || (nsd.ma_dvi == "171"))
                     {
                         dt_ch.Rows[0]["ngay_d"] = "Cước phí từ ngày " + ngay_d.Text + " đến ngày " + ngay_c.Text;
                     }
-                    if( (psd.ma_dvi=="180") ||(psd.ma_dvi=="181") ||(psd.ma_dvi=="182"))
+                    if( (nsd.ma_dvi=="180") ||(nsd.ma_dvi=="181") ||(nsd.ma_dvi=="182"))
                     {
                         dt_ch.Rows[0]["ngay_d"] = "Từ ngày " + ngay_d.Text + " đến ngày " + ngay_c.Text;
                     }
-                    if ((psd.ma_dvi == "760") || (psd.ma_dvi == "761"))
+                    if ((nsd.ma_dvi == "760") || (nsd.ma_dvi == "761"))
                     {
                         dt_ch.Rows[0]["ngay_d"] = "Bảng kê chi tiết công nợ " + ngay_d.Text + " - " + ngay_c.Text;
                     }
                     dt_ch.Rows[0][5] = DateTime.Now.ToString("dd/MM/yyyy");
                 }
                 catch { }
-                if (psd.ma_dvi == "320")
+                if (nsd.ma_dvi == "320")
                 {
                     dt_ch.Rows[0][5] = " Ngày " + DateTime.Now.ToString("dd") + " tháng " + DateTime.Now.ToString("MM") + " năm " + DateTime.Now.ToString("yyyy");
                 }
                 try
                 {
-                    dt_ch.Rows[0][6] = psd.ten_dvi;
-                    dt_ch.Rows[0][7] = psd.dchi_dvi;
+                    dt_ch.Rows[0][6] = nsd.ten_dvi;
+                    dt_ch.Rows[0][7] = nsd.dchi_dvi;
                     dt_ch.Rows[0][8] = "Từ " + ngay_d.Text + " đến " + ngay_c.Text;
                     dt_ch.Rows[0][9] = dt_mst.Rows[0]["ten_tat"].ToString();
                 }
@@ -452,23 +452,23 @@ namespace QuameFen.Forms
                         try
                         {
 
-                            b_top = float.Parse(psd.ten_db);
-                            b_left = float.Parse(psd.ten_dbo);
-                            b_top_tren = float.Parse(psd.ip);
+                            b_top = float.Parse(nsd.ten_db);
+                            b_left = float.Parse(nsd.ten_dbo);
+                            b_top_tren = float.Parse(nsd.ip);
 
                         }
                         catch { }
                         try
                         {
-                            string b_image = psd.ten_sv;
+                            string b_image = nsd.ten_sv;
                             if (s_s == "DT_KH_CT_231_1") b_image = "az.png";
                             if (s_s == "DT_KH_CT_101_1") b_image = "TDT.png";
 
-                            if  ( (psd.ma_dvi=="530")  || (psd.ma_dvi=="533") || (psd.ma_dvi=="534") || (psd.ma_dvi=="535") || (psd.ma_dvi=="531") )
+                            if  ( (nsd.ma_dvi=="530")  || (nsd.ma_dvi=="533") || (nsd.ma_dvi=="534") || (nsd.ma_dvi=="535") || (nsd.ma_dvi=="531") )
                             {
                                 b_top_duoi = 20;
                             }
-                            if ((psd.ma_dvi == "530") || (psd.ma_dvi == "533") || (psd.ma_dvi == "534") || (psd.ma_dvi == "535"))
+                            if ((nsd.ma_dvi == "530") || (nsd.ma_dvi == "533") || (nsd.ma_dvi == "534") || (nsd.ma_dvi == "535"))
                                 c_excelmau.InputExcel_goc(dsdl, s_s + ".xml", "output/", ref s_tenf, b_image, b_top, b_left, b_top_tren, b_top_duoi);
                             else
                                 c_excelmau.InputExcel(dsdl, s_s + ".xml", "output/", ref s_tenf, b_image, b_top, b_left, b_top_tren, b_top_duoi);

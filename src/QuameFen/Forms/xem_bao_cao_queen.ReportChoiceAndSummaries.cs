@@ -27,8 +27,8 @@ namespace QuameFen.Forms
 		{
 			
 			// The session is read once here because the bd3_tinh and bd3_doitac cases choose their
-			// variant from rse.ma_dvi.
-			Cthuvien.se.se_nsd rse=Cthuvien.se.Fse_KTRA();
+			// variant from nsd.ma_dvi.
+			Cthuvien.se.se_nsd nsd=Cthuvien.se.Fse_KTRA();
 			switch (m_ten_bao_cao)
 			{
 				case "BC31":
@@ -98,11 +98,11 @@ namespace QuameFen.Forms
                 // Unit "370" gets its own builder, "590" gets variant 1 and every other unit gets
                 // variant 2.
                 case "bd3_tinh":
-                    if (rse.ma_dvi == "370")
+                    if (nsd.ma_dvi == "370")
                     {
                         bd3_tinh_hk(b_kieu_in);
                     }
-                    else if (rse.ma_dvi == "590")
+                    else if (nsd.ma_dvi == "590")
                     {
                         bd3_tinh(b_kieu_in, 1);
                     }
@@ -121,15 +121,15 @@ namespace QuameFen.Forms
 				case "bd3_doitac":
                     // Any unit in this list gets variant 1; the later branches are reached only
                     // for units not listed here.
-                    if (rse.ma_dvi == "200" || rse.ma_dvi == "210" || rse.ma_dvi == "251" || rse.ma_dvi == "250" || rse.ma_dvi == "490" || rse.ma_dvi == "610" || rse.ma_dvi == "101" || rse.ma_dvi == "102" || rse.ma_dvi == "590" || rse.ma_dvi == "640" || rse.ma_dvi == "530" || rse.ma_dvi == "533" || rse.ma_dvi == "534" || rse.ma_dvi == "535" || rse.ma_dvi == "160" || rse.ma_dvi == "260" || rse.ma_dvi == "261" || rse.ma_dvi == "262" || rse.ma_dvi == "540")
+                    if (nsd.ma_dvi == "200" || nsd.ma_dvi == "210" || nsd.ma_dvi == "251" || nsd.ma_dvi == "250" || nsd.ma_dvi == "490" || nsd.ma_dvi == "610" || nsd.ma_dvi == "101" || nsd.ma_dvi == "102" || nsd.ma_dvi == "590" || nsd.ma_dvi == "640" || nsd.ma_dvi == "530" || nsd.ma_dvi == "533" || nsd.ma_dvi == "534" || nsd.ma_dvi == "535" || nsd.ma_dvi == "160" || nsd.ma_dvi == "260" || nsd.ma_dvi == "261" || nsd.ma_dvi == "262" || nsd.ma_dvi == "540")
                     {
                         bd3_doitac(b_kieu_in, 1);
                     }
-                    else if ((rse.ma_dvi == "141" || rse.ma_dvi == "230") && this.dr_mau.SelectedIndex == 1)
+                    else if ((nsd.ma_dvi == "141" || nsd.ma_dvi == "230") && this.dr_mau.SelectedIndex == 1)
                     {
                         bd3_doitac(b_kieu_in, 1);
                     }
-                    else if (rse.ma_dvi == "560" || rse.ma_dvi == "610" || rse.ma_dvi == "590" || rse.ma_dvi == "141" || rse.ma_dvi == "148" || rse.ma_dvi == "142")
+                    else if (nsd.ma_dvi == "560" || nsd.ma_dvi == "610" || nsd.ma_dvi == "590" || nsd.ma_dvi == "141" || nsd.ma_dvi == "148" || nsd.ma_dvi == "142")
                     {
                         bd3_doitac(b_kieu_in, 1);
                     }
@@ -261,7 +261,7 @@ namespace QuameFen.Forms
                              };
             dt = Cthuvien.dbsql.Fdt_LKE(p_api, "BC_CPN_CNKH_KH");
 
-            Cthuvien.se.se_nsd rse = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
             // Copy gives a table that belongs to no DataSet, because DataTableCollection.Add
             // throws if the table already belongs to another one.
             dset = dt.Copy();
@@ -286,8 +286,8 @@ namespace QuameFen.Forms
             dt1.Rows[0]["nsd_ten_dvi_ct"] = "";
             // Only the unit name and address come from the session; the other header fields are
             // left as empty strings.
-            dt1.Rows[0]["nsd_ten_dvi"] = rse.ten_dvi;
-            dt1.Rows[0]["nsd_ten_dchi_dvi"] = rse.dchi_dvi;
+            dt1.Rows[0]["nsd_ten_dvi"] = nsd.ten_dvi;
+            dt1.Rows[0]["nsd_ten_dchi_dvi"] = nsd.dchi_dvi;
             dt1.Rows[0]["ten_nsd"] = "";
             dt1.Rows[0]["nsd_ktt"] = "";
             dt1.Rows[0]["nsd_gd"] = "";
@@ -324,16 +324,16 @@ namespace QuameFen.Forms
             // The sixth procedure argument is "C" when chk_tt is ticked and "K" otherwise.
             if (chk_tt.Checked)
                 b_kieu = "C";
-            Cthuvien.se.se_nsd rse = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
 
             // Unit "370" with type "C" uses BCN_THOP_DK_PS_TON_KH; the parameters are the same in
             // both branches, and only the procedure name differs.
-            if (rse.ma_dvi == "370" && loai_dt.Text == "C")
+            if (nsd.ma_dvi == "370" && loai_dt.Text == "C")
             {
                 // Returns before any query or window when the session nsd is "HCM" and the account
                 // is not "D371". The single & evaluates both comparisons, which has no side effect
                 // here.
-                if (rse.nsd == "HCM" & so_tk != "D371") return;
+                if (nsd.nsd == "HCM" & so_tk != "D371") return;
                 object[] p_api ={ 
                                  Cthuvien.chuyen.CNG_SO(ngay_d.Text), 
                                  Cthuvien.chuyen.CNG_SO(ngay_c.Text), 
@@ -369,8 +369,8 @@ namespace QuameFen.Forms
 
             dt1.Rows[0]["nsd_ten_tct"] = "";
             dt1.Rows[0]["nsd_ten_dvi_ct"] = "";
-            dt1.Rows[0]["nsd_ten_dvi"] = rse.ten_dvi;
-            dt1.Rows[0]["nsd_ten_dchi_dvi"] = rse.dchi_dvi;
+            dt1.Rows[0]["nsd_ten_dvi"] = nsd.ten_dvi;
+            dt1.Rows[0]["nsd_ten_dchi_dvi"] = nsd.dchi_dvi;
             dt1.Rows[0]["ten_nsd"] = "";
             dt1.Rows[0]["nsd_ktt"] = "";
             dt1.Rows[0]["nsd_gd"] = "";
@@ -383,7 +383,7 @@ namespace QuameFen.Forms
             ds.Tables.Add(dt1);
             // This repeats the test at the top, so the _370 template is used only with data from
             // BCN_THOP_DK_PS_TON_KH; change both places together.
-            if (rse.ma_dvi == "370" && loai_dt.Text == "C")
+            if (nsd.ma_dvi == "370" && loai_dt.Text == "C")
             {
                 BC_KT frm = new BC_KT(ds, "r_cn_thop_noite_lke_370.rpt", "");
                 frm.Show();
@@ -411,11 +411,11 @@ namespace QuameFen.Forms
             string b_kieu = "K";
             if (chk_tt.Checked)
                 b_kieu = "C";
-            Cthuvien.se.se_nsd rse = Cthuvien.se.Fse_KTRA();
+            Cthuvien.se.se_nsd nsd = Cthuvien.se.Fse_KTRA();
 
-            if (rse.ma_dvi == "370" && loai_dt.Text == "C")
+            if (nsd.ma_dvi == "370" && loai_dt.Text == "C")
             {
-                if (rse.nsd == "HCM" & so_tk != "D371") return;
+                if (nsd.nsd == "HCM" & so_tk != "D371") return;
                 object[] p_api ={ 
                                  Cthuvien.chuyen.CNG_SO(ngay_d.Text), 
                                  Cthuvien.chuyen.CNG_SO(ngay_c.Text), 
@@ -451,8 +451,8 @@ namespace QuameFen.Forms
 
             dt1.Rows[0]["nsd_ten_tct"] = "";
             dt1.Rows[0]["nsd_ten_dvi_ct"] = "";
-            dt1.Rows[0]["nsd_ten_dvi"] = rse.ten_dvi;
-            dt1.Rows[0]["nsd_ten_dchi_dvi"] = rse.dchi_dvi;
+            dt1.Rows[0]["nsd_ten_dvi"] = nsd.ten_dvi;
+            dt1.Rows[0]["nsd_ten_dchi_dvi"] = nsd.dchi_dvi;
             dt1.Rows[0]["ten_nsd"] = "";
             dt1.Rows[0]["nsd_ktt"] = "";
             dt1.Rows[0]["nsd_gd"] = "";
@@ -463,7 +463,7 @@ namespace QuameFen.Forms
             dt1.AcceptChanges();
 
             ds.Tables.Add(dt1);
-            if (rse.ma_dvi == "370" && loai_dt.Text == "C")
+            if (nsd.ma_dvi == "370" && loai_dt.Text == "C")
             {
                 BC_KT frm = new BC_KT(ds, "r_cn_thop_noite_lke_370.rpt", "");
                 frm.Show();
@@ -573,10 +573,10 @@ namespace QuameFen.Forms
             dt2.Columns.Add("gn_cl", typeof(System.String));
             dt2.Columns.Add("cn_cl", typeof(System.String));
             dt2.Rows.Add();
-            se.se_nsd rse = se.Fse_KTRA();
+            se.se_nsd nsd = se.Fse_KTRA();
             dt2.Rows[0]["ngay_d"] = this.ngay_d.Text;
             dt2.Rows[0]["ngay_c"] = this.ngay_c.Text;
-            dt2.Rows[0]["ten_cty"] = rse.ten_dvi;
+            dt2.Rows[0]["ten_cty"] = nsd.ten_dvi;
             // Each total is Fn_TIM_TONG over a numeric column of dt, formatted by SO_CSO and
             // stored as a string. The loop above changed only stt and ngay_ht, so the sums are
             // unaffected.
@@ -621,16 +621,16 @@ namespace QuameFen.Forms
                     // every value from that one on stays 0; p_port is never assigned here.
                     try
                     {
-                        p_db = float.Parse(rse.ten_db);
-                        p_dbo = float.Parse(rse.ten_dbo);
-                        p_ip = float.Parse(rse.ip);
+                        p_db = float.Parse(nsd.ten_db);
+                        p_dbo = float.Parse(nsd.ten_dbo);
+                        p_ip = float.Parse(nsd.ip);
                     }
                     catch { }
                     // Errors from InputExcel are passed on here, so the outer MessageBox shows them.
                     try
                     {
                         c_excelmau.InputExcel(ds, file_mau + ".xml",
-                               "output/", ref b_file, rse.ten_sv, p_db, p_dbo, p_ip, p_port);
+                               "output/", ref b_file, nsd.ten_sv, p_db, p_dbo, p_ip, p_port);
                     }
                     catch { throw; }
 
@@ -733,10 +733,10 @@ namespace QuameFen.Forms
             dt2.Columns.Add("gn_cl", typeof(System.String));
             dt2.Columns.Add("cn_cl", typeof(System.String));
             dt2.Rows.Add();
-            se.se_nsd rse = se.Fse_KTRA();
+            se.se_nsd nsd = se.Fse_KTRA();
             dt2.Rows[0]["ngay_d"] = this.ngay_d.Text;
             dt2.Rows[0]["ngay_c"] = this.ngay_c.Text;
-            dt2.Rows[0]["ten_cty"] = rse.ten_dvi;
+            dt2.Rows[0]["ten_cty"] = nsd.ten_dvi;
             // The totals are summed from dt1, the original procedure result, not from the
             // reformatted dt.
             dt2.Rows[0]["tong"] = Cthuvien.chuyen.SO_CSO(Cthuvien.bang.Fn_TIM_TONG(dt1, "tong"), 1);
@@ -777,15 +777,15 @@ namespace QuameFen.Forms
                     float p_port = 0;
                     try
                     {
-                        p_db = float.Parse(rse.ten_db);
-                        p_dbo = float.Parse(rse.ten_dbo);
-                        p_ip = float.Parse(rse.ip);
+                        p_db = float.Parse(nsd.ten_db);
+                        p_dbo = float.Parse(nsd.ten_dbo);
+                        p_ip = float.Parse(nsd.ip);
                     }
                     catch { }
                     try
                     {
                         c_excelmau.InputExcel(ds, file_mau + ".xml",
-                               "output/", ref b_file, rse.ten_sv, p_db, p_dbo, p_ip, p_port);
+                               "output/", ref b_file, nsd.ten_sv, p_db, p_dbo, p_ip, p_port);
                     }
                     catch (Exception) { throw; }
 
