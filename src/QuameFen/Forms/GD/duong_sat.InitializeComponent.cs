@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using System.Data.OleDb;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Management;
 using Cthuvien;

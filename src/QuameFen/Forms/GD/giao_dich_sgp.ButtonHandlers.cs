@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Cthuvien;
 
-using System.Windows.Forms;
 
 
 namespace QuameFen.Forms.GD
