@@ -191,7 +191,7 @@ namespace QuameFen.Forms
                     }
                     else
                     {
-                        if (se_.ma_dvi != "160" & se_.ma_dvi != "120" & se_.ma_dvi!="360")
+                        if (se_.ma_dvi != "160" & se_.ma_dvi != "120" & se_.ma_dvi!="360" & se_.ma_dvi != "530" & se_.ma_dvi != "531" & se_.ma_dvi != "533")
                         {
                             BC_KT frm = new BC_KT(ds1, ten_file_to_khai + ".rpt", "1");
                         }
