@@ -308,7 +308,7 @@ namespace QuameFen.Forms
                 return;
             }
             so_in_tu = int.Parse(tu_so.Value.ToString());
-            so_in_den = int.Parse(den_so.Value.ToString());
+            so_in_den = so_in_tu + so_lan_in - 1;
             string prefix = seri.Text;
             string mac = ma_c.Text.Trim();
             int dem = 0;
