@@ -295,5 +295,25 @@ namespace QuameFen.Tests
             Assert.Equal(1, Bill("PC7" + so).Rows.Count);
             Assert.Contains(list.Rows.Cast<DataRow>(), r => r["so_hieu"].ToString() == "PC7" + so);
         }
+
+        [Fact]
+        public void DistrictBatchKeepsPaymentMethodNWithItsCollectNote()
+        {
+            Phien.Don_vi("530", "pc530");
+            try
+            {
+                Form f = Phien.Mo(Phien.Dang_nhap("pc530", "mw", "mw530"), "nhan_gui_huyen");
+                Infragistics.Win.UltraWinGrid.UltraGrid gr = (Infragistics.Win.UltraWinGrid.UltraGrid)Phien.O(f, "gr_lke");
+                gr.Rows[0].Cells["tien_hd"].Value = "50000";
+                gr.Rows[0].Cells["pt_tt"].Activate();
+                gr.Rows[0].Cells["pt_tt"].Value = "N";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(gr, new object[] { new KeyEventArgs(Keys.Enter) });
+                Assert.Equal("N", gr.Rows[0].Cells["pt_tt"].Text);
+                Assert.StartsWith("Thu 50,000;", gr.Rows[0].Cells["ghi_chu"].Text);
+                f.Dispose();
+            }
+            finally { main = Phien.Dang_nhap(); }
+        }
     }
 }

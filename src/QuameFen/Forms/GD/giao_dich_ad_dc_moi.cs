@@ -160,7 +160,7 @@ namespace QuameFen.Forms.GD
 		{
 			se.se_nsd nsd = se.Fse_KTRA();
 			string b_pt_tt = gr_lke.ActiveRow.Cells["pt_tt"].Value.ToString();
-			if (!(b_pt_tt == "C") && !(b_pt_tt == "T") && !(b_pt_tt == "P"))
+			if (!(b_pt_tt == "C") && !(b_pt_tt == "T") && !(b_pt_tt == "P") && !(b_pt_tt == "N"))
 			{
 				gr_lke.ActiveRow.Cells["pt_tt"].Value = "C";
 			}
