@@ -199,6 +199,7 @@ namespace QuameFen.Forms.GD
 
                 ds1.Tables.Add(table.Copy());
                 b_path.Add("C:\\PDF\\" + b_ngay + "\\" + tenbc_boc + "_ghep_" + b_so + ".pdf");
+                BC_KT_PDF frm = new BC_KT_PDF(ds1, tenbc_boc + "_ghep.rpt", "1000", nameprint, b_so, ref cryRpt, b_ngay);
 
             }
 

@@ -310,6 +310,7 @@ namespace QuameFen.Forms.GD
                          DataSet dscount = new DataSet();
                     dscount.Tables.Add(dt.Copy());
                 fileName_pdf.Add(@"C:\PDF\" + time + @"\" + rpt1 + "_ghep_" + so_hieu_sub + ".pdf");
+                BC_KT_PDF baocao_pdf = new BC_KT_PDF(dscount, rpt1 + "_ghep.rpt", "1000", lmay, so_hieu_sub, ref rpt, time);
 
             }
                     progressBar1.Visible = false;
