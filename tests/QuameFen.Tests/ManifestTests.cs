@@ -181,11 +181,10 @@ namespace QuameFen.Tests
             Phien.Sql("insert into bp_kh_temp (ma_dvi, so_hieu, ngay_ht, ma_kh, kluong, tinh, nguoi_nhan) values ('100', @p0, @p1, 'MFKH', 1, 'MFT', 'Chị Lan')", so, Hom_nay);
             Form f = Phien.Mo(Phien.Dang_nhap(), "BILL_KH_TEMP");
             Assert.Equal("bke_kh_temp", f.GetType().Name);
-            F<Control>(f, "ngay_c").Text = DateTime.Now.ToString("dd/MM/yyyy");
+            // The dates stay as the form opens them: today's bills, confirmed today.
             F<Button>(f, "btn_tim").PerformClick();
             F<UltraGrid>(f, "gr_lke").Rows.First(r => Convert.ToString(r.Cells["so_hieu"].Value) == so).Cells["xac_nhan"].Value = "X";
             F<Button>(f, "btnchon").PerformClick();
-            F<Control>(f, "ngay_ht").Text = DateTime.Now.ToString("dd/MM/yyyy");
             F<Control>(f, "ten_ctu").Text = "Lấy " + so;
             F<ComboBox>(f, "ma_nvgn").SelectedValue = "MFKH";
             Phien.Thong_bao.Clear();
@@ -193,6 +192,7 @@ namespace QuameFen.Tests
 
             Assert.Contains("Xác nhận số liệu thành công", Phien.Thong_bao);
             Assert.Equal("MFKH", Phien.Gia_tri("select nv_gn from bp where so_hieu = @p0", so));
+            Assert.Equal(Hom_nay, Phien.Gia_tri("select ngay_ht from bp where so_hieu = @p0", so));
             Assert.Contains("Lấy " + so, Cot(f, "gr_ctu_xn", "ten_ctu"));
             F<Button>(f, "btn_tim").PerformClick();
             Assert.DoesNotContain(so, Cot(f, "gr_lke", "so_hieu"));

@@ -73,7 +73,9 @@ namespace transporter.Forms.KT
         private void bke_kh_temp_Load(object sender, EventArgs e)
         {
             form.P_KTHUOC(this, 1366, 768);
+            ngay_ht.Text = DateTime.Now.ToString("dd/MM/yyyy");
             ngay_d.Text = DateTime.Now.ToString("dd/MM/yyyy");
+            ngay_c.Text = DateTime.Now.ToString("dd/MM/yyyy");
             gio_nhap.Text = DateTime.Now.ToString("HH:mm");
             DataTable dt = se.b_dt_ma_kh.Copy();
             bang.P_BO_COT(ref dt, new string[] { "ma_dvi", "dchi", "mst", "so_dt", "cmt", "ma_nh", "tk_nh", "ck", "ma_ct", "hoahong", "ten_npt", "bang_cuoc", "mabc", "giaonhan", "loai", "nnhan_hcm", "dchi_hcm", "dthoai_hcm", "nnhan_dng", "dchi_dng", "dthoai_dng", "lien_he", "kvuc", "ten_e", "ten", "cong_no", "dchi_lh", "mat_khau" });
