@@ -329,7 +329,6 @@ namespace QuameFen.Tests
                 insert into bp_kh_temp (ma_dvi, so_hieu, ngay_ht, ma_kh) values ('141', @p0, @p1, 'MFKH')", so, Hom_nay);
             Form f = Phien.Mo(Phien.Dang_nhap("mf141", "mw", "mw141"), "BILL_KH_TEMP");
             Assert.Equal("bke_kh_temp_141", f.GetType().Name);
-            F<Control>(f, "ngay_ht").Text = DateTime.Now.ToString("dd/MM/yyyy");
             F<Control>(f, "ten_ctu").Text = "Lấy " + so;
             F<ComboBox>(f, "ma_nvgn").SelectedValue = "MFKH";
             Phien.Thong_bao.Clear();
@@ -339,7 +338,7 @@ namespace QuameFen.Tests
 
             Assert.Contains("Xác nhận số liệu thành công", Phien.Thong_bao);
             Assert.Equal("MFKH", Phien.Gia_tri("select nv_gn from bp where so_hieu = @p0 and ma_dvi = '141'", so));
-            F<Control>(f, "ngay_c").Text = DateTime.Now.ToString("dd/MM/yyyy");
+            Assert.Equal(Hom_nay, Phien.Gia_tri("select ngay_ht from bp where so_hieu = @p0 and ma_dvi = '141'", so));
             F<Button>(f, "btn_tim").PerformClick();
             Assert.DoesNotContain(so, Cot(f, "gr_lke", "so_hieu"));
         }

@@ -26,7 +26,9 @@ namespace transporter.Forms.KT
         {
 
             form.P_KTHUOC(this, 1366, 768);
+            ngay_ht.Text = DateTime.Now.ToString("dd/MM/yyyy");
             ngay_d.Text = DateTime.Now.ToString("dd/MM/yyyy");
+            ngay_c.Text = DateTime.Now.ToString("dd/MM/yyyy");
             gio_nhap.Text = DateTime.Now.ToString("HH:mm");
 
             DataTable dt = se.b_dt_ma_kh.Copy();
