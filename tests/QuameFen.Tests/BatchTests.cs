@@ -269,16 +269,20 @@ namespace QuameFen.Tests
             Assert.Empty(Phien.Thong_bao);
         }
 
-        [Fact]
-        public void In_tem_in_ca_trang_chua_du_bay_dong()
+        // Labels by a range of numbers, or by a quantity with no start number.
+        [Theory]
+        [InlineData("1001", "1003", "0", new[] { "1001 | *1001* | BATKH | 1002 | *1002* | BATKH | 1003 | *1003* | BATKH" })]
+        [InlineData("0", "0", "6", new[] { "0 | *0* | BATKH | 1 | *1* | BATKH | 2 | *2* | BATKH", "3 | *3* | BATKH | 4 | *4* | BATKH | 5 | *5* | BATKH" })]
+        public void In_tem_in_ca_trang_chua_du_bay_dong(string tu_so, string den_so, string so_luong, string[] dong)
         {
             Form f = Phien.Mo(Phien.Dang_nhap(), "IN_BILL");
             Control ma = Tim<Control>(f, "ma");
             ma.Focus();
             ((UltraCombo)ma).Value = "BATKH";
             Tim<Control>(f, "tu_so").Focus();
-            Tim<Control>(f, "tu_so").Text = "1001";
-            Tim<Control>(f, "den_so").Text = "1003";
+            Tim<Control>(f, "tu_so").Text = tu_so;
+            Tim<Control>(f, "den_so").Text = den_so;
+            Tim<Control>(f, "so_luong").Text = so_luong;
             string output = System.IO.Path.Combine(Application.StartupPath, "output");
             foreach (string cu in System.IO.Directory.GetFiles(output, "in_*PHIEU_THU_100_WIN*")) System.IO.File.Delete(cu);
 
@@ -287,7 +291,7 @@ namespace QuameFen.Tests
             finally { Phien.Tra_loi = DialogResult.None; }
 
             string in_ra = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(output, "in_*PHIEU_THU_100_WIN*").Single());
-            Assert.Contains("1001 | *1001* | BATKH | 1002 | *1002* | BATKH | 1003 | *1003* | BATKH", in_ra);
+            foreach (string d in dong) Assert.Contains(d, in_ra);
         }
 
         [Fact]

@@ -117,26 +117,6 @@ namespace QuameFen.Tests
             foreach (string lien in new[] { "lien: Li\u00ean 1", "lien: Li\u00ean 2", "lien: Li\u00ean 3" }) Assert.Single(copies, t => t.Contains(lien));
         }
 
-        [Fact]
-        public void LabelsAskedByQuantityWithoutAStartNumberAreAllPrinted()
-        {
-            Phien.Sql("insert into bp_ma_kh (ma_dvi, ma, ten) values ('100', 'ROTKH', 'Khach tem') on conflict do nothing");
-            Form f = Phien.Mo(Phien.Dang_nhap(), "IN_BILL");
-            ((Infragistics.Win.UltraWinGrid.UltraCombo)Phien.O(f, "ma")).Value = "ROTKH";
-            Phien.Go(f, "tu_so", "0");
-            Phien.Go(f, "so_luong", "6");
-            string output = Path.Combine(Application.StartupPath, "output");
-            foreach (string old in Directory.GetFiles(output, "in_*PHIEU_THU_100_WIN*")) File.Delete(old);
-
-            Phien.Tra_loi = DialogResult.OK;
-            try { Phien.Bam(f, "btn_tem"); }
-            finally { Phien.Tra_loi = DialogResult.None; }
-
-            string labels = File.ReadAllText(Directory.GetFiles(output, "in_*PHIEU_THU_100_WIN*").Single());
-            Assert.Contains("0 | *0* | ROTKH | 1 | *1* | ROTKH | 2 | *2* | ROTKH", labels);
-            Assert.Contains("3 | *3* | ROTKH | 4 | *4* | ROTKH | 5 | *5* | ROTKH", labels);
-        }
-
         private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control c in parent.Controls)
