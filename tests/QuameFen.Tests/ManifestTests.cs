@@ -11,7 +11,7 @@ namespace QuameFen.Tests
     /// <summary>4.Khai thác: 3.Đóng bảng kê đi (bke_di_100 for unit 100), 5.Bill chờ xử lý (bke_kh_temp), 8.Đối soát YC KH.</summary>
     public class ManifestTests
     {
-        private static readonly int Hom_nay = int.Parse(DateTime.Now.ToString("yyyyMMdd"));
+        private static int Hom_nay => int.Parse(DateTime.Now.ToString("yyyyMMdd"));
         private static readonly string Ma = "MF" + DateTime.Now.ToString("HHmmssfff");
 
         // A partner whose price list charges 25000 up to 10 kg of service MFD to province MFT, a courier, a customer.
